@@ -1,0 +1,82 @@
+using System.ComponentModel;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using System;
+
+namespace BraroVex.Droid
+{
+	/// <summary>
+	/// Builds a section row whose layout depends on the cell state; the state is read only when a
+	/// new view is inflated.
+	/// </summary>
+	public class DordarioSectionCellRenderer : ViewCellRenderer
+	{
+		protected override Android.Views.View GetCellCore(Xamarin.Forms.Cell item, Android.Views.View convertView, ViewGroup parent, Context context)
+		{
+			DordarioSectionCell cell = (DordarioSectionCell)item;
+
+			Android.Views.View view = convertView;
+			// A recycled view keeps the layout it was inflated with, so changing State on an
+			// existing row does not switch layouts.
+			if (view == null)
+			{
+				// Only the two listed states inflate a view; any other state leaves view null and
+				// the lookups below throw.
+				switch (cell.State)
+				{
+					case DordarioSectionCellState.WithIcon:
+						{
+							view = (context as Android.App.Activity).LayoutInflater.Inflate(Resource.Layout.DordarioSectionCell, null);
+							break;
+						}
+					case DordarioSectionCellState.WithIconAndNewLabel:
+						{
+							view = (context as Android.App.Activity).LayoutInflater.Inflate(Resource.Layout.DordarioSectionCellWithNewIcon, null);
+							break;
+						}
+				}
+			}
+
+			var textView = view.FindViewById<TextView>(Resource.Id.title);
+			textView.SetText(cell.Title, TextView.BufferType.Normal);
+			textView.SetTextColor(cell.TitleColor.ToAndroid());
+			textView.SetTextSize(Android.Util.ComplexUnitType.Dip, (float)cell.TitleFontSize);
+			textView.SetBackgroundColor(cell.CellBackgroundColor.ToAndroid());
+            
+            Android.Views.View sectionLayout = (Android.Views.View)view.FindViewById<LinearLayout>(Resource.Id.section_cell);
+			sectionLayout.SetBackgroundColor(cell.CellBackgroundColor.ToAndroid());
+            sectionLayout.SetMinimumHeight((int)cell.CellHeight);
+
+			var imageView = view.FindViewById<ImageView>(Resource.Id.icon);
+			setImage(context, cell, imageView);
+
+			var separator = view.FindViewById<Android.Views.View>(Resource.Id.bottom_separater);
+			separator.SetBackgroundColor(cell.SeparatorColor.ToAndroid());
+
+			return view;
+		}
+
+		protected override void OnCellPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+		{
+			base.OnCellPropertyChanged(sender, e);
+		}
+
+		/// <summary>
+		/// Not awaited: the row is returned first and its icon is filled in later, or cleared when
+		/// no source or context exists.
+		/// </summary>
+		private async void setImage(Android.Content.Context context, DordarioSectionCell cell, ImageView view)
+		{
+			Android.Graphics.Drawables.Drawable drawable = null;
+			if (cell.ImageSource != null && context != null)
+			{
+				drawable = await BitmapUtils.CreateDrawableWithoutNinePatch(context, context.Resources, cell.ImageSource);
+			}
+			view.SetImageDrawable(drawable);
+		}
+
+	}
+}

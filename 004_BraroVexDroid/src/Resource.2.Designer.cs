@@ -1,0 +1,16 @@
+#pragma warning disable 1591
+
+namespace BraroVex.Droid
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+	public partial class Resource
+	{
+		public partial class Styleable
+		{
+			private Styleable()
+			{
+			}
+		}
+	}
+}
+#pragma warning restore 1591

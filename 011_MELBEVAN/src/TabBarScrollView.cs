@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace MELBEVAN
+{
+	/// <summary>
+	/// Plain ScrollView subclass; adds no behaviour of its own.
+	/// </summary>
+	public class TabBarScrollView : ScrollView
+	{
+		public TabBarScrollView()
+		{
+		}
+	}
+}
