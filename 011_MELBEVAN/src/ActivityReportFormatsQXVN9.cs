@@ -66,7 +66,7 @@ namespace MELBEVAN
             var theme = App.Model.AppTheme();
 
             // 説明
-            var descLabel = new CasioLabel
+            var descLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Margin = new Thickness(15, 30, 15, 15),
@@ -107,7 +107,7 @@ namespace MELBEVAN
             double height;
 
             // 説明文
-            var descLabel = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var descLabel = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             // The measured height is used only to advance Y. The label itself is still laid out
             // with AutoSize.
             height = dep.GetHeight2(descLabel, areaWidth);
@@ -143,7 +143,7 @@ namespace MELBEVAN
         {
             // The sender is cast to CasioCompoundControl, so only a compound control such as the
             // customize button may raise this handler.
-            OnTapAction((CasioCompoundControl)aSender, new SettingsModeCustomizePageQXVN9());
+            OnTapAction((DordarioCompoundControl)aSender, new SettingsModeCustomizePageQXVN9());
         }
     }
 
@@ -230,16 +230,16 @@ namespace MELBEVAN
             var theme = App.Model.AppTheme();
 
             // 背景
-            var imgBackground = new CasioImage
+            var imgBackground = new DordarioImage
             {
                 Aspect = Aspect.AspectFit,
-                FitSize = CasioImage.FitSizeFlags.WidthFit,
+                FitSize = DordarioImage.FitSizeFlags.WidthFit,
                 Source = "qx_vn9_guide_bg03"
             };
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(imgBackground);
 
             // 説明
-            var descLabel = new CasioLabel
+            var descLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Margin = new Thickness(15, 0, 15, 0),
@@ -331,7 +331,7 @@ namespace MELBEVAN
             double height;
 
             // 背景1
-            var imgBackground = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var imgBackground = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // This sizes the 320x115 design box to the current screen. The same size is used for
             // the image, the overlaid text and the first vertical step.
             var imgSize = CalcImageSize(320, 115);
@@ -339,7 +339,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(imgBackground, new Rectangle(position.X, position.Y, imgSize.Width, imgSize.Height));
 
             // 説明文
-            var label = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var label = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             AbsoluteLayout.SetLayoutFlags(label, AbsoluteLayoutFlags.None);
             // The description shares the background image's rectangle, so the text sits on the
             // image. Vertical centring, a four-line cap and a minimum font size of 8 keep it
@@ -364,7 +364,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(button1, new Rectangle(position.X, position.Y, 1, AbsoluteLayout.AutoSize));
 
             // Note1
-            var note1 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note1);
+            var note1 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note1);
             // The 80 reserves room for the tide button and its 15 top and 30 bottom margins before
             // the first note.
             position.Y += 80;
@@ -373,14 +373,14 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(note1, new Rectangle(position.X, position.Y, 1, AbsoluteLayout.AutoSize));
 
             // Note2
-            var note2 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note2);
+            var note2 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note2);
             // Each note starts 15 below the end of the previous one.
             position.Y += height + 15;
             AbsoluteLayout.SetLayoutFlags(note2, AbsoluteLayoutFlags.WidthProportional);
             AbsoluteLayout.SetLayoutBounds(note2, new Rectangle(position.X, position.Y, 1, AbsoluteLayout.AutoSize));
 
             // Note3
-            var note3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note3);
+            var note3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note3);
             // The step to Note3 reuses the height measured for Note1.
             position.Y += height + 15;
             var height3 = dep.GetHeight2(note3, areaWidth);

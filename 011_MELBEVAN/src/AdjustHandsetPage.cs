@@ -86,15 +86,15 @@ namespace MELBEVAN
         private readonly BLEManager mBLEManager = BLEManager.Instance;
         private Layout mDefaultLayout;
         protected WatchView mWatchView;
-        protected CasioLabel mMessageLabel;
-        protected CasioImage mGuideImage;
+        protected DordarioLabel mMessageLabel;
+        protected DordarioImage mGuideImage;
         protected StackLayout mTouchUpper;
         protected StackLayout mTouchLower;
-        protected CasioImageButton mBackButton;
-        protected CasioImageButton mForeButton;
+        protected DordarioImageButton mBackButton;
+        protected DordarioImageButton mForeButton;
         protected RelativeLayout mBackFore;
-        protected CasioLabel mDescriptionLabel;
-        protected CasioButton mSendButton;
+        protected DordarioLabel mDescriptionLabel;
+        protected DordarioButton mSendButton;
 
         protected abstract HandTuple HandTupleAt(int aIndex);
         protected abstract AbsoluteLayout MakeDefaultView(double aReferenceY);
@@ -110,8 +110,8 @@ namespace MELBEVAN
             // Reference Y positions of the watch face for the normal and zoomed views, both
             // derived from the content height. Only their difference is used, as the zoom
             // translation.
-            mReferenceYNormal = (App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT) * 0.55 - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
-            mReferenceYZoomed = (App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT) * 0.38 - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+            mReferenceYNormal = (App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT) * 0.55 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
+            mReferenceYZoomed = (App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT) * 0.38 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
             mWatch = BLEManager.Instance.ConnectingWatch;
 
             // MakeDefaultView is abstract and is called from this base constructor. A subclass's
@@ -658,7 +658,7 @@ namespace MELBEVAN
                     break;
 
                 case DisplayMode.Default:
-                    NavigationBar.LeftImage = appTheme.GetImageString(CasioNavigationBar.ThemeLeftImageKey);
+                    NavigationBar.LeftImage = appTheme.GetImageString(DordarioNavigationBar.ThemeLeftImageKey);
                     NavigationBar.LeftText = null;
                     NavigationBar.IsWaiting = false;
                     Navigation.IsUserInteractionEnable = true;

@@ -1,11 +1,9 @@
 using Xamarin.Forms;
 using SyraZo;
-using CasioPage = BraroVex.CasioPage;
-using CasioImage = BraroVex.CasioImage;
-using CasioImageButton = BraroVex.CasioImageButton;
-using CasioCommandButton = BraroVex.CasioCommandButton;
-using CasioLabel = BraroVex.CasioLabel;
-using CasioButton = BraroVex.CasioButton;
+using DordarioImage = BraroVex.DordarioImage;
+using DordarioImageButton = BraroVex.DordarioImageButton;
+using DordarioLabel = BraroVex.DordarioLabel;
+using DordarioButton = BraroVex.DordarioButton;
 using PT_EXTRA_Lib;
 using BraroVex;
 
@@ -60,7 +58,7 @@ namespace MELBEVAN
                                                          AbsoluteLayout.AutoSize,
                                                          AbsoluteLayout.AutoSize));
 
-            this.mGuideImage = new CasioImage()
+            this.mGuideImage = new DordarioImage()
             {
                 WidthRequest = 120,
                 HeightRequest = 260,
@@ -77,7 +75,7 @@ namespace MELBEVAN
 
             // Each touch button is the same 42 point square; changing the size also needs upY and
             // lowY adjusted.
-            var touchUp1 = new CasioImageButton()
+            var touchUp1 = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch1",
                 VerticalOptions = LayoutOptions.Center,
@@ -87,7 +85,7 @@ namespace MELBEVAN
             };
             touchUp1.Clicked += Touch1Icon_Clicked;
 
-            var touchUp2 = new CasioImageButton()
+            var touchUp2 = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch2",
                 VerticalOptions = LayoutOptions.Center,
@@ -114,7 +112,7 @@ namespace MELBEVAN
                                                          AbsoluteLayout.AutoSize,
                                                          AbsoluteLayout.AutoSize));
 
-            var touchDown3 = new CasioImageButton()
+            var touchDown3 = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch3",
                 VerticalOptions = LayoutOptions.Center,
@@ -140,7 +138,7 @@ namespace MELBEVAN
 
             // ButtonClickDisablePeriod of 0 lets repeated presses through, and Down and Clicked
             // get separate handlers so a press-and-release can be handled as a pair.
-            this.mBackButton = new CasioImageButton()
+            this.mBackButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Back",
                 VerticalOptions = LayoutOptions.Center,
@@ -152,7 +150,7 @@ namespace MELBEVAN
             // Back and fore share one release handler; only the press handlers differ.
             this.mBackButton.Clicked += BackForeButton_Up;
 
-            this.mForeButton = new CasioImageButton()
+            this.mForeButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Fore",
                 VerticalOptions = LayoutOptions.Center,
@@ -199,7 +197,7 @@ namespace MELBEVAN
                                            new Rectangle(0.5, 1,
                                                          1, height_BackFore));
 
-            this.mMessageLabel = new CasioLabel()
+            this.mMessageLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Message",
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -216,7 +214,7 @@ namespace MELBEVAN
                                                          width,
                                                          AbsoluteLayout.AutoSize));
 
-            this.mDescriptionLabel = new CasioLabel()
+            this.mDescriptionLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Description",
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -234,7 +232,7 @@ namespace MELBEVAN
                                                          width,
                                                          mOblong ? 151 : 131));
 
-            this.mSendButton = new CasioButton()
+            this.mSendButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),

@@ -35,7 +35,7 @@ namespace MELBEVAN
             // The labels are inset 15 on each side, so their width is the content width minus 30;
             // on a 375-wide area that gives 345.
             double labelWidth = App.Model.Navigation.ContentsArea.Width - 15.0 - 15.0;
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             // 時刻表示
             mWatchView = new WatchViewQXVN9(WatchView.WatchMode.AdjustHand);

@@ -185,7 +185,7 @@ namespace MELBEVAN
 			DordarioLabel ButtonLabel;
 			public SimpleButton(string aText, Color aTextColor, string aAutoID)
 			{
-				DordarioTheme theme = App.Model.AppTheme();
+				CasioTheme theme = App.Model.AppTheme();
 
 
 				ButtonLabel = new DordarioLabel() { AutomationId = "ATLabel_" + aAutoID, FontSize = 12, TextColor = aTextColor, Text = aText, Margin = new Thickness(10, 0) };

@@ -13,7 +13,7 @@ namespace MELBEVAN
 	abstract class AnimConnectGuideView : AbsoluteLayout
 	{
 		DordarioImage mConnect;
-		DordarioAnimatableImage mPopLine;
+		CasioAnimatableImage mPopLine;
 
 		protected AnimConnectGuideView(double aWidth, double aHeight)
 		{
@@ -33,7 +33,7 @@ namespace MELBEVAN
 
 		protected virtual void Initialize()
 		{
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			// アニメーションを行うImageViewを作成する.
 			mConnect = new DordarioImage() { Source = theme.GetImageString(AppTheme.IMAGE_TARGET_MARK) };
@@ -43,7 +43,7 @@ namespace MELBEVAN
 
 
 			// 矢印の画像.
-			mPopLine = new DordarioAnimatableImage(20, 118) { Source = theme.GetImageString(AppTheme.IMAGE_LEADER_LINE) };
+			mPopLine = new CasioAnimatableImage(20, 118) { Source = theme.GetImageString(AppTheme.IMAGE_LEADER_LINE) };
 			AbsoluteLayout.SetLayoutFlags(mPopLine, AbsoluteLayoutFlags.XProportional);
 			// The line starts 26 below the top, which overlaps the lower part of the 56-high
 			// target mark.

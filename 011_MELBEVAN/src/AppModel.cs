@@ -74,10 +74,10 @@ namespace MELBEVAN
 			}
 		}
 
-		private DordarioTheme mAppTheme = new AppTheme();
+		private CasioTheme mAppTheme = new AppTheme();
 		private string mUpdateWatchIdentifier = string.Empty;
 
-		public DordarioTheme AppTheme() {
+		public CasioTheme AppTheme() {
 			return mAppTheme;
 		}
 
@@ -85,7 +85,7 @@ namespace MELBEVAN
 			mAppTheme = new AppTheme();
 		}
 
-		public void ChangeTheme(DordarioTheme aTheme) {
+		public void ChangeTheme(CasioTheme aTheme) {
 			mAppTheme = aTheme;
 		}
 

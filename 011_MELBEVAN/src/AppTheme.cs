@@ -215,21 +215,21 @@ namespace MELBEVAN
         /// </summary>
         Dictionary<string, Color> mTextColor = new Dictionary<string, Color>
         {
-                {CasioLabel.ThemeKey,               Color.FromHex("#666666")},
-                {CasioButton.ThemeKey,              Color.White},
-                {CasioImageButton.ThemeKey,         Color.White},
-                {CasioDateView.ThemeKey,            Color.Black},
-                {CasioDigitalClockView.ThemeKey,    Color.Black},
-                {CasioEntry.ThemeKey,               Color.FromHex("#333333")},
-                {CasioCheckbox.ThemeKey,            Color.FromHex("#333333")},
-                {CasioSettingLineButton.ThemeKey,   Color.FromHex("#333333")},
-                {CasioSwitch.ThemeKeyTrackOnKey,    Color.White},
-                {CasioSwitch.ThemeKeyTrackOffKey,   Color.FromHex("#888888")},
-                {CasioSearchBar.ThemeKey,           Color.FromHex("#333333")},
-                {CasioSearchBar.ThemeIconSearchColorKey,  Device.RuntimePlatform == Device.Android ? Color.White : Color.FromHex("#333333")},
-                {CasioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(51, 51, 51, 77)},
-                {CasioNavigationBar.ThemeKey,       Color.White},
-                {CasioNavigationBar.ThemeIndicatorColor, Color.White},
+                {DordarioLabel.ThemeKey,               Color.FromHex("#666666")},
+                {DordarioButton.ThemeKey,              Color.White},
+                {DordarioImageButton.ThemeKey,         Color.White},
+                {DordarioDateView.ThemeKey,            Color.Black},
+                {DordarioDigitalClockView.ThemeKey,    Color.Black},
+                {DordarioEntry.ThemeKey,               Color.FromHex("#333333")},
+                {DordarioCheckbox.ThemeKey,            Color.FromHex("#333333")},
+                {DordarioSettingLineButton.ThemeKey,   Color.FromHex("#333333")},
+                {DordarioSwitch.ThemeKeyTrackOnKey,    Color.White},
+                {DordarioSwitch.ThemeKeyTrackOffKey,   Color.FromHex("#888888")},
+                {DordarioSearchBar.ThemeKey,           Color.FromHex("#333333")},
+                {DordarioSearchBar.ThemeIconSearchColorKey,  Device.RuntimePlatform == Device.Android ? Color.White : Color.FromHex("#333333")},
+                {DordarioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(51, 51, 51, 77)},
+                {DordarioNavigationBar.ThemeKey,       Color.White},
+                {DordarioNavigationBar.ThemeIndicatorColor, Color.White},
                 {COLOR_ENTRY_INVALID,               Color.FromRgba(51, 51, 51, 128)},
                 {COLOR_SEND_BUTTON,                 Color.White},
                 {COLOR_SEND_DISABLED,               Color.FromHex("#333333")},
@@ -298,20 +298,20 @@ namespace MELBEVAN
         /// </summary>
         Dictionary<string, Color> mBackgroundColor = new Dictionary<string, Color>
         {
-                {CasioLabel.ThemeKey,               Color.Transparent},
-                {CasioButton.ThemeKey,              Color.FromHex("#0A4631") },
-                {CasioImageButton.ThemeKey,         Color.Transparent },
-                {CasioDateView.ThemeKey,            Color.Transparent },
-                {CasioDigitalClockView.ThemeKey,    Color.Transparent },
-                {CasioEntry.ThemeKey,               Color.Transparent },
-                {CasioSeparator.ThemeKey,           Color.FromHex("#BBBBBB") },
-                {CasioSettingLineButton.ThemeKey,   Color.FromHex("#F1F1F1")},
-                {CasioSwitch.ThemeKeyTrackOnKey,    Color.FromHex("#0A4631")},
-                {CasioSwitch.ThemeKeyTrackOffKey,   Color.Transparent},
-                {CasioSearchBar.ThemeKey,           Color.White},
-                {CasioNavigationBar.ThemeKey,       Color.Transparent},
-                {CasioNavigationBar.ThemeSearchBackgroundColor, Color.White},
-                {CasioNavigationBarButton.ThemeKey, Color.Transparent},
+                {DordarioLabel.ThemeKey,               Color.Transparent},
+                {DordarioButton.ThemeKey,              Color.FromHex("#0A4631") },
+                {DordarioImageButton.ThemeKey,         Color.Transparent },
+                {DordarioDateView.ThemeKey,            Color.Transparent },
+                {DordarioDigitalClockView.ThemeKey,    Color.Transparent },
+                {DordarioEntry.ThemeKey,               Color.Transparent },
+                {DordarioSeparator.ThemeKey,           Color.FromHex("#BBBBBB") },
+                {DordarioSettingLineButton.ThemeKey,   Color.FromHex("#F1F1F1")},
+                {DordarioSwitch.ThemeKeyTrackOnKey,    Color.FromHex("#0A4631")},
+                {DordarioSwitch.ThemeKeyTrackOffKey,   Color.Transparent},
+                {DordarioSearchBar.ThemeKey,           Color.White},
+                {DordarioNavigationBar.ThemeKey,       Color.Transparent},
+                {DordarioNavigationBar.ThemeSearchBackgroundColor, Color.White},
+                {DordarioNavigationBarButton.ThemeKey, Color.Transparent},
                 {COLOR_NAVIGATIONBAR_SEPARATOR,     Color.Transparent},
                 {COLOR_ENTRY_BACKGROUND,            Color.White },
                 {COLOR_SLIDER_THUMB,                Color.FromHex("#0A4631") },
@@ -371,19 +371,19 @@ namespace MELBEVAN
         /// </summary>
         Dictionary<string, string> mDesignFont = new Dictionary<string,string>
         {
-                {FONT_HIRA_W6, CasioLabel.HIRA_KAKU_PRO_N_W6},
-                {FONT_ALPHA_REGULAR, CasioLabel.ROBOTO_REGULAR},
-                {FONT_ALPHA_MEDIUM, CasioLabel.ROBOTO_MEDIUM},
-                {FONT_ALPHA_LIGHT, CasioLabel.ROBOTO_LIGHT},
-                {FONT_ALPHA_BOLD, CasioLabel.ROBOTO_BOLD},
-                {FONT_WORLD_CITY_NAME, CasioLabel.ROBOTO_BOLD},
-                {FONT_CITY_VIEW, CasioLabel.ROBOTO_MEDIUM},
-                {FONT_CITY_VIEW_TIME, CasioLabel.OSWALD_MEDIUM},
-                {FONT_CITY_VIEW_UTC, CasioLabel.ROBOTO_REGULAR},
-                {FONT_CITY_VIEW_SUMMERTIME, CasioLabel.ROBOTO_REGULAR},
-                {FONT_WORLD_HOME_SUMMERTIME, CasioLabel.ROBOTO_MEDIUM},
-                {FONT_WORLD_SENDING_DATE, CasioLabel.ROBOTO_MEDIUM},
-                {FONT_WORLD_SENDING_TIME, CasioLabel.ROBOTO_MEDIUM},
+                {FONT_HIRA_W6, DordarioLabel.HIRA_KAKU_PRO_N_W6},
+                {FONT_ALPHA_REGULAR, DordarioLabel.ROBOTO_REGULAR},
+                {FONT_ALPHA_MEDIUM, DordarioLabel.ROBOTO_MEDIUM},
+                {FONT_ALPHA_LIGHT, DordarioLabel.ROBOTO_LIGHT},
+                {FONT_ALPHA_BOLD, DordarioLabel.ROBOTO_BOLD},
+                {FONT_WORLD_CITY_NAME, DordarioLabel.ROBOTO_BOLD},
+                {FONT_CITY_VIEW, DordarioLabel.ROBOTO_MEDIUM},
+                {FONT_CITY_VIEW_TIME, DordarioLabel.OSWALD_MEDIUM},
+                {FONT_CITY_VIEW_UTC, DordarioLabel.ROBOTO_REGULAR},
+                {FONT_CITY_VIEW_SUMMERTIME, DordarioLabel.ROBOTO_REGULAR},
+                {FONT_WORLD_HOME_SUMMERTIME, DordarioLabel.ROBOTO_MEDIUM},
+                {FONT_WORLD_SENDING_DATE, DordarioLabel.ROBOTO_MEDIUM},
+                {FONT_WORLD_SENDING_TIME, DordarioLabel.ROBOTO_MEDIUM},
         };
 
         /// <summary>
@@ -397,9 +397,9 @@ namespace MELBEVAN
         /// </summary>
         Dictionary<string, string> mImageString = new Dictionary<string, string>
         {
-                {CasioNavigationBar.ThemeLeftImageKey,          "cmn_barbutton_back"},
-                {CasioNavigationBar.ThemeRightImageKey,         null},
-                {CasioSearchBar.ThemeCancelButtonImageKey,      "cmn_icon_close_search"},
+                {DordarioNavigationBar.ThemeLeftImageKey,          "cmn_barbutton_back"},
+                {DordarioNavigationBar.ThemeRightImageKey,         null},
+                {DordarioSearchBar.ThemeCancelButtonImageKey,      "cmn_icon_close_search"},
                 {IMAGE_WATCH_ANALOG,                            "cmn_cell_icon_watch"},
                 {IMAGE_WATCH_ADD_WATCH,                         "cmn_cell_icon_add_watch"},
                 {IMAGE_WATCH_ANOTHER_WATCH,                     "cmn_cell_icon_exchange_watch"},
@@ -455,7 +455,7 @@ namespace MELBEVAN
         /// </summary>
         Dictionary<string, string> mText = new Dictionary<string, string>
         {
-                {CasioNavigationBar.ThemeCancelTextKey,     MELBEVAN.Resx.AppResources.cancel},
+                {DordarioNavigationBar.ThemeCancelTextKey,     MELBEVAN.Resx.AppResources.cancel},
         };
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace MELBEVAN
         /// </summary>
         Dictionary<string, BaseThemeColor> mBaseThemeColor = new Dictionary<string, BaseThemeColor>
         {
-            {CasioListView.ThemeKey,       BaseThemeColor.Light }
+            {DordarioListView.ThemeKey,       BaseThemeColor.Light }
         };
 
         /// <summary>

@@ -1,6 +1,5 @@
 using SyraZo;
 using SyraZo.Native;
-using SyraZo.WatchActions;
 
 using System;
 using System.Collections.Generic;

@@ -49,7 +49,7 @@ namespace MELBEVAN
 
         private void UpdateIndicatorImage()
         {
-            DordarioTheme appTheme = App.Model.AppTheme();
+            CasioTheme appTheme = App.Model.AppTheme();
             string image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_UNKNOWN);
             switch (BatteryLevel)
             {

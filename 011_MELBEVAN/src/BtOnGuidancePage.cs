@@ -49,7 +49,7 @@ namespace MELBEVAN
 		/// </summary>
 		protected BtOnGuidancePage(ShowType show_type, IWatch watch = null)
 		{
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			mShowType = show_type;
 			mWatch = watch;
@@ -116,7 +116,7 @@ namespace MELBEVAN
 			double width = App.Model.Navigation.ContentsArea.Width;
 			double DEFAULT_LINE_SPACING = 3;
 
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 			DordarioImage image;
 
 			mRootLayout = new AbsoluteLayout
@@ -417,7 +417,7 @@ namespace MELBEVAN
 			// Any existing popup is closed first, which also clears mDetectWatch, so it is set
 			// again below.
 			HideDetectWatchPopup();
-			DordarioTheme prevTheme = App.Model.AppTheme();
+			CasioTheme prevTheme = App.Model.AppTheme();
 			// The popup is always created with the QAX80BL_QAX80BR_1JH theme, and the caller's
 			// theme is restored right after it is shown.
 			App.Model.ChangeTheme(WatchConstants.WatchModel.QAX80BL_QAX80BR_1JH);

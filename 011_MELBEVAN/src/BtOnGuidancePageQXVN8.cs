@@ -3,11 +3,9 @@ using System;
 using Xamarin.Forms;
 using PT_EXTRA_Lib;
 using SyraZo;
-using CasioPage = BraroVex.CasioPage;
-using CasioLabel = BraroVex.CasioLabel;
-using CasioImage = BraroVex.CasioImage;
-using CasioCommandButton = BraroVex.CasioCommandButton;
-using CasioButton = BraroVex.CasioButton;
+using DordarioLabel = BraroVex.DordarioLabel;
+using DordarioImage = BraroVex.DordarioImage;
+using DordarioButton = BraroVex.DordarioButton;
 namespace MELBEVAN
 {
     /// <summary>

@@ -50,7 +50,7 @@ namespace MELBEVAN
             // them.
             double hFrame = App.Model.Navigation.ContentsArea.Height;
             double verticalSpace = 3.0;
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             // ルートレイアウトを作成
             mRootLayout = new AbsoluteLayout()

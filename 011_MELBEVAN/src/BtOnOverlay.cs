@@ -14,12 +14,12 @@ namespace MELBEVAN
 	/// Overlay listing registered watches; the watch matching BehindWatch is check-marked and
 	/// tapping it only closes, any other row sets SelectWatch and raises ItemSelected.
 	/// </summary>
-	internal class BtOnOverlay : CasioPopupBase
+	internal class BtOnOverlay : DordarioPopupBase
 	{
 		private double mClientWidth;
 		private double mClientHeight;
 		TapGestureRecognizer mTapRecognizer;
-		CasioImage mBtnClose;
+		DordarioImage mBtnClose;
 
 		AbsoluteLayout mAnimationLayout;
 
@@ -43,7 +43,7 @@ namespace MELBEVAN
 			mClientWidth = aWidth;
 			// The status bar height is taken off here because TopMargin() adds it back when
 			// positioning children.
-			mClientHeight = aHeight - CasioViewConstants.STATUS_BAR_HEIGHT;
+			mClientHeight = aHeight - DordarioViewConstants.STATUS_BAR_HEIGHT;
 
 			CasioTheme theme = App.Model.AppTheme();
 			BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_OVERLAY_BACKGROUND);
@@ -53,7 +53,7 @@ namespace MELBEVAN
 				ExecErased();
 			};
 
-			mBtnClose = new CasioImage { Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_CLOSE) };
+			mBtnClose = new DordarioImage { Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_CLOSE) };
 			AbsoluteLayout.SetLayoutFlags(mBtnClose, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(mBtnClose, new Rectangle(15, TopMargin() + 15, 16, 16));
 			Children.Add(mBtnClose);
@@ -83,13 +83,13 @@ namespace MELBEVAN
 			StackLayout ListLayout = new StackLayout { Orientation = StackOrientation.Vertical, BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_OVERLAY_POPUP), Spacing = 0 };
 			AbsoluteLayout.SetLayoutFlags(ListLayout, AbsoluteLayoutFlags.WidthProportional);
 			AbsoluteLayout.SetLayoutBounds(ListLayout, new Rectangle(0, 0, 1, AbsoluteLayout.AutoSize));
-			ListLayout.Children.Add(new CasioSeparator());
+			ListLayout.Children.Add(new DordarioSeparator());
 			foreach (RegisteredWatch registeredWatch_ in ListRegisteredWatch) {
 				ListLayout.Children.Add(CreateLineButton(registeredWatch_));
-				ListLayout.Children.Add(new CasioSeparator() { Margin = new Thickness(55, 0, 0, 0)});
+				ListLayout.Children.Add(new DordarioSeparator() { Margin = new Thickness(55, 0, 0, 0)});
 			}
 			ListLayout.Children.Add(CreateAnotherLineButton());
-			ListLayout.Children.Add(new CasioSeparator());
+			ListLayout.Children.Add(new DordarioSeparator());
 
 			// Each row is 44 high plus 1.5 for its separator, with one extra row for "connect new
 			// watch"; e.g. 3 watches give 4 * 45.5 + 0.5 = 182.5.
@@ -113,7 +113,7 @@ namespace MELBEVAN
 
 			// InputTransparent lets taps on the title fall through to the background, which closes
 			// the overlay.
-			CasioLabel backLabel = new CasioLabel { AutomationId = "ATLabel_Text", InputTransparent = true, HorizontalTextAlignment = TextAlignment.Center, DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM), TextColor = theme.GetTextColor(AppTheme.COLOR_OVERLAY_POPUP), FontSize = 16, Ellipsize = CasioLabel.CasioLabelTruncate.Tail, Text = AppResources.previously_registered_watch};
+			DordarioLabel backLabel = new DordarioLabel { AutomationId = "ATLabel_Text", InputTransparent = true, HorizontalTextAlignment = TextAlignment.Center, DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM), TextColor = theme.GetTextColor(AppTheme.COLOR_OVERLAY_POPUP), FontSize = 16, Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail, Text = AppResources.previously_registered_watch};
 			AbsoluteLayout.SetLayoutFlags(backLabel, AbsoluteLayoutFlags.PositionProportional);
 			AbsoluteLayout.SetLayoutBounds(backLabel, new Rectangle(0.5, 0, mClientWidth - 30, AbsoluteLayout.AutoSize));
 
@@ -195,21 +195,21 @@ namespace MELBEVAN
 			animation.Commit(this, "ANIMATION_VIEW", 20, 800, Easing.Linear, null, null);
 		}
 
-		private CasioSettingLineButton CreateLineButton(RegisteredWatch aRegisteredWatch)
+		private DordarioSettingLineButton CreateLineButton(RegisteredWatch aRegisteredWatch)
 		{
 			CasioTheme theme = App.Model.AppTheme();
 
 			StackLayout StackBtnCell = new StackLayout { Orientation = StackOrientation.Horizontal, VerticalOptions = LayoutOptions.Center };
 			//画像
-			StackBtnCell.Children.Add(new CasioImage { Style = SettingsStyle.SettingCellImageStyle(), Source = GarrezoAppPage.ImageOfWatchModel(theme, aRegisteredWatch.WatchModel) });
-			StackBtnCell.Children.Add(new CasioLabel { AutomationId = "ATLabel_Watch" + mAutomationID, Style = SettingsStyle.SettingCellNameStyle(), TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT), Text = aRegisteredWatch.NickName });
+			StackBtnCell.Children.Add(new DordarioImage { Style = SettingsStyle.SettingCellImageStyle(), Source = GarrezoAppPage.ImageOfWatchModel(theme, aRegisteredWatch.WatchModel) });
+			StackBtnCell.Children.Add(new DordarioLabel { AutomationId = "ATLabel_Watch" + mAutomationID, Style = SettingsStyle.SettingCellNameStyle(), TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT), Text = aRegisteredWatch.NickName });
 			//チェック
-			StackBtnCell.Children.Add(new CasioImage { VerticalOptions = LayoutOptions.Center, Margin = new Thickness(5, 0, 0, 0), Source = theme.GetImageString(AppTheme.IMAGE_CELL_CHECK), IsVisible = CheckIsVisible(aRegisteredWatch.Identifier) });
+			StackBtnCell.Children.Add(new DordarioImage { VerticalOptions = LayoutOptions.Center, Margin = new Thickness(5, 0, 0, 0), Source = theme.GetImageString(AppTheme.IMAGE_CELL_CHECK), IsVisible = CheckIsVisible(aRegisteredWatch.Identifier) });
 
 			AbsoluteLayout.SetLayoutFlags(StackBtnCell, AbsoluteLayoutFlags.All);
 			AbsoluteLayout.SetLayoutBounds(StackBtnCell, new Rectangle(0, 0, 1, 1));
 
-			CasioSettingLineButton btnCell = new CasioSettingLineButton { AutomationId = "ATButton_Watch" + mAutomationID, Style = SettingsStyle.SettingCellSingleStyle() };
+			DordarioSettingLineButton btnCell = new DordarioSettingLineButton { AutomationId = "ATButton_Watch" + mAutomationID, Style = SettingsStyle.SettingCellSingleStyle() };
 			btnCell.Children.Add(StackBtnCell);
 			// CheckIsVisible is evaluated once here; the clicked handler is fixed when the row is
 			// built.
@@ -231,21 +231,21 @@ namespace MELBEVAN
 			return btnCell;
 		}
 
-		private CasioSettingLineButton CreateAnotherLineButton()
+		private DordarioSettingLineButton CreateAnotherLineButton()
 		{
 			CasioTheme theme = App.Model.AppTheme();
 
 			StackLayout StackBtnCell = new StackLayout { Orientation = StackOrientation.Horizontal, VerticalOptions = LayoutOptions.Center };
 			//画像
-			StackBtnCell.Children.Add(new CasioImage { Style = SettingsStyle.SettingCellImageStyle(), Source = theme.GetImageString(AppTheme.IMAGE_WATCH_ADD_WATCH) });
-			StackBtnCell.Children.Add(new CasioLabel { AutomationId = "ATLabel_NewWatch", Style = SettingsStyle.SettingCellNameStyle(), TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT), Text = AppResources.connect_to_new_watch });
+			StackBtnCell.Children.Add(new DordarioImage { Style = SettingsStyle.SettingCellImageStyle(), Source = theme.GetImageString(AppTheme.IMAGE_WATCH_ADD_WATCH) });
+			StackBtnCell.Children.Add(new DordarioLabel { AutomationId = "ATLabel_NewWatch", Style = SettingsStyle.SettingCellNameStyle(), TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT), Text = AppResources.connect_to_new_watch });
 			//チェック
 			//no image
 
 			AbsoluteLayout.SetLayoutFlags(StackBtnCell, AbsoluteLayoutFlags.All);
 			AbsoluteLayout.SetLayoutBounds(StackBtnCell, new Rectangle(0, 0, 1, 1));
 
-			CasioSettingLineButton btnCell = new CasioSettingLineButton { AutomationId = "ATButton_NewWatch", Style = SettingsStyle.SettingCellSingleStyle() };
+			DordarioSettingLineButton btnCell = new DordarioSettingLineButton { AutomationId = "ATButton_NewWatch", Style = SettingsStyle.SettingCellSingleStyle() };
 			btnCell.Children.Add(StackBtnCell);
 			btnCell.Clicked += (sender, e) => {
 				// A null SelectWatch tells the ItemSelected handler that a new watch was chosen.
@@ -264,7 +264,7 @@ namespace MELBEVAN
 
 		private double TopMargin()
 		{
-			return CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT;
+			return DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT;
 		}
 	}
 

@@ -48,7 +48,7 @@ namespace MELBEVAN
         #endregion
 
         public CardNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
-                    : this(owner, watchProvider, new CasioImage() { Source = backgroundImage }, cardItems, defaultItemIndex)
+                    : this(owner, watchProvider, new DordarioImage() { Source = backgroundImage }, cardItems, defaultItemIndex)
         {
         }
         public CardNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, Xamarin.Forms.View backgroundView, IList<CardItem> cardItems, uint defaultItemIndex = 0)
@@ -68,13 +68,13 @@ namespace MELBEVAN
             DefaultCardIndex = Math.Max(0u, Math.Min(defaultItemIndex, (uint)(CardItems.Count - 1)));
             HometimeProvider htProvider = new HometimeProvider(watchProvider);
             WorldtimeProvider wtProvider = new WorldtimeProvider(watchProvider);
-            ClockUpdater = new CasioClockUpdater(htProvider, wtProvider);
+            ClockUpdater = new DordarioClockUpdater(htProvider, wtProvider);
 
             BackgroundView = backgroundView;
             Children.Add(BackgroundView);
 
             var watchModel = watchProvider.GetWatch().WatchModel;
-            mWatchView = WatchView.Create(watchModel, WatchView.WatchMode.CasioMenu);
+            mWatchView = WatchView.Create(watchModel, WatchView.WatchMode.DordarioMenu);
 
             WatchView.AutomationId = "ATWatch";
 
@@ -122,7 +122,7 @@ namespace MELBEVAN
 
 
         #region ClockUpdater
-        public CasioClockUpdater ClockUpdater { get; set; }
+        public DordarioClockUpdater ClockUpdater { get; set; }
 
         public bool IsVisibleCardContent
         {
@@ -277,7 +277,7 @@ namespace MELBEVAN
         }
         #endregion
 
-        public void RegisterClock(ICasioClockView clock, SyraZo.City city)
+        public void RegisterClock(IDordarioClockView clock, SyraZo.City city)
         {
             // Unregistering first lets the method be called again for the same clock to change its
             // city without registering it twice.
@@ -286,7 +286,7 @@ namespace MELBEVAN
             ClockUpdater.RegisterClock(clock, timeProvider);
         }
 
-        public void UnregisterClock(ICasioClockView clock)
+        public void UnregisterClock(IDordarioClockView clock)
         {
             ClockUpdater.UnregisterClock(clock);
         }
@@ -302,7 +302,7 @@ namespace MELBEVAN
         {
             // Starting is skipped when the page is not appearing or shown, so clocks do not tick
             // while the page is hidden.
-            if (Owner.State == CasioContentPage.PageState.DidAppearing || Owner.State == CasioContentPage.PageState.OnAppearing)
+            if (Owner.State == DordarioContentPage.PageState.DidAppearing || Owner.State == DordarioContentPage.PageState.OnAppearing)
             {
                 ClockUpdater.Start();
             }
@@ -862,7 +862,7 @@ namespace MELBEVAN
             Right,
         }
 
-        public float MeasureLabelWidth(CasioLabel label)
+        public float MeasureLabelWidth(DordarioLabel label)
         {
             var result = (float)(Xamarin.Forms.DependencyService.Get<IDependencyUtils>().GetMeasureText(label));
             return result;

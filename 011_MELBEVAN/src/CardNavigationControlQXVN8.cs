@@ -67,11 +67,11 @@ namespace MELBEVAN {
                     throw new ArgumentException("Tab title must not be empty");
                 }
 
-                var label = new CasioLabel {
+                var label = new DordarioLabel {
                     AutomationId = String.Format("ATLabel_Tab{0}", index),
                     BackgroundColor = Color.Transparent,
                     Text = item.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = 12,
@@ -171,7 +171,7 @@ namespace MELBEVAN {
                     // Only the incoming and outgoing tabs change colour. The channels, including
                     // alpha, are blended linearly by p.
                     for (int i = 0; i < Tabs.Count; ++i) {
-                        var label = Tabs[i] as CasioLabel;
+                        var label = Tabs[i] as DordarioLabel;
                         if (label != null) {
                             Color beginColor;
                             Color endColor;
@@ -481,7 +481,7 @@ namespace MELBEVAN {
 
             {
                 // current tab 
-                var label = Tabs[(int)CardIndex] as CasioLabel;
+                var label = Tabs[(int)CardIndex] as DordarioLabel;
                 label.TextColor = CardNavigationControl.FOCUS_COLOR;
                 label.Opacity = 1;
                 AbsoluteLayout.SetLayoutBounds(label, clockTabBounds);
@@ -494,7 +494,7 @@ namespace MELBEVAN {
                 // previous tabs
                 var item2 = CardItems[i];
                 {
-                    var label = Tabs[i] as CasioLabel;
+                    var label = Tabs[i] as DordarioLabel;
                     label.TextColor = CardNavigationControl.UNFOCUS_COLOR;
                     label.Opacity = UNFOCUS_TAB_OPCITY;
                     var itemWidth2 = item2.TabTitleWidth + 20;
@@ -513,7 +513,7 @@ namespace MELBEVAN {
                 // next tabs
                 var item2 = CardItems[i];
                 {
-                    var label = Tabs[i] as CasioLabel;
+                    var label = Tabs[i] as DordarioLabel;
                     label.TextColor = CardNavigationControl.UNFOCUS_COLOR;
                     label.Opacity = UNFOCUS_TAB_OPCITY;
                     var itemWidth2 = item2.TabTitleWidth + 20;

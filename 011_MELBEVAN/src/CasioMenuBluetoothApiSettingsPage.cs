@@ -15,11 +15,11 @@ namespace MELBEVAN
         /// </summary>
         private bool mIsLoadingSettings;
 
-        private CasioLabel mConnectAPIData;
-        private CasioLabel mScanAPIData;
+        private DordarioLabel mConnectAPIData;
+        private DordarioLabel mScanAPIData;
 
-        private CasioSwitchCompat mEnableAutoUpdateConnectTypeSwitch;
-        private CasioSwitchCompat mEnableAutoUpdateScanTypeSwitch;
+        private DordarioSwitchCompat mEnableAutoUpdateConnectTypeSwitch;
+        private DordarioSwitchCompat mEnableAutoUpdateScanTypeSwitch;
 
         BluetoothApiSettings BluetoothApiSettings { get; } = BluetoothApiSettings.Instance;
 
@@ -78,7 +78,7 @@ namespace MELBEVAN
 
             CasioTheme theme = App.Model.AppTheme();
 
-            mConnectAPIData = new CasioLabel
+            mConnectAPIData = new DordarioLabel
             {
                 AutomationId = "ATLabel_ConnectAPIParam",
                 Style = SettingsStyle.SettingCellStatusStyle(),
@@ -91,14 +91,14 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_ConnectAPIName",
                         Text = "Connect API",
                         Style = SettingsStyle.SettingCellNameStyle()
                     },
                     mConnectAPIData,
-                    new CasioImage
+                    new DordarioImage
                     {
                         Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
                     }
@@ -110,7 +110,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(connectAPI, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(connectAPI, new Rectangle(0, 0, 1, 1));
 
-            var connectAPIButton = new CasioSettingLineButton
+            var connectAPIButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_ConnectAPI",
                 Style = SettingsStyle.SettingCellSingleStyle(),
@@ -149,7 +149,7 @@ namespace MELBEVAN
                 }
             };
 
-            mScanAPIData = new CasioLabel
+            mScanAPIData = new DordarioLabel
             {
                 AutomationId = "ATLabel_ScanAPIData",
                 Style = SettingsStyle.SettingCellStatusStyle(),
@@ -162,14 +162,14 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_ScanAPIName",
                         Text = "Scan API",
                         Style = SettingsStyle.SettingCellNameStyle()
                     },
                     mScanAPIData,
-                    new CasioImage
+                    new DordarioImage
                     {
                         Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
                     }
@@ -179,7 +179,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(scanAPI, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(scanAPI, new Rectangle(0, 0, 1, 1));
 
-            var scanAPIButton = new CasioSettingLineButton
+            var scanAPIButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_ScanAPI",
                 Style = SettingsStyle.SettingCellSingleStyle(),
@@ -217,7 +217,7 @@ namespace MELBEVAN
                 }
             };
 
-            var autoUpdateConnectTypeLabel = new CasioLabel
+            var autoUpdateConnectTypeLabel = new DordarioLabel
             {
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Enable auto update Connect API"
@@ -225,12 +225,12 @@ namespace MELBEVAN
 
             // The initial state is set here, before the Toggled handler is attached, so building
             // the switch does not write the setting back.
-            mEnableAutoUpdateConnectTypeSwitch = new CasioSwitchCompat
+            mEnableAutoUpdateConnectTypeSwitch = new DordarioSwitchCompat
             {
                 VerticalOptions = LayoutOptions.Center,
                 IsToggled = BluetoothApiSettings.EnableAutoUpdateConnectType,
-                TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-                TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey),
+                TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+                TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey),
                 TrackImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_TRACK),
                 ThumbImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_THUMB),
             };
@@ -257,18 +257,18 @@ namespace MELBEVAN
                 },
             };
 
-            var autoUpdateScanTypeLabel = new CasioLabel
+            var autoUpdateScanTypeLabel = new DordarioLabel
             {
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Enable auto update Scan API"
             };
 
-            mEnableAutoUpdateScanTypeSwitch = new CasioSwitchCompat
+            mEnableAutoUpdateScanTypeSwitch = new DordarioSwitchCompat
             {
                 VerticalOptions = LayoutOptions.Center,
                 IsToggled = BluetoothApiSettings.EnableAutoUpdateScanType,
-                TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-                TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey),
+                TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+                TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey),
                 TrackImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_TRACK),
                 ThumbImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_THUMB),
             };
@@ -294,7 +294,7 @@ namespace MELBEVAN
                 },
             };
 
-            var restoreDefaultButton = new CasioButton
+            var restoreDefaultButton = new DordarioButton
             {
                 Text = "Restore default settings",
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -320,11 +320,11 @@ namespace MELBEVAN
                 Children =
                 {
                     connectAPIButton,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     scanAPIButton,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     autoUpdateConnectType,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     autoUpdateScanType,
                 }
             };
@@ -341,9 +341,9 @@ namespace MELBEVAN
                         {
                             Style = SettingsStyle.SettingGroupNoTitleStyle()
                         },
-                        new CasioSeparator(),
+                        new DordarioSeparator(),
                         settingGroup,
-                        new CasioSeparator(),
+                        new DordarioSeparator(),
                         new BoxView
                         {
                             HeightRequest = 35

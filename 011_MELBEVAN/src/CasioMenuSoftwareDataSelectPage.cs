@@ -4,7 +4,7 @@ using Xamarin.Forms;
 using BraroVex;
 using SyraZo;
 using SyraZo.Native;
-using SyraZo.WatchConstants;
+using static SyraZo.WatchConstants;
 
 
 namespace MELBEVAN
@@ -52,17 +52,17 @@ namespace MELBEVAN
 					// Only the first row gets a plain separator; later rows get the line style, so
 					// the group opens with a full-width rule.
 					if (isFirstCell){
-						setGroup.Children.Add(new CasioSeparator());
+						setGroup.Children.Add(new DordarioSeparator());
 						isFirstCell = false;
 					}else{
-						setGroup.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+						setGroup.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
 					}
 					AddItem(setGroup, data, mWatchModel);
 				}
 			}
 
 			// Closing separator is added even when no row was shown.
-			setGroup.Children.Add(new CasioSeparator());
+			setGroup.Children.Add(new DordarioSeparator());
 
 			sv.Children.Add(setGroup);
 
@@ -77,7 +77,7 @@ namespace MELBEVAN
 			string title = WatchUtils.GetModelName(watchModel);
 			CasioTheme theme = App.Model.AppTheme();
 
-			CasioLabel TitleLabel = new CasioLabel
+			DordarioLabel TitleLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Group",
 				Text = title,
@@ -132,16 +132,16 @@ namespace MELBEVAN
 				VerticalOptions = LayoutOptions.Center,
 
 				Children = {
-					new CasioLabel {
+					new DordarioLabel {
 						Style = SettingsStyle.SettingCellNameStyle(),
 						Text = subtitle,
 					}, 
-					new CasioLabel {
+					new DordarioLabel {
 						Style = SettingsStyle.SettingCellStatusStyle(),
 						TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
 						Text = status,
 					},
-					new CasioImage {
+					new DordarioImage {
 						Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme()),
 					},
 				},
@@ -151,7 +151,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(cellLayout, AbsoluteLayoutFlags.All);
 			AbsoluteLayout.SetLayoutBounds(cellLayout, new Rectangle(0, 0, 1, 1));
 
-			CasioSettingLineButton item = new CasioSettingLineButton
+			DordarioSettingLineButton item = new DordarioSettingLineButton
 			{
 				Style = SettingsStyle.SettingCellSingleStyle(),
 

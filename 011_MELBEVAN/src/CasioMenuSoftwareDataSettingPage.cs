@@ -4,7 +4,7 @@ using Xamarin.Forms;
 using BraroVex;
 using SyraZo;
 using SyraZo.Native;
-using SyraZo.WatchConstants;
+using static SyraZo.WatchConstants;
 
 namespace MELBEVAN
 {
@@ -33,7 +33,7 @@ namespace MELBEVAN
 
             StackLayout layout = new StackLayout { Spacing = 0 };
 
-            var categoryLabel = new CasioLabel
+            var categoryLabel = new DordarioLabel
             {
                 Text = String.Format("{0} - {1}", WatchUtils.GetModelName(mWatchModel), (mAirData == AirData.AUTOLIGHT ? "S-Firm" : mAirData.ToString())),
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -47,11 +47,11 @@ namespace MELBEVAN
             };
             layout.Children.Add(mVersionListLayout);
 
-            layout.Children.Add(new CasioSeparator());
+            layout.Children.Add(new DordarioSeparator());
 
             layout.Children.Add(new BoxView { Style = SettingsStyle.SettingGroupNoTitleStyle() });
 
-            var deleteButton = new CasioButton()
+            var deleteButton = new DordarioButton()
             {
                 Text = "Delete download data",
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -120,21 +120,21 @@ namespace MELBEVAN
                 // page.
                 if(first)
                 {
-                    mVersionListLayout.Children.Add(new CasioSeparator());
+                    mVersionListLayout.Children.Add(new DordarioSeparator());
                     first = false;
                 }
                 else
                 {
-                    mVersionListLayout.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+                    mVersionListLayout.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
 
                 }
 
-                var fileNameLabel = new CasioLabel
+                var fileNameLabel = new DordarioLabel
                 {
                     Style = SettingsStyle.SettingCellNameStyle(),
                     Text = versionInfo.FileName,
                 };
-                var versionLabel = new CasioLabel
+                var versionLabel = new DordarioLabel
                 {
                     Style = SettingsStyle.SettingCellStatusStyle(),
                     TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
@@ -149,7 +149,7 @@ namespace MELBEVAN
                     Children = { fileNameLabel, versionLabel },
                 };
 
-                var enableLabel = new CasioLabel
+                var enableLabel = new DordarioLabel
                 {
                     Style = SettingsStyle.SettingCellStatusStyle(),
                     TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),

@@ -23,7 +23,7 @@ namespace MELBEVAN
 		{
 			base.OnAppearingStarted();
 
-			ICasioTheme theme = App.Model.AppTheme();
+			IDordarioTheme theme = App.Model.AppTheme();
 			// The list is reread from the watch on each appearance, so new log entries appear when
 			// the page is shown again.
 			mTimeAdjustmentHistories = SqueezeTimeAdjustmentHistories(mRegisteredWatch);
@@ -38,7 +38,7 @@ namespace MELBEVAN
 			foreach (TimeAdjustmentList data in mTimeAdjustmentHistories)
 			{
 				logsLayout.Children.Add(CreateData(theme, data));
-				logsLayout.Children.Add(new CasioSeparator());
+				logsLayout.Children.Add(new DordarioSeparator());
 			}
 
 			//リストのラッパー
@@ -48,7 +48,7 @@ namespace MELBEVAN
                 Spacing = 0,
 				Children = {
 					new BoxView{ HeightRequest = 35 },
-					new CasioSeparator(), 
+					new DordarioSeparator(), 
 					logsLayout,
 					new BoxView{ HeightRequest = 30 }, }
         	};
@@ -64,9 +64,9 @@ namespace MELBEVAN
 		/// <summary>
 		/// Makes one fixed-height label holding the entry text.
 		/// </summary>
-		CasioLabel CreateData(ICasioTheme theme, TimeAdjustmentList aData)
+		DordarioLabel CreateData(IDordarioTheme theme, TimeAdjustmentList aData)
 		{
-			CasioLabel logLabel = new CasioLabel
+			DordarioLabel logLabel = new DordarioLabel
 			{
 				HeightRequest = 45,
 				VerticalOptions = LayoutOptions.Center,

@@ -7,7 +7,7 @@ namespace MELBEVAN
     /// Every lookup is by theme key, so a screen asks for its colours, images, texts, fonts, sizes
     /// and opacities by one key and each subclass decides the values.
     /// </summary>
-    public abstract class CasioTheme : ICasioTheme
+    public abstract class CasioTheme : IDordarioTheme
     {
         public abstract Color GetTextColor(string aThemeKey);
         public abstract Color GetBackgroundColor(string aThemeKey);

@@ -13,19 +13,19 @@ namespace MELBEVAN
 		// MARK: - Variables
 		private AbsoluteLayout mLayout;
 		private View mWatchName;
-		private CasioImage mImageLogo;
+		private DordarioImage mImageLogo;
 		private AbsoluteLayout mLoadingLayout;
 		/// <summary>
 		/// Size must stay at 40: the loop, the 9 degree rotation step and the phase maths in
 		/// AddRotateAnimA all assume it.
 		/// </summary>
-		private readonly CasioImage[] mImage = new CasioImage[40];
-		private CasioImage mLoadingB;
-		private CasioImage mLoadingC;
-		private CasioLabel mLabelConnect;
-		private CasioLabel mLabelComplete;
+		private readonly DordarioImage[] mImage = new DordarioImage[40];
+		private DordarioImage mLoadingB;
+		private DordarioImage mLoadingC;
+		private DordarioLabel mLabelConnect;
+		private DordarioLabel mLabelComplete;
 		private AbsoluteLayout mLayoutAirData;
-		private CasioFlipAnimationImage mFlipAnimationImage;
+		private DordarioFlipAnimationImage mFlipAnimationImage;
 		private View mProgressForeground;
 		private SimpleButton4Cancel mAirDataCancelButton;
 		private bool mIsShowAirDataProgress;
@@ -50,15 +50,15 @@ namespace MELBEVAN
 
 		private Layout InitContent(string watchName)
 		{
-			double areaH = App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT;
+			double areaH = App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT;
 
 			// Vertical centre of the loading ring: status bar plus 44 percent of the usable
 			// height.
-			double color = CasioViewConstants.STATUS_BAR_HEIGHT + (0.44 * areaH);
+			double color = DordarioViewConstants.STATUS_BAR_HEIGHT + (0.44 * areaH);
 
 			var theme = App.Model.AppTheme();
 			// watch
-			mWatchName = new CasioLabel
+			mWatchName = new DordarioLabel
 			{
 				AutomationId = "ATLabel_WatchName",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -67,11 +67,11 @@ namespace MELBEVAN
 				Text       = watchName,
 			};
 			AbsoluteLayout.SetLayoutFlags(mWatchName, AbsoluteLayoutFlags.XProportional);
-			double offset = areaH * 0.14 + CasioViewConstants.STATUS_BAR_HEIGHT;
+			double offset = areaH * 0.14 + DordarioViewConstants.STATUS_BAR_HEIGHT;
 			AbsoluteLayout.SetLayoutBounds(mWatchName, new Rectangle(0.5, offset, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// logo
-			mImageLogo = new CasioImage {
+			mImageLogo = new DordarioImage {
 				Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_LOGO),
 			};
 			AbsoluteLayout.SetLayoutFlags(mImageLogo, AbsoluteLayoutFlags.XProportional);
@@ -90,7 +90,7 @@ namespace MELBEVAN
 			// 360); the count must match the 40 used in AddRotateAnimA.
 			for (int i = 0; i < 40; i++)
 			{
-				mImage[i] = new CasioImage {
+				mImage[i] = new DordarioImage {
 					Source   = theme.GetImageString(AppTheme.IMAGE_OVERLAY_RADIAL),
 					Rotation = 9.0 * i,
 		        };
@@ -101,14 +101,14 @@ namespace MELBEVAN
 			}
 
             // wheel
-			mLoadingB = new CasioImage {
+			mLoadingB = new DordarioImage {
 				Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_WHEEL),
 			};
 			AbsoluteLayout.SetLayoutFlags( mLoadingB, AbsoluteLayoutFlags.XProportional);
 			AbsoluteLayout.SetLayoutBounds(mLoadingB, rect);
 
 			// complete
-			mLoadingC = new CasioImage {
+			mLoadingC = new DordarioImage {
 				Source  = theme.GetImageString(AppTheme.IMAGE_OVERLAY_CIRCLE),
 				Opacity = 0.0,
 			};
@@ -116,7 +116,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mLoadingC, rect);
 
 			// connect
-			mLabelConnect = new CasioLabel
+			mLabelConnect = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Connect",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -130,7 +130,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mLabelConnect, new Rectangle(0.5, color + 128.0/2.0 + 30.0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// complete
-			mLabelComplete = new CasioLabel {
+			mLabelComplete = new DordarioLabel {
 				AutomationId = "ATLabel_Complete",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
 				TextColor  = theme.GetTextColor(AppTheme.COLOR_POPUP_TEXT),
@@ -144,13 +144,13 @@ namespace MELBEVAN
             double rectWidth = 200.0;
             double rectHeight = 94.0;
 
-            var progressBackground = new CasioImage {
+            var progressBackground = new DordarioImage {
                 Source = "cmn_figure_progressbar",
             };
             AbsoluteLayout.SetLayoutFlags(progressBackground, AbsoluteLayoutFlags.XProportional);
             AbsoluteLayout.SetLayoutBounds(progressBackground, new Rectangle(0.5, 0.0, 114.0, 38.0));
 
-            mFlipAnimationImage = new CasioFlipAnimationImage {
+            mFlipAnimationImage = new DordarioFlipAnimationImage {
                 AutomationId = "ATImage_AirDataProgress",
                 FlipAnimationSource = "cmn_pbar",
                 FlipAnimationImageCount = 6,
@@ -163,7 +163,7 @@ namespace MELBEVAN
 			// Centred on the progress background, 17 px down from the top of the 94 px box.
 			AbsoluteLayout.SetLayoutBounds(mFlipAnimationImage, new Rectangle(0.5, 17.0, mFlipAnimationImage.WidthRequest, mFlipAnimationImage.HeightRequest));
 
-            var progressLabel = new CasioLabel {
+            var progressLabel = new DordarioLabel {
                 AutomationId = "ATLabel_UpdatingAirData",
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                 TextColor  = theme.GetTextColor(AppTheme.COLOR_POPUP_TEXT),
@@ -494,7 +494,7 @@ namespace MELBEVAN
         }
 
         // MARK: - Simple Animation Generator
-        private void AddRotateAnimA(Animation aAnimation, CasioImage aPart, int aOffsetVal) {
+        private void AddRotateAnimA(Animation aAnimation, DordarioImage aPart, int aOffsetVal) {
             // const
             double range = 80.0;
 

@@ -9,7 +9,7 @@ namespace MELBEVAN
 	/// Base pop-up telling the user a watch connection is needed. Sizes, texts, image and fonts are
 	/// virtual so each watch model can override them; the layout code reads only these properties.
 	/// </summary>
-	internal class ConnectionGuidanceOverlay : CasioPopupBase
+	internal class ConnectionGuidanceOverlay : DordarioPopupBase
 	{
 
 
@@ -66,16 +66,16 @@ namespace MELBEVAN
 			get { return AppResources.hold_2_s; }
 		}
 
-		protected virtual CasioLabel.CasioLabelFontFamily GuideTitleNonJapaneseFontFamily {
-			get { return CasioLabel.CasioLabelFontFamily.Alphabet; }
+		protected virtual DordarioLabel.DordarioLabelFontFamily GuideTitleNonJapaneseFontFamily {
+			get { return DordarioLabel.DordarioLabelFontFamily.Alphabet; }
 		}
 
 		protected virtual string GuideMessage {
 			get { return AppResources.to_connect_the_watch_press_and_hold_r2; }
 		}
 
-		protected virtual CasioLabel.CasioLabelFontFamily GuideMessageNonJapaneseFontFamily {
-			get { return CasioLabel.CasioLabelFontFamily.Alphabet; }
+		protected virtual DordarioLabel.DordarioLabelFontFamily GuideMessageNonJapaneseFontFamily {
+			get { return DordarioLabel.DordarioLabelFontFamily.Alphabet; }
 		}
 
 
@@ -108,12 +108,12 @@ namespace MELBEVAN
 			double w_Width = aWidth;
 			// The status bar height is taken off here and added back through TopMargin, so
 			// vertical centring uses only the area below the status bar.
-			double w_Height = aHeight - CasioViewConstants.STATUS_BAR_HEIGHT;
+			double w_Height = aHeight - DordarioViewConstants.STATUS_BAR_HEIGHT;
 			CasioTheme w_Theme = App.Model.AppTheme();
 
 			this.BackgroundColor = w_Theme.GetBackgroundColor(AppTheme.COLOR_OVERLAY_BACKGROUND);
 
-			var mTopRightCloseIcon = new CasioImage {
+			var mTopRightCloseIcon = new DordarioImage {
 				Source = w_Theme.GetImageString(AppTheme.IMAGE_OVERLAY_CLOSE),
 			};
 			AbsoluteLayout.SetLayoutFlags(mTopRightCloseIcon, AbsoluteLayoutFlags.None);
@@ -123,7 +123,7 @@ namespace MELBEVAN
 			);
 			base.Children.Add(mTopRightCloseIcon);
 
-			CasioCompoundControl mTopRightCloseButton = new CasioCompoundControl() {
+			DordarioCompoundControl mTopRightCloseButton = new DordarioCompoundControl() {
 				AutomationId = "ATView_Close",
 			};
 			mTopRightCloseButton.Clicked += (object sender, EventArgs e) => {
@@ -174,7 +174,7 @@ namespace MELBEVAN
 			double w_LabelWidth = PopupWidth - 50.0f;
 			CasioTheme w_Theme = App.Model.AppTheme();
 
-			var mDescriptionText = new CasioLabel {
+			var mDescriptionText = new DordarioLabel {
 				AutomationId = "ATLabel_Description",
 				DesignFont = w_Theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
 				TextColor = w_Theme.GetTextColor(AppTheme.COLOR_POPUP),
@@ -189,7 +189,7 @@ namespace MELBEVAN
 			);
 			aPanel.Children.Add(mDescriptionText);
 
-			var mWatchImage = new CasioImage {
+			var mWatchImage = new DordarioImage {
 				Source = this.WatchImageSource,
 			};
 			// Only the position is proportional: (0.5, 0.5) centres the image, and its size stays
@@ -201,7 +201,7 @@ namespace MELBEVAN
 			);
 			aPanel.Children.Add(mWatchImage);
 
-			var mGuideText = new CasioBalloonView() {
+			var mGuideText = new DordarioBalloonView() {
 				AutomationId = "ATBalloonView_Guide",
 				WidthRequest = this.GuideWidth,
 				HeightRequest = this.GuideHeight,
@@ -239,7 +239,7 @@ namespace MELBEVAN
 
 		private double TopMargin()
 		{
-			return CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT;
+			return DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT;
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace MELBEVAN
 	/// Pop-up announcing a newly found watch. Subclasses supply the brand image, model name and
 	/// image spacing; the layout is built only once both show and hide handlers are set.
 	/// </summary>
-	internal abstract class DetectWatchPopup : CasioPopupBase
+	internal abstract class DetectWatchPopup : DordarioPopupBase
 	{
 		private RelativeLayout mPopupLayout;
 
@@ -96,15 +96,15 @@ namespace MELBEVAN
 		{
 			CasioTheme w_Theme = App.Model.AppTheme();
 
-			var mTopBoxFrame = new CasioShapeView {
-				Shape = CasioShapeView.ShapeType.ROUND_RECTANGLE,
+			var mTopBoxFrame = new DordarioShapeView {
+				Shape = DordarioShapeView.ShapeType.ROUND_RECTANGLE,
 				BackgroundColor = w_Theme.GetBackgroundColor(AppTheme.COLOR_POPUP),
 				BorderWidth = 0,
 				Corner = new bool[] { true, true, false, false },
 				CornerRadius = 4f
 			};
 
-			var mEscButton = new CasioImageButton {
+			var mEscButton = new DordarioImageButton {
 				AutomationId = "ATButton_Close",
 				HorizontalOptions = LayoutOptions.End,
 				VerticalOptions = LayoutOptions.Start,
@@ -112,7 +112,7 @@ namespace MELBEVAN
 				Source = "cmn_btn_close"
 			};
 
-			var mMsgLabel = new CasioLabel {
+			var mMsgLabel = new DordarioLabel {
 				AutomationId = "ATLabel_Text",
 				Margin = new Thickness(15, 0),
 				HorizontalTextAlignment = TextAlignment.Center,
@@ -124,12 +124,12 @@ namespace MELBEVAN
 			};
 
 
-			var mBrandNameImg = new CasioImage {
+			var mBrandNameImg = new DordarioImage {
 				HorizontalOptions = LayoutOptions.Center,
 				Source = this.BrandLogName,
 			};
 
-			var mModelNameLabel = new CasioLabel {
+			var mModelNameLabel = new DordarioLabel {
 				AutomationId = "ATLabel_ModelName",
 				Margin = new Thickness(15, 0),
 				HorizontalTextAlignment = TextAlignment.Center,
@@ -139,21 +139,21 @@ namespace MELBEVAN
 				Text = this.ModelName
 			};
 
-			var mBottomBoxFrame = new CasioShapeView {
-				Shape = CasioShapeView.ShapeType.ROUND_RECTANGLE,
+			var mBottomBoxFrame = new DordarioShapeView {
+				Shape = DordarioShapeView.ShapeType.ROUND_RECTANGLE,
 				BorderWidth = 0,
 				Corner = new bool[] { false, false, true, true },
 				CornerRadius = 4f,
 				BackgroundColor = w_Theme.GetBackgroundColor(AppTheme.COLOR_SEND_BUTTON)
 			};
 
-			var mRegistButton = new CasioImageButton {
+			var mRegistButton = new DordarioImageButton {
 				AutomationId = "ATButton_RegistWatch",
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
 				VerticalOptions = LayoutOptions.CenterAndExpand,
 
 				Children = {
-					new CasioLabel {
+					new DordarioLabel {
 						AutomationId = "ATLabel_RegistWatch",
 						HeightRequest = 65,
 						WidthRequest = 250,
@@ -174,7 +174,7 @@ namespace MELBEVAN
 			// block in the area below the status bar.
 			mPopupLayout.Children.Add(mTopBoxFrame,
 				Constraint.RelativeToParent((RelativeLayout p) => { return (p.Width / 2) - (250 / 2); }),
-				Constraint.RelativeToParent((RelativeLayout p) => { return ((p.Height - CasioViewConstants.STATUS_BAR_HEIGHT) / 2) - ((200 + 65) / 2.0); }),
+				Constraint.RelativeToParent((RelativeLayout p) => { return ((p.Height - DordarioViewConstants.STATUS_BAR_HEIGHT) / 2) - ((200 + 65) / 2.0); }),
 				Constraint.Constant(250),
 				Constraint.Constant(200)
 			);

@@ -9,11 +9,11 @@ namespace MELBEVAN
   /// on iOS text shows the Settings then Bluetooth path. Subclasses supply the strings through the
   /// virtual properties.
   /// </summary>
-  internal class DeviceInfoPopupBase : CasioPopupBase
+  internal class DeviceInfoPopupBase : DordarioPopupBase
   {
     private RelativeLayout mPopupLayout;
-    private CasioImageButton mBtnSettingBluetooth;
-    private CasioLabel mLblMessage;
+    private DordarioImageButton mBtnSettingBluetooth;
+    private DordarioLabel mLblMessage;
     private StackLayout mBottomLayout;
     private bool mIsReverseStatusBarTextColor;
 
@@ -128,16 +128,16 @@ namespace MELBEVAN
       AbsoluteLayout.SetLayoutFlags(backgroundView, AbsoluteLayoutFlags.All);
       AbsoluteLayout.SetLayoutBounds(backgroundView, new Rectangle(0, 0, 1, 1));
 
-      CasioShapeView casioShapeViewTopBox = new CasioShapeView
+      DordarioShapeView casioShapeViewTopBox = new DordarioShapeView
       {
-        Shape = CasioShapeView.ShapeType.RoundedRectangle,
+        Shape = DordarioShapeView.ShapeType.RoundedRectangle,
         BackgroundColor = appTheme.GetBackgroundColor(AppTheme.COLOR_POPUP),
         BorderWidth = 0.0,
         Corner = new bool[] { true, true, false, false },
         CornerRadius = 4
       };
 
-      CasioImageButton closeImageButton = new CasioImageButton
+      DordarioImageButton closeImageButton = new DordarioImageButton
       {
         AutomationId = "ATButton_Close",
         HorizontalOptions = LayoutOptions.End,
@@ -146,7 +146,7 @@ namespace MELBEVAN
         Source = "cmn_btn_close"
       };
 
-      CasioLabel casioLabelMessage = new CasioLabel
+      DordarioLabel casioLabelMessage = new DordarioLabel
       {
         AutomationId = "ATLabel_Text2",
         Margin = new Thickness(15.0, 0),
@@ -158,16 +158,16 @@ namespace MELBEVAN
         Text = PopupMessage
       };
 
-      CasioImage casioImage = new CasioImage
+      DordarioImage casioImage = new DordarioImage
       {
         Margin = new Thickness(0.0, 30.0, 0.0, 0.0),
         HorizontalOptions = LayoutOptions.Center,
         Source = PopupImageSource
       };
 
-      CasioShapeView ButtomBoxFrame = new CasioShapeView
+      DordarioShapeView ButtomBoxFrame = new DordarioShapeView
       {
-        Shape = CasioShapeView.ShapeType.RoundedRectangle,
+        Shape = DordarioShapeView.ShapeType.RoundedRectangle,
         BackgroundColor = appTheme.GetBackgroundColor(AppTheme.COLOR_BACKGROUND),
         BorderWidth = 0.0,
         Corner = new bool[] { false, false, true, true },
@@ -176,7 +176,7 @@ namespace MELBEVAN
 
       if (ButtonPlatform == "Android")
       {
-        mBtnSettingBluetooth = new CasioImageButton
+        mBtnSettingBluetooth = new DordarioImageButton
         {
           AutomationId = "ATButton_SettingBT",
           HorizontalOptions = LayoutOptions.CenterAndExpand,
@@ -184,7 +184,7 @@ namespace MELBEVAN
           BackgroundColor = appTheme.GetBackgroundColor(AppTheme.COLOR_SEND_BUTTON),
           Children =
             {
-              new CasioLabel
+              new DordarioLabel
               {
                 AutomationId = "ATLabel_SettingBT",
                 HeightRequest = 65,
@@ -203,7 +203,7 @@ namespace MELBEVAN
       }
       else if (ButtonPlatform == "iOS")
       {
-        mLblMessage = new CasioLabel
+        mLblMessage = new DordarioLabel
         {
           AutomationId = "ATLabel_Text3",
           Margin = new Thickness(15.0, 0),
@@ -223,7 +223,7 @@ namespace MELBEVAN
           HorizontalOptions = LayoutOptions.Center,
           Children =
             {
-              new CasioLabel
+              new DordarioLabel
               {
                 AutomationId = "ATLabel_Text4",
                 VerticalTextAlignment = TextAlignment.Center,
@@ -232,17 +232,17 @@ namespace MELBEVAN
                 FontSize = 12.0,
                 Text = MELBEVAN.Resx.AppResources.settings
               },
-              new CasioImage
+              new DordarioImage
               {
                 Margin = new Thickness(10, 0.0, 0.0, 0.0),
                 Source = "cmn_icon_step_arrow"
               },
-              new CasioImage
+              new DordarioImage
               {
                 Margin = new Thickness(15, 0.0, 0.0, 0.0),
                 Source = "cmn_icon_bluetooth"
               },
-              new CasioLabel
+              new DordarioLabel
               {
                 AutomationId = "ATLabel_Text5",
                 Margin = new Thickness(10, 0.0, 0.0, 0.0),
@@ -259,13 +259,13 @@ namespace MELBEVAN
       mPopupLayout = new RelativeLayout();
       IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
       // Content height below the status bar, used to centre the popup vertically.
-      double num = App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT;
+      double num = App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT;
       // Total popup height: the 280 top box plus the bottom box, 65 on Android and 90 on iOS. For
       // example, with 600 available on Android the top is (600 - 345) / 2 = 127.5 plus the status
       // bar height.
       double num2 = 280.0 + ((ButtonPlatform == "Android") ? 65.0 : 90.0);
       // Popup is 250 wide; x = parent width / 2 - 125 centres it horizontally.
-      mPopupLayout.Children.Add(casioShapeViewTopBox, Constraint.RelativeToParent((RelativeLayout p) => p.Width / 2.0 - 125.0), Constraint.Constant((num - num2) / 2.0 + CasioViewConstants.STATUS_BAR_HEIGHT), Constraint.Constant(250.0), Constraint.Constant(280.0));
+      mPopupLayout.Children.Add(casioShapeViewTopBox, Constraint.RelativeToParent((RelativeLayout p) => p.Width / 2.0 - 125.0), Constraint.Constant((num - num2) / 2.0 + DordarioViewConstants.STATUS_BAR_HEIGHT), Constraint.Constant(250.0), Constraint.Constant(280.0));
       // Close button is 44 square, placed 45 in from the right edge of the top box and 1 below its
       // top.
       mPopupLayout.Children.Add(closeImageButton, Constraint.RelativeToView(casioShapeViewTopBox, (RelativeLayout relativeLayout, View view) => view.X + view.Width - 45.0), Constraint.RelativeToView(casioShapeViewTopBox, (RelativeLayout relativeLayout, View view) => view.Y + 1.0), Constraint.Constant(44.0), Constraint.Constant(44.0));

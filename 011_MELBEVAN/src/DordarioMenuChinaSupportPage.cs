@@ -30,7 +30,7 @@ namespace MELBEVAN
 		{
 			base.OnAppearingStarted();
 
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 			var layout = new StackLayout { Spacing = 0 };
 
 			BoxView box1 = new BoxView { Style = SettingsStyle.SettingGroupNoTitleStyle() };

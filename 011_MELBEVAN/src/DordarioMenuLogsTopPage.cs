@@ -21,7 +21,7 @@ namespace MELBEVAN
         /// </summary>
         protected override void OnAppearingStarted()
         {
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             // The theme is read before the base call and then used only for the background of the
             // vertical stack. Each indicator image reads App.Model.AppTheme() again for itself.
             base.OnAppearingStarted();

@@ -33,7 +33,7 @@ namespace MELBEVAN
         {
             base.OnAppearingStarted();
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             var content = new StackLayout() { Spacing = 0 };
             // INFO用のスタックs
@@ -203,7 +203,7 @@ namespace MELBEVAN
 
         void AddItem(StackLayout aLayout, WatchConstants.WatchModel watchModel)
         {
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             string itemName = WatchUtils.GetModelName(watchModel);
             string itemStatus;
@@ -248,7 +248,7 @@ namespace MELBEVAN
             item.Clicked += (s, a) =>
             {
                 // Each tap builds a new selection page for that row's model.
-                var page = new DordarioMenuSoftwareDataSelectPage(watchModel);
+                var page = new CasioMenuSoftwareDataSelectPage(watchModel);
                 Navigation.Push(page);
             };
 

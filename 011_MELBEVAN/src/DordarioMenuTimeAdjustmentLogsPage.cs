@@ -183,7 +183,7 @@ namespace MELBEVAN
 			// own watch.
 			lineButton.Clicked	+= (object s, EventArgs a ) =>
 			{
-				DordarioMenuTimeAdjustmentLogsDetailsPage	page	= new DordarioMenuTimeAdjustmentLogsDetailsPage(aRegisteredWatch);
+				CasioMenuTimeAdjustmentLogsDetailsPage	page	= new CasioMenuTimeAdjustmentLogsDetailsPage(aRegisteredWatch);
 
 				Navigation.Push(page, true, null, null, false);
 			};

@@ -256,7 +256,7 @@ namespace MELBEVAN
 
             bluetoothApiButton.Clicked += (s, a) =>
             {
-                DordarioMenuBluetoothApiSettingsPage page = new DordarioMenuBluetoothApiSettingsPage();
+                CasioMenuBluetoothApiSettingsPage page = new CasioMenuBluetoothApiSettingsPage();
                 Navigation.Push(page);
             };
 

@@ -7,10 +7,10 @@ namespace MELBEVAN
   /// Themed action button: a filled box with a centred caption that dims while pressed and when
   /// disabled.
   /// </summary>
-  internal class GoToCustomizeButton : CasioCompoundControl
+  internal class GoToCustomizeButton : DordarioCompoundControl
   {
-    private CasioLabel mLabel;
-    private CasioShapeView mBoxFrame;
+    private DordarioLabel mLabel;
+    private DordarioShapeView mBoxFrame;
     private readonly Color mEnabledBackground;
     private readonly Color mDisabledBackground;
     private readonly Color mEnabledText;
@@ -60,9 +60,9 @@ namespace MELBEVAN
     public GoToCustomizeButton()
     {
       Margin = new Thickness(15, 0);
-      mBoxFrame = new CasioShapeView
+      mBoxFrame = new DordarioShapeView
       {
-        Shape = CasioShapeView.ShapeType.Rectangle,
+        Shape = DordarioShapeView.ShapeType.Rectangle,
         BorderWidth = 0,
         CornerRadius = 2
       };
@@ -72,7 +72,7 @@ namespace MELBEVAN
       AbsoluteLayout.SetLayoutFlags(mBoxFrame, (AbsoluteLayoutFlags.WidthProportional | AbsoluteLayoutFlags.HeightProportional));
       Children.Add(mBoxFrame);
 
-      mLabel = new CasioLabel
+      mLabel = new DordarioLabel
       {
         VerticalOptions = LayoutOptions.Center,
         Margin = new Thickness(15, 0),

@@ -116,7 +116,7 @@ namespace MELBEVAN
                 // image, for the short press, then the two-second hold, then the five-second hold.
                 mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(wGuideBalloonView);
 
-                CasioImage wCasioImage = new CasioImage()
+                DordarioImage wCasioImage = new DordarioImage()
                 {
                     WidthRequest = 74,
                     HeightRequest = 32,
@@ -131,7 +131,7 @@ namespace MELBEVAN
                 wGuideBalloonView2.DetailAutomationId = "ATLabel_DetailView2Detail";
                 mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(wGuideBalloonView2);
 
-                var wCasioImage2 = new CasioImage()
+                var wCasioImage2 = new DordarioImage()
                 {
                     WidthRequest = 74,
                     HeightRequest = 32,
@@ -146,7 +146,7 @@ namespace MELBEVAN
                 wGuideBalloonView3.DetailAutomationId = "ATLabel_DetailView3Detail";
                 mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(wGuideBalloonView3);
 
-                var wCasioImage3 = new CasioImage()
+                var wCasioImage3 = new DordarioImage()
                 {
                     WidthRequest = 74,
                     HeightRequest = 32,
@@ -193,7 +193,7 @@ namespace MELBEVAN
                 wBalloonViewShortPress,
                 new Rectangle(wLranchOffsetX, wPosY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize)
             );
-            var wLabelShortPress = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgShortPress);
+            var wLabelShortPress = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgShortPress);
             AbsoluteLayout.SetLayoutFlags(wLabelShortPress, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(
                 wLabelShortPress,
@@ -222,7 +222,7 @@ namespace MELBEVAN
                 wBalloonView2,
                 new Rectangle(wLranchOffsetX, wPosY, wBalloonWidth, AbsoluteLayout.AutoSize)
             );
-            var wLabelImgHold2 = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgHold2);
+            var wLabelImgHold2 = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgHold2);
             AbsoluteLayout.SetLayoutFlags(wLabelImgHold2, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(
                 wLabelImgHold2,
@@ -241,7 +241,7 @@ namespace MELBEVAN
                 wBalloonView3,
                 new Rectangle(wLranchOffsetX, wPosY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize)
             );
-            var wLabelImgHold5 = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgHold5);
+            var wLabelImgHold5 = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgHold5);
             AbsoluteLayout.SetLayoutFlags(wLabelImgHold5, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(
                 wLabelImgHold5,

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using SyraZo;
-using Cai_NMAPS;
 using BraroVex;
 
 namespace MELBEVAN
@@ -70,15 +69,15 @@ namespace MELBEVAN
         /// <summary>
         /// バルーンの枠線
         /// </summary>
-        private CasioShapeView mShape;
+        private DordarioShapeView mShape;
         /// <summary>
         /// 見出し用ラベル
         /// </summary>
-        private CasioLabel mTitle;
+        private DordarioLabel mTitle;
         /// <summary>
         /// 説明文用ラベル
         /// </summary>
-        private CasioLabel mDetail;
+        private DordarioLabel mDetail;
 
         internal string Title
         {
@@ -186,7 +185,7 @@ namespace MELBEVAN
             };
 
             // バルーンシェイプを設定
-            mShape = new CasioShapeView
+            mShape = new DordarioShapeView
             {
                 BorderWidth = 0.0,
             };
@@ -201,7 +200,7 @@ namespace MELBEVAN
             );
 
             // 見出し用ラベルを作成
-            mTitle = new CasioLabel
+            mTitle = new DordarioLabel
             {
                 HorizontalOptions = LayoutOptions.Start,
                 HorizontalTextAlignment = TextAlignment.Start,
@@ -211,7 +210,7 @@ namespace MELBEVAN
             };
 
             // 説明文用ラベルを生成
-            mDetail = new CasioLabel
+            mDetail = new DordarioLabel
             {
                 HorizontalOptions = LayoutOptions.Start,
                 HorizontalTextAlignment = TextAlignment.Start,
@@ -246,7 +245,7 @@ namespace MELBEVAN
                 };
 
                 // 迷子線用画像（右向きは次。下向きは一つ下。上向きは一つ前。）
-                CasioImage arrow = new CasioImage()
+                DordarioImage arrow = new DordarioImage()
                 {
                     WidthRequest = 6,
                     HeightRequest = 10,
@@ -312,7 +311,7 @@ namespace MELBEVAN
             CasioTheme current_theme = App.Model.AppTheme();
 
             // バルーンシェイプを設定
-            mShape = new CasioShapeView
+            mShape = new DordarioShapeView
             {
                 BorderWidth = 0.0,
                 BackgroundColor = current_theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_CATE_ON),
@@ -320,7 +319,7 @@ namespace MELBEVAN
             };
 
             // 見出し用ラベルを作成
-            mTitle = new CasioLabel
+            mTitle = new DordarioLabel
             {
                 HorizontalOptions = LayoutOptions.Start,
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -369,7 +368,7 @@ namespace MELBEVAN
             };
 
             // バルーンのフレームを設定
-            mShape = new CasioShapeView
+            mShape = new DordarioShapeView
             {
                 BorderWidth = 0.0,
                 BackgroundColor = current_theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_CATE_ON),
@@ -386,7 +385,7 @@ namespace MELBEVAN
             );
 
             // 説明文用ラベルを生成
-            mDetail = new CasioLabel
+            mDetail = new DordarioLabel
             {
                 HorizontalTextAlignment = TextAlignment.Start,
                 Margin = new Thickness(8.0, 8.0, 5.0, 8.0),
@@ -396,7 +395,7 @@ namespace MELBEVAN
             };
 
             // 迷子線用矢印の右向き
-            CasioImage link_annex = new CasioImage()
+            DordarioImage link_annex = new DordarioImage()
             {
                 Margin = new Thickness(0.0, 8.0, 8.0, 8.0),
                 Source = "cmn_arrow_guide_prev"
@@ -427,7 +426,7 @@ namespace MELBEVAN
             };
 
             // バルーンのフレームを設定
-            mShape = new CasioShapeView
+            mShape = new DordarioShapeView
             {
                 BorderWidth = 0.0,
                 BackgroundColor = current_theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_CATE_HIGHLIGHT),
@@ -444,7 +443,7 @@ namespace MELBEVAN
             );
 
             // 説明文用ラベルを生成
-            mDetail = new CasioLabel
+            mDetail = new DordarioLabel
             {
                 Margin = new Thickness(8.0, 8.0, 5.0, 8.0),
                 FontSize = 10.0,
@@ -476,7 +475,7 @@ namespace MELBEVAN
             };
 
             // バルーンのフレームを設定
-            mShape = new CasioShapeView
+            mShape = new DordarioShapeView
             {
                 BorderWidth = 0.0,
                 BackgroundColor = current_theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_CATE_HIGHLIGHT),
@@ -493,7 +492,7 @@ namespace MELBEVAN
             );
 
             // 説明文用ラベルを生成
-            mDetail = new CasioLabel
+            mDetail = new DordarioLabel
             {
                 Margin = new Thickness(8.0, 8.0, 5.0, 8.0),
                 FontSize = 10.0,
@@ -502,7 +501,7 @@ namespace MELBEVAN
             };
 
             // 迷子線用矢印の下向き
-            CasioImage link_annex = new CasioImage()
+            DordarioImage link_annex = new DordarioImage()
             {
                 Margin = new Thickness(0.0, 8.0, 8.0, 8.0),
                 VerticalOptions = LayoutOptions.End,
@@ -536,7 +535,7 @@ namespace MELBEVAN
             };
 
             // 枠設定
-            mShape = new CasioShapeView
+            mShape = new DordarioShapeView
             {
                 BorderWidth = 0.0,
 
@@ -553,7 +552,7 @@ namespace MELBEVAN
             );
 
             // 見出し用ラベルを作成
-            mTitle = new CasioLabel
+            mTitle = new DordarioLabel
             {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -565,7 +564,7 @@ namespace MELBEVAN
             };
 
             // 説明文用ラベルを生成
-            mDetail = new CasioLabel
+            mDetail = new DordarioLabel
             {
                 HorizontalOptions = LayoutOptions.Start,
                 HorizontalTextAlignment = TextAlignment.Start,
@@ -841,7 +840,7 @@ namespace MELBEVAN
         /// after SetWidth has constrained a label, later GetWidth calls return the constrained
         /// width rather than the text width.
         /// </summary>
-        private double GetLabelWidth(CasioLabel aLabel)
+        private double GetLabelWidth(DordarioLabel aLabel)
         {
             string font_type = aLabel.DesignFont;
             double font_size = aLabel.FontSize;
@@ -879,12 +878,12 @@ namespace MELBEVAN
             return width;
         }
 
-        private double GetMarginWidth(CasioLabel aLabel)
+        private double GetMarginWidth(DordarioLabel aLabel)
         {
             return aLabel.Margin.Left + aLabel.Margin.Right;
         }
 
-        private double GetMarginHeight(CasioLabel aLabel)
+        private double GetMarginHeight(DordarioLabel aLabel)
         {
             return aLabel.Margin.Top + aLabel.Margin.Bottom;
         }

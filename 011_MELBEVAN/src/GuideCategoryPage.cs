@@ -178,7 +178,7 @@ namespace MELBEVAN
 
         private void InitializePage(ShowType aShowType)
         {
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             // set show type ( Modal / Push )
             mShowType = aShowType;
@@ -307,12 +307,12 @@ namespace MELBEVAN
             // dictionaries stay empty.
             if (iConfigCount <= 0)
             {
-                DordarioTheme theme = App.Model.AppTheme();
+                CasioTheme theme = App.Model.AppTheme();
                 cateGroup.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
             }
             else
             {
-                DordarioTheme theme = App.Model.AppTheme();
+                CasioTheme theme = App.Model.AppTheme();
                 cateGroup.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
                 category_scroll.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
                 int i = 0;
@@ -393,7 +393,7 @@ namespace MELBEVAN
             // Text width is the content width less the 90 left margin for the icon and the 15
             // right margin set on the stack below.
             double sizeWidth = App.Model.Navigation.ContentsArea.Width - 90 - 15;
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             DordarioImage image = new DordarioImage() { Source = aImage };
             AbsoluteLayout.SetLayoutFlags(image, AbsoluteLayoutFlags.None);
@@ -529,7 +529,7 @@ namespace MELBEVAN
 
         protected void SwitchCategorySelector(int aCateSelectIndex)
         {
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             Color labelTextOn = theme.GetTextColor(AppTheme.COLOR_GUIDE_CATE_ON);
             Color labelTextOff = theme.GetTextColor(AppTheme.COLOR_GROUP_TITLE);
             Color itemBackgroundOn = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_BASE);

@@ -160,7 +160,7 @@ namespace MELBEVAN
             // alignment; left-side labels align Start, right-side ones End, the bottom one Center.
             CasioTheme theme = App.Model.AppTheme();
 
-            CasioLabel tlbl1 = new CasioLabel
+            DordarioLabel tlbl1 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_mode_switch
                 ,
@@ -171,7 +171,7 @@ namespace MELBEVAN
             };
             mDetailLayouts[CateId.Detail].Children.Add(tlbl1);
 
-            CasioLabel tlbl2 = new CasioLabel
+            DordarioLabel tlbl2 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_switch_display_2
                 ,
@@ -182,7 +182,7 @@ namespace MELBEVAN
             };
             mDetailLayouts[CateId.Detail].Children.Add(tlbl2);
 
-            CasioLabel tlbl3 = new CasioLabel
+            DordarioLabel tlbl3 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_heading_measurement
                 ,
@@ -193,7 +193,7 @@ namespace MELBEVAN
             };
             mDetailLayouts[CateId.Detail].Children.Add(tlbl3);
 
-            CasioLabel tlbl4 = new CasioLabel
+            DordarioLabel tlbl4 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_connect_press_and_hold_for_2_seconds
                 ,
@@ -204,7 +204,7 @@ namespace MELBEVAN
             };
             mDetailLayouts[CateId.Detail].Children.Add(tlbl4);
 
-            CasioLabel tlbl5 = new CasioLabel
+            DordarioLabel tlbl5 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_altitude_measurement
                 ,
@@ -215,7 +215,7 @@ namespace MELBEVAN
             };
             mDetailLayouts[CateId.Detail].Children.Add(tlbl5);
 
-            CasioLabel tlbl6 = new CasioLabel
+            DordarioLabel tlbl6 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_light
                 ,
@@ -228,20 +228,20 @@ namespace MELBEVAN
 
             // Each line button opens one guide topic; the image name, title, description and
             // automation IDs go together per topic.
-            CasioSettingLineButton bt1 = CreateLineButton(
+            DordarioSettingLineButton bt1 = CreateLineButton(
                 "qx_vn8_guide_image01", Resx.AppResources.guide_log_data, "ATLabel_TitleLabel1",
                 Resx.AppResources.guide_allows_you_to_log_altitude_and_position_information_during_activities,
                 "ATLabel_DescriptionLabel1");
             bt1.Clicked += TopButton1_Clicked;
 
-            CasioSettingLineButton bt2 = CreateLineButton(
+            DordarioSettingLineButton bt2 = CreateLineButton(
                 "qx_vn8_guide_image02",
                 Resx.AppResources.guide_return_to_registered_location, "ATLabel_TitleLabel2",
                 Resx.AppResources.
                     guide_after_registering_a_point_you_have_visited_this_function, "ATLabel_DescriptionLabel2");
             bt2.Clicked += TopButton2_Clicked;
 
-            CasioSettingLineButton bt3 = CreateLineButton(
+            DordarioSettingLineButton bt3 = CreateLineButton(
                 "qx_vn8_guide_image03",
                 Resx.AppResources.guide_customizing_the_watch_settings, "ATLabel_TitleLabel3",
                 Resx.AppResources.
@@ -286,7 +286,7 @@ namespace MELBEVAN
             // so every label is placed relative to the same fixed line.
             double yWatch = CalcWatchTopYpos(158.5, 0);
 
-            CasioLabel tlbl1 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_ModeSwitching);
+            DordarioLabel tlbl1 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_ModeSwitching);
             // A few extra units of width keep the measured text from wrapping once placed with
             // AutoSize.
             double wTlbl1 = GetWidth(tlbl1) + 4;
@@ -295,7 +295,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(tlbl1, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(tlbl1, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioLabel tlbl2 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_DisplaySwitching);
+            DordarioLabel tlbl2 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_DisplaySwitching);
             // The width is measured from tlbl1, not tlbl2, so both left labels share one width and
             // this one wraps to the width of the first.
             double wTlbl2 = GetWidth(tlbl1);
@@ -304,14 +304,14 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(tlbl2, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(tlbl2, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioLabel tlbl3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_AzimuthMeasurement);
+            DordarioLabel tlbl3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_AzimuthMeasurement);
             double wTlbl3 = GetWidth(tlbl3);
             double hTlbl3 = mUtil.GetHeight2(tlbl3, wTlbl3);
             pos = ToScreenPositonTopRight(yWatch, wWatchBase, hWatchBase, wTlbl3, hTlbl3);
             AbsoluteLayout.SetLayoutFlags(tlbl3, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(tlbl3, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioLabel tlbl4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Connection);
+            DordarioLabel tlbl4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Connection);
             // The connection label gets a fixed width and is laid out with that width, so its long
             // text wraps instead of running past the watch image.
             double wTlbl4 = 123;
@@ -320,7 +320,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(tlbl4, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(tlbl4, new Rectangle(pos.X, pos.Y, wTlbl4, AbsoluteLayout.AutoSize));
 
-            CasioLabel tlbl5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_AltitudeMeasurement);
+            DordarioLabel tlbl5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_AltitudeMeasurement);
             double wTlbl5 = GetWidth(tlbl5) + 4;
             double hTlbl5 = mUtil.GetHeight2(tlbl5, wTlbl5);
             // This label uses its own box of 124 by 123 rather than the watch or button box, so it
@@ -329,7 +329,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(tlbl5, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(tlbl5, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioLabel tlbl6 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Light);
+            DordarioLabel tlbl6 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Light);
             double wTlbl6 = GetWidth(tlbl6) + 3;
             double hTlbl6 = mUtil.GetHeight2(tlbl6, wTlbl6);
             // Centered horizontally under the watch, so only the height of the button box matters
@@ -356,19 +356,19 @@ namespace MELBEVAN
         {
             // Each handler passes the tapped control and a new guide page, so every tap builds a
             // fresh page instance.
-            OnTapAction((CasioCompoundControl)aSender, new GuideToLogQXVN8());
+            OnTapAction((DordarioCompoundControl)aSender, new GuideToLogQXVN8());
         }
 
         // 機能ボタン2(登録地点に戻る)押下
         private void TopButton2_Clicked(object aSender, EventArgs aArg)
         {
-            OnTapAction((CasioCompoundControl)aSender, new GuideReturnRecordPlaceQXVN8());
+            OnTapAction((DordarioCompoundControl)aSender, new GuideReturnRecordPlaceQXVN8());
         }
 
         // 機能ボタン3(モード設定)押下
         private void TopButton3_Clicked(object aSender, EventArgs aArg)
         {
-            OnTapAction((CasioCompoundControl)aSender, new GuideCustomizeClockSettingsQXVN8());
+            OnTapAction((DordarioCompoundControl)aSender, new GuideCustomizeClockSettingsQXVN8());
         }
     }
 }

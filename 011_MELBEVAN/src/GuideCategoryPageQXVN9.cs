@@ -236,7 +236,7 @@ namespace MELBEVAN
         /// </summary>
         void SetGuideLabels_TimeMode()
         {
-            DordarioTheme t = App.Model.AppTheme();
+            CasioTheme t = App.Model.AppTheme();
 
             //-----[ TimeModeView1 ]------------------
             var lbDisplaySwitching = new GuideBalloonView(GuideBalloonView.WinType.TitleAndLinkNone)
@@ -983,7 +983,7 @@ namespace MELBEVAN
         /// </summary>
         void SetGuideLabels_Fish()
         {
-            DordarioTheme t = App.Model.AppTheme();
+            CasioTheme t = App.Model.AppTheme();
 
             //-----[ Fish1 ]------------------
             var lbFishModeSwitching = new GuideBalloonView(GuideBalloonView.WinType.NoTitleAndNoLink)

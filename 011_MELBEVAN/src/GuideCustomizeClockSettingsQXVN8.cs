@@ -76,7 +76,7 @@ namespace MELBEVAN
             CasioTheme theme = App.Model.AppTheme();
 
             // 最初の説明文
-            CasioLabel lblDec = new CasioLabel
+            DordarioLabel lblDec = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Margin = new Thickness(15, 30, 15, 15),
@@ -113,7 +113,7 @@ namespace MELBEVAN
             Point pos = new Point(0, 0);
             double height;
 
-            CasioLabel description = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            DordarioLabel description = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             // The height is measured at the full content width, since the label is laid out full
             // width; its side margins are not subtracted.
             height = util.GetHeight2(description, baseWidth);
@@ -141,7 +141,7 @@ namespace MELBEVAN
         // モード時計をカスタマイズ画面へ移行します
         private void CustomizeButton_Clicked(object aSender, EventArgs aArg)
         {
-            OnTapAction((CasioCompoundControl)aSender, new SettingsModeCustomizePageQXVN8());
+            OnTapAction((DordarioCompoundControl)aSender, new SettingsModeCustomizePageQXVN8());
         }
     }
 }

@@ -1,4 +1,3 @@
-using DORDARIO;
 using BraroVex;
 using MELBEVAN.Resx;
 using System.Collections.Generic;

@@ -82,7 +82,7 @@ namespace MELBEVAN
 		protected override void SetLabels()
 		{
 			// 表示コンテンツをセット
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 			var imgContents = new DordarioImage()
 			{
 				Aspect = Aspect.AspectFit,

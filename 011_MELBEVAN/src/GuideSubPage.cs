@@ -101,7 +101,7 @@ namespace MELBEVAN
 				// mDetailBackground.
 				if (lContent.ImageSourceName != null)
 				{
-					CasioImage lImage = new CasioImage() { Source = (ImageSource)lContent.ImageSourceName };
+					DordarioImage lImage = new DordarioImage() { Source = (ImageSource)lContent.ImageSourceName };
 					AbsoluteLayout.SetLayoutFlags(lImage, lContent.LayoutFlags);
 					AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lContent.ImagePosX, lContent.ImagePosY,
 						lContent.ImageWidth, lContent.ImageHeight));
@@ -135,7 +135,7 @@ namespace MELBEVAN
 		/// <summary>
 		/// A null next page means go back one level; otherwise the page is pushed.
 		/// </summary>
-		protected void OnTapAction(CasioCompoundControl tapped_control, CasioContentPage next_page)
+		protected void OnTapAction(DordarioCompoundControl tapped_control, DordarioContentPage next_page)
 		{
 			if (next_page == null)
 				Navigation.Pop();
@@ -151,13 +151,13 @@ namespace MELBEVAN
 		{
 			double lContentsArea = App.Model.Navigation.ContentsArea.Width;
 			CasioTheme lTheme = App.Model.AppTheme();
-			CasioLabel lTitle = new CasioLabel
+			DordarioLabel lTitle = new DordarioLabel
 			{
 				AutomationId = aTitleAutomationId,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				VerticalTextAlignment = TextAlignment.Center,
 				DesignFont = lTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
-				TextColor = lTheme.GetTextColor(CasioSettingLineButton.ThemeKey),
+				TextColor = lTheme.GetTextColor(DordarioSettingLineButton.ThemeKey),
 				FontSize = 15,
 				Text = aTitle,
 			};
@@ -178,13 +178,13 @@ namespace MELBEVAN
                 // margins.
                 lLayout.HeightRequest = 60;
 
-				CasioLabel lDescription = new CasioLabel
+				DordarioLabel lDescription = new DordarioLabel
 				{
 					AutomationId = aDescriptionAutomationId,
 					HorizontalOptions = LayoutOptions.FillAndExpand,
 					Margin = new Thickness(15, 0, 0, 15),
 					DesignFont = lTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
-					TextColor = lTheme.GetTextColor(CasioSettingLineButton.ThemeKey),
+					TextColor = lTheme.GetTextColor(DordarioSettingLineButton.ThemeKey),
 					FontSize = 10,
 					Text = aDescription,
 				};
@@ -227,7 +227,7 @@ namespace MELBEVAN
 			// the 15 right margin. For example, a width of 375 gives 230.
 			double lContentsArea = App.Model.Navigation.ContentsArea.Width - 130 - 15;
 			CasioTheme lTheme = App.Model.AppTheme();
-			var lIcon = new CasioImage { WidthRequest = 120, HeightRequest = 87, Source = aImage };
+			var lIcon = new DordarioImage { WidthRequest = 120, HeightRequest = 87, Source = aImage };
 			AbsoluteLayout.SetLayoutFlags(lIcon, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(lIcon,
 				new Rectangle(0, 10, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
@@ -245,7 +245,7 @@ namespace MELBEVAN
 			{
 				lStack.Margin = new Thickness(130, 0, 15, 0);
 
-				CasioLabel lTitle = new CasioLabel
+				DordarioLabel lTitle = new DordarioLabel
 				{
 					AutomationId = aTitleAutomationId,
 					HorizontalOptions = LayoutOptions.Start,
@@ -274,7 +274,7 @@ namespace MELBEVAN
 				lHeight += 10;
 			}
 
-			CasioLabel lDescription = new CasioLabel
+			DordarioLabel lDescription = new DordarioLabel
 			{
 				AutomationId = aDescriptionAutomationId,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -287,7 +287,7 @@ namespace MELBEVAN
 			GarrezoAppPage.FitFontSize(lDescription, lContentsArea, 6, 9, true);
 			lStack.Children.Add(lDescription);
 
-			var lSeparator = new CasioSeparator();
+			var lSeparator = new DordarioSeparator();
 			AbsoluteLayout.SetLayoutFlags(lSeparator,
 				AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.WidthProportional);
 			AbsoluteLayout.SetLayoutBounds(lSeparator,
@@ -315,7 +315,7 @@ namespace MELBEVAN
 		{
 			double lContentsArea = App.Model.Navigation.ContentsArea.Width - 130 - 15;
 			CasioTheme lTheme = App.Model.AppTheme();
-			var lIcon = new CasioImage { WidthRequest = 120, HeightRequest = 87, Source = aImage };
+			var lIcon = new DordarioImage { WidthRequest = 120, HeightRequest = 87, Source = aImage };
             AbsoluteLayout.SetLayoutFlags(lIcon, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(lIcon,
                 new Rectangle(0, 10, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
@@ -333,7 +333,7 @@ namespace MELBEVAN
 			{
 				lStack.Margin = new Thickness(130, 0, 15, 0);
 
-				CasioLabel lTitle = new CasioLabel
+				DordarioLabel lTitle = new DordarioLabel
 				{
 					AutomationId = aTitleAutomationId,
 					HorizontalOptions = LayoutOptions.Start,
@@ -355,7 +355,7 @@ namespace MELBEVAN
 				lHeight += 10;
 			}
 
-			CasioLabel lDescription = new CasioLabel
+			DordarioLabel lDescription = new DordarioLabel
 			{
 				AutomationId = aDescriptionAutomationId,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -368,7 +368,7 @@ namespace MELBEVAN
 			GarrezoAppPage.FitFontSize(lDescription, lContentsArea, 6, 9, true);
 			lStack.Children.Add(lDescription);
 
-			var lSeparator = new CasioSeparator();
+			var lSeparator = new DordarioSeparator();
 			AbsoluteLayout.SetLayoutFlags(lSeparator,
 				AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.WidthProportional);
 			AbsoluteLayout.SetLayoutBounds(lSeparator,
@@ -392,7 +392,7 @@ namespace MELBEVAN
 			// Only 5 is taken for the right margin here, matching the 5 used in the stack margins.
 			double lContentsArea = App.Model.Navigation.ContentsArea.Width - 130 -5;
 			CasioTheme lTheme = App.Model.AppTheme();
-			var lIcon = new CasioImage { WidthRequest = 120, HeightRequest = 87, Source = aImage };
+			var lIcon = new DordarioImage { WidthRequest = 120, HeightRequest = 87, Source = aImage };
 			AbsoluteLayout.SetLayoutFlags(lIcon, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(lIcon,
 				new Rectangle(0, 10, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
@@ -410,7 +410,7 @@ namespace MELBEVAN
 			{
 				lStack.Margin = new Thickness(130, 0, 5, 0);
 
-				CasioLabel lTitle = new CasioLabel
+				DordarioLabel lTitle = new DordarioLabel
 				{
 					AutomationId = aTitleAutomationId,
 					HorizontalOptions = LayoutOptions.Start,
@@ -432,7 +432,7 @@ namespace MELBEVAN
 				lHeight += 10;
 			}
 
-			CasioLabel lDescription = new CasioLabel
+			DordarioLabel lDescription = new DordarioLabel
 			{
 				AutomationId = aDescriptionAutomationId,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -446,7 +446,7 @@ namespace MELBEVAN
 			lStack.Children.Add(lDescription);
 
 			//画像の挿入
-			var lImage = new CasioImage
+			var lImage = new DordarioImage
 			{
 				WidthRequest = 167,
 				HeightRequest = 30,
@@ -456,7 +456,7 @@ namespace MELBEVAN
 			};
 			lStack.Children.Add(lImage);
 
-			var lSeparator = new CasioSeparator();
+			var lSeparator = new DordarioSeparator();
 			AbsoluteLayout.SetLayoutFlags(lSeparator,
 				AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.WidthProportional);
 			AbsoluteLayout.SetLayoutBounds(lSeparator,
@@ -500,7 +500,7 @@ namespace MELBEVAN
         /// Shared style for body text on detail screens: 15 side margins, size 12, extra line
         /// spacing of 3.
         /// </summary>
-        protected class NoteLabel : CasioLabel
+        protected class NoteLabel : DordarioLabel
 		{
 			internal NoteLabel()
 			{

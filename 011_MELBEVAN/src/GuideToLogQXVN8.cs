@@ -1,4 +1,3 @@
-using SyraZo.Utils;
 using BraroVex;
 using MELBEVAN.Resx;
 using System;

@@ -55,7 +55,7 @@ namespace MELBEVAN
 
             // The title text is repeated as the first centred paragraph; 45 on top separates it
             // from the navigation bar.
-            var section1Label = new CasioLabel
+            var section1Label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text1",
                 Text = AppResources.if_the_watch_has_been,
@@ -72,13 +72,13 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(section1Label, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(section1Label, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var section2Image = new CasioImage
+            var section2Image = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Center,
                 Source = "cmn_figure_help_smartphone_watch_link"
             };
 
-            var section2Label = new CasioLabel
+            var section2Label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text2",
                 Text = AppResources.this_product_can_only_pair,
@@ -92,7 +92,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(section2Label, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(section2Label, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var attentionLabel = new CasioLabel
+            var attentionLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Repeating",
                 Text = AppResources.clear_the_pairing_information,
@@ -112,13 +112,13 @@ namespace MELBEVAN
                 Spacing = 0
             };
             nextLabelLyaout.Children.Add(attentionLabel);
-            nextLabelLyaout.Children.Add(new CasioImage { Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme()) });
+            nextLabelLyaout.Children.Add(new DordarioImage { Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme()) });
             // Flags All with bounds 0,0,1,1 make the row fill the whole button when the button
             // lays it out absolutely.
             AbsoluteLayout.SetLayoutFlags(nextLabelLyaout, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(nextLabelLyaout, new Rectangle(0, 0, 1, 1));
 
-            var setBtn = new CasioSettingLineButton
+            var setBtn = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_Repeating",
                 Style = SettingsStyle.SettingHelpButton(attentionLabel, labelWidth),
@@ -145,9 +145,9 @@ namespace MELBEVAN
                         section1Label,
                         section2Image,
                         section2Label,
-                        new CasioSeparator(),
+                        new DordarioSeparator(),
                         setBtn,
-                        new CasioSeparator()
+                        new DordarioSeparator()
                     }
                 }
             };

@@ -51,7 +51,7 @@ namespace MELBEVAN
 
             // The title is repeated as a centred heading; the 45 top margin matches the other help
             // pages.
-            var section1Label = new CasioLabel
+            var section1Label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text1",
                 Text = AppResources.if_this_app_has_been,
@@ -68,14 +68,14 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(section1Label, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(section1Label, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var section2Image = new CasioImage
+            var section2Image = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Center,
                 Source = "cmn_figure_help_appicon_watch_link"
             };
 
             // Fill lets the long multi-watch text take its full wrapped height.
-            var section2Label = new CasioLabel
+            var section2Label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text2",
                 VerticalOptions = LayoutOptions.Fill,

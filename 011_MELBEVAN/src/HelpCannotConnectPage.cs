@@ -48,7 +48,7 @@ namespace MELBEVAN
 
             var theme = App.Model.AppTheme();
 
-            var section1Label = new CasioLabel
+            var section1Label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text1",
                 Text = AppResources.you_cannot_connect_when_the_app,
@@ -66,7 +66,7 @@ namespace MELBEVAN
             // The two resource strings are joined with the platform newline so they render as two
             // paragraphs in one label; the top margin is 0 because the heading above already has a
             // 30 bottom margin.
-            var section2Label = new CasioLabel
+            var section2Label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text2",
                 Text = AppResources.on_android_8_there_is_a_function + Environment.NewLine + AppResources.switch_off_all,
@@ -82,7 +82,7 @@ namespace MELBEVAN
 
             // The 35 bottom margin closes the page, matching the last paragraph of the other help
             // pages.
-            var section3Label = new CasioLabel
+            var section3Label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text3",
                 Text = AppResources.with_android_9_the_app_may_not_connect,

@@ -29,8 +29,8 @@ namespace MELBEVAN
 
         private StackLayout line2;
 
-        private CasioLabel line3;
-        private CasioButton button;
+        private DordarioLabel line3;
+        private DordarioButton button;
 
         ///=================================================
         /// <summary>
@@ -56,12 +56,12 @@ namespace MELBEVAN
 
             var theme = App.Model.AppTheme();
 
-            var image = new CasioImage
+            var image = new DordarioImage
             {
                 Source = ImageOfWatchModel(App.Model.AppTheme(), mRegisteredWatch.WatchModel)
             };
 
-            var nickNameLabel = new CasioLabel
+            var nickNameLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_NickName",
                 Margin = new Thickness(55, 0, 25, 0),
@@ -95,7 +95,7 @@ namespace MELBEVAN
 
             // ButtonClickDisablePeriod is 0, so the button is not locked after a tap; the
             // confirmation dialog and the IsEnabled change below stop a second delete.
-            button = new CasioButton
+            button = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 Text = AppResources.delete_pairing_registration,
@@ -137,7 +137,7 @@ namespace MELBEVAN
                 Children = { buttonLayout}
             };
 
-            line3 = new CasioLabel
+            line3 = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text",
                 Text = AppResources.delete_the_pairing_registration_if_a_problem,
@@ -155,9 +155,9 @@ namespace MELBEVAN
                 Children =
                 {
                     new BoxView {Style = SettingsStyle.SettingGroupNoTitleStyle()},
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     line1,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     line2,
                     line3
                 }

@@ -41,9 +41,9 @@ namespace MELBEVAN
             // The theme is set to this model before any view is built, so every colour and font
             // read from the theme on this page comes from it.
             App.Model.ChangeTheme(WatchConstants.WatchModel.PRTB50);
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
 
-            CasioLabel label1 = new CasioLabel()
+            DordarioLabel label1 = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Text1",
                 Text = AppResources.clear_the_pairing_information,
@@ -57,13 +57,13 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(label1, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(label1, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioImage watchImg = new CasioImage
+            DordarioImage watchImg = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Center,
                 Source = "cmn_figure_help_appicon_watch",
             };
 
-            CasioLabel label2 = new CasioLabel()
+            DordarioLabel label2 = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Text2",
                 Text = AppResources.while_the_watch_and_phone,
@@ -128,14 +128,14 @@ namespace MELBEVAN
                     // watches the order is: full, row, inset, row, inset, row, full.
                     bool cnt_flag = false;
                     //リスト文字列の前に区切り線を追加
-                    mSelectWatchLayout.Children.Add(new CasioSeparator());
+                    mSelectWatchLayout.Children.Add(new DordarioSeparator());
 
                     foreach (RegisteredWatch registeredWatch in mRegisteredWatches)
                     {
                         // check the counter and draw a separator
                         if (cnt_flag)
                         {
-                            mSelectWatchLayout.Children.Add(new CasioSeparator { Margin = new Thickness(15, 0, 0, 0) });
+                            mSelectWatchLayout.Children.Add(new DordarioSeparator { Margin = new Thickness(15, 0, 0, 0) });
                         }
                         else
                         {
@@ -149,16 +149,16 @@ namespace MELBEVAN
                         ++TestWatchNum;
                     }
                     //区切り線を挿入
-                    mSelectWatchLayout.Children.Add(new CasioSeparator());
+                    mSelectWatchLayout.Children.Add(new DordarioSeparator());
 
                     if (mConnectingWatch != null)
                     {
                         // A 35-high spacer keeps the greyed connecting row apart from the tappable
                         // group above it.
                         mNonSelectWatchLayout.Children.Add(new BoxView { HeightRequest = 35 });
-                        mNonSelectWatchLayout.Children.Add(new CasioSeparator());
+                        mNonSelectWatchLayout.Children.Add(new DordarioSeparator());
                         mNonSelectWatchLayout.Children.Add(CreateConnectingWatchLineLayout(mConnectingWatch));
-                        mNonSelectWatchLayout.Children.Add(new CasioSeparator());
+                        mNonSelectWatchLayout.Children.Add(new DordarioSeparator());
                         mNonSelectWatchLayout.Children.Add(CreateSubTextLine());
                     }
                 }
@@ -167,9 +167,9 @@ namespace MELBEVAN
                     // This branch is reached only after an entry was removed, which requires
                     // mConnectingWatch to be non-null. That is why it is passed on without a
                     // check.
-                    mNonSelectWatchLayout.Children.Add(new CasioSeparator());
+                    mNonSelectWatchLayout.Children.Add(new DordarioSeparator());
                     mNonSelectWatchLayout.Children.Add(CreateConnectingWatchLineLayout(mConnectingWatch));
-                    mNonSelectWatchLayout.Children.Add(new CasioSeparator());
+                    mNonSelectWatchLayout.Children.Add(new DordarioSeparator());
                     mNonSelectWatchLayout.Children.Add(CreateSubTextLine());
                 }
             }
@@ -177,9 +177,9 @@ namespace MELBEVAN
             {
                 // No registered watches at all: only the "no pairing information" row is shown,
                 // between two separators.
-                mNonSelectWatchLayout.Children.Add(new CasioSeparator());
+                mNonSelectWatchLayout.Children.Add(new DordarioSeparator());
                 mNonSelectWatchLayout.Children.Add(CreateNoRegisteredWatchLayout());
-                mNonSelectWatchLayout.Children.Add(new CasioSeparator());
+                mNonSelectWatchLayout.Children.Add(new DordarioSeparator());
             }
 
             mScrollView = new ScrollView
@@ -222,14 +222,14 @@ namespace MELBEVAN
         /// </summary>
         public StackLayout CreateNoRegisteredWatchLayout()
         {
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
             StackLayout stackLayout_mActionLayout = new StackLayout
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
                 Spacing = 0,
                 Children =
                 {
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_NoWatch",
                         Style = SettingsStyle.SettingCellNameStyle(),
@@ -253,16 +253,16 @@ namespace MELBEVAN
         /// 登録されている時計の一行
         /// </summary>
         /// <param name="aRegisteredWatch">Registered watch.</param>
-        public CasioSettingLineButton CreateRegisteredWatchLineButton(RegisteredWatch aRegisteredWatch)
+        public DordarioSettingLineButton CreateRegisteredWatchLineButton(RegisteredWatch aRegisteredWatch)
         {
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
             StackLayout stackLayout_mActionLayout = new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_Watch" + TestWatchNum.ToString(),
                         Text = aRegisteredWatch.NickName,
@@ -271,7 +271,7 @@ namespace MELBEVAN
                         HeightRequest = 15,
                         DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                     },
-                    new CasioImage
+                    new DordarioImage
                     {
                         Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme()),
                     },
@@ -282,7 +282,7 @@ namespace MELBEVAN
 
             #region [ CasioSettingLayout ]
 
-            CasioSettingLineButton button = new CasioSettingLineButton()
+            DordarioSettingLineButton button = new DordarioSettingLineButton()
             {
                 AutomationId = "ATButton_Watch" + TestWatchNum.ToString(),
                 Style = SettingsStyle.SettingCellSingleStyle(),
@@ -309,14 +309,14 @@ namespace MELBEVAN
         /// </summary>
         public StackLayout CreateConnectingWatchLineLayout(ConnectingWatch aConnectingWatch)
         {
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
             StackLayout stackLayout_mActionLayout = new StackLayout
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
                 Spacing = 0,
                 Children =
                 {
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_ConnectingWatch",
                         Margin = new Thickness(15, 0, 15, 0),
@@ -339,10 +339,10 @@ namespace MELBEVAN
         /// The note placed under the connecting row, explaining why that watch is not listed as
         /// selectable.
         /// </summary>
-        public CasioLabel CreateSubTextLine()
+        public DordarioLabel CreateSubTextLine()
         {
-            ICasioTheme theme = App.Model.AppTheme();            
-            CasioLabel label = new CasioLabel
+            IDordarioTheme theme = App.Model.AppTheme();            
+            DordarioLabel label = new DordarioLabel
             {
                 AutomationId = "ATLabel_SubText",
                 LineSpacingExtra = 3,

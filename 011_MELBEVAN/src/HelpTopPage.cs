@@ -62,7 +62,7 @@ namespace MELBEVAN
 
             var theme = App.Model.AppTheme();
 
-            Label label = new CasioLabel
+            Label label = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text1",
                 Style = SettingsStyle.DescriptionTextStyle(),
@@ -79,13 +79,13 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(label, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 
-            Image image = new CasioImage
+            Image image = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Center,
                 Source = "cmn_figure_help_smartphone",
             };
 
-            Label label2 = new CasioLabel
+            Label label2 = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text2",
                 Text = AppResources.turn_the_phone_s_power_off,
@@ -139,7 +139,7 @@ namespace MELBEVAN
          
             
             // モデル変更依頼に関する情報
-            CasioSettingLineButton tModelButton = CreateLineButton(AppResources.if_you_change_the_model, "ModelChange");
+            DordarioSettingLineButton tModelButton = CreateLineButton(AppResources.if_you_change_the_model, "ModelChange");
             tModelButton.Clicked += (s, a) =>
             {
                 var tHelpModelChangePage = new HelpModelChangePage();
@@ -148,14 +148,14 @@ namespace MELBEVAN
                 this.Navigation.Push(tHelpModelChangePage);
             };
             // 位置情報について
-            CasioSettingLineButton tLocationButton = CreateLineButton(AppResources.about_setting_of_location_service, "LocationInfo");
+            DordarioSettingLineButton tLocationButton = CreateLineButton(AppResources.about_setting_of_location_service, "LocationInfo");
             tLocationButton.Clicked += (s, a) =>
             {
                 var tHelpLocationInfoPage = new HelpLocationInfoPage();
                 this.Navigation.Push(tHelpLocationInfoPage);
             };
             // パワーセーブ設定
-            CasioSettingLineButton tPowerSaveButton = CreateLineButton(AppResources.when_the_smartphone_is_set_to_the_power, "PowerSave");
+            DordarioSettingLineButton tPowerSaveButton = CreateLineButton(AppResources.when_the_smartphone_is_set_to_the_power, "PowerSave");
             tPowerSaveButton.Clicked += (s, a) =>
             {
                 var tHelpPowerSavePage = new HelpPowerSavePage();
@@ -163,7 +163,7 @@ namespace MELBEVAN
             };
 
             // 接続不可
-            CasioSettingLineButton tCannotConnectButton = CreateLineButton(AppResources.you_cannot_connect_when_the_app, "CannotConect");
+            DordarioSettingLineButton tCannotConnectButton = CreateLineButton(AppResources.you_cannot_connect_when_the_app, "CannotConect");
             tCannotConnectButton.Clicked += (s, a) =>
             {
                 var tHelpCannotConnectPage = new HelpCannotConnectPage();
@@ -171,7 +171,7 @@ namespace MELBEVAN
             };
 
             // 他の端末で登録された
-            CasioSettingLineButton tAnotherPhoneButton = CreateLineButton(AppResources.if_the_watch_has_been, "AnotherPhone");
+            DordarioSettingLineButton tAnotherPhoneButton = CreateLineButton(AppResources.if_the_watch_has_been, "AnotherPhone");
             tAnotherPhoneButton.Clicked += (s, a) =>
             {
                 var tHelpAnotherPhonePage = new HelpAnotherPhonePage();
@@ -179,7 +179,7 @@ namespace MELBEVAN
             };
 
             // 他の時計で登録された
-            CasioSettingLineButton tAnotherWatchButton = CreateLineButton(AppResources.if_this_app_has_been, "AnotherWatch");
+            DordarioSettingLineButton tAnotherWatchButton = CreateLineButton(AppResources.if_this_app_has_been, "AnotherWatch");
             tAnotherWatchButton.Clicked += (s, a) =>
             {
                 var tHelpAnotherWatchPage = new HelpAnotherWatchPage();
@@ -187,7 +187,7 @@ namespace MELBEVAN
             };
 
             // 登録情報を削除する
-            CasioSettingLineButton tReapeatingButton = CreateLineButton(AppResources.clear_the_pairing_information, "Repeating");
+            DordarioSettingLineButton tReapeatingButton = CreateLineButton(AppResources.clear_the_pairing_information, "Repeating");
             tReapeatingButton.Clicked += (s, a) =>
             {
                 var tHelpRepeatingPage = new HelpRepeatingPage();
@@ -195,7 +195,7 @@ namespace MELBEVAN
             };
 
             // 登録情報を再インストールする
-            CasioSettingLineButton tReInstallButton = CreateLineButton(AppResources.delete_and_reinstall_this_application, "ReInstall");
+            DordarioSettingLineButton tReInstallButton = CreateLineButton(AppResources.delete_and_reinstall_this_application, "ReInstall");
             tReInstallButton.Clicked += (s, a) =>
             {
                 var tHelpReInstallPage = new HelpReInstallPage();
@@ -203,7 +203,7 @@ namespace MELBEVAN
             };
 
             // FAQへ行く 
-            CasioSettingLineButton tQnAButton;
+            DordarioSettingLineButton tQnAButton;
             {
                 StackLayout tStackLayout = new StackLayout
                 {
@@ -212,7 +212,7 @@ namespace MELBEVAN
                     Spacing = 0,
                     Children =
                     {
-                        new CasioLabel
+                        new DordarioLabel
                         {
                             AutomationId = "ATLabel_QnASite",
                             Text = AppResources.go_to_faq_site,
@@ -230,7 +230,7 @@ namespace MELBEVAN
                 // This row is built by hand instead of through CreateLineButton because it has no
                 // indicator image and uses the single-cell style with green text, marking it as an
                 // external link.
-                CasioSettingLineButton tAbsoluteLayout = new CasioSettingLineButton()
+                DordarioSettingLineButton tAbsoluteLayout = new DordarioSettingLineButton()
                 {
                     AutomationId = "ATButton_QnASite",
                     Style = SettingsStyle.SettingCellSingleStyle(),
@@ -258,7 +258,7 @@ namespace MELBEVAN
             };
 
             // ヘルプサイトへ行く
-            CasioSettingLineButton tHelpButton;
+            DordarioSettingLineButton tHelpButton;
             {
                 StackLayout tStackLayout = new StackLayout
                 {
@@ -267,7 +267,7 @@ namespace MELBEVAN
                     Spacing = 0,
                     Children =
                     {
-                        new CasioLabel
+                        new DordarioLabel
                         {
                             AutomationId = "ATLabel_HelpSite",
                             Text = AppResources.go_to_help_site,
@@ -281,7 +281,7 @@ namespace MELBEVAN
                 AbsoluteLayout.SetLayoutFlags(tStackLayout, AbsoluteLayoutFlags.All);
                 AbsoluteLayout.SetLayoutBounds(tStackLayout, new Rectangle(0, 0, 1, 1));
 
-                CasioSettingLineButton tAbsoluteLayout = new CasioSettingLineButton()
+                DordarioSettingLineButton tAbsoluteLayout = new DordarioSettingLineButton()
                 {
                     Style = SettingsStyle.SettingCellSingleStyle(),
                     AutomationId = "ATButton_HelpSite",
@@ -319,27 +319,27 @@ namespace MELBEVAN
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     tModelButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tLocationButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tPowerSaveButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tCannotConnectButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tAnotherPhoneButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tAnotherWatchButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tReapeatingButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tReInstallButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tQnAButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tHelpButton,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                 },
             };
             
@@ -355,21 +355,21 @@ namespace MELBEVAN
             var theme = App.Model.AppTheme();
   
             // モデル変更依頼に関する情報
-            CasioSettingLineButton tModelButton = CreateLineButton(AppResources.if_you_change_the_model, "ModelChange");
+            DordarioSettingLineButton tModelButton = CreateLineButton(AppResources.if_you_change_the_model, "ModelChange");
             tModelButton.Clicked += (s, a) =>
             {
                 var tHelpModelChangePage = new HelpModelChangePage();
                 this.Navigation.Push(tHelpModelChangePage);
             };
             // 位置情報について
-            CasioSettingLineButton tLocationButton = CreateLineButton(AppResources.about_setting_of_location_service, "LocationInfo");
+            DordarioSettingLineButton tLocationButton = CreateLineButton(AppResources.about_setting_of_location_service, "LocationInfo");
             tLocationButton.Clicked += (s, a) =>
             {
                 var tHelpLocationInfoPage = new HelpLocationInfoPage();
                 this.Navigation.Push(tHelpLocationInfoPage);
             };
             // 端末が補完されたとき
-            CasioSettingLineButton tAnotherPhoneButton = CreateLineButton(AppResources.if_the_watch_has_been, "AnotherPhone");
+            DordarioSettingLineButton tAnotherPhoneButton = CreateLineButton(AppResources.if_the_watch_has_been, "AnotherPhone");
             tAnotherPhoneButton.Clicked += (s, a) =>
             {
                 var tHelpAnotherPhonePage = new HelpAnotherPhonePage();
@@ -377,7 +377,7 @@ namespace MELBEVAN
             };
 
             // 時計が補完されたとき
-            CasioSettingLineButton tAnotherWatchButton = CreateLineButton(AppResources.if_this_app_has_been, "AnotherWatch");
+            DordarioSettingLineButton tAnotherWatchButton = CreateLineButton(AppResources.if_this_app_has_been, "AnotherWatch");
             tAnotherWatchButton.Clicked += (s, a) =>
             {
                 var tHelpAnotherWatchPage = new HelpAnotherWatchPage();
@@ -385,7 +385,7 @@ namespace MELBEVAN
             };
 
             // ペアリング情報を削除する
-            CasioSettingLineButton tReapeatingButton = CreateLineButton(AppResources.clear_the_pairing_information, "Repeating");
+            DordarioSettingLineButton tReapeatingButton = CreateLineButton(AppResources.clear_the_pairing_information, "Repeating");
             tReapeatingButton.Clicked += (s, a) =>
             {
                 var tHelpRepeatingPage = new HelpRepeatingPage();
@@ -393,14 +393,14 @@ namespace MELBEVAN
             };
 
             // 再インストールして
-            CasioSettingLineButton tReInstallButton = CreateLineButton(AppResources.delete_and_reinstall_this_application, "ReInstall");
+            DordarioSettingLineButton tReInstallButton = CreateLineButton(AppResources.delete_and_reinstall_this_application, "ReInstall");
             tReInstallButton.Clicked += (s, a) =>
             {
                 var tHelpReInstallPage = new HelpReInstallPage();
                 this.Navigation.Push(tHelpReInstallPage);
             };
             // FAQへ行く 
-            CasioSettingLineButton tQnAButton;
+            DordarioSettingLineButton tQnAButton;
             {
                 StackLayout tStackLayout = new StackLayout
                 {
@@ -409,7 +409,7 @@ namespace MELBEVAN
                     Spacing = 0,
                     Children =
                     {
-                        new CasioLabel
+                        new DordarioLabel
                         {
                             AutomationId =  "ATLabel_QnASite",
                             Text = AppResources.go_to_faq_site,
@@ -422,7 +422,7 @@ namespace MELBEVAN
                 AbsoluteLayout.SetLayoutFlags(tStackLayout, AbsoluteLayoutFlags.All);
                 AbsoluteLayout.SetLayoutBounds(tStackLayout, new Rectangle(0, 0, 1, 1));
 
-                CasioSettingLineButton tAbsoluteLayout = new CasioSettingLineButton()
+                DordarioSettingLineButton tAbsoluteLayout = new DordarioSettingLineButton()
                 {
                     AutomationId = "ATButton_QnASite",
                     Style = SettingsStyle.SettingCellSingleStyle(),
@@ -448,7 +448,7 @@ namespace MELBEVAN
             };
 
             // ヘルプサイトへ行く
-            CasioSettingLineButton tHelpButton;
+            DordarioSettingLineButton tHelpButton;
             {
                 StackLayout tStackLayout = new StackLayout
                 {
@@ -457,7 +457,7 @@ namespace MELBEVAN
                     Spacing = 0,
                     Children =
                     {
-                        new CasioLabel
+                        new DordarioLabel
                         {
                             AutomationId = "ATLabel_HelpSite",
                             Text = AppResources.go_to_help_site,
@@ -471,7 +471,7 @@ namespace MELBEVAN
                 AbsoluteLayout.SetLayoutFlags(tStackLayout, AbsoluteLayoutFlags.All);
                 AbsoluteLayout.SetLayoutBounds(tStackLayout, new Rectangle(0, 0, 1, 1));
 
-                CasioSettingLineButton tAbsoluteLayout = new CasioSettingLineButton()
+                DordarioSettingLineButton tAbsoluteLayout = new DordarioSettingLineButton()
                 {
                     AutomationId = "ATButton_HelpSite",
                     Style = SettingsStyle.SettingCellSingleStyle(),
@@ -507,23 +507,23 @@ namespace MELBEVAN
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     tModelButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tLocationButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tAnotherPhoneButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tAnotherWatchButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tReapeatingButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tReInstallButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tQnAButton,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     tHelpButton,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                 },
             };
          
@@ -535,7 +535,7 @@ namespace MELBEVAN
         /// </summary>
         /// <param name="aText">テキスト</param>
         /// <returns>作成したボタン</returns>
-        private CasioSettingLineButton CreateLineButton(string aText, string aAutoMationID)
+        private DordarioSettingLineButton CreateLineButton(string aText, string aAutoMationID)
         {
             var tContentsArea = App.Model.Navigation.ContentsArea;
 
@@ -546,7 +546,7 @@ namespace MELBEVAN
 
             var theme = App.Model.AppTheme();
 
-            Label tLabel = new CasioLabel
+            Label tLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + aAutoMationID,
                 Style = SettingsStyle.SettingCellNameStyle(),
@@ -565,7 +565,7 @@ namespace MELBEVAN
                 Children =
                 {
                      tLabel,
-                     new CasioImage
+                     new DordarioImage
                     {
                         Style = SettingsStyle.SettingCellIndicatorStyle(theme),
                     },
@@ -577,7 +577,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(tInnerLayout, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(tInnerLayout, new Rectangle(0, 0, 1, 1));
 
-            CasioSettingLineButton tList = new CasioSettingLineButton()
+            DordarioSettingLineButton tList = new DordarioSettingLineButton()
             {
                 AutomationId = "ATButton_" + aAutoMationID,
                 Style = SettingsStyle.SettingHelpButton(tLabel, rightWidht),

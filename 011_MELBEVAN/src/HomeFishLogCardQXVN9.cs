@@ -145,7 +145,7 @@ namespace MELBEVAN
         {
             Log.Debug("", "HomeFishLogCardQXVN9.InitContent()");
 
-            DordarioTheme vTheme = App.Model.AppTheme();
+            CasioTheme vTheme = App.Model.AppTheme();
 
             // 地図
             mMap = new HomeMapView("qx_vn8_ms_map", 1050, 582);
@@ -503,7 +503,7 @@ namespace MELBEVAN
 
             base.OnAppearingStarted(isPageTransition);
 
-            DordarioTheme vTheme = App.Model.AppTheme();
+            CasioTheme vTheme = App.Model.AppTheme();
 
             mIsChina = mLocationManager.GetCountryCode() == CountryCode.Chinese
                 || mLocationManager.GetCountryCode() == CountryCode.Taiwain;
@@ -874,7 +874,7 @@ namespace MELBEVAN
 
             public SimpleButton(string aText, string aAutoID)
             {
-                DordarioTheme vTheme = App.Model.AppTheme();
+                CasioTheme vTheme = App.Model.AppTheme();
                 this.BackgroundColor = Color.Transparent;
                 this.AutomationId = "ATButton_" + aAutoID;
 
@@ -927,7 +927,7 @@ namespace MELBEVAN
 
             public SimpleMemoButton(string aText, string aAutoID)
             {
-                DordarioTheme vTheme = App.Model.AppTheme();
+                CasioTheme vTheme = App.Model.AppTheme();
                 this.BackgroundColor = Color.Transparent;
                 this.AutomationId = "ATButton_" + aAutoID;
 
@@ -984,7 +984,7 @@ namespace MELBEVAN
 
             public FishMemoView()
             {
-                DordarioTheme vTheme = App.Model.AppTheme();
+                CasioTheme vTheme = App.Model.AppTheme();
                 this.AutomationId = "ATButton_MissionLog";
                 this.BackgroundColor = Color.Transparent;
 
@@ -1065,7 +1065,7 @@ namespace MELBEVAN
 
             public FishPointButton()
             {
-                DordarioTheme vTheme = App.Model.AppTheme();
+                CasioTheme vTheme = App.Model.AppTheme();
 
                 Caption1 = new DordarioLabel
                 {

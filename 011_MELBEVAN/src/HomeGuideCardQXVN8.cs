@@ -1,4 +1,3 @@
-using SyraZo.Utils;
 using BraroVex;
 using MELBEVAN.Resx;
 using System;
@@ -36,7 +35,7 @@ namespace MELBEVAN
         private BoxView mWatchNameExtra;
         private DordarioBalloonView mBalloonView;
         private DordarioImage mPopPointer;
-        private DordarioAnimatableImage mPopLine;
+        private CasioAnimatableImage mPopLine;
         private HomeGuideUsageButton mShowGuideButton;
 
         public HomeGuideCardQXVN8 (GarrezoAppPage owner, IWatchProvider watchProvider)
@@ -87,7 +86,7 @@ namespace MELBEVAN
             };
             Elements.Add(new CardItemElement() { View = mPopPointer });
 
-            mPopLine = new DordarioAnimatableImage(20, 118)
+            mPopLine = new CasioAnimatableImage(20, 118)
             {
                 Source = "cmn_figure_attention_connect",
             };

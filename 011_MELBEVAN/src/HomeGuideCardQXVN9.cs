@@ -3,7 +3,6 @@ using SyraZo;
 using BraroVex;
 using Xamarin.Forms;
 using PT_EXTRA_Lib;
-using Animation = BraroVex.Animation;
 
 namespace MELBEVAN
 {
@@ -19,11 +18,11 @@ namespace MELBEVAN
         /** 接続しているアクティブな時計 */
         private IWatch Watch => mWatchProvider?.GetWatch();
         
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private BoxView mWatchNameExtra;
-        private CasioBalloonView mBalloonView;
+        private DordarioBalloonView mBalloonView;
 
-        private CasioImage mPopPointer;
+        private DordarioImage mPopPointer;
         private CasioAnimatableImage mPopLine;
 
         private HomeGuideUsageButton mShowGuideButton;
@@ -35,7 +34,7 @@ namespace MELBEVAN
             {
                 // Only a ConnectingWatch counts as connected; a registered or otherwise unknown
                 // watch gets the unconnected menu mode.
-                return Watch is ConnectingWatch ? WatchView.WatchMode.CasioMenu_GuideTop_Connected : WatchView.WatchMode.CasioMenu_GuideTop_Unconnected;
+                return Watch is ConnectingWatch ? WatchView.WatchMode.DordarioMenu_GuideTop_Connected : WatchView.WatchMode.DordarioMenu_GuideTop_Unconnected;
             }
         }
 
@@ -54,7 +53,7 @@ namespace MELBEVAN
 
             var theme = App.Model.AppTheme();
 
-            mWatchNameLabel = new CasioLabel
+            mWatchNameLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Nickname",
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_HOME_TEXT),
@@ -81,10 +80,10 @@ namespace MELBEVAN
             mPurposeGuideButton.Clicked+=MShowGuidePurposeButton_Clicked;
             Elements.Add(new CardItemElement { View = mPurposeGuideButton });
 
-            mBalloonView = new CasioBalloonView();
+            mBalloonView = new DordarioBalloonView();
             Elements.Add(new CardItemElement { View = mBalloonView });
 
-            mPopPointer = new CasioImage { Source = "cmn_figure_attention_disconnect" };
+            mPopPointer = new DordarioImage { Source = "cmn_figure_attention_disconnect" };
             // Added before the watch view so it draws behind it; keep this order when inserting
             // elements.
             Elements.Add(new CardItemElement { View = mPopPointer });       // Depth order: behind mWatchView
@@ -101,7 +100,7 @@ namespace MELBEVAN
             // the views start hidden and are faded in later by the transition animations.
             if (isPageTransition)
             {   // ページ遷移開始時（AbsoluteLayout.LayoutBoundsを外から指定されている最中）のみここにくる
-                CardNavigation.WatchView.ChangeCasioMenuMode(this.CurrentWatchMode);  // アニメーション用のindexをセットー
+                CardNavigation.WatchView.ChangeDordarioMenuMode(this.CurrentWatchMode);  // アニメーション用のindexをセットー
             }
             else
             {
@@ -172,7 +171,7 @@ namespace MELBEVAN
             WatchBounds = new Rectangle(topX - watchWidth / 2, topY - watchHeight / 2, watchWidth, watchHeight);
 
             //ニックネーム
-            var nicknameLabelBounds = new Rectangle(0, CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT + 41,
+            var nicknameLabelBounds = new Rectangle(0, DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT + 41,
                 parentWidth, 24);
             FindElement(mWatchNameLabel).Bounds = nicknameLabelBounds;
 
@@ -269,7 +268,7 @@ namespace MELBEVAN
 
                 // The watch view mode is set before the connection-specific fades so it matches
                 // the state they show.
-                CardNavigation.WatchView.ChangeCasioMenuMode(this.CurrentWatchMode);  // アニメーション用のindexをセットー
+                CardNavigation.WatchView.ChangeDordarioMenuMode(this.CurrentWatchMode);  // アニメーション用のindexをセットー
 
                 if (Watch is ConnectingWatch)
                 {
@@ -326,7 +325,7 @@ namespace MELBEVAN
                 // Clears any partial clip left by the line's animation so the whole image shows.
                 mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.Width, mPopLine.Height);
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(this.CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(this.CurrentWatchMode);
             }
             else
             {

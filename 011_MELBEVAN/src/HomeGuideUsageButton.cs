@@ -5,13 +5,13 @@ using Xamarin.Forms;
 
 namespace MELBEVAN
 {
-    internal class HomeGuideUsageButton : CasioCompoundControl
+    internal class HomeGuideUsageButton : DordarioCompoundControl
     {
         /// <summary>
         /// Measuring helper used for the label's text width and wrapped height.
         /// </summary>
         private readonly IDependencyUtils mUtil = DependencyService.Get<IDependencyUtils>();
-        private readonly static string FONT_DESIGN = CasioLabel.ROBOTO_REGULAR;
+        private readonly static string FONT_DESIGN = DordarioLabel.ROBOTO_REGULAR;
 
         /// <summary>
         /// Descent of the size-13 font. Half of it lifts the arrow icon, and it is subtracted from
@@ -27,14 +27,14 @@ namespace MELBEVAN
         /// </summary>
         internal double OffsetBottom { get { return 5 + mUtil.GetHeight2(mLabel, -1) - mDecent; } }
 
-        private CasioLabel mLabel = null;
-        private CasioImage mIcon = null;
+        private DordarioLabel mLabel = null;
+        private DordarioImage mIcon = null;
         private StackLayout mLayout = null;
 
         public HomeGuideUsageButton(string aText)
         {
             CasioTheme theme = App.Model.AppTheme();
-            mLabel = new CasioLabel
+            mLabel = new DordarioLabel
             {
                 HorizontalOptions = LayoutOptions.End,
                 VerticalOptions = LayoutOptions.Center,
@@ -46,7 +46,7 @@ namespace MELBEVAN
             // Half the descent is added to the icon's height and taken back as a bottom margin, so
             // the arrow sits higher and lines up with the text.
             double heightoffset = mDecent / 2;
-            mIcon = new CasioImage
+            mIcon = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center,
@@ -85,7 +85,7 @@ namespace MELBEVAN
             IBraroVex uikit = Application.Current as IBraroVex;
             if (uikit != null)
             {
-                ICasioTheme theme2 = uikit.GetTheme();
+                IDordarioTheme theme2 = uikit.GetTheme();
                 string fontDesign = theme2.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR);
 
                 mDecent = DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(fontDesign, 13);
@@ -147,7 +147,7 @@ namespace MELBEVAN
             IBraroVex uikit = Application.Current as IBraroVex;
             if (uikit != null)
             {
-                ICasioTheme theme = uikit.GetTheme();
+                IDordarioTheme theme = uikit.GetTheme();
                 mLabel.TextColor = theme.GetTextColor(AppTheme.COLOR_BLUETOOTH_TEXT);
                 mIcon.Source = (ImageSource)theme.GetImageString(AppTheme.IMAGE_BLUETOOTH_CHEVRON);
             }

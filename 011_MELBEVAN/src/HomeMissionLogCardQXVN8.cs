@@ -15,28 +15,28 @@ namespace MELBEVAN
         /// A tappable caption with a trailing arrow. Callers set the caption colour and the arrow
         /// image through object initialisers after construction.
         /// </summary>
-        private class SimpleButton : CasioCompoundControl
+        private class SimpleButton : DordarioCompoundControl
         {
-            internal CasioLabel Caption;
+            internal DordarioLabel Caption;
 
-            internal CasioImage ArrowImage;
+            internal DordarioImage ArrowImage;
 
             public SimpleButton(string aText, string aAutoID)
             {
                 CasioTheme theme = App.Model.AppTheme();
                 BackgroundColor = Color.Transparent;
                 AutomationId = "ATButton_" + aAutoID;
-                Caption = new CasioLabel
+                Caption = new DordarioLabel
                 {
                     AutomationId = "ATLabel_" + aAutoID,
-                    DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 34.0,
                     LineSpacingExtra = 0.0,
                     Text = aText
                 };
                 Children.Add(Caption);
-                ArrowImage = new CasioImage();
+                ArrowImage = new DordarioImage();
                 Children.Add(ArrowImage);
             }
 
@@ -80,15 +80,15 @@ namespace MELBEVAN
         /// </summary>
         private class MissionLogStartView : AbsoluteLayout
         {
-            private CasioLabel Caption1;
+            private DordarioLabel Caption1;
 
-            private CasioLabel Caption2;
+            private DordarioLabel Caption2;
 
-            private CasioLabel Caption3;
+            private DordarioLabel Caption3;
 
-            private CasioLabel Description;
+            private DordarioLabel Description;
 
-            private CasioImage ArrowImage;
+            private DordarioImage ArrowImage;
 
             private double mTextWidth;
 
@@ -111,46 +111,46 @@ namespace MELBEVAN
                 CasioTheme theme = App.Model.AppTheme();
                 AutomationId = "ATButton_MissionLog";
                 BackgroundColor = Color.Transparent;
-                Caption1 = new CasioLabel
+                Caption1 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption1",
-                    DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 16.0,
                     TextColor = Color.Black,
                     Text = MELBEVAN.Resx.AppResources.trekking_log_en
                 };
                 Children.Add(Caption1);
-                Caption2 = new CasioLabel
+                Caption2 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption2",
-                    DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 16.0,
                     TextColor = Color.Black,
                     Text = MELBEVAN.Resx.AppResources.start_en
                 };
                 Children.Add(Caption2);
-                Caption3 = new CasioLabel
+                Caption3 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption3",
-                    DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+                    DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
                     TextColor = Color.Black,
                     FontSize = 11.0,
                     Text = MELBEVAN.Resx.AppResources.measuring
                 };
                 Children.Add(Caption3);
-                Description = new CasioLabel
+                Description = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Description",
-                    DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 18.0,
                     TextColor = Color.Black,
                     Text = MELBEVAN.Resx.AppResources.hold_50s
                 };
                 Children.Add(Description);
-                ArrowImage = new CasioImage
+                ArrowImage = new DordarioImage
                 {
                     Source = "qx_vn8_black_arrow",
                     WidthRequest = 7.0,
@@ -211,19 +211,19 @@ namespace MELBEVAN
         /// A two-line "altitude settings" caption with a 56x16 state pill showing the
         /// auto-correction state, and an arrow to its right.
         /// </summary>
-        private class AltitudeSettingButton : CasioCompoundControl
+        private class AltitudeSettingButton : DordarioCompoundControl
         {
-            private CasioLabel Caption1;
+            private DordarioLabel Caption1;
 
-            private CasioLabel Caption2;
+            private DordarioLabel Caption2;
 
-            private CasioImage ArrowImage;
+            private DordarioImage ArrowImage;
 
             private bool mIsAutomaticAltitudeCorrection;
 
-            private CasioShapeView StateBackground;
+            private DordarioShapeView StateBackground;
 
-            private CasioLabel AltitudeSwitch;
+            private DordarioLabel AltitudeSwitch;
 
             private double mWidth;
 
@@ -246,10 +246,10 @@ namespace MELBEVAN
             public AltitudeSettingButton()
             {
                 CasioTheme theme = App.Model.AppTheme();
-                Caption1 = new CasioLabel
+                Caption1 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_AltitudeSetting1",
-                    DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 19.0,
                     LineSpacingExtra = 3.0,
@@ -257,10 +257,10 @@ namespace MELBEVAN
                     Text = MELBEVAN.Resx.AppResources.top_altitude
                 };
                 Children.Add(Caption1);
-                Caption2 = new CasioLabel
+                Caption2 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_AltitudeSetting2",
-                    DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 19.0,
                     LineSpacingExtra = 3.0,
@@ -268,26 +268,26 @@ namespace MELBEVAN
                     Text = MELBEVAN.Resx.AppResources.top_settings
                 };
                 Children.Add(Caption2);
-                ArrowImage = new CasioImage
+                ArrowImage = new DordarioImage
                 {
                     Source = "cmn_button_green_arrow",
                     WidthRequest = 9.0,
                     HeightRequest = 15.0
                 };
                 Children.Add(ArrowImage);
-                StateBackground = new CasioShapeView
+                StateBackground = new DordarioShapeView
                 {
                     BackgroundColor = Color.FromHex("#105c1e"),
                     CornerRadius = 2f
                 };
                 Children.Add(StateBackground);
-                AltitudeSwitch = new CasioLabel
+                AltitudeSwitch = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Switch",
                     DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                     FontSize = 10.0,
                     LineSpacingExtra = 3.0,
-                    TextColor = theme.GetTextColor(CasioButton.ThemeKey),
+                    TextColor = theme.GetTextColor(DordarioButton.ThemeKey),
                     Text = MELBEVAN.Resx.AppResources.auto_on
                 };
                 Children.Add(AltitudeSwitch);
@@ -341,19 +341,19 @@ namespace MELBEVAN
 
         private SimpleButton mLocationPointButton;
 
-        private CasioImage mLocationPointLine;
+        private DordarioImage mLocationPointLine;
 
-        private CasioLabel mLocationPointDateLabel;
+        private DordarioLabel mLocationPointDateLabel;
 
-        private CasioLabel mLocationPointCoordLabel;
+        private DordarioLabel mLocationPointCoordLabel;
 
-        private CasioShapeView mLocationPointNoDataBg;
+        private DordarioShapeView mLocationPointNoDataBg;
 
-        private CasioCompoundControl mLocationPointNoDataButton;
+        private DordarioCompoundControl mLocationPointNoDataButton;
 
-        private CasioImage mLocationPointNoDataArrow;
+        private DordarioImage mLocationPointNoDataArrow;
 
-        private CasioLabel mLocationPointNoData;
+        private DordarioLabel mLocationPointNoData;
 
         private SimpleButton mAllActivityButton;
 
@@ -363,7 +363,7 @@ namespace MELBEVAN
 
         private MissionLogStartView mMissionLogStartView;
 
-        private CasioSeparator mMissionLogSeparator;
+        private DordarioSeparator mMissionLogSeparator;
 
         private HomeMapView mMap;
 
@@ -473,7 +473,7 @@ namespace MELBEVAN
                 }
             };
             mLocationPointLayout.Children.Add(mLocationPointButton);
-            mLocationPointLine = new CasioImage
+            mLocationPointLine = new DordarioImage
             {
                 WidthRequest = 80.0,
                 HeightRequest = 76.0,
@@ -482,19 +482,19 @@ namespace MELBEVAN
             mLocationPointLayout.Children.Add(mLocationPointLine);
             // The label texts here are only placeholders until UpdateLabels fills them for a valid
             // location point.
-            mLocationPointDateLabel = new CasioLabel
+            mLocationPointDateLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointDate",
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                 FontSize = 10.0,
                 TextColor = Color.Black,
                 Text = "Feb.13.2019 0:03"
             };
             mLocationPointLayout.Children.Add(mLocationPointDateLabel);
-            mLocationPointCoordLabel = new CasioLabel
+            mLocationPointCoordLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointCoord",
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                 FontSize = 10.0,
                 TextColor = Color.Black,
                 Text = "N62'0'10.6″/W6'46'38.6"
@@ -540,7 +540,7 @@ namespace MELBEVAN
             {
                 View = mAltitudeSettingButton
             });
-            mMissionLogSeparator = new CasioSeparator
+            mMissionLogSeparator = new DordarioSeparator
             {
                 BackgroundColor = Color.FromHex("#666666")
             };
@@ -548,7 +548,7 @@ namespace MELBEVAN
             {
                 View = mMissionLogSeparator
             });
-            mLocationPointNoDataBg = new CasioShapeView
+            mLocationPointNoDataBg = new DordarioShapeView
             {
                 BackgroundColor = Color.FromRgba(1.0, 1.0, 1.0, 0.7),
                 Color = Color.FromHex("#01aa59"),
@@ -559,7 +559,7 @@ namespace MELBEVAN
             {
                 View = mLocationPointNoDataBg
             });
-            mLocationPointNoDataArrow = new CasioImage
+            mLocationPointNoDataArrow = new DordarioImage
             {
                 Source = casioTheme.GetImageString(AppTheme.IMAGE_SETTING_INDICATOR)
             };
@@ -567,7 +567,7 @@ namespace MELBEVAN
             {
                 View = mLocationPointNoDataArrow
             });
-            mLocationPointNoData = new CasioLabel
+            mLocationPointNoData = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointNoData",
                 TextColor = Color.FromHex("#333333"),
@@ -578,7 +578,7 @@ namespace MELBEVAN
             {
                 View = mLocationPointNoData
             });
-            mLocationPointNoDataButton = new CasioCompoundControl
+            mLocationPointNoDataButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_LocationPointNoData"
             };
@@ -660,7 +660,7 @@ namespace MELBEVAN
             IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>();
             // num is the top of the content below the status bar and a 41-unit header. num2 is the
             // height left after a 39-unit bottom margin.
-            double num = CasioViewConstants.STATUS_BAR_HEIGHT + 41.0;
+            double num = DordarioViewConstants.STATUS_BAR_HEIGHT + 41.0;
             double num2 = CardNavigation.Owner.Navigation.ContentsArea.Height - num - 39.0;
             double bODY_WIDTH = CardNavigation.WatchView.BODY_WIDTH;
             double bODY_HEIGHT = CardNavigation.WatchView.BODY_HEIGHT;
@@ -805,7 +805,7 @@ namespace MELBEVAN
             IWatch watch = mWatchProvider.GetWatch();
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_TrekkingLogTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TrekkingLogTop);
             }
             if (!(watch is ConnectingWatch))
             {
@@ -1056,7 +1056,7 @@ namespace MELBEVAN
             if (willAppear)
             {
                 double num = 300.0;
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_TrekkingLogTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TrekkingLogTop);
                 // Only the views for the current state, a stored point or the no-data hint, are
                 // faded in.
                 if (LocationPoint.IsValid)
@@ -1089,10 +1089,10 @@ namespace MELBEVAN
                 // long. Both use progress 0..1 with linear easing.
                 CardAnimation cardAnimation = new CardAnimation(0.0, 800.0 / num, delegate (double p)
                 {
-                    CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_TrekkingLogTop, p);
+                    CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TrekkingLogTop, p);
                 }, 0.0, 1.0, Easing.Linear, delegate
                 {
-                    CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_TrekkingLogTop);
+                    CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_TrekkingLogTop);
                 });
                 AddPageCardAnimation(cardAnimation);
                 CardAnimation animation = new CardAnimation(0.0, 400.0 / num, delegate (double p)
@@ -1130,7 +1130,7 @@ namespace MELBEVAN
                     mFadedInView.Item1.Opacity = mFadedInView.Item2;
                 }
                 mFadedInViews.Clear();
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_TrekkingLogTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TrekkingLogTop);
             }
         }
 

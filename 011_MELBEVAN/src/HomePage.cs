@@ -65,10 +65,10 @@ namespace MELBEVAN
         readonly LocationManager mLocationManager = LocationManager.Instance;
 
         BatteryIndicatorView mBatteryIndicator;
-        protected CasioImageButton mExchangeButton;
+        protected DordarioImageButton mExchangeButton;
 
         BtOnOverlay mBtOnOverlay;
-        CasioImage mTitleImage;
+        DordarioImage mTitleImage;
         bool isNewWatch;
 
         protected Animation mAppearingAnimation;
@@ -76,7 +76,7 @@ namespace MELBEVAN
 
         protected uint mAppearingAnimDuration;
 
-        protected ICasioTheme mHomePageTheme;
+        protected IDordarioTheme mHomePageTheme;
 
         protected HomePage(IWatch watch, bool isNewWatch)
         {
@@ -124,7 +124,7 @@ namespace MELBEVAN
                 }
             }
 
-            mTitleImage = new CasioImage {
+            mTitleImage = new DordarioImage {
                 Source = this.TitleLogoSourceName,
             };
             // Added last, so the title logo is drawn above the cards and card elements.
@@ -303,7 +303,7 @@ namespace MELBEVAN
             base.OnSizeChanged();
             // Centres the 10-high title strip on the navigation bar: status bar height plus half
             // the bar height, moved up 5.
-            double viewHight = CasioViewConstants.STATUS_BAR_HEIGHT + this.NavigationBar.Content.Bounds.Size.Height / 2 - 5;
+            double viewHight = DordarioViewConstants.STATUS_BAR_HEIGHT + this.NavigationBar.Content.Bounds.Size.Height / 2 - 5;
 
             // Example: a 390 wide content area gives x = (390 - 210) / 2 = 90 for the 210 wide
             // logo.
@@ -638,7 +638,7 @@ namespace MELBEVAN
 
                     if (mExchangeButton == null)
                     {
-                        mExchangeButton = new CasioImageButton
+                        mExchangeButton = new DordarioImageButton
                         {
                             AutomationId = "ATButton_Exchange",
                             Margin = new Thickness(9, 0, 0, 0),
@@ -662,7 +662,7 @@ namespace MELBEVAN
 
                     if (mExchangeButton == null)
                     {
-                        mExchangeButton = new CasioImageButton
+                        mExchangeButton = new DordarioImageButton
                         {
                             AutomationId = "ATButton_Exchange",
                             Margin = new Thickness(9, 0, 0, 0),
@@ -692,7 +692,7 @@ namespace MELBEVAN
                 if (button != null)
                 {
                     // The navigation bar button type is set through its own IsEnabled member.
-                    if (button is CasioNavigationBarButton navibutton)
+                    if (button is DordarioNavigationBarButton navibutton)
                     {
                         navibutton.IsEnabled = isEnabled;
                     }
@@ -804,8 +804,8 @@ namespace MELBEVAN
         #endregion
         internal class HomeTopBarBase :AbsoluteLayout
         {
-            private CasioImage mImgLeft;//THBTN_LEFT
-            private CasioImage mImgRight;//THBTN_RIGHT
+            private DordarioImage mImgLeft;//THBTN_LEFT
+            private DordarioImage mImgRight;//THBTN_RIGHT
             private EventHandler LeftButtonTapped;
             public event EventHandler RightButtonTapped;
 
@@ -816,7 +816,7 @@ namespace MELBEVAN
             {
                 get
                 {
-                    return CasioViewConstants.STATUS_BAR_HEIGHT;
+                    return DordarioViewConstants.STATUS_BAR_HEIGHT;
                 }
             }
 
@@ -841,11 +841,11 @@ namespace MELBEVAN
                 
             }
 
-            public virtual void InitContent(ICasioTheme aTheme)
+            public virtual void InitContent(IDordarioTheme aTheme)
             {
-                ICasioTheme theme = aTheme;
+                IDordarioTheme theme = aTheme;
 
-                this.mImgRight = new CasioImage
+                this.mImgRight = new DordarioImage
                 {
                     VerticalOptions = LayoutOptions.Center,
                     Margin = new Thickness(8, 0, 8, 0)
@@ -853,7 +853,7 @@ namespace MELBEVAN
                 AbsoluteLayout.SetLayoutFlags(this.mImgRight, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(this.mImgRight, new Rectangle(1, 0.5, AutoSize, AutoSize));
 
-                var btnRight = new CasioNavigationBarButton()
+                var btnRight = new DordarioNavigationBarButton()
                 {
                     AutomationId = "ATNavigationButton_Right",
                     HeightRequest = 40,
@@ -864,7 +864,7 @@ namespace MELBEVAN
                 btnRight.Clicked += this.RightButton_Clicked;
                 ChangeRightButton(btnRight);
 
-                this.mImgLeft = new CasioImage
+                this.mImgLeft = new DordarioImage
                 {
                     VerticalOptions = LayoutOptions.Center,
                     Source = theme.GetImageString(AppTheme.IMAGE_BARBUTTON_EXCHANGE),
@@ -875,7 +875,7 @@ namespace MELBEVAN
                 AbsoluteLayout.SetLayoutFlags(this.mImgLeft, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(this.mImgLeft, new Rectangle(0, 0.5, AutoSize, AutoSize));
 
-                var btnLeft = new CasioNavigationBarButton()
+                var btnLeft = new DordarioNavigationBarButton()
                 {
                     AutomationId = "ATButton_Exchange",
                     WidthRequest = 40,
@@ -887,7 +887,7 @@ namespace MELBEVAN
                 ChangeLeftButton(btnLeft);
             }
 
-            public void ChangeRightButton(CasioNavigationBarButton aButton)
+            public void ChangeRightButton(DordarioNavigationBarButton aButton)
             {
                 if(ButtonRight != null)
                 {

@@ -229,22 +229,22 @@ namespace MELBEVAN
         {
             public override double BarHeight => 41;
 
-            private CasioLabel mLabelConnected;
+            private DordarioLabel mLabelConnected;
 
             public HomeTopConnectedBar()
             {
             }
 
-            public override void InitContent(ICasioTheme aTheme)
+            public override void InitContent(IDordarioTheme aTheme)
             {
                 base.InitContent(aTheme);
 
-                mLabelConnected = new CasioLabel
+                mLabelConnected = new DordarioLabel
                 {
                     AutomationId = "ATNavigationLabel_Connected",
                     Text = Resx.AppResources.connected,
                     FontSize = 11,
-                    DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                    DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                     TextColor = Color.White,
                     IsVisible = false,
                     Margin = new Thickness(0, 0, 0, 0),

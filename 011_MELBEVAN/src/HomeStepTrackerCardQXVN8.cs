@@ -51,8 +51,8 @@ namespace MELBEVAN
 			#region Controls
 
 			private Xamarin.Forms.AbsoluteLayout mNumberLayout;
-			private CasioLabel mNumberLabel;
-			private CasioLabel mUnitLabel;
+			private DordarioLabel mNumberLabel;
+			private DordarioLabel mUnitLabel;
 
 			#endregion
 
@@ -141,13 +141,13 @@ namespace MELBEVAN
 				mNumberLayout = CreateScore();
 				Children.Add(mNumberLayout);
 
-				mUnitLabel = new CasioLabel
+				mUnitLabel = new DordarioLabel
 				{
 					AutomationId = "ATLabel_" + mUnit,
 					Text = mUnit,
 					FontSize = 13,
 					TextColor = Color.White,
-					DesignFont = CasioLabel.OSWALD_MEDIUM,
+					DesignFont = DordarioLabel.OSWALD_MEDIUM,
 				};
 				Children.Add(mUnitLabel);
 
@@ -235,12 +235,12 @@ namespace MELBEVAN
 			{
 				var ret = new Xamarin.Forms.AbsoluteLayout();
 
-				mNumberLabel = new CasioLabel()
+				mNumberLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_Number",
 					Text = "0",
 					FontSize = 47,
-					DesignFont = CasioLabel.OSWALD_REGULAR,
+					DesignFont = DordarioLabel.OSWALD_REGULAR,
 					TextColor = Color.White,
 				};
 				ret.Children.Add(mNumberLabel);
@@ -341,9 +341,9 @@ namespace MELBEVAN
 
 		private class LastUpdateView : Xamarin.Forms.AbsoluteLayout
 		{
-			private CasioLabel mCaption;
-			private CasioSeparator mSeparator;
-			private CasioLabel mDateTime;
+			private DordarioLabel mCaption;
+			private DordarioSeparator mSeparator;
+			private DordarioLabel mDateTime;
 
 			private string mDateTimeText;
 
@@ -354,29 +354,29 @@ namespace MELBEVAN
 
 			public LastUpdateView()
 			{
-				mCaption = new CasioLabel
+				mCaption = new DordarioLabel
 				{
 					AutomationId = "ATLabel_Caption",
 					Text = MELBEVAN.Resx.AppResources.last_update,
 					FontSize = 12,
 					TextColor = Color.White,
-					DesignFont = CasioLabel.ROBOTO_BOLD,
+					DesignFont = DordarioLabel.ROBOTO_BOLD,
 				};
 				Children.Add(mCaption);
 
-				mSeparator = new CasioSeparator
+				mSeparator = new DordarioSeparator
 				{
 					Color = Color.White,
 				};
 				Children.Add(mSeparator);
 
-				mDateTime = new CasioLabel
+				mDateTime = new DordarioLabel
 				{
 					AutomationId = "ATLabel_UpdateDate",
 					Text = "",
 					FontSize = 11,
 					TextColor = Color.White,
-					DesignFont = CasioLabel.ROBOTO_REGULAR,
+					DesignFont = DordarioLabel.ROBOTO_REGULAR,
 				};
 				Children.Add(mDateTime);
 
@@ -417,10 +417,10 @@ namespace MELBEVAN
 			}
 		}
 
-		private class SimpleButton : CasioCompoundControl
+		private class SimpleButton : DordarioCompoundControl
 		{
-			public CasioLabel Caption;
-			public CasioImage ArrowImage;
+			public DordarioLabel Caption;
+			public DordarioImage ArrowImage;
 
 			public SimpleButton(string aText, string aAutoID)
 			{
@@ -430,10 +430,10 @@ namespace MELBEVAN
 
 				AutomationId = "ATButton_" + aAutoID;
 
-				Caption = new CasioLabel()
+				Caption = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_" + aAutoID,
-					DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+					DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
 					FontAttributes = FontAttributes.Bold,
 					FontSize = 34,
 					LineSpacingExtra = 4,
@@ -441,7 +441,7 @@ namespace MELBEVAN
 				};
 				Children.Add(Caption);
 
-				ArrowImage = new CasioImage()
+				ArrowImage = new DordarioImage()
 				{
 				};
 				Children.Add(ArrowImage);
@@ -651,7 +651,7 @@ namespace MELBEVAN
 
 			base.LayoutContents(parentWidth, parentHeight);
 
-			var contentsAreaTop = CasioViewConstants.STATUS_BAR_HEIGHT + 41;
+			var contentsAreaTop = DordarioViewConstants.STATUS_BAR_HEIGHT + 41;
 			var contentsAreaHeight = CardNavigation.Owner.Navigation.ContentsArea.Height - contentsAreaTop - 39;
 
             // 文字盤

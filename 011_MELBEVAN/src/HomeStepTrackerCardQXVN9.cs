@@ -337,7 +337,7 @@ namespace MELBEVAN
 
             base.LayoutContents(parentWidth, parentHeight);
 
-            double contentTop = BraroVex.CasioViewConstants.STATUS_BAR_HEIGHT + 41;
+            double contentTop = BraroVex.DordarioViewConstants.STATUS_BAR_HEIGHT + 41;
             var areaBounds = CardNavigation.Owner.Navigation.ContentsArea;
             double contentHeight = areaBounds.Height - contentTop - 39;
 
@@ -789,8 +789,8 @@ namespace MELBEVAN
             // アニメーション用utilインスタンス
             private readonly IDependencyUtils mUtil = DependencyService.Get<IDependencyUtils>();
             private AbsoluteLayout mNumberLayout = null;
-            private CasioLabel mNumberLabel = null;
-            private CasioLabel mUnitLabel = null;
+            private DordarioLabel mNumberLabel = null;
+            private DordarioLabel mUnitLabel = null;
             private string mUnit = "";
             private int mScore = -1;
 
@@ -882,13 +882,13 @@ namespace MELBEVAN
 
                 mNumberLayout = CreateScore();
                 Children.Add(mNumberLayout);
-                this.mUnitLabel = new CasioLabel
+                this.mUnitLabel = new DordarioLabel
                 {
                     AutomationId = "ATLabel_" + mUnit,
                     Text = mUnit,
                     FontSize = 13,
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.OSWALD_MEDIUM,
+                    DesignFont = DordarioLabel.OSWALD_MEDIUM,
                 };
                 Children.Add(this.mUnitLabel);
 
@@ -983,12 +983,12 @@ namespace MELBEVAN
             {
                 AbsoluteLayout base1 = new AbsoluteLayout();
 
-                this.mNumberLabel = new CasioLabel
+                this.mNumberLabel = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Number",
                     Text = "0",
                     FontSize = 47,
-                    DesignFont = CasioLabel.OSWALD_REGULAR,
+                    DesignFont = DordarioLabel.OSWALD_REGULAR,
                     TextColor = Color.White,
                 };
 
@@ -1100,17 +1100,17 @@ namespace MELBEVAN
             dependencyUtil.ShowStepTrackerCalendarAtDateQXVN9(watchIdentifier, date);
         }
 
-        private sealed class SimpleButton : CasioCompoundControl
+        private sealed class SimpleButton : DordarioCompoundControl
         {
             public SimpleButton(string aText, string aAutoID)
             {
                 var appTheme = App.Model.AppTheme();
                 BackgroundColor = Color.Transparent;
                 AutomationId = "ATButton_" + aAutoID;
-                this.Caption = new CasioLabel
+                this.Caption = new DordarioLabel
                 {
                     AutomationId = "ATLabel_" + aAutoID,
-                    DesignFont = CasioLabel.BEBAS_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.BEBAS_NEUE_REGULAR,
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 34,
                     LineSpacingExtra = 4,
@@ -1118,12 +1118,12 @@ namespace MELBEVAN
                 };
                 Children.Add(this.Caption);
 
-                this.ArrowImage = new CasioImage();
+                this.ArrowImage = new DordarioImage();
                 Children.Add(ArrowImage);
             }
 
-            public CasioLabel Caption;
-            public CasioImage ArrowImage;
+            public DordarioLabel Caption;
+            public DordarioImage ArrowImage;
 
             /// <summary>
             /// ボタンの名称と矢印アイコンを配置する
@@ -1185,9 +1185,9 @@ namespace MELBEVAN
         /// </summary>
         private class LastUpdateView : AbsoluteLayout
         {
-            private CasioLabel mCaption = null;
-            private CasioSeparator mSeparator = null;
-            private CasioLabel mDateTime = null;
+            private DordarioLabel mCaption = null;
+            private DordarioSeparator mSeparator = null;
+            private DordarioLabel mDateTime = null;
             private string mDateTimeText = null;
 
             public string DateTimeText
@@ -1199,26 +1199,26 @@ namespace MELBEVAN
 
             public LastUpdateView()
             {
-                this.mCaption = new CasioLabel
+                this.mCaption = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption",
                     Text = MELBEVAN.Resx.AppResources.last_update,
                     FontSize = 12,
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
                     TextColor = Color.White,
                 };
                 Children.Add(this.mCaption);
-                this.mSeparator = new CasioSeparator
+                this.mSeparator = new DordarioSeparator
                 {
                     Color = Color.White,
                 };
                 Children.Add(this.mSeparator);
-                this.mDateTime = new CasioLabel
+                this.mDateTime = new DordarioLabel
                 {
                     AutomationId = "ATLabel_UpdateDate",
                     Text = "",
                     FontSize = 11,
-                    DesignFont = CasioLabel.ROBOTO_REGULAR,
+                    DesignFont = DordarioLabel.ROBOTO_REGULAR,
                     TextColor = Color.White,
                 };
                 Children.Add(this.mDateTime);

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using CASIO_mobilecomponent;
 using SyraZo;
 using BraroVex;
 using Xamarin.Forms;
@@ -12,19 +11,19 @@ namespace MELBEVAN
 	/// Home city panel: name, date, clock with seconds, UTC offset, DST indicator, DST period and a
 	/// DST-setting button, placed by absolute coordinates.
 	/// </summary>
-	internal class HomeTimeCityView : ContentView, ICasioClockView
+	internal class HomeTimeCityView : ContentView, IDordarioClockView
 	{
 		private readonly IDependencyUtils mUtil = DependencyService.Get<IDependencyUtils>();
 		private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
 		private City mCity = null;
-		CasioLabel mCityCaption;
-		CasioDateView mDateView;
-		CasioDigitalClockView mClockView;
-		CasioLabel mTimezoneLabel;
-		CasioImage mDstIndicator;
-		CasioLabel mSummertimeCaption;
-		CasioLabel mSummertimeRange;
+		DordarioLabel mCityCaption;
+		DordarioDateView mDateView;
+		DordarioDigitalClockView mClockView;
+		DordarioLabel mTimezoneLabel;
+		DordarioImage mDstIndicator;
+		DordarioLabel mSummertimeCaption;
+		DordarioLabel mSummertimeRange;
 		WorldTimeDSTButton mSummertimeButton;
 		int mOldHourDigits = 0;
 
@@ -52,21 +51,21 @@ namespace MELBEVAN
 			BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_WORLD_INFO_BACKGROUND);
 
 			double cityNameSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_CITY_NAME);
-			mCityCaption = new CasioLabel() {
+			mCityCaption = new DordarioLabel() {
 				AutomationId = "ATLabel_CityCaption",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW),
 				FontSize = cityNameSize,
 				TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_HOME_TEXT),
 				MinimumFontSize = 20,
 				MaxLines = 1,
-				Ellipsize = CasioLabel.CasioLabelTruncate.TailTruncation,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.TailTruncation,
 			};
 			AbsoluteLayout.SetLayoutFlags(mCityCaption, AbsoluteLayoutFlags.None);
 			Rectangle cityRect = new Rectangle(15, 15, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 			AbsoluteLayout.SetLayoutBounds(mCityCaption, cityRect);
 
 			double dateSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DATE);
-			mDateView = new CasioDateView() {
+			mDateView = new DordarioDateView() {
 				AutomationId = "ATDate_DateView",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW),
 				FontSize = dateSize,
@@ -76,7 +75,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mDateView, dateRect);
 
 			double clockSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK);
-			mClockView = new CasioDigitalClockView() {
+			mClockView = new DordarioDigitalClockView() {
 				AutomationId = "ATClock_ClockView",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW_TIME),
 				FontSize = clockSize,
@@ -91,7 +90,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mClockView, clockRect);
 
 			double timezoneSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_TIMEZONE);
-			mTimezoneLabel = new CasioLabel() {
+			mTimezoneLabel = new DordarioLabel() {
 				AutomationId = "ATLabel_Timezone",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW_UTC),
 				FontSize = timezoneSize,
@@ -105,7 +104,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mTimezoneLabel, timezoneRect);
 
 			string tmp_image = isChina ? "alb_icon_dst" : theme.GetImageString(AppTheme.IMAGE_DST);
-			mDstIndicator = new CasioImage() {
+			mDstIndicator = new DordarioImage() {
 				AutomationId = "ATImage_DSTIndicator",
 				Aspect = Aspect.Fill,
 				WidthRequest = 28,
@@ -118,7 +117,7 @@ namespace MELBEVAN
 			mClockView.SetDstImage(mDstIndicator);
 
 			double summertimeY = clockY + clockSize + 40;
-			mSummertimeCaption = new CasioLabel() {
+			mSummertimeCaption = new DordarioLabel() {
 				AutomationId = "ATLable_SummertimeCaption",
 				DesignFont = fontalpha,
 				FontSize = 11,
@@ -129,7 +128,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(mSummertimeCaption, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(mSummertimeCaption, summertimeCaptionRect);
 
-			mSummertimeRange = new CasioLabel() {
+			mSummertimeRange = new DordarioLabel() {
 				AutomationId = "ATLabel_SummertimeRange",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_WORLD_HOME_SUMMERTIME),
 				FontSize = 11,
@@ -225,7 +224,7 @@ namespace MELBEVAN
 
 			double dateSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DATE);
 			double clockSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK);
-			CasioLabel hourLabel = mClockView.HourView;
+			DordarioLabel hourLabel = mClockView.HourView;
 			double lineHeight2 = mUtil.GetHeight2(hourLabel,-1);
 			double fontMetricsDescent = mUtil.GetFontMetricsDescent(hourLabel.DesignFont, hourLabel.FontSize);
 			// Visible glyph height is the line height minus the descent; the remainder of
@@ -285,7 +284,7 @@ namespace MELBEVAN
 			UpdateChildrenLayout();
 		}
 
-		#region ICasioClockView implementation
+		#region IDordarioClockView implementation
 		/// <summary>
 		/// Skipped while hidden or without a city, so hour-digit and offset changes seen while
 		/// hidden are only caught on the first visible call.
@@ -410,7 +409,7 @@ namespace MELBEVAN
 		/// The bottom margin on the seconds label equals the gap between the hour and seconds font
 		/// descents, so the smaller seconds share the hour baseline.
 		/// </summary>
-		void LayoutClockView(CasioDigitalClockView aClockView)
+		void LayoutClockView(DordarioDigitalClockView aClockView)
 		{
 			var hourLabel = aClockView.HourView;
 			var secondLabel = aClockView.SecondView;
@@ -426,22 +425,22 @@ namespace MELBEVAN
 		/// Measures fixed sample strings rather than the current digits, so the width changes only
 		/// when the hour count switches between one and two digits.
 		/// </summary>
-		double GetMaxWidth(CasioDigitalClockView aClockView)
+		double GetMaxWidth(DordarioDigitalClockView aClockView)
 		{
 			var hourlabel = aClockView.HourView;
 			var minutelabel = aClockView.MinuteView;
 			var secondlabel = aClockView.SecondView;
 			var separatorlabel = aClockView.SeparatorView;
 			// HOUR
-			var hourString = (hourlabel.Text.Length>1) ? CasioDigitalClockView.TEST_HOUR2 : CasioDigitalClockView.TEST_HOUR1;
+			var hourString = (hourlabel.Text.Length>1) ? DordarioDigitalClockView.TEST_HOUR2 : DordarioDigitalClockView.TEST_HOUR1;
 			var hourWidth = mUtil.GetMeasureText(hourString, hourlabel.DesignFont, hourlabel.FontSize);
-			var separatorWidth = mUtil.GetMeasureText(CasioDigitalClockView.TEST_SEPARATOR, separatorlabel.DesignFont, separatorlabel.FontSize);
-			var minuteWidth = mUtil.GetMeasureText(CasioDigitalClockView.TEST_MINUTE, minutelabel.DesignFont, minutelabel.FontSize);
-			var secondWidth = mUtil.GetMeasureText(CasioDigitalClockView.TEST_SECOND, secondlabel.DesignFont, secondlabel.FontSize);
+			var separatorWidth = mUtil.GetMeasureText(DordarioDigitalClockView.TEST_SEPARATOR, separatorlabel.DesignFont, separatorlabel.FontSize);
+			var minuteWidth = mUtil.GetMeasureText(DordarioDigitalClockView.TEST_MINUTE, minutelabel.DesignFont, minutelabel.FontSize);
+			var secondWidth = mUtil.GetMeasureText(DordarioDigitalClockView.TEST_SECOND, secondlabel.DesignFont, secondlabel.FontSize);
 			return hourWidth + separatorWidth + minuteWidth + secondWidth;
 		}
 
-		double GetFontMetricDescent(CasioDigitalClockView aClockView)
+		double GetFontMetricDescent(DordarioDigitalClockView aClockView)
 		{
 			var label = aClockView.HourView;
 			return mUtil.GetFontMetricsDescent(label.DesignFont, label.FontSize);

@@ -30,23 +30,23 @@ namespace MELBEVAN
 
 		// 「アラーム1〜5」InfoView、ボタン、背景ボタン
 		private InfoView mAlarmInfoView1;
-		private CasioCompoundControl mAlarmButton1;
+		private DordarioCompoundControl mAlarmButton1;
 		private InfoView mAlarmInfoView2;
-		private CasioCompoundControl mAlarmButton2;
+		private DordarioCompoundControl mAlarmButton2;
 		private InfoView mAlarmInfoView3;
-		private CasioCompoundControl mAlarmButton3;
+		private DordarioCompoundControl mAlarmButton3;
 		private InfoView mAlarmInfoView4;
-		private CasioCompoundControl mAlarmButton4;
+		private DordarioCompoundControl mAlarmButton4;
 		private InfoView mAlarmInfoView5;
-		private CasioCompoundControl mAlarmButton5;
+		private DordarioCompoundControl mAlarmButton5;
 
 		// 「signal」InfoView、ボタン、背景ボタン
 		private InfoView mTimeSignalInfoView;
-		private CasioCompoundControl mTimeSignalButton;
+		private DordarioCompoundControl mTimeSignalButton;
 
 		// 「タイマー」InfoView、ボタン、背景ボタン
 		private InfoView mTimerInfoView;
-		private CasioCompoundControl mTimerButton;
+		private DordarioCompoundControl mTimerButton;
 
 		// XJ用変更：コンストラクタ
 		public HomeUtilityCardQXVN8(IWatchProvider watchProvider)
@@ -70,7 +70,7 @@ namespace MELBEVAN
 				IsSignal = false
 			};
 			Elements.Add(new CardItemElement() { View = mAlarmInfoView1, IsBehindWatch = true });
-			mAlarmButton1 = new CasioCompoundControl()
+			mAlarmButton1 = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_Alarm1",
 				BackgroundColor = Color.Transparent
@@ -87,7 +87,7 @@ namespace MELBEVAN
 				IsSignal = false
 			};
 			Elements.Add(new CardItemElement() { View = mAlarmInfoView2, IsBehindWatch = true });
-			mAlarmButton2 = new CasioCompoundControl()
+			mAlarmButton2 = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_Alarm2",
 				BackgroundColor = Color.Transparent
@@ -104,7 +104,7 @@ namespace MELBEVAN
 				IsSignal = false
 			};
 			Elements.Add(new CardItemElement() { View = mAlarmInfoView3, IsBehindWatch = true });
-			mAlarmButton3 = new CasioCompoundControl()
+			mAlarmButton3 = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_Alarm3",
 				BackgroundColor = Color.Transparent
@@ -121,7 +121,7 @@ namespace MELBEVAN
 				IsSignal = false
 			};
 			Elements.Add(new CardItemElement() { View = mAlarmInfoView4, IsBehindWatch = true });
-			mAlarmButton4 = new CasioCompoundControl()
+			mAlarmButton4 = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_Alarm4",
 				BackgroundColor = Color.Transparent
@@ -138,7 +138,7 @@ namespace MELBEVAN
 				IsSignal = false
 			};
 			Elements.Add(new CardItemElement() { View = mAlarmInfoView5, IsBehindWatch = true });
-			mAlarmButton5 = new CasioCompoundControl()
+			mAlarmButton5 = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_Alarm5",
 				BackgroundColor = Color.Transparent
@@ -155,7 +155,7 @@ namespace MELBEVAN
 				IsSignal = true
 			};
 			Elements.Add(new CardItemElement() { View = mTimeSignalInfoView, IsBehindWatch = true });
-			mTimeSignalButton = new CasioCompoundControl()
+			mTimeSignalButton = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_TimeSignal",
 				BackgroundColor = Color.Transparent
@@ -172,7 +172,7 @@ namespace MELBEVAN
 				IsSignal = false
 			};
 			Elements.Add(new CardItemElement() { View = mTimerInfoView, IsBehindWatch = true });
-			mTimerButton = new CasioCompoundControl()
+			mTimerButton = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_Timer",
 				BackgroundColor = Color.Transparent
@@ -235,7 +235,7 @@ namespace MELBEVAN
         {
             base.LayoutContents(parentWidth, parentHeight);
 
-			double titleHeight = CasioViewConstants.STATUS_BAR_HEIGHT + 41;
+			double titleHeight = DordarioViewConstants.STATUS_BAR_HEIGHT + 41;
 			double contentsHeight = App.Model.Navigation.ContentsArea.Height - titleHeight - 39;
 			double watchBoundsWidth = CardNavigation.WatchView.BODY_WIDTH;
 			double watchBoundsHeight = CardNavigation.WatchView.BODY_HEIGHT;
@@ -305,7 +305,7 @@ namespace MELBEVAN
 		{
 			base.OnAppearingStarted(isPageTransition);
 			if (isPageTransition)
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_UtilityTop);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_UtilityTop);
 
 			// ウォッチとの通信実装 Start
 			IWatch watch = mWatchProvider.GetWatch();
@@ -596,9 +596,9 @@ namespace MELBEVAN
 
 				AddPageCardAnimation(transitionAnimation1);
 
-				watchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_UtilityTop);
+				watchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_UtilityTop);
 				CardAnimation transitionAnimation2 = new CardAnimation(0, 1, (aPosition) =>
-					watchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_UtilityTop, aPosition), 0f, 1f);
+					watchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_UtilityTop, aPosition), 0f, 1f);
 
 				AddPageCardAnimation(transitionAnimation2);
 			}
@@ -642,7 +642,7 @@ namespace MELBEVAN
 
 				WatchView watchView = CardNavigation.WatchView;
 				watchView.Opacity = 1;
-				watchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_UtilityTop);
+				watchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_UtilityTop);
 			}
 		}
 
@@ -651,22 +651,22 @@ namespace MELBEVAN
 		/// </summary>
 		private class InfoView : AbsoluteLayout
 		{
-			private CasioLabel Caption
+			private DordarioLabel Caption
 			{
 				get; set;
 			}
 
-			private CasioImage DisclosureIcon
+			private DordarioImage DisclosureIcon
 			{
 				get; set;
 			}
 
-			private CasioLabel Description
+			private DordarioLabel Description
 			{
 				get; set;
 			}
 
-			private CasioImage NoDataIcon
+			private DordarioImage NoDataIcon
 			{
 				get; set;
 			}
@@ -760,7 +760,7 @@ namespace MELBEVAN
                 InputTransparent = true;
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_UTILITY_PANEL_BASE);
 
-                Caption = new CasioLabel
+                Caption = new DordarioLabel
                 {
                     HorizontalTextAlignment = TextAlignment.End,
                     // キャプションゴシック用
@@ -768,24 +768,24 @@ namespace MELBEVAN
                 };
                 Children.Add(Caption);
 
-                DisclosureIcon = new CasioImage { Source = "cmn_button_green_arrow" };
+                DisclosureIcon = new DordarioImage { Source = "cmn_button_green_arrow" };
                 DisclosureIcon.WidthRequest = 9;
                 DisclosureIcon.HeightRequest = 15;
                 Children.Add(DisclosureIcon);
 
-                Description = new CasioLabel
+                Description = new DordarioLabel
                 {
                     HorizontalTextAlignment = TextAlignment.End,
 					
 					//Description用のフォントに変更
-					DesignFont = CasioLabel.OSWALD_MEDIUM,
+					DesignFont = DordarioLabel.OSWALD_MEDIUM,
 					FontSize = 18,
 
 					TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_VALUE_TEXT),
                 };
                 Children.Add(Description);
 
-                NoDataIcon = new CasioImage { Source = "cmn_icon_utility_nodata_blk" };
+                NoDataIcon = new DordarioImage { Source = "cmn_icon_utility_nodata_blk" };
                 NoDataIcon.WidthRequest = 20;
                 NoDataIcon.HeightRequest = 3;
                 Children.Add(NoDataIcon);

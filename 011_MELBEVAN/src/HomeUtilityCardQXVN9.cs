@@ -835,7 +835,7 @@ namespace MELBEVAN
 
             public InfoView()
             {
-                DordarioTheme dordarioTheme = App.Model.AppTheme();
+                CasioTheme dordarioTheme = App.Model.AppTheme();
 
                 mKanjiFont = dordarioTheme.GetDesignFont(AppTheme.FONT_HIRA_W6);
                 mAlphabetFont = dordarioTheme.GetDesignFont(AppTheme.FONT_ALPHA_BOLD);

@@ -16,15 +16,15 @@ namespace MELBEVAN
         private BoxView mWtHtSeparator2;
         private BoxView mWtHtSeparator3;
         private BoxView mWtHtInfoViewBg;
-        private CasioImageButton mSwapButton;
-        private CasioButton mWorldtimeButton;
+        private DordarioImageButton mSwapButton;
+        private DordarioButton mWorldtimeButton;
 
-        private CasioButton mSendButton;
-        private CasioButton mCancelButton;
-        private CasioLabel mMessageLabel;
+        private DordarioButton mSendButton;
+        private DordarioButton mCancelButton;
+        private DordarioLabel mMessageLabel;
 
         private BoxView mMaskView;
-        private CasioImage mCancelView;
+        private DordarioImage mCancelView;
         private LoadingOverlay mOverlay;
 
         private City mWtCityForSwap;
@@ -62,7 +62,7 @@ namespace MELBEVAN
         /// Usable height below the status bar, minus 41 for the tab row and 39 for one settings
         /// button.
         /// </summary>
-        private double SCREEN_HEIGHT => App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - 41 - 39; // Status_bar에서 세팅 목록(1개) 버튼 높이
+        private double SCREEN_HEIGHT => App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - 41 - 39; // Status_bar에서 세팅 목록(1개) 버튼 높이
 
         public HomeWorldtimeCardQXVN8(IWatchProvider watchProvider, GarrezoAppPage owner)
         {
@@ -100,7 +100,7 @@ namespace MELBEVAN
             mWtInfoView = new HomeWorldtimeCityInfoViewQXVN8(mCardNavigation, false);
             Elements.Add(new CardItemElement { View = mWtInfoView });
 
-            mWorldtimeButton = new CasioButton
+            mWorldtimeButton = new DordarioButton
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent,
@@ -108,7 +108,7 @@ namespace MELBEVAN
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -120,7 +120,7 @@ namespace MELBEVAN
             };
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement { View = mSendButton });
-            mCancelButton = new CasioButton
+            mCancelButton = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -135,7 +135,7 @@ namespace MELBEVAN
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Guide",
                 Text = Resx.AppResources.switch_between_main_time_and_world_time,
@@ -147,7 +147,7 @@ namespace MELBEVAN
             };
 
             Elements.Add(new CardItemElement { View = mMessageLabel });
-            mSwapButton = new CasioImageButton
+            mSwapButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time",
@@ -158,7 +158,7 @@ namespace MELBEVAN
             mSwapButton.Clicked += MSwapButton_Clicked;
             Elements.Add(new CardItemElement { View = mSwapButton });
 
-            mCancelView = new CasioImage { Opacity = 0, IsVisible = false };
+            mCancelView = new DordarioImage { Opacity = 0, IsVisible = false };
             Elements.Add(new CardItemElement { View = mCancelView });
         }
 
@@ -172,14 +172,14 @@ namespace MELBEVAN
             var h = CardNavigation.WatchView.BODY_HEIGHT;
             // The watch is centred horizontally and its centre sits 30% down the usable height
             // below the status bar and tabs.
-            WatchBounds = new Rectangle((parentWidth - w) / 2, CasioViewConstants.STATUS_BAR_HEIGHT + 41 + 0.3 * SCREEN_HEIGHT - h / 2, w, h);
+            WatchBounds = new Rectangle((parentWidth - w) / 2, DordarioViewConstants.STATUS_BAR_HEIGHT + 41 + 0.3 * SCREEN_HEIGHT - h / 2, w, h);
 
             var centerX = parentWidth / 2;
             double iw = 152;  // information view width
             double ih = 155;
             var startX = (parentWidth - iw * 2) / 2;
             // The info row's bottom edge sits at 94% of the usable height.
-            var ioy = CasioViewConstants.STATUS_BAR_HEIGHT + 41 + SCREEN_HEIGHT * 0.94 - ih;
+            var ioy = DordarioViewConstants.STATUS_BAR_HEIGHT + 41 + SCREEN_HEIGHT * 0.94 - ih;
 
             // The shared swap rectangle is 8 px wider than the two 152-wide halves, while the
             // background and separators use the exact 2 x 152 width.
@@ -213,10 +213,10 @@ namespace MELBEVAN
             // swap.
             FindElement(mSendButton).Bounds = new Rectangle(0, parentHeight, parentWidth, 65);
 
-            var y = (0 + CasioViewConstants.STATUS_BAR_HEIGHT);
+            var y = (0 + DordarioViewConstants.STATUS_BAR_HEIGHT);
             FindElement(mCancelButton).Bounds = new Rectangle(15, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
-            var messageLabelY = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            var messageLabelY = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
 
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
                 messageLabelY -= 30;
@@ -250,7 +250,7 @@ namespace MELBEVAN
             mCancelView.IsVisible = false;
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             var watch = mWatchProvider.GetWatch();
@@ -341,7 +341,7 @@ namespace MELBEVAN
                 mWtHtSeparator3.Opacity = 0;
                 mSwapButton.Opacity = 0;
                 mCardNavigation.WatchView.Opacity = 0;
-                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 var anim = new CardAnimation(0, 1, new Action<double>((o) =>
                 {
@@ -370,7 +370,7 @@ namespace MELBEVAN
                     }
 
                     mCardNavigation.WatchView.Opacity = o;
-                    mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                    mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                 }), 0, 1, Easing.Linear, null, new Action(() =>
                 {
                     if (isConnected)
@@ -396,7 +396,7 @@ namespace MELBEVAN
                     }
 
                     mCardNavigation.WatchView.Opacity = 1;
-                    mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                    mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 }), false);
                 AddPageCardAnimation(anim);
             }
@@ -445,7 +445,7 @@ namespace MELBEVAN
                 }
                 mCardNavigation.WatchView.Opacity = 1;
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }
@@ -663,7 +663,7 @@ namespace MELBEVAN
                             v.Opacity = System.Math.Max(v.Opacity, o);
                         }
 
-                        CardNavigation.WatchView.FadeCasioMenuMode4Swapping(1 - o);
+                        CardNavigation.WatchView.FadeDordarioMenuMode4Swapping(1 - o);
 
                         homePage.CurrentHomeTopBar.Opacity = o;
                         foreach (var v in mFadedInViews)
@@ -720,7 +720,7 @@ namespace MELBEVAN
 
                         ChangeConnectedLayout();
 
-                        CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                        CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                         homePage.IsUserInteractionEnable = true;
                         CardNavigation.IsFlickEnable = true;
@@ -828,7 +828,7 @@ namespace MELBEVAN
 
                                     CardNavigation.WatchView.TranslationY = mWatchTransYBeforeSwap;
                                     CardNavigation.WatchView
-                                        .ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                                        .ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                                     mFadedInViews.Clear();
                                     mFadedOutViews.Clear();
@@ -1007,7 +1007,7 @@ namespace MELBEVAN
             anim.Add(200f/totalDuration, 800f/totalDuration,
                 new Animation(new Action<double>(o =>
                     {
-                        watchView.FadeCasioMenuMode4Swapping(o);
+                        watchView.FadeDordarioMenuMode4Swapping(o);
                     }),
                     0,
                     1));
@@ -1241,7 +1241,7 @@ namespace MELBEVAN
             var watchView = CardNavigation.WatchView;
             watchView.FlashHands(0);
             watchView.FlashFace(0);
-            watchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+            watchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
             CardNavigation.ChangeTabOpacity(1);
 

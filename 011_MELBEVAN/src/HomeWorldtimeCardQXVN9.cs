@@ -25,16 +25,16 @@ namespace MELBEVAN
 
 		BoxView mWtHtInfoViewBg;
 
-		CasioImageButton mSwapButton;
-		CasioButton mWorldtimeButton;
-		CasioButton mSendButton;
+		DordarioImageButton mSwapButton;
+		DordarioButton mWorldtimeButton;
+		DordarioButton mSendButton;
 
-		CasioButton mCancelButton;
-		CasioLabel mMessageLabel;
+		DordarioButton mCancelButton;
+		DordarioLabel mMessageLabel;
 
 		BoxView mMaskView;
 
-		CasioImage mCancelView;
+		DordarioImage mCancelView;
 
 		LoadingOverlay mOverlay;
 
@@ -45,7 +45,7 @@ namespace MELBEVAN
 		{
 			// The card height is the content area minus the status bar and two fixed bars of 41
 			// and 39.
-			get { return App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - 41 - 39; }
+			get { return App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - 41 - 39; }
 		}
 
 		private bool IsInSwapCity { get { return mFadedInViews.Count > 0; } }
@@ -128,14 +128,14 @@ namespace MELBEVAN
 
 			mWtInfoView = new HomeWorldtimeCityInfoViewQXVN9(mCardNavigation, false);
 			Elements.Add(new CardItemElement { View = mWtInfoView });
-			mWorldtimeButton = new CasioButton { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
+			mWorldtimeButton = new DordarioButton { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
 			mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
 			Elements.Add(new CardItemElement { View = mWorldtimeButton });
 
 			//===========================
 			// Sendボタン
 			//===========================
-			mSendButton = new CasioButton
+			mSendButton = new DordarioButton
 			{
 				AutomationId = "ATButton_Send",
 				Style = SettingsStyle.SettingButtonStyle(),
@@ -151,7 +151,7 @@ namespace MELBEVAN
 			//===========================
 			// CancelButton
 			//===========================
-			mCancelButton = new CasioButton
+			mCancelButton = new DordarioButton
 			{
 				AutomationId = "ATButton_Cancel",
 				BackgroundColor = Color.Transparent,
@@ -169,7 +169,7 @@ namespace MELBEVAN
 			//===========================
 			// Message
 			//===========================
-			mMessageLabel = new CasioLabel
+			mMessageLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Guide",
 				Text = AppResources.switch_between_main_time_and_world_time,
@@ -184,7 +184,7 @@ namespace MELBEVAN
 			//===========================
 			// MSwapButton
 			//===========================
-			mSwapButton = new CasioImageButton
+			mSwapButton = new DordarioImageButton
 			{
 				AutomationId = "ATButton_Swap",
 				Source = "cmn_button_exchange_time",
@@ -198,7 +198,7 @@ namespace MELBEVAN
 			//===========================
 			// Swapキャンセルビュー
 			//===========================
-			mCancelView = new CasioImage
+			mCancelView = new DordarioImage
 			{
 				Opacity = 0,
 				IsVisible = false
@@ -220,7 +220,7 @@ namespace MELBEVAN
 			double watchX = (parentWidth - watchWidth) / 2;
 			// The watch is centred at 30% of the screen height below the status bar and the 41
 			// bar.
-			double watchY = CasioViewConstants.STATUS_BAR_HEIGHT + 41 + SCREEN_HEIGHT * 0.3 - watchHeight / 2;
+			double watchY = DordarioViewConstants.STATUS_BAR_HEIGHT + 41 + SCREEN_HEIGHT * 0.3 - watchHeight / 2;
 			WatchBounds = new Rectangle(watchX, watchY, watchWidth, watchHeight);
 
 			double centerX = parentWidth / 2;
@@ -232,7 +232,7 @@ namespace MELBEVAN
 			double infoViewHeight = 155;
 			double margin = (parentWidth - halfX * 2) / 2;
 			// The info row's bottom edge sits at 94% of the screen height.
-			double infoViewY = CasioViewConstants.STATUS_BAR_HEIGHT + 41 + SCREEN_HEIGHT * 0.94 - infoViewHeight;
+			double infoViewY = DordarioViewConstants.STATUS_BAR_HEIGHT + 41 + SCREEN_HEIGHT * 0.94 - infoViewHeight;
 			// Both info views share the full width of the two halves, plus 8.
 			Rectangle htWtInfoViewBounds = new Rectangle(margin, infoViewY, halfX * 2 + 8, infoViewHeight);
 			FindElement(mWtInfoView).Bounds = htWtInfoViewBounds;
@@ -292,13 +292,13 @@ namespace MELBEVAN
 			// CancelButton
 			//===========================
 			double buttonY = 0;
-			buttonY += CasioViewConstants.STATUS_BAR_HEIGHT;
+			buttonY += DordarioViewConstants.STATUS_BAR_HEIGHT;
 			FindElement(mCancelButton).Bounds = new Rectangle(15, buttonY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
 			//===========================
 			// Message
 			//===========================
-			double y = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+			double y = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
 			// On 4:3 screens the message is raised by 30 to fit.
 			if (App.ScreenType == App.AppScreenType.ScreenType4_3)
 			{
@@ -340,7 +340,7 @@ namespace MELBEVAN
 
 			if (isPageTransition)
 			{
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 			}
 
 			// The static battery level is shown only when no watch is connected.
@@ -438,7 +438,7 @@ namespace MELBEVAN
 
 				mCardNavigation.WatchView.Opacity = 0;
 
-				CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+				CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
 				CardAnimation animation = new CardAnimation(
 					0,
@@ -471,7 +471,7 @@ namespace MELBEVAN
 
 						mCardNavigation.WatchView.Opacity = opacity;
 
-						mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, opacity);
+						mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, opacity);
 					},
 					0,
 					1,
@@ -502,7 +502,7 @@ namespace MELBEVAN
 
 						mCardNavigation.WatchView.Opacity = 1;
 
-						mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+						mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 					},
 					false
 				);
@@ -555,7 +555,7 @@ namespace MELBEVAN
 
 				mCardNavigation.WatchView.Opacity = 1;
 
-				mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+				mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
 				mCancelView.IsVisible = false;
 			}
@@ -829,7 +829,7 @@ namespace MELBEVAN
 						view.Opacity = Math.Max(view.Opacity, opacity);
 					}
 
-					mCardNavigation.WatchView.FadeCasioMenuMode4Swapping(1 - opacity);
+					mCardNavigation.WatchView.FadeDordarioMenuMode4Swapping(1 - opacity);
 
 					homePage.CurrentHomeTopBar.Opacity = opacity;
 
@@ -906,7 +906,7 @@ namespace MELBEVAN
 						//============================
 						// Swap用の画像を戻す
 						//============================
-						CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+						CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 						homePage.IsUserInteractionEnable = true;
 						//============================
 						// タブのフリックを解禁
@@ -1029,7 +1029,7 @@ namespace MELBEVAN
 										CardNavigation.WatchView.AdjustHomeCity(watch.HTCity);
 										CardNavigation.WatchView.AdjustWorldCity(watch.WTCity);
 										CardNavigation.WatchView.TranslationY = mWatchTransYBeforeSwap;
-										CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+										CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
 										mFadedInViews.Clear();
 										mFadedOutViews.Clear();
@@ -1268,7 +1268,7 @@ namespace MELBEVAN
 			animation.Add((double)200 / duration, (double)800 / duration,
 				new Animation((double opacity) =>
 				{
-					watchView.FadeCasioMenuMode4Swapping(opacity);
+					watchView.FadeDordarioMenuMode4Swapping(opacity);
 				}, 0, 1)
 			);
 
@@ -1512,7 +1512,7 @@ namespace MELBEVAN
 			watchView.FlashHands(0);
 			watchView.FlashFace(0);
 
-			watchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+			watchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
 			CardNavigation.ChangeTabOpacity(1);
 

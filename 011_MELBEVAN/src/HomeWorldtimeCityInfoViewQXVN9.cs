@@ -6,7 +6,7 @@ using Xamarin.Forms;
 
 namespace MELBEVAN
 {
-    internal class HomeWorldtimeCityInfoViewQXVN9 : AbsoluteLayout, ICasioClockView
+    internal class HomeWorldtimeCityInfoViewQXVN9 : AbsoluteLayout, IDordarioClockView
     {
         /// <summary>
         /// This property is write-only. The value passed to the constructor is not stored through
@@ -31,7 +31,7 @@ namespace MELBEVAN
         /// <summary>
         /// "ホームタイム"または"ワールドタイム"と表示されているラベル
         /// </summary>
-        internal CasioLabel Caption
+        internal DordarioLabel Caption
         {
             get;
             private set;
@@ -40,7 +40,7 @@ namespace MELBEVAN
         /// <summary>
         /// 都市名を表示しているラベル
         /// </summary>
-        internal CasioLabel CityNameLabel
+        internal DordarioLabel CityNameLabel
         {
             get;
             private set;
@@ -49,7 +49,7 @@ namespace MELBEVAN
         /// <summary>
         /// 情報が存在するときに表示する右向き矢印
         /// </summary>
-        internal CasioImage DisclosureIcon
+        internal DordarioImage DisclosureIcon
         {
             get;
             private set;
@@ -58,7 +58,7 @@ namespace MELBEVAN
         /// <summary>
         /// 日付を表示しているラベル
         /// </summary>
-        internal CasioDateView DateView
+        internal DordarioDateView DateView
         {
             get;
             private set;
@@ -67,7 +67,7 @@ namespace MELBEVAN
         /// <summary>
         /// デジタル時計を表示しているラベル
         /// </summary>
-        internal CasioDigitalClockView ClockView
+        internal DordarioDigitalClockView ClockView
         {
             get;
             private set;
@@ -95,7 +95,7 @@ namespace MELBEVAN
             this.Children.Add(this.BackgroundView);
 
             var stateColor = (isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR);
-            this.Caption = new CasioLabel
+            this.Caption = new DordarioLabel
             {
                 AutomationId = isHometime ? "ATLabel_HT" : "ATLabel_WT", // Do not change!!
                 FontSize = 14,
@@ -103,13 +103,13 @@ namespace MELBEVAN
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_BOLD),
                 VerticalTextAlignment = TextAlignment.Start,
                 // Truncate contents by length
-                Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
                 MaxLines = 1,
                 Text = (isHometime ? AppResources.home_time_big : AppResources.world_time_big),
             };
             this.Children.Add(this.Caption);
 
-            this.CityNameLabel = new CasioLabel
+            this.CityNameLabel = new DordarioLabel
             {
                 AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity", // Do not change!!
                 FontSize = 18,
@@ -118,7 +118,7 @@ namespace MELBEVAN
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
                 // Truncate contents by length
-                Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
                 MaxLines = 1,
                 Text = "",
             };
@@ -126,7 +126,7 @@ namespace MELBEVAN
 
             if (!isHometime)
             {
-                this.DisclosureIcon = new CasioImage
+                this.DisclosureIcon = new DordarioImage
                 {
                     AutomationId = "ATImage_Disclosure", // Do not change!!
                     Source = "cmn_button_green_arrow",
@@ -134,7 +134,7 @@ namespace MELBEVAN
                 this.Children.Add(this.DisclosureIcon);
             }
 
-            this.DateView = new CasioDateView
+            this.DateView = new DordarioDateView
             {
                 AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate", // Do not change!!
                 FontSize = 15,
@@ -144,11 +144,11 @@ namespace MELBEVAN
             };
             this.Children.Add(this.DateView);
 
-            this.ClockView = new CasioDigitalClockView
+            this.ClockView = new DordarioDigitalClockView
             {
                 AutomationId = isHometime ? "ATLabel_HTClock" : "ATLabel_WTClock", // Do not change!!
                 FontSize = 46,
-                DesignFont = CasioLabel.OSWALD_REGULAR,
+                DesignFont = DordarioLabel.OSWALD_REGULAR,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false
             };
@@ -343,7 +343,7 @@ namespace MELBEVAN
         /// </summary>
         internal int mDigitalClockTextLength = -1;
 
-        #region ICasioClockView implementation
+        #region IDordarioClockView implementation
 
         /// <summary>
         /// Update the DateView, ClockView

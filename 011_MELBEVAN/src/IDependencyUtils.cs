@@ -14,20 +14,20 @@ namespace MELBEVAN
     /// </summary>
     public interface IDependencyUtils
     {
-		double GetMeasureText(CasioLabel aLabel);
+		double GetMeasureText(DordarioLabel aLabel);
 		double GetMeasureText(string aText, string aDesignFont, double aFontSize);
 		/// <summary>
 		/// Takes a separate font family for non-Japanese text, so one label can measure with a
 		/// different font depending on script.
 		/// </summary>
-		double GetMeasureText(string aText, string aDesignFont, CasioLabel.CasioLabelFontFamily aNonJapaneseFontFamily, double aFontSize) ;
+		double GetMeasureText(string aText, string aDesignFont, DordarioLabel.DordarioLabelFontFamily aNonJapaneseFontFamily, double aFontSize) ;
 		double GetFontMetricsDescent(string aDesignFont, double aFontSize);
-		double GetFontMetricsDescent(string aDesignFont, CasioLabel.CasioLabelFontFamily aNonJapaneseFontFamily, double aFontSize);
+		double GetFontMetricsDescent(string aDesignFont, DordarioLabel.DordarioLabelFontFamily aNonJapaneseFontFamily, double aFontSize);
         /// <summary>
         /// Returns the height the label needs when wrapped to the given width.
         /// </summary>
-        double GetHeight(CasioLabel aLabel, double aWidth);
-        double GetHeight2(CasioLabel aLabel, double aWidth);
+        double GetHeight(DordarioLabel aLabel, double aWidth);
+        double GetHeight2(DordarioLabel aLabel, double aWidth);
         int GetOSSLicenseCount();
 		/// <summary>
 		/// Index is expected to lie between zero and GetOSSLicenseCount() minus one.

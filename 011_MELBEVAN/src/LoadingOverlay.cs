@@ -10,7 +10,7 @@ namespace MELBEVAN
     /// Full-screen overlay that blocks navigation input while shown and plays a rotating wait
     /// animation, then an optional closing animation before it is removed.
     /// </summary>
-    internal class LoadingOverlay : AbsoluteLayout, ICasioOverlay
+    internal class LoadingOverlay : AbsoluteLayout, IDordarioOverlay
     {
         private const int PART_MAX = 40;
         private const double PART_PERIOD = 15000.0;
@@ -24,13 +24,13 @@ namespace MELBEVAN
         private const string ANIMATION_FINAL_KEY = "ANIMATION_COMPLETE_HANDLE";
 
         private AbsoluteLayout mParent;
-        private CasioNavigationPage mNavigation;
-        private CasioLabel mLabelWait;
-        private CasioImage mImageLogo;
+        private DordarioNavigationPage mNavigation;
+        private DordarioLabel mLabelWait;
+        private DordarioImage mImageLogo;
         private AbsoluteLayout mLoadingLayout;
-        private CasioImage mLoadingB;
-        private CasioImage mLoadingC;
-        private CasioImage[] mImage = new CasioImage[PART_MAX];
+        private DordarioImage mLoadingB;
+        private DordarioImage mLoadingC;
+        private DordarioImage[] mImage = new DordarioImage[PART_MAX];
         /// <summary>
         /// Starts true so RequestHide finishes at once and AbortAnimation does nothing until Show
         /// has started the animation.
@@ -54,7 +54,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(this, AbsoluteLayoutFlags.SizeProportional);
             AbsoluteLayout.SetLayoutBounds(this, new Rectangle(0.0, 0.0, 1.0, 1.0));
 
-            mLabelWait = new CasioLabel
+            mLabelWait = new DordarioLabel
             {
                 AutomationId = "ATLabel_Wait",
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -67,7 +67,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(mLabelWait, new Rectangle(0.5, baseLine + imageHeight + imageMargin - 4.0, AutoSize, AutoSize));
             Children.Add(mLabelWait);
 
-            mImageLogo = new CasioImage
+            mImageLogo = new DordarioImage
             {
                 Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_LOGO)
             };
@@ -84,7 +84,7 @@ namespace MELBEVAN
 
             for (int i = 0; i < PART_MAX; ++i)
             {
-                mImage[i] = new CasioImage
+                mImage[i] = new DordarioImage
                 {
                     Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_RADIAL),
                     Rotation = (360.0 / PART_MAX) * i
@@ -95,7 +95,7 @@ namespace MELBEVAN
             }
             Children.Add(mLoadingLayout);
 
-            mLoadingB = new CasioImage
+            mLoadingB = new DordarioImage
             {
                 Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_WHEEL)
             };
@@ -103,7 +103,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(mLoadingB, rect);
             Children.Add(mLoadingB);
 
-            mLoadingC = new CasioImage()
+            mLoadingC = new DordarioImage()
             {
                 Source = theme.GetImageString(AppTheme.IMAGE_OVERLAY_CIRCLE),
                 Opacity = 0.0
@@ -186,7 +186,7 @@ namespace MELBEVAN
         /// Adds a looping opacity wave for one part; aOffsetVal shifts its phase so the bright spot
         /// travels round the ring.
         /// </summary>
-        private void AddRotateAnimA(Animation aAnimation, CasioImage aPart, int aOffsetVal)
+        private void AddRotateAnimA(Animation aAnimation, DordarioImage aPart, int aOffsetVal)
         {
             double range = PART_FADE_RANGE_LONGITUDE;
             Action<double> callback = (v) =>
@@ -208,7 +208,7 @@ namespace MELBEVAN
 
         private double TopMargin()
         {
-            return (CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT);
+            return (DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT);
         }
 
         public void AbortAnimation()
@@ -222,12 +222,12 @@ namespace MELBEVAN
             }
         }
 
-        bool ICasioOverlay.IsCancelAtPop()
+        bool IDordarioOverlay.IsCancelAtPop()
         {
             return true;
         }
 
-        void ICasioOverlay.OnCancel()
+        void IDordarioOverlay.OnCancel()
         {
             // Gives input back to navigation, since Show had disabled it.
             if (mNavigation != null)
@@ -239,7 +239,7 @@ namespace MELBEVAN
             mNavigation = null;
         }
 
-        void ICasioOverlay.Show(CasioNavigationPage aNavigation, AbsoluteLayout aParent)
+        void IDordarioOverlay.Show(DordarioNavigationPage aNavigation, AbsoluteLayout aParent)
         {
             mNavigation = aNavigation;
             mParent = aParent;
@@ -260,7 +260,7 @@ namespace MELBEVAN
         /// <summary>
         /// Always handles back, so the user cannot leave while waiting.
         /// </summary>
-        bool ICasioOverlay.SendBackButtonPressed()
+        bool IDordarioOverlay.SendBackButtonPressed()
         {
             // 何もしない
             return true;

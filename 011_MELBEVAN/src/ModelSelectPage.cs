@@ -116,7 +116,7 @@ namespace MELBEVAN
                     else
                     {
                         //全削除して当ページを挿入する
-                        CasioContentPage target;
+                        DordarioContentPage target;
                         // With no watches registered, the stack is unwound to a model select page
                         // at the bottom, reusing one there if present.
                         if (this.Navigation.PageAt(0) is ModelSelectPage under)
@@ -147,14 +147,14 @@ namespace MELBEVAN
         private ScrollView InitContent()
         {
             var theme = App.Model.AppTheme();
-            var imgSelectWatch = new CasioImage
+            var imgSelectWatch = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Center,
-                Margin = new Thickness(0, CasioViewConstants.STATUS_BAR_HEIGHT + 40, 0, 0),
+                Margin = new Thickness(0, DordarioViewConstants.STATUS_BAR_HEIGHT + 40, 0, 0),
                 Source = theme.GetImageString(AppTheme.IMAGE_MODEL_SELECT),
             };
 
-            var selectWatch = new CasioLabel
+            var selectWatch = new DordarioLabel
             {
                 AutomationId = "ATLabel_SubText",
                 Style = SettingsStyle.DescriptionTextStyle(),
@@ -174,11 +174,11 @@ namespace MELBEVAN
                     new BoxView { HeightRequest = 20.0 },
                     selectWatch,
                     new BoxView { HeightRequest = 8.0 },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     labelModelG,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     labelModelGMS,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                 }
             };
 
@@ -191,7 +191,7 @@ namespace MELBEVAN
             return mainScrollView;
         }
 
-        private CasioSettingLineButton CreateModelLineButton(WatchConstants.WatchModel aWatchModel)
+        private DordarioSettingLineButton CreateModelLineButton(WatchConstants.WatchModel aWatchModel)
         {
             var theme = App.Model.AppTheme();
             // The short name also forms the AutomationIds, so each model's IDs depend on it.
@@ -205,8 +205,8 @@ namespace MELBEVAN
                 Orientation = StackOrientation.Horizontal,
                 VerticalOptions = LayoutOptions.Center,
                 Children = {
-                    new CasioImage() { Source = ImageOfWatchModel(theme, aWatchModel), Style = SettingsStyle.SettingCellImageStyle() },
-                    new CasioLabel()
+                    new DordarioImage() { Source = ImageOfWatchModel(theme, aWatchModel), Style = SettingsStyle.SettingCellImageStyle() },
+                    new DordarioLabel()
                     {
                         AutomationId = DESC_PREFIX + desc,
                         HeightRequest = 15.0,
@@ -216,14 +216,14 @@ namespace MELBEVAN
                         TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                         Text = desc,
                     },
-                    new CasioImage() { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
+                    new DordarioImage() { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
                 }
             };
 
             AbsoluteLayout.SetLayoutFlags(stack, AbsoluteLayoutFlags.All); // 複数指定
             AbsoluteLayout.SetLayoutBounds(stack, new Rectangle(0, 0, 1, 1));
 
-            var label = new CasioSettingLineButton()
+            var label = new DordarioSettingLineButton()
             {
                 AutomationId = SETTING_PREFIX + desc,
                 Style = SettingsStyle.SettingCellSingleStyle(),

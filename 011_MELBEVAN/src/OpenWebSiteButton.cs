@@ -11,13 +11,13 @@ namespace MELBEVAN
 	/// Rounded green frame with a centered caption and arrow. Pressing dims the whole control;
 	/// release or cancel restores full opacity.
 	/// </summary>
-	internal class OpenWebSiteButton : CasioCompoundControl
+	internal class OpenWebSiteButton : DordarioCompoundControl
 	{
-		private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_REGULAR;
+		private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_REGULAR;
 
-		private CasioShapeView mBoxFrame;
-		private CasioLabel mLabel;
-		private CasioImage mImage;
+		private DordarioShapeView mBoxFrame;
+		private DordarioLabel mLabel;
+		private DordarioImage mImage;
 
 		internal String CaptionAutomationId
 		{
@@ -63,9 +63,9 @@ namespace MELBEVAN
 
 		public OpenWebSiteButton()
 		{
-			this.mBoxFrame = new CasioShapeView()
+			this.mBoxFrame = new DordarioShapeView()
 			{
-				Shape = CasioShapeView.ShapeType.RectangleRound,
+				Shape = DordarioShapeView.ShapeType.RectangleRound,
 				BorderWidth = 0.5,
 				Color = Color.FromHex("#19a95c")
 			};
@@ -74,7 +74,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(this.mBoxFrame, AbsoluteLayoutFlags.SizeProportional);
 			AbsoluteLayout.SetLayoutBounds(this.mBoxFrame, new Rectangle(0.0, 0.0, 1.0, 1.0));
 
-			this.mLabel = new CasioLabel()
+			this.mLabel = new DordarioLabel()
 			{
 				VerticalOptions = LayoutOptions.Center,
 				DesignFont = FONT_DESIGN,
@@ -83,7 +83,7 @@ namespace MELBEVAN
 				Text = AppResources.guide_see_detailed_guide,
 			};
 
-			this.mImage = new CasioImage
+			this.mImage = new DordarioImage
 			{
 				VerticalOptions = LayoutOptions.Center,
 				WidthRequest = 6,
@@ -112,7 +112,7 @@ namespace MELBEVAN
 
 			if (Application.Current is IBraroVex kit)
 			{
-				ICasioTheme theme = kit.GetTheme();
+				IDordarioTheme theme = kit.GetTheme();
 			}
 		}
 

@@ -8,14 +8,14 @@ namespace MELBEVAN
 	/// Agree button with three looks. The state only changes appearance; whether taps reach it is
 	/// decided by the page.
 	/// </summary>
-	internal class PrivacyAgreeButton : CasioCompoundControl
+	internal class PrivacyAgreeButton : DordarioCompoundControl
 	{
 		private readonly Color mEnabledBackground;
 		private readonly Color mDisabledBackground;
 		private readonly Color mEnabledText;
 		private readonly Color mDisabledText;
 
-		private CasioLabel mLabel;
+		private DordarioLabel mLabel;
 
 		private State mState;
 
@@ -63,7 +63,7 @@ namespace MELBEVAN
 
 		public PrivacyAgreeButton()
 		{
-			this.mLabel = new CasioLabel()
+			this.mLabel = new DordarioLabel()
 			{
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Center,
@@ -79,7 +79,7 @@ namespace MELBEVAN
 			// theme kit. Otherwise the colors keep their default values.
 			if (Application.Current is IBraroVex kit)
 			{
-				ICasioTheme theme = kit.GetTheme();
+				IDordarioTheme theme = kit.GetTheme();
 
 				mEnabledBackground = theme.GetBackgroundColor(AppTheme.COLOR_SEND_BUTTON);
 				mDisabledBackground = theme.GetBackgroundColor(AppTheme.COLOR_SEND_DISABLED);

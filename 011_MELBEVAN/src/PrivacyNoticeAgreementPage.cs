@@ -29,11 +29,11 @@ namespace MELBEVAN
 
 		private static readonly Thickness CheckboxLabelMargin = new Thickness(10, 0, 0, 0);
 
-		private CasioWebView mWebView;
-		private CasioSeparator mWebViewSeparator;
-		private CasioCheckbox mAgreeAllCheckbox;
-		private CasioSeparator mAgreeAllSeparator;
-		private List<CasioCheckbox> mOptionalCheckboxes = new List<CasioCheckbox>();
+		private DordarioWebView mWebView;
+		private DordarioSeparator mWebViewSeparator;
+		private DordarioCheckbox mAgreeAllCheckbox;
+		private DordarioSeparator mAgreeAllSeparator;
+		private List<DordarioCheckbox> mOptionalCheckboxes = new List<DordarioCheckbox>();
 		private PrivacyAgreeButton mOkButton;
 		private View mOkButtonCover;
 		private TapGestureRecognizer mTapRecognizer;
@@ -62,7 +62,7 @@ namespace MELBEVAN
 
 			CasioTheme theme = App.Model.AppTheme();
 
-			this.mWebView = new CasioWebView()
+			this.mWebView = new DordarioWebView()
 			{
 				AutomationId = "ATWebView_Notice",
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_PRIVACY_NOTICE_BASE),
@@ -70,9 +70,9 @@ namespace MELBEVAN
 			};
 			mWebView.Scrolled += WebView_Scrolled;
 			mWebView.Navigating += WebView_Navigating;
-			this.mWebViewSeparator = new CasioSeparator();
+			this.mWebViewSeparator = new DordarioSeparator();
 
-			this.mAgreeAllCheckbox = new CasioCheckbox()
+			this.mAgreeAllCheckbox = new DordarioCheckbox()
 			{
 				CheckedImageSource = "cmn_gdpr_check",
 				UncheckedImageSource = "cmn_gdpr_checkbox",
@@ -90,7 +90,7 @@ namespace MELBEVAN
 			this.mAgreeAllCheckbox.IsEnabled = false;
 			this.mAgreeAllCheckbox.Tapped += AgreeAllCheckbox_Tapped;
 
-			this.mAgreeAllSeparator = new CasioSeparator();
+			this.mAgreeAllSeparator = new DordarioSeparator();
 
 			String[] optionalTexts = new String[]
 			{
@@ -107,7 +107,7 @@ namespace MELBEVAN
 
 			for (int i = 0; i < optionalTexts.Length; ++i)
 			{
-				CasioCheckbox checkbox = new CasioCheckbox()
+				DordarioCheckbox checkbox = new DordarioCheckbox()
 				{
 					AutomationId = "ATLabel_Optional" + i,
 					CheckedImageSource = "cmn_gdpr_check",
@@ -160,7 +160,7 @@ namespace MELBEVAN
 				}
 			};
 			// The option checkboxes are added last, so they are drawn above the earlier children.
-			foreach (CasioCheckbox checkbox in this.mOptionalCheckboxes)
+			foreach (DordarioCheckbox checkbox in this.mOptionalCheckboxes)
 			{
 				content.Children.Add(checkbox);
 			}
@@ -192,7 +192,7 @@ namespace MELBEVAN
 			}
 			if (this.mOptionalCheckboxes != null)
 			{
-				foreach (CasioCheckbox checkbox in this.mOptionalCheckboxes)
+				foreach (DordarioCheckbox checkbox in this.mOptionalCheckboxes)
 				{
 					checkbox.Tapped -= this.Checkbox_Tapped;
 				}
@@ -350,7 +350,7 @@ namespace MELBEVAN
 		private void AgreeAllCheckbox_Tapped(object sender, EventArgs e)
 		{
 			bool check = this.mAgreeAllCheckbox.IsChecked;
-			foreach (CasioCheckbox checkbox in this.mOptionalCheckboxes)
+			foreach (DordarioCheckbox checkbox in this.mOptionalCheckboxes)
 			{
 				checkbox.IsChecked = check;
 			}
@@ -361,7 +361,7 @@ namespace MELBEVAN
 			bool allChecked = true;
 			if (allChecked)
 			{
-				foreach (CasioCheckbox checkbox in this.mOptionalCheckboxes)
+				foreach (DordarioCheckbox checkbox in this.mOptionalCheckboxes)
 				{
 					if (!checkbox.IsChecked)
 					{
@@ -462,7 +462,7 @@ namespace MELBEVAN
 				this.mAgreeAllCheckbox.Opacity = 1;
 				this.mAgreeAllCheckbox.IsEnabled = true;
 
-				foreach (CasioCheckbox checkbox in this.mOptionalCheckboxes)
+				foreach (DordarioCheckbox checkbox in this.mOptionalCheckboxes)
 				{
 					checkbox.Opacity = 1;
 					checkbox.IsEnabled = true;

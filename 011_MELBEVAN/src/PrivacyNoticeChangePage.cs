@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 using SyraZo;
 using BraroVex;
-using BraroVex.Units;
 using MELBEVAN.Resx;
 
 namespace MELBEVAN
@@ -25,7 +24,7 @@ namespace MELBEVAN
             mPageFrom = pageFrom;
             this.Title = AppResources.change_agreement_to_privacy_notice;
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             var changeButtonStackLayout = new StackLayout
             {

@@ -2,7 +2,6 @@ using System;
 
 using SyraZo;
 using BraroVex;
-using BraroVex.Units;
 using Xamarin.Forms;
 using MELBEVAN.Resx;
 using PT_EXTRA_Lib.Common;
@@ -35,7 +34,7 @@ namespace MELBEVAN
         {
             this.Title = AppResources.check;
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             mBorder = new DordarioShapeView
             {
                 Shape = DordarioShapeView.ShapeType.Big,

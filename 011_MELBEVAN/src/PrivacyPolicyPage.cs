@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 using SyraZo;
 using BraroVex;
-using BraroVex.Units;
 using MELBEVAN.Resx;
 
 namespace MELBEVAN

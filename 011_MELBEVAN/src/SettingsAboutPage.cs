@@ -19,9 +19,9 @@ namespace MELBEVAN
     {
         WatchModel mWatchModel;
 
-        CasioSettingLineButton mVersionButton;
-        CasioLabel mLabelTimezone;
-        CasioCompoundControl mCasioButton;
+        DordarioSettingLineButton mVersionButton;
+        DordarioLabel mLabelTimezone;
+        DordarioCompoundControl mCasioButton;
         AirDataManager mAirDataManager;
         StackLayout mLicenceGroup;
         LoadingOverlay mLoadingOverlay;
@@ -54,7 +54,7 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel {
+                    new DordarioLabel {
                         AutomationId = "ATLabel_VersionName",
                         Style = SettingsStyle.SettingCellNameStyle(),
                         DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -73,7 +73,7 @@ namespace MELBEVAN
             int versionTapCount = 0;
             // ButtonClickDisablePeriod throttles repeated clicks. The five-tap gesture needs the
             // button to keep raising Clicked on quick taps.
-            mVersionButton = new CasioSettingLineButton
+            mVersionButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_VersionName",
                 ButtonClickDisablePeriod = 25,
@@ -120,9 +120,9 @@ namespace MELBEVAN
                 Spacing = 0,
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     mVersionButton,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             var versionInfo = topLineStack;
@@ -135,7 +135,7 @@ namespace MELBEVAN
             // leaves the label blank.
             var versionInfoList = mAirDataManager.GetVersionInfoList(AirData.TimeZoneCategoryData, mWatchModel);
 
-            mLabelTimezone = new CasioLabel
+            mLabelTimezone = new DordarioLabel
             {
                 AutomationId = "ATLabel_TimeZoneDataName",
                 Style = SettingsStyle.SettingCellNameStyle(),
@@ -154,7 +154,7 @@ namespace MELBEVAN
                 }
             }
 
-            var updateButton = new CasioImageButton
+            var updateButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Reload",
                 HorizontalOptions = LayoutOptions.End,
@@ -206,9 +206,9 @@ namespace MELBEVAN
                 Spacing = 0,
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     timeZoneButton,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 
@@ -220,20 +220,20 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel {
+                    new DordarioLabel {
                         AutomationId = "ATLabel_UserLicenceAgreement",
                         Style = SettingsStyle.SettingCellNameStyle(),
                         DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                         TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                         Text = AppResources.user_licence_agreement,
                     },
-                    new CasioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
+                    new DordarioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
                 }
             };
             AbsoluteLayout.SetLayoutFlags(userLicence, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(userLicence, new Rectangle(0.0f, 0.0f, 1.0f, 1.0f));
 
-            var userLicenceButton = new CasioSettingLineButton
+            var userLicenceButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_UserLicenceAgreement",
                 Style = SettingsStyle.SettingCellSingleStyle(),
@@ -255,20 +255,20 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel {
+                    new DordarioLabel {
                         AutomationId = "ATLabel_PrivacyNotice",
                         Style = SettingsStyle.SettingCellNameStyle(),
                         DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                         TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                         Text = AppResources.privacy_notice,
                     },
-                    new CasioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
+                    new DordarioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
                 }
             };
             AbsoluteLayout.SetLayoutFlags(privacyNotice, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(privacyNotice, new Rectangle(0.0f, 0.0f, 1.0f, 1.0f));
 
-            var privacyNoticeButton = new CasioSettingLineButton
+            var privacyNoticeButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_PrivacyNotice",
                 Style = SettingsStyle.SettingCellSingleStyle(),
@@ -289,20 +289,20 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel {
+                    new DordarioLabel {
                         AutomationId = "ATLabel_PrivacyNoticeAgreement",
                         Style = SettingsStyle.SettingCellNameStyle(),
                         DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                         TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                         Text = AppResources.change_agreement_to_privacy_notice,
                     },
-                    new CasioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
+                    new DordarioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
                 }
             };
             AbsoluteLayout.SetLayoutFlags(privacyNoticeChange, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(privacyNoticeChange, new Rectangle(0.0f, 0.0f, 1.0f, 1.0f));
 
-            var privacyNoticeChangeButton = new CasioSettingLineButton
+            var privacyNoticeChangeButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_PrivacyNoticeAgreement",
                 Style = SettingsStyle.SettingCellSingleStyle(),
@@ -324,20 +324,20 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel {
+                    new DordarioLabel {
                         AutomationId = "ATLabel_Licenses",
                         Style = SettingsStyle.SettingCellNameStyle(),
                         DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                         TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                         Text = AppResources.licenses,
                     },
-                    new CasioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
+                    new DordarioImage { Style = SettingsStyle.SettingCellIndicatorStyle(theme) }
                 }
             };
             AbsoluteLayout.SetLayoutFlags(licenses, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(licenses, new Rectangle(0.0f, 0.0f, 1.0f, 1.0f));
 
-            var licencesButton = new CasioSettingLineButton
+            var licencesButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_Licenses",
                 Style = SettingsStyle.SettingCellSingleStyle(),
@@ -358,15 +358,15 @@ namespace MELBEVAN
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     userLicenceButton,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     privacyNoticeButton,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     privacyNoticeChangeButton,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     licencesButton,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             // Kept in a field only so OnDisappearingFinished can release it.
@@ -376,7 +376,7 @@ namespace MELBEVAN
             // maintenance menu; later taps on the same visit do nothing until the page is rebuilt.
             int tapCount = 0;
             // Same click throttle as the version button, so rapid taps still add up.
-            mCasioButton = new CasioImageButton
+            mCasioButton = new DordarioImageButton
             {
                 AutomationId = "ATRecognizer_CasioMenu",
                 ButtonClickDisablePeriod = 25,
@@ -389,7 +389,7 @@ namespace MELBEVAN
                 if (tapCount == 5)
                 {
                     // CASIOメニュー
-                    var pageSetting = new CasioMenuTopPage();
+                    var pageSetting = new DordarioMenuTopPage();
                     Navigation.Push(pageSetting);
                 }
             };
@@ -403,7 +403,7 @@ namespace MELBEVAN
                 {
                     ////////////////////////////
                     // About the description
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_Version",
                         Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -413,7 +413,7 @@ namespace MELBEVAN
                     },
                     versionInfo,
 
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_TimeZoneData",
                         Style = SettingsStyle.SettingGroupTitleStyle(),

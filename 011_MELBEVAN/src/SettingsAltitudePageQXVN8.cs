@@ -22,10 +22,10 @@ namespace MELBEVAN
 		private class AutoAltitudeLine : AbsoluteLayout
 		{
 			// Switch
-			private CasioSwitchCompat mSwitchAutoAltitude;
+			private DordarioSwitchCompat mSwitchAutoAltitude;
 
 			// Last Update
-			private CasioLabel mLabelLastUpdate;
+			private DordarioLabel mLabelLastUpdate;
 
 			// Inform the upper layer that the toggle of the switch has changed.
 			public Action<ToggledEventArgs> OnSwitchToggled;
@@ -84,7 +84,7 @@ namespace MELBEVAN
 				IDependencyUtils util = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 				var theme = App.Model.AppTheme();
 
-				var image = new CasioImage()
+				var image = new DordarioImage()
 				{
 					BackgroundColor = Color.Transparent,
 					Source = "qx_vn8_altitude_select01"
@@ -93,20 +93,20 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutFlags(image, AbsoluteLayoutFlags.None);
 				AbsoluteLayout.SetLayoutBounds(image, new Rectangle(0, 0, 200, 155));
 
-				var label1 = new CasioLabel
+				var label1 = new DordarioLabel
 				{
                     AutomationId = "ATLabel_Text1",
 					FontSize = 13,
 					Text = AppResources.autocorrection,
 					TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-					DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6
+					DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6
 				};
 				Children.Add(label1);
 				AbsoluteLayout.SetLayoutFlags(label1, AbsoluteLayoutFlags.None);
 				AbsoluteLayout.SetLayoutBounds(label1, new Rectangle(15, 15,
 				 AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-				var label2 = new CasioLabel
+				var label2 = new DordarioLabel
 				{
                     AutomationId = "ATLabel_SubText1",
 					FontSize = 11,
@@ -134,14 +134,14 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutFlags(linkButton, AbsoluteLayoutFlags.None);
 				AbsoluteLayout.SetLayoutBounds(linkButton, new Rectangle(15 - 10, 15 + 28 + labelHeight + 5, linkButton.WidthRequest, linkButton.HeightRequest));
 
-				mSwitchAutoAltitude = new CasioSwitchCompat
+				mSwitchAutoAltitude = new DordarioSwitchCompat
 				{
                     AutomationId = "ATSwitch_AutoAltitude",
 					VerticalOptions = LayoutOptions.Center,
 					HorizontalOptions = LayoutOptions.Start,
 					Margin = new Thickness(0, 0, 15, 34),
-					TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-					TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey),
+					TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+					TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey),
 					TrackImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_TRACK),
 					ThumbImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_THUMB)
 				};
@@ -153,11 +153,11 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutFlags(mSwitchAutoAltitude, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional);
 				AbsoluteLayout.SetLayoutBounds(mSwitchAutoAltitude, new Rectangle(1, 1, AutoSize, AutoSize));
 
-				mLabelLastUpdate = new CasioLabel
+				mLabelLastUpdate = new DordarioLabel
 				{
                     AutomationId = "ATLabel_LastUpdate",
                     FontSize = 9,
-					DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+					DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
 					Text = "",
 					TextColor = Color.FromHex("#777777"),
 					Margin = new Thickness(0, 0, 15, 15)
@@ -180,8 +180,8 @@ namespace MELBEVAN
 			private event EventHandler<FocusEventArgs> Unfocused;
 
 			// テキスト入力
-			private CasioEntry mEntry;
-			public CasioEntry Entry
+			private DordarioEntry mEntry;
+			public DordarioEntry Entry
 			{
 				get
 				{
@@ -190,7 +190,7 @@ namespace MELBEVAN
 			}
 
 			// Units
-			private CasioLabel mLabelUnit;
+			private DordarioLabel mLabelUnit;
 
 			// BackGround EntryBox
 			private View mEntryBG;
@@ -215,7 +215,7 @@ namespace MELBEVAN
 				IDependencyUtils util = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
 				var theme = App.Model.AppTheme();
-				var image = new CasioImage()
+				var image = new DordarioImage()
 				{
 					BackgroundColor = Color.Transparent,
 					Source = "qx_vn8_altitude_select02"
@@ -224,20 +224,20 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutFlags(image, AbsoluteLayoutFlags.None);
 				AbsoluteLayout.SetLayoutBounds(image, new Rectangle(0, 0, 200, 155));
 
-				var label1 = new CasioLabel
+				var label1 = new DordarioLabel
 				{
                     AutomationId = "ATLabel_Text2",
 					FontSize = 13,
 					Text = AppResources.manual_correction,
 					TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-					DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6
+					DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6
 				};
 				Children.Add(label1);
 				AbsoluteLayout.SetLayoutFlags(label1, AbsoluteLayoutFlags.None);
 				AbsoluteLayout.SetLayoutBounds(label1, new Rectangle(15, 15,
 				 AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-				var label2 = new CasioLabel
+				var label2 = new DordarioLabel
 				{
                     AutomationId = "ATLabel_SubText2",
 					FontSize = 11,
@@ -262,9 +262,9 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutBounds(absoluteLayout, new Rectangle(0, 1, aParentWidth, 60));
 
 				// テキストボックスの背景
-				mEntryBG = new CasioShapeView
+				mEntryBG = new DordarioShapeView
 				{
-					Shape = CasioShapeView.ShapeType.RoundedRect,
+					Shape = DordarioShapeView.ShapeType.RoundedRect,
 					Color = Color.FromHex("666666"),
 					BackgroundColor = Color.White,
 					BorderWidth = 0.5,
@@ -276,7 +276,7 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutFlags(mEntryBG, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional);
 				AbsoluteLayout.SetLayoutBounds(mEntryBG, new Rectangle(1, 0.5, 126, 26));
 
-				mEntry = new CasioEntry()
+				mEntry = new DordarioEntry()
 				{
                     AutomationId = "ATEntry_Altitude",
 					HorizontalTextAlignment = TextAlignment.Center,
@@ -285,7 +285,7 @@ namespace MELBEVAN
 					FontSize = 13,
 					Margin = new Thickness(0, 0, 30, 0),
 					VerticalOptions = LayoutOptions.CenterAndExpand,
-					TextColor = theme.GetTextColor(CasioEntry.ThemeKey),
+					TextColor = theme.GetTextColor(DordarioEntry.ThemeKey),
 				};
 
 				mEntry.TextChanged += TheEntry_TextChanged;
@@ -294,11 +294,11 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutFlags(mEntry, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional);
 				AbsoluteLayout.SetLayoutBounds(mEntry, new Rectangle(1, 0.5, 124, 60));
 
-				mLabelUnit = new CasioLabel
+				mLabelUnit = new DordarioLabel
 				{
                     AutomationId = "ATLabel_Unit",
                     FontSize = 9,
-					DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+					DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
 					TextColor = Color.FromHex("333333"),
 					Margin = new Thickness(0, 0, 15, 0),
 				};
@@ -307,11 +307,11 @@ namespace MELBEVAN
 				AbsoluteLayout.SetLayoutBounds(mLabelUnit, new Rectangle(1, 0.5, AutoSize, AutoSize));
 
 				// 1m5ft単位の数値を入力してください。
-				var label3 = new CasioLabel
+				var label3 = new DordarioLabel
 				{
                     AutomationId = "ATLabel_SubText3",
                     FontSize = 9,
-					DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+					DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
 					Text = AppResources.enter_a_number_in_1m5ft_units,
 					TextColor = theme.GetTextColor(AppTheme.COLOR_DESCRIPTION_TEXT),
 					Margin = new Thickness(0, 0, 15, 15)
@@ -343,13 +343,13 @@ namespace MELBEVAN
         /// <summary>
         /// プロパティや授受を簡素化した CasioCompoundControl
         /// </summary>
-		private class SimpleButton : CasioCompoundControl
+		private class SimpleButton : DordarioCompoundControl
 		{
 			// ボタン名
-			private CasioLabel Caption;
+			private DordarioLabel Caption;
 
 			// 右向き矢印
-			private CasioImage ArrowImage;
+			private DordarioImage ArrowImage;
 
 			//==============================
 			// Private フィールド
@@ -371,7 +371,7 @@ namespace MELBEVAN
 
                 AutomationId = "ATButton_" + aAutoID;
 
-				Caption = new CasioLabel
+				Caption = new DordarioLabel
 				{
                     AutomationId = "ATLabel_" + aAutoID,
 					FontSize = 11,
@@ -381,7 +381,7 @@ namespace MELBEVAN
 				};
 				Children.Add(Caption);
 
-				ArrowImage = new CasioImage
+				ArrowImage = new DordarioImage
 				{
 					Source = "cmn_cell_disclosure_indicator"
 				};
@@ -470,7 +470,7 @@ namespace MELBEVAN
 		private ManualAltitudeLine mManualAltitudeLine;
 
 		// 「設定をWatchに送信するするボタン」
-		private CasioButton mSendWatchButton;
+		private DordarioButton mSendWatchButton;
 		private BoxView mButtonCover;
 
 		//==============================
@@ -709,7 +709,7 @@ namespace MELBEVAN
 		{
 			var theme = App.Model.AppTheme();
 
-			CasioLabel label1 = new CasioLabel
+			DordarioLabel label1 = new DordarioLabel
 			{
                 AutomationId = "ATLabel_Description",
                 LineSpacingExtra = 3,
@@ -743,13 +743,13 @@ namespace MELBEVAN
 				Spacing = 0d,
 				BackgroundColor = Color.Transparent
 			};
-			stackLayout.Children.Add(new CasioSeparator());
+			stackLayout.Children.Add(new DordarioSeparator());
 			stackLayout.Children.Add(mAutoAltitudeLine);
-			stackLayout.Children.Add(new CasioSeparator());
+			stackLayout.Children.Add(new DordarioSeparator());
 			stackLayout.Children.Add(new BoxView() { HeightRequest = 10 });
-			stackLayout.Children.Add(new CasioSeparator());
+			stackLayout.Children.Add(new DordarioSeparator());
 			stackLayout.Children.Add(mManualAltitudeLine);
-			stackLayout.Children.Add(new CasioSeparator());
+			stackLayout.Children.Add(new DordarioSeparator());
 
 			AbsoluteLayout.SetLayoutFlags(stackLayout, AbsoluteLayoutFlags.WidthProportional | AbsoluteLayoutFlags.PositionProportional);
 			AbsoluteLayout.SetLayoutBounds(stackLayout, new Rectangle(0, 0, 1.0, AbsoluteLayout.AutoSize));
@@ -757,7 +757,7 @@ namespace MELBEVAN
 			//===================
 			// Send Watch button
 			//
-			mSendWatchButton = new CasioButton
+			mSendWatchButton = new DordarioButton
 			{
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -805,8 +805,8 @@ namespace MELBEVAN
 			};
 			AbsoluteLayout.SetLayoutFlags(scroll, AbsoluteLayoutFlags.WidthProportional);
 			var height = App.Model.Navigation.ContentsArea.Height;
-			height -= CasioViewConstants.STATUS_BAR_HEIGHT;
-			height -= CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+			height -= DordarioViewConstants.STATUS_BAR_HEIGHT;
+			height -= DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
 			// 65 points are kept free at the bottom for the send button, matching the cover's
 			// height.
 			height -= 65;
@@ -834,7 +834,7 @@ namespace MELBEVAN
 			if (!string.IsNullOrEmpty(aArg.NewTextValue) && !Regex.IsMatch(aArg.NewTextValue, "^[-]?[0-9]{0,5}$"))
 			{
 				// 範囲内しか入らないように、入力された文字を監視
-				var sender = aSender as CasioEntry;
+				var sender = aSender as DordarioEntry;
 				// Setting Text raises TextChanged again with the old value, which already matches
 				// the pattern, so the rollback does not recurse further.
 				sender.Text = aArg.OldTextValue;

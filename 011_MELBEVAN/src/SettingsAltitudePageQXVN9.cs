@@ -121,7 +121,7 @@ namespace MELBEVAN {
 
 			public AutoAltitudeLine(double aParentWidth) {
 				var aDep = DependencyService.Get<IDependencyUtils>();
-				DordarioTheme theme = App.Model.AppTheme();
+				CasioTheme theme = App.Model.AppTheme();
 
 				var BG = new DordarioImage {
 					BackgroundColor = Color.Transparent,
@@ -250,7 +250,7 @@ namespace MELBEVAN {
 			public ManualAltitudeLine(double aParentWidth) {
 				// Dependency
 				var aDep = DependencyService.Get<IDependencyUtils>();
-				DordarioTheme theme = App.Model.AppTheme();
+				CasioTheme theme = App.Model.AppTheme();
 
 				var BG = new DordarioImage {
 					BackgroundColor = Color.Transparent,
@@ -388,7 +388,7 @@ namespace MELBEVAN {
 			private double IMAGE_HEIGHT = 15;
 
 			public SimpleButton(string aText, string aAutoID) {
-				DordarioTheme theme = App.Model.AppTheme();
+				CasioTheme theme = App.Model.AppTheme();
 
 				BackgroundColor = Color.Transparent;
 				AutomationId = "ATButton_" + aAutoID;
@@ -678,7 +678,7 @@ namespace MELBEVAN {
 		/// Initializes the layout.
 		/// </summary>
 		private void InitLayout() {
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			// Explanation
 			var label = new DordarioLabel {

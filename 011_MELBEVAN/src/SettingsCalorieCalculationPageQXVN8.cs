@@ -20,8 +20,8 @@ namespace MELBEVAN
 
 		private WatchSettingForBasicData mBasicData;
 
-		private CasioSwitchCompat mSwitch;
-		private CasioButton mSendWatchButton;
+		private DordarioSwitchCompat mSwitch;
+		private DordarioButton mSendWatchButton;
 		private LoadingOverlay mLoadingOverlay;
 
 		// ===========================
@@ -60,7 +60,7 @@ namespace MELBEVAN
 				return;
 			}
 
-			var mDescriptionLabel1 = new CasioLabel{
+			var mDescriptionLabel1 = new DordarioLabel{
 				AutomationId = "ATLabel_Description1",
 				LineSpacingExtra = 3,
 				Style = SettingsStyle.DescriptionTextStyle(),
@@ -70,13 +70,13 @@ namespace MELBEVAN
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
 			};
 
-			mSwitch = new CasioSwitchCompat
+			mSwitch = new DordarioSwitchCompat
 			{
 				AutomationId = "ATSwitch_Calorie",
 				VerticalOptions = LayoutOptions.Center,
 				Margin = new Thickness(5, 0, 15, 0),
-				TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-				TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey),
+				TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+				TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey),
 				TrackImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_TRACK),
 				ThumbImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_THUMB),
 			};
@@ -101,7 +101,7 @@ namespace MELBEVAN
 				VerticalOptions = LayoutOptions.Center,
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
 				Children = {
-					new CasioLabel{
+					new DordarioLabel{
 						AutomationId = "ATLabel_Switch",
 						HorizontalOptions = LayoutOptions.FillAndExpand,
 						VerticalOptions = LayoutOptions.Center,
@@ -117,7 +117,7 @@ namespace MELBEVAN
 
 			// mWatch is set by this point, since an unconnected watch returns before any control
 			// is created.
-			mSendWatchButton = new CasioButton
+			mSendWatchButton = new DordarioButton
 			{
 				AutomationId = "ATButton_Send",
 				Style = SettingsStyle.SettingButtonStyle(),
@@ -153,9 +153,9 @@ namespace MELBEVAN
 						Spacing = 0,
 						Children = {
 							mDescriptionLabel1,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							mMainCell,
-							new CasioSeparator()
+							new DordarioSeparator()
 						}
 					},
 					mSendWatchButton

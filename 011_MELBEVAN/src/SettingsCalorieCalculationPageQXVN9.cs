@@ -4,8 +4,6 @@ using Xamarin.Forms;
 using BraroVex;
 using SyraZo;
 using MELBEVAN.Resx;
-using MELBEVAN.Helpers;
-using MELBEVAN.Models;
 
 namespace MELBEVAN
 {

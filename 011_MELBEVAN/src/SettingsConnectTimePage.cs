@@ -47,7 +47,7 @@ namespace MELBEVAN
 		{
 			base.OnAppearingStarted ();
 
-			DordarioTheme theme = App.Model.AppTheme () as DordarioTheme;
+			CasioTheme theme = App.Model.AppTheme () as CasioTheme;
 
 			// Without a connection no content is built and the page is left from
 			// OnAppearingFinished.

@@ -11,11 +11,11 @@ namespace MELBEVAN
 {
     abstract class SettingsConnectedWatchPage : GarrezoAppPage
     {
-        private CasioEntry mWatchName;
+        private DordarioEntry mWatchName;
         private RelativeLayout buttonLayout;
         private StackLayout lineButtonLayout;
-        private CasioLabel subTextLabel;
-        private CasioButton button;
+        private DordarioLabel subTextLabel;
+        private DordarioButton button;
 
         private RegisteredWatch mRegisteredWatch;
         private ConnectingWatch mConnectingWatch;
@@ -99,10 +99,10 @@ namespace MELBEVAN
 
         private ScrollView InitLayout(IWatch watch)
         {
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
 
-            CasioImage watchImage = new CasioImage { Source = GarrezoAppPage.ImageOfWatchModel(App.Model.AppTheme(), mWatchModel) };
-            CasioShapeView shapeView = new CasioShapeView
+            DordarioImage watchImage = new DordarioImage { Source = GarrezoAppPage.ImageOfWatchModel(App.Model.AppTheme(), mWatchModel) };
+            DordarioShapeView shapeView = new DordarioShapeView
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_ENTRY_BACKGROUND),
                 BorderWidth = 0.0d,
@@ -141,7 +141,7 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.FillAndExpand,
             };
 
-            button = new CasioButton
+            button = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 Text = AppResources.delete_pairing_registration,
@@ -180,7 +180,7 @@ namespace MELBEVAN
                 Children = { buttonLayout },
             };
 
-            subTextLabel = new CasioLabel
+            subTextLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text",
                 Text = AppResources.delete_the_pairing_registration_if_a_problem,
@@ -204,9 +204,9 @@ namespace MELBEVAN
                 Spacing = 0,
                 Children = {
                     new BoxView { Style = SettingsStyle.SettingGroupNoTitleStyle() },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     nameLayout,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     appGroupLayout,
                     watchGroupLayout,
                     lineButtonLayout,
@@ -347,9 +347,9 @@ namespace MELBEVAN
             }
         }
 
-        private CasioEntry CreateEntry(ICasioTheme aTheme)
+        private DordarioEntry CreateEntry(IDordarioTheme aTheme)
         {
-            CasioEntry entry = new CasioEntry
+            DordarioEntry entry = new DordarioEntry
             {
                 AutomationId = "ATEntry_NickName",
                 FontSize = 13,
@@ -443,12 +443,12 @@ namespace MELBEVAN
             return entry;
         }
 
-        protected virtual StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected virtual StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
             return null;
         }
 
-        protected virtual StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch watch)
+        protected virtual StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch watch)
         {
             return null;
         }
@@ -457,14 +457,14 @@ namespace MELBEVAN
         /// Shared helper for subclass rows. The automation ID suffix is prefixed with ATLabel_ and
         /// ATButton_ for the label and the button.
         /// </summary>
-        public static CasioSettingLineButton CreateLineButton(string aText, string aAutoMationID)
+        public static DordarioSettingLineButton CreateLineButton(string aText, string aAutoMationID)
         {
             CasioTheme theme = App.Model.AppTheme();
             // The 45 is subtracted from the content area width, and the result is passed to the
             // style as the width available for the label.
             double width = App.Model.Navigation.ContentsArea.Width - 45;
 
-            CasioLabel label = new CasioLabel
+            DordarioLabel label = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + aAutoMationID,
                 Text = aText,
@@ -478,7 +478,7 @@ namespace MELBEVAN
                 VerticalOptions = LayoutOptions.Center,
                 Children = {
                     label,
-                    new CasioImage {
+                    new DordarioImage {
                         Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
                     }
                 }
@@ -486,7 +486,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(layout, AbsoluteLayoutFlags.All);
             // The row content fills the whole button, since all layout bounds are proportional.
             AbsoluteLayout.SetLayoutBounds(layout, new Rectangle(0, 0, 1, 1));
-            CasioSettingLineButton button = new CasioSettingLineButton
+            DordarioSettingLineButton button = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + aAutoMationID,
                 Style = SettingsStyle.SettingCaptureLineButton(label, width),

@@ -19,7 +19,7 @@ namespace MELBEVAN
         /// These line buttons are kept as fields so that ChangeButtonState can enable or disable
         /// them after the layouts are built. They are null until CreateWatchGroupLayout has run.
         /// </summary>
-        private CasioSettingLineButton lineSettingProfile, lineSettingUnit, lineModeCustomize, lineWatchShowSettings, lineOperationSound,
+        private DordarioSettingLineButton lineSettingProfile, lineSettingUnit, lineModeCustomize, lineWatchShowSettings, lineOperationSound,
                                        lineConnectTime, lineSynchroTime, lineAdjustHandset, lineLight, lineCorrectAltimeter, lineAltimeteMeasurementInterval,
                                        lineDirection, lineCalorieCalculation, lineSummerTime, lineFishPointSettings, lineFishSetting;
         #endregion
@@ -37,9 +37,9 @@ namespace MELBEVAN
         #region EvmNote
         // Create APP settings layout
         #endregion
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch watch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch watch)
         {
-            var labelType = new CasioLabel()
+            var labelType = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Apprication",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -92,19 +92,19 @@ namespace MELBEVAN
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children =
             {
-                new CasioSeparator(),
+                new DordarioSeparator(),
                 lineTutorial,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineFindPhone,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineCheckAutoImeAdjustment,
-                new CasioSeparator()
+                new DordarioSeparator()
             }
             };
             // Zero spacing keeps the title label directly above the group block.
@@ -122,9 +122,9 @@ namespace MELBEVAN
         #region EvmNote
         // Create Watch settings layout
         #endregion
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var labelType = new CasioLabel()
+            var labelType = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Watch",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -255,84 +255,84 @@ namespace MELBEVAN
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children =
             {
-                new CasioSeparator(),
+                new DordarioSeparator(),
                 lineSettingProfile,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineSettingUnit,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineModeCustomize,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineWatchShowSettings,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineOperationSound,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineConnectTime,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineSynchroTime,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineLight,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineCorrectAltimeter,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineAltimeteMeasurementInterval,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineDirection,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineCalorieCalculation,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineAdjustHandset,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineSummerTime,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },  
                 lineFishPointSettings,
-                new CasioSeparator()
+                new DordarioSeparator()
                 {
                     Style = SettingsStyle.SettingLineSeparatorStyle()
                 },
                 lineFishSetting,
-                new CasioSeparator()
+                new DordarioSeparator()
             }
             };
             // Same title-over-group layout as the app section, with zero spacing.

@@ -15,8 +15,8 @@ namespace MELBEVAN
 		bool mChangeSwStatus;
 		ConnectingWatch mWatch;
 		WatchSettingForBasicData mBasicData;
-		CasioSwitchCompat mSwitch;
-		CasioButton mSendWatchButton;
+		DordarioSwitchCompat mSwitch;
+		DordarioButton mSendWatchButton;
 		LoadingOverlay mLoadingOverlay;
 		bool mAnimFlag;
 		bool mSettingButtonVisible;
@@ -50,7 +50,7 @@ namespace MELBEVAN
 			}
 
 			// 説明テキストの作成
-			CasioLabel textLabel = new CasioLabel {
+			DordarioLabel textLabel = new DordarioLabel {
 				AutomationId = "ATLabel_Description1",
 				LineSpacingExtra = 3,
 				Style = SettingsStyle.DescriptionTextStyle (),
@@ -61,14 +61,14 @@ namespace MELBEVAN
 			};
 
 			// スイッチの作成
-			mSwitch = new CasioSwitchCompat() {
+			mSwitch = new DordarioSwitchCompat() {
 				AutomationId = "ATSwitch_Light",
 
 				VerticalOptions = LayoutOptions.Center,
 				Margin = new Thickness (5, 0, 15, 0),
 
-				TrackOnColor = theme.GetBackgroundColor (CasioSwitch.ThemeKeyTrackOnKey),
-				TrackOffColor = theme.GetBackgroundColor (CasioSwitch.ThemeKeyTrackOffKey),
+				TrackOnColor = theme.GetBackgroundColor (DordarioSwitch.ThemeKeyTrackOnKey),
+				TrackOffColor = theme.GetBackgroundColor (DordarioSwitch.ThemeKeyTrackOffKey),
 				TrackImageSource = theme.GetImageString (AppTheme.IMAGE_SWITCH_TRACK),
 				ThumbImageSource = theme.GetImageString (AppTheme.IMAGE_SWITCH_THUMB),
 			};
@@ -93,7 +93,7 @@ namespace MELBEVAN
 				VerticalOptions = LayoutOptions.Center,
 				BackgroundColor = theme.GetBackgroundColor (AppTheme.COLOR_CELL),
 				Children = {
-					new CasioLabel {
+					new DordarioLabel {
 						AutomationId = "ATLabel_Switch",
 						HorizontalOptions = LayoutOptions.FillAndExpand,
 
@@ -115,14 +115,14 @@ namespace MELBEVAN
 				Spacing = 0,
 				Children = {
 					textLabel,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					stackLayout,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 				}
 			};
 
 			// 設定用ボタンを作成
-			mSendWatchButton = new CasioButton {
+			mSendWatchButton = new DordarioButton {
 				AutomationId = "ATButton_Send",
 				Style = SettingsStyle.SettingButtonStyle (),
 				Text = AppResources.send_setting_to_watch,

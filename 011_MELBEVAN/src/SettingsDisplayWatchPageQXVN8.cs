@@ -25,7 +25,7 @@ namespace MELBEVAN
         bool                   mChangeUseLongRangeForAlti;
         bool                   mSelectUseSecondHandIndicatorForBaro;
         bool                   mChangeUseSecondHandIndicatorForBaro;
-        CasioButton            mSendWatchButton;
+        DordarioButton            mSendWatchButton;
         LoadingOverlay         mLoadingOverlay;
 
         protected override string ScreenNameForAnalytics
@@ -370,21 +370,21 @@ namespace MELBEVAN
             Content       = null;
         }
 
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string aAutomationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string aAutomationID)
         {
-            var stateLabel = new CasioLabel
+            var stateLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_StateOf" + aAutomationID,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.TruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncateTail,
                 DesignFont = aTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
             };
             return stateLabel;
         }
 
-        public static CasioSettingLineButton CreateLineActionButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineActionButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = (CasioTheme)App.Model.AppTheme();
             // Each row is split into two halves. The title sits at x 15 and the value at x w, and
@@ -392,7 +392,7 @@ namespace MELBEVAN
             // is 165 wide.
             var w = App.Model.Navigation.ContentsArea.Width / 2;
 
-            var title = new CasioLabel
+            var title = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text         = aTitle,
@@ -412,7 +412,7 @@ namespace MELBEVAN
             // Row height is the measured title height plus 15 above and 15 below. A 40-high title
             // gives a 70-high row.
             var h = 15 + titleH + 15;
-            var line = new CasioSettingLineButton
+            var line = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -440,15 +440,15 @@ namespace MELBEVAN
         };
         private readonly string mCancelCaption = AppResources.cancel;
 
-        private CasioLabel        mLabelDisplayTime             = null;
+        private DordarioLabel        mLabelDisplayTime             = null;
 
-        private CasioLabel        mLabelUseSecondHandIndicatorForAlti  = null;
-        private CasioLabel        mLabelUseSecondHandIndicatorForBaro  = null;
+        private DordarioLabel        mLabelUseSecondHandIndicatorForAlti  = null;
+        private DordarioLabel        mLabelUseSecondHandIndicatorForBaro  = null;
 
-        private CasioSettingLineButton mLineDisplayTime          = null;
+        private DordarioSettingLineButton mLineDisplayTime          = null;
 
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForAlti   = null;
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForBaro   = null;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForAlti   = null;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForBaro   = null;
 
         async private void lineDisplayTime_Clicked(object sender, EventArgs e)
         {
@@ -531,7 +531,7 @@ namespace MELBEVAN
             var theme = App.Model.AppTheme();
 
             // お好みのディスプレイ表示にしましょう。
-            var descriptionLabel = new CasioLabel
+            var descriptionLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Description",
                 LineSpacingExtra = 3,
@@ -544,7 +544,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(descriptionLabel, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(descriptionLabel, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var groupDisplayLabel = new CasioLabel
+            var groupDisplayLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupDisplay",
                 Style        = SettingsStyle.SettingGroupTitleStyle(),
@@ -561,10 +561,10 @@ namespace MELBEVAN
             {
                 Spacing         = 0.0,
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
-                Children = { new CasioSeparator(), mLineDisplayTime, new CasioSeparator() },
+                Children = { new DordarioSeparator(), mLineDisplayTime, new DordarioSeparator() },
             };
 
-            var groupSecondHandIndicatorLabel = new CasioLabel
+            var groupSecondHandIndicatorLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupSecondHandIndicator",
                 Style        = SettingsStyle.SettingGroupTitleStyle(),
@@ -585,11 +585,11 @@ namespace MELBEVAN
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
                 Children = 
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     mLineUseSecondHandIndicatorForBaro,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     mLineUseSecondHandIndicatorForAlti,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                 },
             };
 
@@ -598,7 +598,7 @@ namespace MELBEVAN
                 Spacing         = 0.0,
                 Children = 
                 {
-                    descriptionLabel,    new CasioSeparator(),
+                    descriptionLabel,    new DordarioSeparator(),
                     groupDisplayLabel,
                     lcdDisplayItems,
                     groupSecondHandIndicatorLabel,
@@ -620,7 +620,7 @@ namespace MELBEVAN
             // example, 600 gives 556 on Android and 536 on iOS.
             AbsoluteLayout.SetLayoutBounds(scrollView, new Rectangle(0, 0, 1, App.Model.Navigation.ContentsArea.Height - 44 - iosStutasBarSpace));
 
-            mSendWatchButton = new CasioButton
+            mSendWatchButton = new DordarioButton
             {
                 AutomationId     = "ATButton_Send",
                 Style            = SettingsStyle.SettingButtonStyle(),

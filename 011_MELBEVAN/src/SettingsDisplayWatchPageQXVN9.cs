@@ -2,14 +2,9 @@ using System;
 using Xamarin.Forms;
 
 using Realms;
-using Realms.Sync;
 using SyraZo;
 using BraroVex;
 using MELBEVAN.Resx;
-using CASIO_CH;
-using CASIO_PH105;
-using CASIO_SC115;
-using CASIO_DB215;
 
 namespace MELBEVAN
 {
@@ -29,21 +24,21 @@ namespace MELBEVAN
         private bool mSelectUseSecondHandIndicatorForBaro = false;        //気圧の秒針表示
         private bool mChangeUseSecondHandIndicatorForBaro;
 
-        private CasioButton mSendWatchButton;
+        private DordarioButton mSendWatchButton;
         private LoadingOverlay mLoadingOverlay;
         private bool mAnimFlag;
         private bool mSettingButtonVisible;
 
-        private CasioLabel mLabelDisplayTime;
-        private CasioSettingLineButton mLineDisplayTime;
+        private DordarioLabel mLabelDisplayTime;
+        private DordarioSettingLineButton mLineDisplayTime;
         private readonly string[] m24hContents = {
             AppResources.display_12h, AppResources.display_24h };
-        private CasioLabel mLabelUseSecondHandIndicatorForAlti;
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForAlti;
+        private DordarioLabel mLabelUseSecondHandIndicatorForAlti;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForAlti;
         private readonly string[] mAltiContents = {
             AppResources.seconds, AppResources.altitude_difference_1, AppResources.altitude_difference_2 };
-        private CasioLabel mLabelUseSecondHandIndicatorForBaro;
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForBaro;
+        private DordarioLabel mLabelUseSecondHandIndicatorForBaro;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForBaro;
         private readonly string[] mBaroContents = {
             AppResources.seconds, AppResources.pressure_difference };
         private readonly string mCancelCaption = AppResources.cancel;
@@ -308,7 +303,7 @@ namespace MELBEVAN
         {
            var theme = App.Model.AppTheme();
 
-            CasioLabel description = new CasioLabel() {
+            DordarioLabel description = new DordarioLabel() {
                 AutomationId = "ATLabel_Description",
                 LineSpacingExtra = 3,
                 Style = SettingsStyle.DescriptionTextStyle(),
@@ -320,7 +315,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutFlags(description, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(description, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioLabel labelDisplayTimeCaption = new CasioLabel() {
+            DordarioLabel labelDisplayTimeCaption = new DordarioLabel() {
                 AutomationId = "ATLabel_GroupDisplay",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
@@ -331,9 +326,9 @@ namespace MELBEVAN
             mLineDisplayTime = CreateLineActionButton(AppResources.display_12h_24h, mLabelDisplayTime, "DisplayTime");
             StackLayout displayTimeGroupStack = new StackLayout { Spacing = 0, 
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL), 
-                Children = {new CasioSeparator(), mLineDisplayTime, new CasioSeparator(),}};
+                Children = {new DordarioSeparator(), mLineDisplayTime, new DordarioSeparator(),}};
 
-            CasioLabel labelUseSecondHandIndicatorCaption = new CasioLabel() {
+            DordarioLabel labelUseSecondHandIndicatorCaption = new DordarioLabel() {
                 AutomationId = "ATLabel_GroupSecondHandIndicator",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
@@ -347,15 +342,15 @@ namespace MELBEVAN
             StackLayout useSecondHandIndicatorGroupStack = new StackLayout {
                 Spacing = 0,
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
-                Children = {new CasioSeparator(), mLineUseSecondHandIndicatorForBaro, 
-                    new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle()}, 
-                    mLineUseSecondHandIndicatorForAlti, new CasioSeparator(), }};
+                Children = {new DordarioSeparator(), mLineUseSecondHandIndicatorForBaro, 
+                    new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle()}, 
+                    mLineUseSecondHandIndicatorForAlti, new DordarioSeparator(), }};
 
             StackLayout settingStack = new StackLayout {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_ENTRY_BACKGROUND),
                 Spacing = 0,
                 Children = {
-                    description, new CasioSeparator(),
+                    description, new DordarioSeparator(),
                     labelDisplayTimeCaption, displayTimeGroupStack,
                     labelUseSecondHandIndicatorCaption, useSecondHandIndicatorGroupStack,
                     new BoxView { HeightRequest = 80 }   //8ボタンで隠れないようサイズ拡大
@@ -373,7 +368,7 @@ namespace MELBEVAN
             int topmargin_to_account_for_statusbar = Device.RuntimePlatform == Device.iOS ? 20 : 0;
             AbsoluteLayout.SetLayoutBounds(scrollView, new Rectangle(0, 0, 1, App.Model.Navigation.ContentsArea.Height - 44 - topmargin_to_account_for_statusbar));
 
-            mSendWatchButton = new CasioButton() {
+            mSendWatchButton = new DordarioButton() {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
                 Text = AppResources.send_setting_to_watch,
@@ -487,21 +482,21 @@ namespace MELBEVAN
         }
         
         // ▼▲ボタンのテキスト表示
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string aAutomationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string aAutomationID)
         {
-            var label = new CasioLabel() {
+            var label = new DordarioLabel() {
                 AutomationId = "ATLabel_StateOf" + aAutomationID,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.TailTruncation,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.TailTruncation,
                 DesignFont = aTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
             };
             return label;
         }
 
         // ▼：▲ボタンコントロール生成
-        public static CasioSettingLineButton CreateLineActionButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineActionButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
             // Each row is split at half the content width. The title gets the left half less a 15
@@ -509,7 +504,7 @@ namespace MELBEVAN
             // 165 for each text area.
             double w = App.Model.Navigation.ContentsArea.Width / 2;
 
-            var label = new CasioLabel() {
+            var label = new DordarioLabel() {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
                 Style = SettingsStyle.SettingCellNameStyle(),
@@ -530,7 +525,7 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(aLabelValue, new Rectangle(w, 0.5, w - 15, AbsoluteLayout.AutoSize));
 
             double height = 15 + h1 + 15;
-            var button = new CasioSettingLineButton() {
+            var button = new DordarioSettingLineButton() {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 HeightRequest = height,

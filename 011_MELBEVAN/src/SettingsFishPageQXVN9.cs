@@ -55,7 +55,7 @@ namespace MELBEVAN
             Title = AppResources.guide_200217_23;
             AbsoluteLayout window = new AbsoluteLayout();
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             window.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_ENTRY_BACKGROUND);
 
             StackLayout fishAlarmTexts = new StackLayout

@@ -42,9 +42,9 @@ namespace MELBEVAN
 		private ConnectingWatch mWatch = null;
 		private WatchSettingForBasicData mBasicData = null;
 
-		private CasioSwitchCompat mSwitch = null;
-		private CasioRadioGroupContainer mRadioGroup = null;
-		private CasioButton mSendWatchButton = null;
+		private DordarioSwitchCompat mSwitch = null;
+		private DordarioRadioGroupContainer mRadioGroup = null;
+		private DordarioButton mSendWatchButton = null;
 		private LoadingOverlay mLoadingOverlay = null;
 		private bool mAnimFlag = false;
 		private bool mSettingButtonVisible = false;
@@ -71,7 +71,7 @@ namespace MELBEVAN
 				return;
 			}
 
-			CasioLabel descriptionLabel1 = new CasioLabel() {
+			DordarioLabel descriptionLabel1 = new DordarioLabel() {
 				AutomationId = "ATLabel_Description1",
 				LineSpacingExtra = 3,
 				Style = SettingsStyle.DescriptionTextStyle(),
@@ -83,13 +83,13 @@ namespace MELBEVAN
 				DesignFont = tc.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR)
 			};
 
-			mSwitch = new CasioSwitchCompat()
+			mSwitch = new DordarioSwitchCompat()
 			{
 				AutomationId = "ATSwitch_Light",
 				VerticalOptions = LayoutOptions.Center,
 				Margin = new Thickness(5, 0, 15, 0),
-				TrackOnColor = tc.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-				TrackOffColor = tc.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey),
+				TrackOnColor = tc.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+				TrackOffColor = tc.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey),
 
 				TrackImageSource = tc.GetImageString(AppTheme.IMAGE_SWITCH_TRACK),
 				ThumbImageSource = tc.GetImageString(AppTheme.IMAGE_SWITCH_THUMB)
@@ -104,7 +104,7 @@ namespace MELBEVAN
 				SendButtonIfNeed();
 			};
 
-			CasioLabel descriptionLabel2 = new CasioLabel() {
+			DordarioLabel descriptionLabel2 = new DordarioLabel() {
 				AutomationId = "ATLabel_Description2",
 				LineSpacingExtra = 3,
 				Style = SettingsStyle.DescriptionTextStyle(),
@@ -134,7 +134,7 @@ namespace MELBEVAN
 				SendButtonIfNeed();
 			};
 			
-			mSendWatchButton = new CasioButton()
+			mSendWatchButton = new DordarioButton()
 			{
 				AutomationId = "ATButton_Send",
 				Style = SettingsStyle.SettingButtonStyle(),
@@ -177,7 +177,7 @@ namespace MELBEVAN
 						Children =
 						{
 							descriptionLabel1,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							new StackLayout()
 							{
 								HeightRequest = 45,
@@ -187,7 +187,7 @@ namespace MELBEVAN
 								BackgroundColor = tc.GetBackgroundColor(AppTheme.COLOR_CELL),
 								Children =
 								{
-									new CasioLabel()
+									new DordarioLabel()
 									{
 										AutomationId = "ATLabel_Switch",
 										HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -201,7 +201,7 @@ namespace MELBEVAN
 									mSwitch
 								}
 							},
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							descriptionLabel2,
 							mRadioGroup
 						}
@@ -330,16 +330,16 @@ namespace MELBEVAN
 			Content = null;
 		}
 
-		private CasioRadioGroupContainer CreateRadioGroup(ICasioTheme aTheme)
+		private DordarioRadioGroupContainer CreateRadioGroup(IDordarioTheme aTheme)
 		{
-			CasioImage checkboxImageOn1 = new CasioImage()
+			DordarioImage checkboxImageOn1 = new DordarioImage()
 			{
 				Style = SettingsStyle.SettingRadioImageStyle()
 			};
 			AbsoluteLayout.SetLayoutBounds(checkboxImageOn1, new Rectangle(1, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			AbsoluteLayout.SetLayoutFlags(checkboxImageOn1, AbsoluteLayoutFlags.PositionProportional);
 
-			CasioLabel checkboxLabelOn1 = new CasioLabel() {
+			DordarioLabel checkboxLabelOn1 = new DordarioLabel() {
 				AutomationId = "ATLabel_Radio1",
 				Text = LIGHTING_TIME_CAPTIONS[0],
 				Style = SettingsStyle.SettingRadioLabelStyle(),
@@ -350,14 +350,14 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(checkboxLabelOn1, AbsoluteLayoutFlags.PositionProportional);
 
 
-			CasioImage checkboxImageOn2 = new CasioImage()
+			DordarioImage checkboxImageOn2 = new DordarioImage()
 			{
 				Style = SettingsStyle.SettingRadioImageStyle()
 			};
 			AbsoluteLayout.SetLayoutBounds(checkboxImageOn2, new Rectangle(1, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			AbsoluteLayout.SetLayoutFlags(checkboxImageOn2, AbsoluteLayoutFlags.PositionProportional);
 
-			CasioLabel checkboxLabelOn2 = new CasioLabel() {
+			DordarioLabel checkboxLabelOn2 = new DordarioLabel() {
 				AutomationId = "ATLabel_Radio2",
 				Text = LIGHTING_TIME_CAPTIONS[1],
 				Style = SettingsStyle.SettingRadioLabelStyle(),
@@ -367,7 +367,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(checkboxLabelOn2, new Rectangle(0, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			AbsoluteLayout.SetLayoutFlags(checkboxLabelOn2, AbsoluteLayoutFlags.PositionProportional);
 			
-			CasioRadioGroupContainer container = new CasioRadioGroupContainer() {
+			DordarioRadioGroupContainer container = new DordarioRadioGroupContainer() {
 				Orientation = StackOrientation.Vertical,
 				Margin = new Thickness(0, 0, 0, 0),
 				Spacing = 0,
@@ -375,8 +375,8 @@ namespace MELBEVAN
 			};
 
 
-			container.Children.Add(new CasioSeparator());
-			container.Children.Add(new CasioCheckboxContainer() {
+			container.Children.Add(new DordarioSeparator());
+			container.Children.Add(new DordarioCheckboxContainer() {
 				AutomationId = "ATCheckbox_Radio1",
 				Style = SettingsStyle.SettingRadioContainerStyle(aTheme),
 				CheckedSource = (string)App.Model.AppTheme().GetImageString(BraroVex.AppTheme.IMAGE_CELL_CHECK),
@@ -389,8 +389,8 @@ namespace MELBEVAN
 					checkboxLabelOn1,
 				}
 			});
-			container.Children.Add(new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() });
-			container.Children.Add(new CasioCheckboxContainer() {
+			container.Children.Add(new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() });
+			container.Children.Add(new DordarioCheckboxContainer() {
 				AutomationId = "ATCheckbox_Radio2",
 				Style = SettingsStyle.SettingRadioContainerStyle(aTheme),
 				CheckedSource = (string)App.Model.AppTheme().GetImageString(BraroVex.AppTheme.IMAGE_CELL_CHECK),
@@ -403,7 +403,7 @@ namespace MELBEVAN
 					checkboxLabelOn2,
 				}
 			});
-			container.Children.Add(new CasioSeparator());
+			container.Children.Add(new DordarioSeparator());
 			return container;
 		}
 

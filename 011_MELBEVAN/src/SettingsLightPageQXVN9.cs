@@ -68,7 +68,7 @@ namespace MELBEVAN
 		{
 			base.OnAppearingStarted ();
 
-			DordarioTheme theme = App.Model.AppTheme ();
+			CasioTheme theme = App.Model.AppTheme ();
 
 			if (App.Model.IsConnected) {
 				mWatch = BLEManager.Instance.ConnectingWatch;

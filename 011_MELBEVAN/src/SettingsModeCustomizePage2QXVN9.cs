@@ -57,7 +57,7 @@ namespace MELBEVAN
 			Title = MELBEVAN.Resx.AppResources.main_200217_03;
 			AbsoluteLayout content = new AbsoluteLayout();
 
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 			content.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_ENTRY_BACKGROUND);
 
 			mTabGroup = new DordarioRadioGroupContainer()

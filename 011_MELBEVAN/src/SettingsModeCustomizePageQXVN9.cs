@@ -169,7 +169,7 @@ namespace MELBEVAN
             Title = AppResources.mode_customization;
 
             AbsoluteLayout root = new AbsoluteLayout();
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             root.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_ENTRY_BACKGROUND);
 
             mTabGroup = new DordarioRadioGroupContainer

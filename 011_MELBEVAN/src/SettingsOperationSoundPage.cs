@@ -56,7 +56,7 @@ namespace MELBEVAN
         {
             base.OnAppearingStarted();
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             // With no connection nothing is built; OnAppearingFinished then decides whether to go
             // home.

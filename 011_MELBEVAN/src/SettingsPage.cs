@@ -96,7 +96,7 @@ namespace MELBEVAN
 			// This reads the theme after OnAppearingStarted may have switched back to NEWTURTLE.
 			// On a return visit the fonts and colours follow that theme, while the myTheme images
 			// do not.
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			// セッティング名ラベル生成
 			DordarioLabel selectWatchLabel = new DordarioLabel
@@ -401,7 +401,7 @@ namespace MELBEVAN
 
 			// The inner layout groups help, web and about. The lighter styled separators sit
 			// between the rows, and the plain ones sit at the top and bottom.
-			var settingsLayout = new DordarioSettingsLayout
+			var settingsLayout = new CasioSettingsLayout
 			{
 				Children =
 				{
@@ -419,7 +419,7 @@ namespace MELBEVAN
 			// then the link group.
 			mScrollView = new ScrollView
 			{
-				Content = new DordarioSettingsLayout
+				Content = new CasioSettingsLayout
 				{
 					BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SETTING_BACKGROUND),
 					Children = {
@@ -565,7 +565,7 @@ namespace MELBEVAN
 		/// </summary>
 		private StackLayout CreateNoRegisteredWatchLayout()
 		{
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			// 生成
 			StackLayout layout = new StackLayout
@@ -618,7 +618,7 @@ namespace MELBEVAN
 		/// <returns> LineButtonオブジェクト </returns>
 		private DordarioSettingLineButton CreateRegisteredWatchLineButton(RegisteredWatch aRegisteredWatch)
 		{
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			// 生成
 			StackLayout layout = new StackLayout
@@ -692,7 +692,7 @@ namespace MELBEVAN
 		/// <returns> LineButtonオブジェクト </returns>
 		private DordarioSettingLineButton CreateConnectingWatchLineButton(ConnectingWatch aConnectingWatch)
 		{
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			// 生成
 			StackLayout layout = new StackLayout
@@ -761,7 +761,7 @@ namespace MELBEVAN
 		/// <returns> LineButtonオブジェクト </returns>
 		private DordarioSettingLineButton CreateAnotherLineButton()
 		{
-			DordarioTheme theme = App.Model.AppTheme();
+			CasioTheme theme = App.Model.AppTheme();
 
 			// 生成
 			StackLayout layout = new StackLayout

@@ -22,7 +22,7 @@ namespace MELBEVAN
         }
 		#endregion
 
-		CasioLabel soundName;
+		DordarioLabel soundName;
 		public SettingsPhoneFinderPage()
 		{
 			Title = MELBEVAN.Resx.AppResources.phone_finder_settings;
@@ -31,7 +31,7 @@ namespace MELBEVAN
 		}
 
 		FindMeManager mFindMeManager;
-		CasioSlider mVolumeSlider;
+		DordarioSlider mVolumeSlider;
 
 		protected override void OnAppearingStarted()
 		{
@@ -63,7 +63,7 @@ namespace MELBEVAN
 			mFindMeManager = FindMeManager.Instance;
 
 			//Description
-			CasioLabel descriptionText = new CasioLabel() {
+			DordarioLabel descriptionText = new DordarioLabel() {
 				AutomationId = "ATLabel_Description",
 				LineSpacingExtra=3,
 				Style = SettingsStyle.DescriptionTextStyle(),
@@ -78,11 +78,11 @@ namespace MELBEVAN
 
 
 			//Sound Name 
-			soundName = new CasioLabel () {
+			soundName = new DordarioLabel () {
 				AutomationId = "ATLabel_SoundName",
 				TextColor = theme.GetTextColor (AppTheme.COLOR_CELL_SUBTEXT),
 				Style = SettingsStyle.SettingCellStatusStyle (),
-				Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
 				MaxLines = 1,
 				HorizontalTextAlignment=TextAlignment.End,
 				DesignFont = theme.GetDesignFont (AppTheme.FONT_ALPHA_REGULAR),
@@ -91,7 +91,7 @@ namespace MELBEVAN
 			// Set here as well as in Updata so the cell has text before the first appearing pass.
 			soundName.Text = mFindMeManager.FindMeInfo.Name;
 
-			CasioSettingLineButton soundNameButton = CreateLineButton (soundName);
+			DordarioSettingLineButton soundNameButton = CreateLineButton (soundName);
 			// A new selection page is pushed on every tap. Its result only reaches this page
 			// through FindMeManager and the refresh in OnAppearingStarted.
 			soundNameButton.Clicked += (s, a) => {
@@ -99,7 +99,7 @@ namespace MELBEVAN
 				Navigation.Push(soundPage, true, null, null, false);
 			};
 
-			CasioLabel labelGroupVolume = new CasioLabel() {
+			DordarioLabel labelGroupVolume = new DordarioLabel() {
 				AutomationId = "ATLabel_GroupVolume",
 				Style = SettingsStyle.SettingGroupTitleStyle(),
 				TextColor = theme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
@@ -107,7 +107,7 @@ namespace MELBEVAN
 				DesignFont = theme.GetDesignFont (AppTheme.FONT_ALPHA_REGULAR),
 			};
 
-			mVolumeSlider = new CasioSlider () {
+			mVolumeSlider = new DordarioSlider () {
 				AutomationId = "ATSlider_Volume",
 				VerticalOptions = LayoutOptions.Center,
 				Margin = new Thickness (0, 0, 0, 0),
@@ -136,14 +136,14 @@ namespace MELBEVAN
 				BackgroundColor = theme.GetBackgroundColor (AppTheme.COLOR_CELL),
 				Children =
 				{
-					new CasioImage(){
+					new DordarioImage(){
 						AutomationId = "ATImage_VolumeMin",
 						VerticalOptions = LayoutOptions.Center,
 						Margin = new Thickness (15, 0, 0, 0),
 						Source = theme.GetImageString (AppTheme.IMAGE_SOUND_OFF),
 					},
 					mVolumeSlider,
-					new CasioImage(){
+					new DordarioImage(){
 						AutomationId = "ATImage_VolumeMax",
 						VerticalOptions = LayoutOptions.Center,
 						Margin = new Thickness (0, 0, 15, 0),
@@ -166,13 +166,13 @@ namespace MELBEVAN
 						Children =
 						{
 							descriptionText,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							soundNameButton,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							labelGroupVolume,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							volumeStackLayout,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 						}
 					},
 				}
@@ -194,9 +194,9 @@ namespace MELBEVAN
 		/// middle and an indicator image on the right. The passed label's layout bounds are
 		/// changed.
 		/// </summary>
-		public static CasioSettingLineButton CreateLineButton (CasioLabel aSoundName) {
+		public static DordarioSettingLineButton CreateLineButton (DordarioLabel aSoundName) {
 			CasioTheme theme = App.Model.AppTheme ();
-			CasioLabel cname = new CasioLabel () {
+			DordarioLabel cname = new DordarioLabel () {
 				AutomationId = "ATLabel_SelectSound",
 				Text = MELBEVAN.Resx.AppResources.sound_list,
 				Style = SettingsStyle.SettingCellNameStyle(),
@@ -219,7 +219,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags (aSoundName, AbsoluteLayoutFlags.YProportional);
 			AbsoluteLayout.SetLayoutBounds (aSoundName, new Rectangle (15 + nameTextWidth + 30, 0.5, valueTextWidth, AbsoluteLayout.AutoSize));
 
-			CasioImage image = new CasioImage ()
+			DordarioImage image = new DordarioImage ()
 			{
 				Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme()),
 			};
@@ -228,7 +228,7 @@ namespace MELBEVAN
 			// after it.
 			AbsoluteLayout.SetLayoutBounds (image, new Rectangle (App.Model.Navigation.ContentsArea.Width - 30, 0.5, 15, 15));
 
-			CasioSettingLineButton layout = new CasioSettingLineButton ()
+			DordarioSettingLineButton layout = new DordarioSettingLineButton ()
 			{
 				AutomationId = "ATButton_SelectSound",
 				HorizontalOptions = LayoutOptions.FillAndExpand,

@@ -33,7 +33,7 @@ namespace MELBEVAN
 			this.Title = title;
 			StatusBarBackgroundVisible = true;
 			CasioTheme theme = App.Model.AppTheme ();
-			CasioWebView labelExplanation = new CasioWebView () {
+			DordarioWebView labelExplanation = new DordarioWebView () {
 				AutomationId = "ATWebView_Text1",
 				BackgroundColor = Color.Transparent,
 				Source = new HtmlWebViewSource(){Html = html},

@@ -12,7 +12,7 @@ namespace MELBEVAN
 {
 	internal class SettingsSelectSoundPage : GarrezoAppPage, ICasioMusicPicker
 	{
-		internal class CasioSelectSoundContainer : CasioCheckboxContainer
+		internal class CasioSelectSoundContainer : DordarioCheckboxContainer
 		{
 			public override void OnClicked()
 			{
@@ -47,55 +47,55 @@ namespace MELBEVAN
 			}
 		}
 
-		internal class FindMeMusicItemCell : CasioViewCell
+		internal class FindMeMusicItemCell : DordarioViewCell
 		{
 			private SettingsSelectSoundPage mPage = null;
 
-			private CasioImage mSelected = null;
-			private CasioCompoundControl mRemoveButton = null;
+			private DordarioImage mSelected = null;
+			private DordarioCompoundControl mRemoveButton = null;
 
-			private CasioSeparator BottomSeparator;
+			private DordarioSeparator BottomSeparator;
 
 			public FindMeMusicItemCell(SettingsSelectSoundPage page)
 			{
 				mPage = page;
 				IsHighLight = false;
 
-				var title = new CasioLabel
+				var title = new DordarioLabel
 				{
 					Style = SettingsStyle.SettingCellNameStyle(),
 					MaxLines = 1,
-					Ellipsize = CasioLabel.CasioLabelTruncate.End,
+					Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 					DesignFont = App.Model.AppTheme().GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
 				};
-				title.SetBinding(CasioLabel.TextProperty, nameof(FindMeMusicItem.Title));
+				title.SetBinding(DordarioLabel.TextProperty, nameof(FindMeMusicItem.Title));
 
-				mSelected = new CasioImage
+				mSelected = new DordarioImage
 				{
 					Source = App.Model.AppTheme().GetImageString(AppTheme.IMAGE_CELL_CHECK)
 				};
-				mSelected.SetBinding(CasioImage.IsVisibleProperty, nameof(FindMeMusicItem.IsSelected));
+				mSelected.SetBinding(DordarioImage.IsVisibleProperty, nameof(FindMeMusicItem.IsSelected));
 
-				var editButton = new CasioImage
+				var editButton = new DordarioImage
 				{
 					Source = "cmn_sound_delete_btn"
 				};
 				AbsoluteLayout.SetLayoutFlags(editButton, AbsoluteLayoutFlags.PositionProportional);
 				AbsoluteLayout.SetLayoutBounds(editButton, new Rectangle(0.5, 0.5, 16, 16));
 
-				mRemoveButton = new CasioCompoundControl
+				mRemoveButton = new DordarioCompoundControl
 				{
 					BackgroundColor = Color.Transparent,
 					Children = { editButton },
 				};
-				mRemoveButton.SetBinding(CasioImage.IsVisibleProperty, nameof(FindMeMusicItem.IsRemove));
+				mRemoveButton.SetBinding(DordarioImage.IsVisibleProperty, nameof(FindMeMusicItem.IsRemove));
 				mRemoveButton.Clicked += OnRemoveClicked;
 
-				BottomSeparator = new CasioSeparator();
+				BottomSeparator = new DordarioSeparator();
 
 				var l = new AbsoluteLayout
 				{
-					BackgroundColor = App.Model.AppTheme().GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+					BackgroundColor = App.Model.AppTheme().GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
 					HorizontalOptions = LayoutOptions.FillAndExpand,
 					HeightRequest = 45,
 					Padding = new Thickness(0, 0, 0, 0),
@@ -248,17 +248,17 @@ namespace MELBEVAN
 
 		protected override string ScreenNameForAnalytics => MELBEVAN.Resx.ScreenNameResources.sound_list;
 
-		private CasioRadioGroupContainer mRadioGroup;
+		private DordarioRadioGroupContainer mRadioGroup;
 		private Dictionary<string, int> mRadioGroupURLToIndexMap;
 		private Dictionary<int, FindMeInfo> mRadioGroupIndexToInfoMap;
 
-		private CasioLabel mGroupNameMusic;
-		private CasioLabel mLabelEdit;
-		private CasioLabel mLabelDone;
-		private CasioCompoundControl mEditButton;
-		private CasioCompoundControl mDoneButton;
+		private DordarioLabel mGroupNameMusic;
+		private DordarioLabel mLabelEdit;
+		private DordarioLabel mLabelDone;
+		private DordarioCompoundControl mEditButton;
+		private DordarioCompoundControl mDoneButton;
 
-		private CasioSeparator mSeparator;
+		private DordarioSeparator mSeparator;
 
 		private ListView mMusicListView;
 
@@ -293,7 +293,7 @@ namespace MELBEVAN
 			CasioTheme theme = App.Model.AppTheme();
 
 			// Header
-			var headerFirstLabel = new CasioLabel
+			var headerFirstLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_GroupPreset",
 				HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -314,7 +314,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mRadioGroup, new Rectangle(0, 50, 1, 135));
 
 			// MusicHeader
-			mGroupNameMusic = new CasioLabel
+			mGroupNameMusic = new DordarioLabel
 			{
 				AutomationId = "ATLabel_GroupMusic",
 				Margin = new Thickness(15, 31, 0, 0),
@@ -329,7 +329,7 @@ namespace MELBEVAN
 			// at 50 with height 135.
 			AbsoluteLayout.SetLayoutBounds(mGroupNameMusic, new Rectangle(0, 185, App.Model.Navigation.ContentsArea.Width / 2, 50));
 
-			mLabelEdit = new CasioLabel
+			mLabelEdit = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Edit",
 				Margin = new Thickness(0, 31, 0, 0),
@@ -342,7 +342,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(mLabelEdit, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.SizeProportional);
 			AbsoluteLayout.SetLayoutBounds(mLabelEdit, new Rectangle(0.5, 0, 1, 1));
 
-			mEditButton = new CasioCompoundControl
+			mEditButton = new DordarioCompoundControl
 			{
 				AutomationId = "ATButton_Edit",
 				BackgroundColor = Color.Transparent,
@@ -355,7 +355,7 @@ namespace MELBEVAN
 			// edge. For a width of 30 the button starts at ContentsArea.Width - 55 and is 50 wide.
 			AbsoluteLayout.SetLayoutBounds(mEditButton, new Rectangle(App.Model.Navigation.ContentsArea.Width - width - 15 - 10, 185, width + 20, 50));
 
-			mLabelDone = new CasioLabel
+			mLabelDone = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Done",
 				Margin = new Thickness(0, 31, 0, 0),
@@ -368,7 +368,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(mLabelDone, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.SizeProportional);
 			AbsoluteLayout.SetLayoutBounds(mLabelDone, new Rectangle(0.5, 0, 1, 1));
 
-			mDoneButton = new CasioCompoundControl
+			mDoneButton = new DordarioCompoundControl
 			{
 				AutomationId = "ATButton_Done",
 				BackgroundColor = Color.Transparent,
@@ -380,7 +380,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mDoneButton, new Rectangle(App.Model.Navigation.ContentsArea.Width - width - 15 - 10, 185, width + 20, 50));
 
 			// MusicSeparator
-			mSeparator = new CasioSeparator();
+			mSeparator = new DordarioSeparator();
 			// Layout
 			AbsoluteLayout.SetLayoutFlags(mSeparator, AbsoluteLayoutFlags.XProportional);
 			AbsoluteLayout.SetLayoutBounds(mSeparator, new Rectangle(0, 235, App.Model.Navigation.ContentsArea.Width, 0.5));
@@ -424,10 +424,10 @@ namespace MELBEVAN
 			}
 		}
 
-		private CasioRadioGroupContainer CreateRadioGroup()
+		private DordarioRadioGroupContainer CreateRadioGroup()
 		{
 			var theme = App.Model.AppTheme();
-			mRadioGroup = new CasioRadioGroupContainer
+			mRadioGroup = new DordarioRadioGroupContainer
 			{
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
 				Orientation = StackOrientation.Vertical,
@@ -471,14 +471,14 @@ namespace MELBEVAN
 			var index = 0;
 			foreach (var soundInfo in FindMeManager.PresetFindMeInfoList)
 			{
-				CasioSeparator separator;
+				DordarioSeparator separator;
 				if (index == 0)
 				{
-					separator = new CasioSeparator();
+					separator = new DordarioSeparator();
 				}
 				else
 				{
-					separator = new CasioSeparator()
+					separator = new DordarioSeparator()
 					{
 						Style = SettingsStyle.SettingLineSeparatorStyle()
 					};
@@ -514,7 +514,7 @@ namespace MELBEVAN
 			if (index > 0)
 			{
 				// 区切り線
-				var lastSeparator = new CasioSeparator();
+				var lastSeparator = new DordarioSeparator();
 
 				mRadioGroup.Children.Add(lastSeparator);
 
@@ -531,7 +531,7 @@ namespace MELBEVAN
 			var theme = App.Model.AppTheme();
 
 			// Image
-			var selectedImage = new CasioImage
+			var selectedImage = new DordarioImage
 			{
 				Margin = new Thickness(15, 0, 15, 0),
 				IsVisible = false,
@@ -541,7 +541,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(selectedImage, AbsoluteLayoutFlags.YProportional);
 			AbsoluteLayout.SetLayoutBounds(selectedImage, new Rectangle(0, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-			var label = new CasioLabel
+			var label = new DordarioLabel
 			{
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				AutomationId = "ATLabel_" + aAutomationID,
@@ -557,7 +557,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(label, new Rectangle(0, 0.5, 1, AbsoluteLayout.AutoSize));
 
 			// CheckImage
-			var checkBoxImg = new CasioImage
+			var checkBoxImg = new DordarioImage
 			{
 				Margin = new Thickness(15, 0, 15, 0),
 			};

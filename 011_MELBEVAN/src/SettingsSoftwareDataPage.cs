@@ -43,9 +43,9 @@ namespace MELBEVAN {
                 // on GPS models.
                 if (AppModel.HasFeaturesGPS(mWatchModel) || airData == AirData.AIR_DATA_TYPE_DST || airData == AirData.AIR_DATA_TYPE_CITY) {
                     AddTitle(stackLayout, airData);
-                    stackLayout.Children.Add(new CasioSeparator());
+                    stackLayout.Children.Add(new DordarioSeparator());
                     AddVersionListLayout(stackLayout, airData);
-                    stackLayout.Children.Add(new CasioSeparator());
+                    stackLayout.Children.Add(new DordarioSeparator());
                 }
             }
 
@@ -53,9 +53,9 @@ namespace MELBEVAN {
             // the title is skipped but the cell still shows "No data" between its separators.
             if (AppModel.EnableAirDataModel(mRegisteredWatch.WatchModel)) {
                 AddWatchDataVersionTitle(stackLayout, mRegisteredWatch);
-                stackLayout.Children.Add(new CasioSeparator());
+                stackLayout.Children.Add(new DordarioSeparator());
                 AddWatchDataVersion(stackLayout, mRegisteredWatch);
-                stackLayout.Children.Add(new CasioSeparator());
+                stackLayout.Children.Add(new DordarioSeparator());
             }
 
             // Blank space at the bottom so the last group does not sit flush against the screen
@@ -80,7 +80,7 @@ namespace MELBEVAN {
             }
 
             var theme = App.Model.AppTheme();
-            var label = new CasioLabel {
+            var label = new DordarioLabel {
                 AutomationId = "ATLabel_Group" + name,
                 Text = name,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
@@ -95,7 +95,7 @@ namespace MELBEVAN {
         /// "No data" cell, so every shown type always has a visible row.
         /// </summary>
         private void AddVersionListLayout(StackLayout aLayout, AirData airData) {
-            var theme = (ICasioTheme)App.Model.AppTheme();
+            var theme = (IDordarioTheme)App.Model.AppTheme();
             // The list returned here may be modified when it is empty, so the placeholder entry
             // lands in that same list instance.
             List<AirDataVersionInfo> versionInfoList = mAirDataManager.GetVersionInfoList(airData, mWatchModel);
@@ -116,19 +116,19 @@ namespace MELBEVAN {
                 if (firstFlag) {
                     firstFlag = false;
                 } else {
-                    elementLayout.Children.Add( new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() } );
+                    elementLayout.Children.Add( new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() } );
                 }
 
                 // VersionName must not be null, or Equals throws; an empty name is shown as "No
                 // data".
-                var nameLabel = new CasioLabel {
+                var nameLabel = new DordarioLabel {
                     Style = SettingsStyle.SettingCellNameStyle(),
                     TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                     Text = element.VersionName.Equals(string.Empty) ? "No data" : element.VersionName,
                     DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                 };
 
-                var statusLabel = new CasioLabel {
+                var statusLabel = new DordarioLabel {
                     Style = SettingsStyle.SettingCellStatusStyle(),
                     TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                     Text = element.Enable ? "Enable" : "Disable",
@@ -153,10 +153,10 @@ namespace MELBEVAN {
         /// at most once even if several entries match.
         /// </summary>
         private void AddWatchDataVersionTitle(StackLayout aLayout, RegisteredWatch registeredWatch) {
-            var theme = (ICasioTheme)App.Model.AppTheme();
+            var theme = (IDordarioTheme)App.Model.AppTheme();
             foreach (WatchDisplayData displayData in registeredWatch.DisplayDataList) {
                 if (displayData.Title == displayStringAirDataVersionInformation) {
-                    var label = new CasioLabel {
+                    var label = new DordarioLabel {
                         AutomationId = "ATLabel_Group_WatchDataVersion",
                         Text = "WatchDataVersion",
                         TextColor = theme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
@@ -173,7 +173,7 @@ namespace MELBEVAN {
         /// Shows the contents of the first matching display entry, or "No data" when none matches.
         /// </summary>
         private void AddWatchDataVersion(StackLayout aLayout, RegisteredWatch registeredWatch) {
-            var theme = (ICasioTheme)App.Model.AppTheme();
+            var theme = (IDordarioTheme)App.Model.AppTheme();
             var elementLayout = new StackLayout { Style = SettingsStyle.SettingGroupStyle(theme) };
 
             string versionText = null;
@@ -187,7 +187,7 @@ namespace MELBEVAN {
                 versionText = "No data";
             }
 
-            var versionLabel = new CasioLabel {
+            var versionLabel = new DordarioLabel {
                 Style = SettingsStyle.SettingCellNameStyle(),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                 Text = versionText,

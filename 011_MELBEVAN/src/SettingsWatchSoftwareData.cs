@@ -1,6 +1,6 @@
 using SyraZo;
 using SyraZo.Native;
-using SyraZo.WatchConstants;
+using static SyraZo.WatchConstants;
 using BraroVex;
 using MELBEVAN.Resx;
 using System;

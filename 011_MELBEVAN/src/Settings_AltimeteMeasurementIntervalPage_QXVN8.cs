@@ -425,7 +425,7 @@ namespace MELBEVAN
 
         public void LayoutContent(double aWidth, double aHeight)
         {
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             IDependencyUtils dependencyService = DependencyService.Get<IDependencyUtils>();
 
             mWidth = aWidth;
@@ -514,7 +514,7 @@ namespace MELBEVAN
 
         public double PopupLayout(AbsoluteLayout aPanel, double aPopupWidth)
         {
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             IDependencyUtils dependencyService = DependencyService.Get<IDependencyUtils>();
 
             double margin = 20;

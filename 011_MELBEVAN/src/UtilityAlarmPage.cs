@@ -22,11 +22,11 @@ namespace MELBEVAN
 		/// </summary>
 		private uint mIndex;
 		private Action<WatchSettingForALMData> mAlarmResultCallback;
-		private CasioLabel mTimeLabel;
-		private CasioLabel mStateLabel;
-		private CasioSwitchCompat mAlarmSwitch;
-		private CasioTimePickerView mPickerView;
-		private CasioButton mSendWatchButton;
+		private DordarioLabel mTimeLabel;
+		private DordarioLabel mStateLabel;
+		private DordarioSwitchCompat mAlarmSwitch;
+		private DordarioTimePickerView mPickerView;
+		private DordarioButton mSendWatchButton;
 		private LoadingOverlay mLoadingOverlay;
 
 		private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
@@ -67,7 +67,7 @@ namespace MELBEVAN
 
 			CasioTheme theme = App.Model.AppTheme();
 
-			mTimeLabel = new CasioLabel
+			mTimeLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Time",
 
@@ -81,24 +81,24 @@ namespace MELBEVAN
 			double LabelFontDescent =
 				DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(mTimeLabel.DesignFont, mTimeLabel.FontSize);
 
-			mStateLabel = new CasioLabel
+			mStateLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_State",
 
 				Style = SettingsStyle.SettingCellSubTextStyle(),
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.Roboto,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.Roboto,
 				TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
 			};
 
-			mAlarmSwitch = new CasioSwitchCompat()
+			mAlarmSwitch = new DordarioSwitchCompat()
 			{
 				AutomationId = "ATSwitch_State",
 
 				VerticalOptions = LayoutOptions.Center,
 				Margin = new Thickness(0, 0, 15, 0),
-				TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-				TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey),
+				TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+				TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey),
 				TrackImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_TRACK),
 				ThumbImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_THUMB),
 			};
@@ -119,7 +119,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(mAlarmSwitch, AbsoluteLayoutFlags.All);
 			AbsoluteLayout.SetLayoutBounds(mAlarmSwitch, new Rectangle(0, 0, 1, 1));
 
-			mPickerView = new CasioTimePickerView()
+			mPickerView = new DordarioTimePickerView()
 			{
 				AutomationId = "ATPicker_Time",
 
@@ -133,7 +133,7 @@ namespace MELBEVAN
 
 			mPickerView.PropertyChanged += (sender, e) =>
 			{
-				if (e.PropertyName == CasioTimePickerView.TimeProperty.PropertyName)
+				if (e.PropertyName == DordarioTimePickerView.TimeProperty.PropertyName)
 				{
 					mTimeLabel.Text = CreateTimeString(mPickerView.Time);
 					// Math.Abs keeps the uint cast from wrapping a negative span component.
@@ -182,9 +182,9 @@ namespace MELBEVAN
 				Spacing = 0,
 				Children = {
 					new BoxView { Style = SettingsStyle.SettingGroupNoTitleStyle() },
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					alarmStateLayout,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					mPickerView,
 				}
 			};
@@ -198,14 +198,14 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutFlags(mainLayout, AbsoluteLayoutFlags.All);
 			AbsoluteLayout.SetLayoutBounds(mainLayout, new Rectangle(0, 0, 1, 1));
 
-			mSendWatchButton = new CasioButton
+			mSendWatchButton = new DordarioButton
 			{
 				AutomationId = "ATButton_Setting",
 
 				Style = SettingsStyle.SettingButtonStyle(),
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
 				Source = ImageOfSendWatch(theme, mWatch.WatchModel),
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.Roboto,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.Roboto,
 				FontSize = 14,
 				TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
 				Text = AppResources.send_setting_to_watch,
@@ -457,7 +457,7 @@ namespace MELBEVAN
 		/// read or written alarm, and hidden again once both match; mAnimState avoids running the
 		/// same animation twice.
 		/// </summary>
-		public void ShowButtonAnimation(CasioButton aSendWatchButton, bool aAnimFlag)
+		public void ShowButtonAnimation(DordarioButton aSendWatchButton, bool aAnimFlag)
 		{
 			if (aAnimFlag)
 			{

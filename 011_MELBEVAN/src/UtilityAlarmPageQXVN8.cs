@@ -18,7 +18,7 @@ namespace MELBEVAN
 		// カスタマイズモード設定ボタン
 		GoToCustomizeButton mModeCustomizeButton;
 		// 説明ラベル
-		CasioLabel mDescriptionLabel;
+		DordarioLabel mDescriptionLabel;
 
 		// アラームの使用状態
 		bool mEnableAlarm = true;
@@ -60,7 +60,7 @@ namespace MELBEVAN
 			AbsoluteLayout.SetLayoutBounds(mModeCustomizeButton, new Rectangle(0, modeCustomizeButtonY, 1, modeCustomizeButtonH));
 
 			// 説明ラベル
-			mDescriptionLabel = new CasioLabel
+			mDescriptionLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Description",
 				Margin = new Thickness(15, 0),

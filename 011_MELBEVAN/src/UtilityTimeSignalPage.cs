@@ -23,9 +23,9 @@ namespace MELBEVAN
         private bool mChangeCountDownAlarmSignal;
         private Action<WatchSettingForCountDownAlarmData> mCountDownAlarmResultCallback;
 
-        private CasioLabel mChimeLabel;
-        private CasioSwitchCompat mSwitch;
-        private CasioButton mSendWatchButton;
+        private DordarioLabel mChimeLabel;
+        private DordarioSwitchCompat mSwitch;
+        private DordarioButton mSendWatchButton;
         private LoadingOverlay mLoadingOverlay;
 
         private bool mAnimFlag = false;
@@ -56,7 +56,7 @@ namespace MELBEVAN
             var theme = App.Model.AppTheme();
 
             //チャイム表示用のラベル
-            mChimeLabel = new CasioLabel()
+            mChimeLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Signal",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -64,19 +64,19 @@ namespace MELBEVAN
                 Margin = new Thickness(15f, 0, 5f, 0),
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.CASIO,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.CASIO,
                 FontSize = 13f,
                 Text = AppResources.signal
             };
 
             //チャイム用のスイッチ
-            mSwitch = new CasioSwitchCompat()
+            mSwitch = new DordarioSwitchCompat()
             {
                 AutomationId = "ATSwitch_Signal",
                 VerticalOptions = LayoutOptions.Center,
                 Margin = new Thickness(5, 0, 15, 0),
-                TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-                TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey),
+                TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+                TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey),
                 TrackImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_TRACK),
                 ThumbImageSource = theme.GetImageString(AppTheme.IMAGE_SWITCH_THUMB)
             };
@@ -128,9 +128,9 @@ namespace MELBEVAN
                 Children =
                 {
                     new BoxView{Style = SettingsStyle.SettingGroupNoTitleStyle()},
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     setView,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                 }
             };
             // The settings list fills the whole page, with bounds (0, 0, 1, 1) all proportional.
@@ -138,13 +138,13 @@ namespace MELBEVAN
             AbsoluteLayout.SetLayoutBounds(separateLayout, new Rectangle(0, 0, 1, 1));
 
             //　時計に送るボタン
-            mSendWatchButton = new CasioButton()
+            mSendWatchButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 Source = ImageOfSendWatch(theme, mWatch.WatchModel),
-                NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.CASIO,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.CASIO,
                 FontSize = 14f,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
                 Text = AppResources.send_setting_to_watch
@@ -362,7 +362,7 @@ namespace MELBEVAN
         /// The animated send button is shown only while the switch differs from the last value read
         /// or written. Toggling back to the original value hides it.
         /// </summary>
-        private void ShowButtonAnimation(CasioButton aSendWatchButton)
+        private void ShowButtonAnimation(DordarioButton aSendWatchButton)
         {
             if (mSelectInfo.Signal != mChangeInfo.Signal)
             {

@@ -61,7 +61,7 @@ namespace MELBEVAN
 				return;
 			}
 
-			DordarioTheme dordarioTheme = App.Model.AppTheme();
+			CasioTheme dordarioTheme = App.Model.AppTheme();
 
 			// contents
 			mTimeLabel = new DordarioLabel

@@ -180,10 +180,10 @@ namespace MELBEVAN
         /// Only these menu modes are given a maximum opacity entry, each at full opacity.
         /// </summary>
         static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>(){
-            { WatchMode.CasioMenu_GuideTop_Unconnected, 1.0 },
-            { WatchMode.CasioMenu_GuideTop_Connected, 1.0 },
-            { WatchMode.CasioMenu_WorldTimeTop, 1.0 },
-            { WatchMode.CasioMenu_UtilityTop, 1.0 },
+            { WatchMode.DordarioMenu_GuideTop_Unconnected, 1.0 },
+            { WatchMode.DordarioMenu_GuideTop_Connected, 1.0 },
+            { WatchMode.DordarioMenu_WorldTimeTop, 1.0 },
+            { WatchMode.DordarioMenu_UtilityTop, 1.0 },
         };
         #endregion
 
@@ -220,7 +220,7 @@ namespace MELBEVAN
         #endregion
         #endregion
 
-        CasioImage mWatchBody_White;
+        DordarioImage mWatchBody_White;
 
         #region <Constructor>
 
@@ -236,8 +236,8 @@ namespace MELBEVAN
             switch (mCurrentWatchMode)
             {
                 // CASIO階層表示
-                case WatchMode.CasioMenu:
-                    mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                case WatchMode.DordarioMenu:
+                    mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                     _ = CreateParts_simple(mParts_Face_BaseLayer);   // 地球配置画像
 
                     // ウォッチ外装を登録
@@ -246,14 +246,14 @@ namespace MELBEVAN
                     // cross-fade.
                     mWatchBody_White = CreateParts_simple(mParts_Body_Bg_White);
 
-                    InitWatch_forCasioMenu();
+                    InitWatch_forDordarioMenu();
                     break;
 
                 // 時刻合わせ画面
                 case WatchMode.AdjustHand:
                     // In the hand-adjust screen the case is drawn at half opacity, so the hands
                     // being adjusted stand out.
-                    mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
+                    mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
                     _ = CreateParts_simple(mParts_Face_BaseLayer);   // 地球配置画像
 
                     // ウォッチ外装を登録
@@ -264,7 +264,7 @@ namespace MELBEVAN
 
                 // BTガイダンス画面
                 case WatchMode.BtOnGuidance:
-                    mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                    mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                     _ = CreateParts_simple(mParts_Face_BaseLayer);   // 地球配置画像
 
                     // ウォッチ外装を登録
@@ -275,7 +275,7 @@ namespace MELBEVAN
 
                 // その他モード
                 default:
-                    mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                    mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
 
                     // ウォッチ外装を登録
                     AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
@@ -352,7 +352,7 @@ namespace MELBEVAN
                 default:
                     // Any other hand type is treated as an analogue hand and rotated. Nothing
                     // happens if the current mode has no hand map.
-                    Dictionary<HandType, CasioImage> map = GetHandMap(mCurrentWatchDisplayMode);
+                    Dictionary<HandType, DordarioImage> map = GetHandMap(mCurrentWatchDisplayMode);
                     if (map != null)
                     {
                         ChangeImageAngle(map, aHandType, aValue);
@@ -373,7 +373,7 @@ namespace MELBEVAN
             WatchView.PartAndView pav;
             // Only the World Time top mode shows the world city's DST mark. The home city marks
             // are handled separately in AdjustHomeCity.
-            if (mModeDSTMarkMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out pav))
+            if (mModeDSTMarkMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out pav))
             {
                 ChangeAlternativeImage(pav, aCity.CityTimeInfo.Dst);
             }             
@@ -394,7 +394,7 @@ namespace MELBEVAN
             foreach (KeyValuePair<WatchMode, WatchView.PartAndView> dm in mModeDSTMarkMap)
             {
                 // World時刻のモードで指定したパートは、ignore
-                if (dm.Key == WatchMode.CasioMenu_WorldTimeTop)
+                if (dm.Key == WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     continue;
                 }
@@ -411,11 +411,11 @@ namespace MELBEVAN
             ChangeDigitArrayImage(aWatchMode, mHomeCityDateTime, mWorldCityDateTime);
         }
 
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // mWatchBody_White is created only when the view was built for CasioMenu. This guard
             // keeps the opacity reset below from running on a view that lacks it.
-            if (mCurrentWatchMode != WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;     /* ignore */
             }
@@ -443,11 +443,11 @@ namespace MELBEVAN
             InitDigitArrayIndex(aWatchMode);    // From/Toの画像が変更されているので
         }
 
-        internal override void FadeCasioMenuMode4Swapping(double aProgress)
+        internal override void FadeDordarioMenuMode4Swapping(double aProgress)
         {
             // The cross-fade applies only while the World Time top mode is shown. In any other
             // mode the call does nothing.
-            if (mCurrentWatchDisplayMode != WatchMode.CasioMenu_WorldTimeTop)
+            if (mCurrentWatchDisplayMode != WatchMode.DordarioMenu_WorldTimeTop)
             {
                 return;     /* ignore */
             }
@@ -468,7 +468,7 @@ namespace MELBEVAN
             Log.Debug("", "WatchViewQXVN8.ChangeAdjustHandMode({0})", aWatchMode);
 
             mCurrentWatchDisplayMode = aWatchMode;
-            Dictionary<HandType, CasioImage> map = GetHandMap(mCurrentWatchDisplayMode);
+            Dictionary<HandType, DordarioImage> map = GetHandMap(mCurrentWatchDisplayMode);
             // These angles only reset the hands to the initial menu pose for the new mode. No time
             // values are needed.
             HandAngles angle = new HandAngles(HandAngles.HWType.HomeTime);   // WatchFace.InitialCasioMenu(値は不要)
@@ -505,102 +505,102 @@ namespace MELBEVAN
         /// <summary>
         /// CasioMenuモードの初期化
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             #region  Face
             // The dial is one shared part for all menu modes. The layers below it are created per
             // submode and registered for mode switching.
-            CreateParts(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_TokijiLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_TokijiLayer);
             // Only submodes with an entry in mFace_EffectLayer get an image. The same applies to
             // the LCD base and the button lists, which InitWatchParts fills only for some modes.
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_EffectLayer);
 
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_LCD_Base);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_LCD_Parts);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_LCD_Parts);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_LCD_Parts);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_LCD_Parts);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Parts);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_LCD_Parts);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_LCD_Base);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_LCD_Parts);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_LCD_Parts);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_LCD_Parts);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_LCD_Parts);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Parts);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_LCD_Parts);
             #endregion
 
             #region  針
 
             // Each submode gets its own hand images. They are collected below into per-mode hand
             // maps, so rotating one mode's hands does not move another mode's hands.
-            CasioImage id1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mHand_HomeTimeHour12);
-            CasioImage id2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mHand_HomeTimeHour12);
-            CasioImage id3 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mHand_HomeTimeHour12);
-            CasioImage id4 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeHour12);
-            CasioImage id5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage id6 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mHand_HomeTimeHour12);
+            DordarioImage id1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mHand_HomeTimeHour12);
+            DordarioImage id2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mHand_HomeTimeHour12);
+            DordarioImage id3 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mHand_HomeTimeHour12);
+            DordarioImage id4 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeHour12);
+            DordarioImage id5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage id6 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mHand_HomeTimeHour12);
 
-            CasioImage id7 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mHand_HomeTimeMinute);
-            CasioImage id8 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mHand_HomeTimeMinute);
-            CasioImage id9 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mHand_HomeTimeMinute);
-            CasioImage id10 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeMinute);
-            CasioImage id11 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage id12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mHand_HomeTimeMinute);
+            DordarioImage id7 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mHand_HomeTimeMinute);
+            DordarioImage id8 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mHand_HomeTimeMinute);
+            DordarioImage id9 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mHand_HomeTimeMinute);
+            DordarioImage id10 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeMinute);
+            DordarioImage id11 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage id12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mHand_HomeTimeMinute);
 
-            CasioImage id13 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mHand_HomeTimeSecond);
-            CasioImage id14 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mHand_HomeTimeSecond);
-            CasioImage id15 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mHand_HomeTimeSecond);
-            CasioImage id16 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeSecond);
-            CasioImage id17 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage id18 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mHand_HomeTimeSecond);
+            DordarioImage id13 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mHand_HomeTimeSecond);
+            DordarioImage id14 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mHand_HomeTimeSecond);
+            DordarioImage id15 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mHand_HomeTimeSecond);
+            DordarioImage id16 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeSecond);
+            DordarioImage id17 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage id18 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mHand_HomeTimeSecond);
             #endregion
 
             #region  ボタン
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mBody_Buttons);
             #endregion
 
             #region  針のディクショナリー
 
-            Dictionary<HandType, CasioImage> dic1 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic1 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id1 },    { HandType.MINUTE, id7 },   { HandType.SECOND, id13 } };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Unconnected, dic1);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, dic1);
 
-            Dictionary<HandType, CasioImage> dic2 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic2 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id2 },    { HandType.MINUTE, id8 },   { HandType.SECOND, id14 } };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Connected, dic2);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Connected, dic2);
 
-            Dictionary<HandType, CasioImage> dic3 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic3 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id3 },    { HandType.MINUTE, id9 },   { HandType.SECOND, id15 } };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_TrekkingLogTop, dic3);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop, dic3);
 
-            Dictionary<HandType, CasioImage> dic4 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic4 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id4 },    { HandType.MINUTE, id10 },   { HandType.SECOND, id16 } };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, dic4);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, dic4);
 
-            Dictionary<HandType, CasioImage> dic5 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic5 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id5 },    { HandType.MINUTE, id11 },   { HandType.SECOND, id17 } };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, dic5);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, dic5);
 
-            Dictionary<HandType, CasioImage> dic6 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic6 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id6 },    { HandType.MINUTE, id12 },   { HandType.SECOND, id18 } };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_UtilityTop, dic6);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_UtilityTop, dic6);
             #endregion
 
             // All DST marks start as off, which is the blank image. The city updates then switch
@@ -622,30 +622,30 @@ namespace MELBEVAN
             #endregion
 
             #region  針
-            CasioImage id1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage id2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
-            CasioImage id3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
+            DordarioImage id1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage id2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
+            DordarioImage id3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
 
-            CasioImage id4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage id5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
-            CasioImage id6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
+            DordarioImage id4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage id5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
+            DordarioImage id6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
 
-            CasioImage id7 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage id8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
-            CasioImage id9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
+            DordarioImage id7 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage id8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
+            DordarioImage id9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
             #endregion
 
             #region  針のディクショナリー
 
-            Dictionary<HandType, CasioImage> dic1 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic1 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id1 },    { HandType.MINUTE, id4 },   { HandType.SECOND, id7 } };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, dic1);
 
-            Dictionary<HandType, CasioImage> dic2 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic2 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id2 },    { HandType.MINUTE, id5 },   { HandType.SECOND, id8 } };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, dic2);
 
-            Dictionary<HandType, CasioImage> dic3 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic3 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id3 },    { HandType.MINUTE, id6 },   { HandType.SECOND, id9 } };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand3, dic3);
             #endregion
@@ -673,11 +673,11 @@ namespace MELBEVAN
 
             #region  針のディクショナリー
 
-            CasioImage id11 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
-            CasioImage id12 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
-            CasioImage id13 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
+            DordarioImage id11 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage id12 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            DordarioImage id13 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
-            Dictionary<HandType, CasioImage> dic11 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> dic11 = new Dictionary<HandType, DordarioImage>
                 { { HandType.HOUR12, id11 }, { HandType.MINUTE, id12 }, { HandType.SECOND, id13 } };
             mModeChangeHandSetMap.Add(WatchMode.BtOnGuidance, dic11);
             #endregion
@@ -697,7 +697,7 @@ namespace MELBEVAN
         {
             // The hands rotate only if this mode registered a hand map. Otherwise the call does
             // nothing.
-            Dictionary<HandType, CasioImage> map = GetHandMap(aWatchMode);
+            Dictionary<HandType, DordarioImage> map = GetHandMap(aWatchMode);
             if (map != null)
             {
                 AdJustHandsHomeTime(map, new HandAngles(aDateTime));
@@ -708,7 +708,7 @@ namespace MELBEVAN
         /// 本日時の各針を変更
         /// </summary>
         /// <param name="aHandSet">変更対象の針</param>
-        private void AdJustHandsHomeTime(Dictionary<HandType, CasioImage> aHandSet, HandAngles aAngles)
+        private void AdJustHandsHomeTime(Dictionary<HandType, DordarioImage> aHandSet, HandAngles aAngles)
         {
             // Only the three home-time hands exist on this model, matching mHandTypes.
             ChangeImageAngle(aHandSet, HandType.HOUR12, aAngles.Hour12Angle);
@@ -726,7 +726,7 @@ namespace MELBEVAN
             int[] digits = new int[12];
 
             string dateTime;
-            if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop)
+            if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop)
             {
                 if (Is24HourClock)
                 {
@@ -879,21 +879,21 @@ namespace MELBEVAN
             switch (aWatchMode)
             {
                 // CASIO階層表示
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // 時刻パート
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
 
                     // The green R guide is registered only for the unconnected guide screen. Other
                     // menu modes get no effect layer.
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Face_GuideR_Green); // Ｒボタン
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Face_GuideR_Green); // Ｒボタン
 
                     // The green LCD background appears only in World Time. Other modes show the
                     // LCD over the dial art.
-                    mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD); //液晶背景：World City
+                    mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD); //液晶背景：World City
 
                     // The order of this list, from AM/PM at DigitPos 0 through the seconds at
                     // DigitPos 6, matches the digit slots filled in ChangeDigitArrayImage.
@@ -909,36 +909,36 @@ namespace MELBEVAN
                         mParts_Face_TimeS1_Green, // デジタル部(秒)
                         mParts_Face_TimeS0_Green,
                     };
-                    mFace_LCD_Parts.Add(WatchMode.CasioMenu_WorldTimeTop, dstTimeParts4C4); // World Time ： デジタル部
+                    mFace_LCD_Parts.Add(WatchMode.DordarioMenu_WorldTimeTop, dstTimeParts4C4); // World Time ： デジタル部
 
                     // 時刻針
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
 
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
 
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
 
                     // Separate list objects are kept per mode even though two hold the same part.
                     List<WParts> outButton1_4C1 = new List<WParts>() { mParts_Body_ButtonR };
-                    mBody_Buttons.Add(WatchMode.CasioMenu_GuideTop_Unconnected, outButton1_4C1);        // CasioMenu - 上段 - Guide未接続
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, outButton1_4C1);        // CasioMenu - 上段 - Guide未接続
 
                     List<WParts> outButton2_4C2 = new List<WParts>() { mParts_Body_ButtonR };
-                    mBody_Buttons.Add(WatchMode.CasioMenu_GuideTop_Connected, outButton2_4C2);        // CasioMenu - 上段 - Guide接続
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_GuideTop_Connected, outButton2_4C2);        // CasioMenu - 上段 - Guide接続
 
                     List<WParts> outButton3_4C3 = new List<WParts>() { mParts_Body_Button3 };
-                    mBody_Buttons.Add(WatchMode.CasioMenu_TrekkingLogTop, outButton3_4C3);              // CasioMenu - 上段 - Tracking Log
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_TrekkingLogTop, outButton3_4C3);              // CasioMenu - 上段 - Tracking Log
                     break;
 
                 // BTオンガイダンス画面

@@ -37,7 +37,7 @@ namespace MELBEVAN
 
 		protected override double FlashGlassSize() { return 178.0; }
 
-		private readonly CasioImage mWatchBody_White;
+		private readonly DordarioImage mWatchBody_White;
 
 		#endregion
 
@@ -113,8 +113,8 @@ namespace MELBEVAN
 			InitWatchParts( mCurrentWatchMode );
 
 			switch( mCurrentWatchMode) {
-				case WatchMode.CasioMenu:
-					mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity, };
+				case WatchMode.DordarioMenu:
+					mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity, };
 
 					CreateParts_simple(mParts_Face_BaseLayer);
 					// The creation order is face base, then body, then white body. The white copy
@@ -124,13 +124,13 @@ namespace MELBEVAN
 					mWatchBody_White = CreateParts_simple(mParts_Body_Bg_White);
 
 					//  CASIO MENU
-					InitWatch_forCasioMenu();
+					InitWatch_forDordarioMenu();
 					break;
 
 				case WatchMode.AdjustHand:
 					// Hand adjustment dims the body to half opacity instead of using the part's
 					// own value.
-					mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
+					mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
 
 					CreateParts_simple(mParts_Face_BaseLayer);
 					AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
@@ -139,7 +139,7 @@ namespace MELBEVAN
 					break;
 
 				case WatchMode.BtOnGuidance:
-					mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity, };
+					mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity, };
 
 					CreateParts_simple(mParts_Face_BaseLayer);
 					AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
@@ -150,7 +150,7 @@ namespace MELBEVAN
 				default:
 					// The default mode skips the face base layer and only records the display
 					// mode.
-					mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity, };
+					mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity, };
 					AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
 					InitWatch( mCurrentWatchMode );
@@ -209,7 +209,7 @@ namespace MELBEVAN
 				default:
 					// Every other hand type rotates an analog hand image. A display mode with no
 					// hand set has nothing to move.
-					Dictionary<HandType, CasioImage> lHandMap = GetHandMap( mCurrentWatchDisplayMode );
+					Dictionary<HandType, DordarioImage> lHandMap = GetHandMap( mCurrentWatchDisplayMode );
 					if( lHandMap != null) {
 						ChangeImageAngle(lHandMap, aHandType, aValue);
 					}
@@ -224,7 +224,7 @@ namespace MELBEVAN
 
 			// The world city's DST affects only the world-time page's mark; AdjustHomeCity covers
 			// every other mode. A null city is ignored.
-			if (mModeDSTMarkMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out var lDstMark))
+			if (mModeDSTMarkMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out var lDstMark))
 			{
 				ChangeAlternativeImage(lDstMark, aCity.CityTimeInfo.Dst);
 			}
@@ -240,7 +240,7 @@ namespace MELBEVAN
 			{
 				// The world-time page is skipped so that the home city's DST never overwrites the
 				// world city's mark.
-				if (lItem.Key != WatchMode.CasioMenu_WorldTimeTop)
+				if (lItem.Key != WatchMode.DordarioMenu_WorldTimeTop)
 				{
 					ChangeAlternativeImage(lItem.Value, lDst);
 				}
@@ -255,11 +255,11 @@ namespace MELBEVAN
 			ChangeDigitArrayImage(aWatchMode, mHomeCityDateTime, mWorldCityDateTime);
 		}
 
-		internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+		internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
 		{
 			// Only a CasioMenu instance has mWatchBody_White, so this guard also keeps the opacity
 			// reset below from reaching a null image.
-			if (mCurrentWatchMode != WatchMode.CasioMenu) return;
+			if (mCurrentWatchMode != WatchMode.DordarioMenu) return;
 			Log.Debug("", "WatchViewQXVN9.ChangeCasioMenuMode({0})", aWatchMode);
 			mCurrentWatchDisplayMode = aWatchMode;
 
@@ -281,9 +281,9 @@ namespace MELBEVAN
 			InitDigitArrayIndex(aWatchMode);
 		}
 
-		internal override void FadeCasioMenuMode4Swapping(double aProgress)
+		internal override void FadeDordarioMenuMode4Swapping(double aProgress)
 		{
-			if (mCurrentWatchDisplayMode != WatchMode.CasioMenu_WorldTimeTop) return;
+			if (mCurrentWatchDisplayMode != WatchMode.DordarioMenu_WorldTimeTop) return;
 
 			// This is the cross-fade on the world-time page. A progress of 0.25 gives the body
 			// 0.75 and the white body 0.25, so the two always sum to 1.
@@ -297,7 +297,7 @@ namespace MELBEVAN
 			Log.Debug("", "WatchViewQXVN9.ChangeAdjustHandMode({0})", aWatchMode);
 			mCurrentWatchDisplayMode = aWatchMode;
 
-			Dictionary<HandType, CasioImage> lHandMap = GetHandMap( mCurrentWatchDisplayMode );
+			Dictionary<HandType, DordarioImage> lHandMap = GetHandMap( mCurrentWatchDisplayMode );
 			// The hands go to angles built from HWType.HomeTime rather than to the stored time.
 			HandAngles lAngles = new HandAngles(HandAngles.HWType.HomeTime);
 			AdJustHandsHomeTime(lHandMap, lAngles);
@@ -324,105 +324,105 @@ namespace MELBEVAN
 			mCurrentWatchDisplayMode = aWatchMode;
 		}
 
-		protected override void InitWatch_forCasioMenu()
+		protected override void InitWatch_forDordarioMenu()
 		{
 			// Each menu page gets its own hand images, which are collected per page into
 			// mModeChangeHandSetMap so that GetHandMap returns the set for the page being shown.
 			// Dictionary.Add throws on a repeated key, so this method must run only once per
 			// instance.
-			CreateParts(WatchMode.CasioMenu, mFace_MojibanLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_TokijiLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_TokijiLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_TokijiLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_TokijiLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_TokijiLayer);
+			CreateParts(WatchMode.DordarioMenu, mFace_MojibanLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_TokijiLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_TokijiLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_TokijiLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_TokijiLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_TokijiLayer);
 
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_EffectLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_EffectLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_EffectLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_EffectLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_EffectLayer);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_EffectLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_EffectLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_EffectLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_EffectLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_EffectLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_EffectLayer);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_EffectLayer);
 
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_LCD_Base);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_LCD_Base);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_LCD_Base);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_LCD_Base);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
-			CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_LCD_Base);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_LCD_Base);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_LCD_Base);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_LCD_Base);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_LCD_Base);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
+			CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_LCD_Base);
 
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mFace_LCD_Parts);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mFace_LCD_Parts);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mFace_LCD_Parts);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mFace_LCD_Parts);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Parts);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mFace_LCD_Parts);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mFace_LCD_Parts);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mFace_LCD_Parts);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mFace_LCD_Parts);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mFace_LCD_Parts);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Parts);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mFace_LCD_Parts);
 
-			var lHomeTimeHour12Image_Casio_Guide1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mHand_HomeTimeHour12);
-			var lHomeTimeHour12Image_Casio_Guide2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mHand_HomeTimeHour12);
-			var lHomeTimeHour12Image_Casio_Trec = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mHand_HomeTimeHour12);
-			var lHomeTimeHour12Image_Casio_TrecM = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeHour12);
-			var lHomeTimeHour12Image_Casio_World = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-			var lHomeTimeHour12Image_Casio_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mHand_HomeTimeHour12);
+			var lHomeTimeHour12Image_Casio_Guide1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mHand_HomeTimeHour12);
+			var lHomeTimeHour12Image_Casio_Guide2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mHand_HomeTimeHour12);
+			var lHomeTimeHour12Image_Casio_Trec = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mHand_HomeTimeHour12);
+			var lHomeTimeHour12Image_Casio_TrecM = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeHour12);
+			var lHomeTimeHour12Image_Casio_World = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+			var lHomeTimeHour12Image_Casio_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mHand_HomeTimeHour12);
 
-			var lHomeTimeMinuteImage_Casio_Guide1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mHand_HomeTimeMinute);
-			var lHomeTimeMinuteImage_Casio_Guide2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mHand_HomeTimeMinute);
-			var lHomeTimeMinuteImage_Casio_Trec = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mHand_HomeTimeMinute);
-			var lHomeTimeMinuteImage_Casio_TrecM = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeMinute);
-			var lHomeTimeMinuteImage_Casio_World = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-			var lHomeTimeMinuteImage_Casio_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mHand_HomeTimeMinute);
+			var lHomeTimeMinuteImage_Casio_Guide1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mHand_HomeTimeMinute);
+			var lHomeTimeMinuteImage_Casio_Guide2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mHand_HomeTimeMinute);
+			var lHomeTimeMinuteImage_Casio_Trec = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mHand_HomeTimeMinute);
+			var lHomeTimeMinuteImage_Casio_TrecM = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeMinute);
+			var lHomeTimeMinuteImage_Casio_World = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+			var lHomeTimeMinuteImage_Casio_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mHand_HomeTimeMinute);
 
-			var lHomeTimeSecondImage_Casio_Guide1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mHand_HomeTimeSecond);
-			var lHomeTimeSecondImage_Casio_Guide2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mHand_HomeTimeSecond);
-			var lHomeTimeSecondImage_Casio_Trec = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mHand_HomeTimeSecond);
-			var lHomeTimeSecondImage_Casio_TrecM = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeSecond);
-			var lHomeTimeSecondImage_Casio_World = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-			var lHomeTimeSecondImage_Casio_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mHand_HomeTimeSecond);
+			var lHomeTimeSecondImage_Casio_Guide1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mHand_HomeTimeSecond);
+			var lHomeTimeSecondImage_Casio_Guide2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mHand_HomeTimeSecond);
+			var lHomeTimeSecondImage_Casio_Trec = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mHand_HomeTimeSecond);
+			var lHomeTimeSecondImage_Casio_TrecM = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mHand_HomeTimeSecond);
+			var lHomeTimeSecondImage_Casio_World = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+			var lHomeTimeSecondImage_Casio_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mHand_HomeTimeSecond);
 
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Unconnected, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Connected, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_UtilityTop, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Unconnected, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Connected, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mBody_Buttons);
 
-			var lHandSet4Guide1 = new Dictionary<HandType, CasioImage> {
+			var lHandSet4Guide1 = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Guide1 },
 				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Guide1 },
 				{ HandType.Second, lHomeTimeSecondImage_Casio_Guide1 },
 			};
-			mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Unconnected, lHandSet4Guide1);
-			var lHandSet4Guide2 = new Dictionary<HandType, CasioImage> {
+			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, lHandSet4Guide1);
+			var lHandSet4Guide2 = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Guide2 },
 				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Guide2 },
 				{ HandType.Second, lHomeTimeSecondImage_Casio_Guide2 },
 			};
-			mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Connected, lHandSet4Guide2);
-			var lHandSet4Trec = new Dictionary<HandType, CasioImage> {
+			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Connected, lHandSet4Guide2);
+			var lHandSet4Trec = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Trec },
 				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Trec },
 				{ HandType.Second, lHomeTimeSecondImage_Casio_Trec },
 			};
-			mModeChangeHandSetMap.Add(WatchMode.CasioMenu_TrekkingLogTop, lHandSet4Trec);
-			var lHandSet4TrecM = new Dictionary<HandType, CasioImage> {
+			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop, lHandSet4Trec);
+			var lHandSet4TrecM = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Casio_TrecM },
 				{ HandType.Minute, lHomeTimeMinuteImage_Casio_TrecM },
 				{ HandType.Second, lHomeTimeSecondImage_Casio_TrecM },
 			};
-			mModeChangeHandSetMap.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, lHandSet4TrecM);
-			var lHandSet4World = new Dictionary<HandType, CasioImage> {
+			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, lHandSet4TrecM);
+			var lHandSet4World = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Casio_World },
 				{ HandType.Minute, lHomeTimeMinuteImage_Casio_World },
 				{ HandType.Second, lHomeTimeSecondImage_Casio_World },
 			};
-			mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, lHandSet4World);
-			var lHandSet4Util = new Dictionary<HandType, CasioImage> {
+			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, lHandSet4World);
+			var lHandSet4Util = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Util },
 				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Util },
 				{ HandType.Second, lHomeTimeSecondImage_Casio_Util },
 			};
-			mModeChangeHandSetMap.Add(WatchMode.CasioMenu_UtilityTop, lHandSet4Util);
+			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_UtilityTop, lHandSet4Util);
 
 			// DST marks start switched off until a city is applied.
 			ChangeAlternativeImage( mModeDSTMarkMap, false);
@@ -447,19 +447,19 @@ namespace MELBEVAN
 			var lHomeTimeSecondImage_Adj2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
 			var lHomeTimeSecondImage_Adj3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
 
-			var lHandSet4Adj1 = new Dictionary<HandType, CasioImage> {
+			var lHandSet4Adj1 = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Adj1 },
 				{ HandType.Minute, lHomeTimeMinuteImage_Adj1 },
 				{ HandType.Second, lHomeTimeSecondImage_Adj1 },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, lHandSet4Adj1);
-			var lHandSet4Adj2 = new Dictionary<HandType, CasioImage> {
+			var lHandSet4Adj2 = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Adj2 },
 				{ HandType.Minute, lHomeTimeMinuteImage_Adj2 },
 				{ HandType.Second, lHomeTimeSecondImage_Adj2 },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, lHandSet4Adj2);
-			var lHandSet4Adj3 = new Dictionary<HandType, CasioImage> {
+			var lHandSet4Adj3 = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Adj3 },
 				{ HandType.Minute, lHomeTimeMinuteImage_Adj3 },
 				{ HandType.Second, lHomeTimeSecondImage_Adj3 },
@@ -482,7 +482,7 @@ namespace MELBEVAN
 			var lHomeTimeHour12Image_Guidance = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
 			var lHomeTimeMinuteImage_Guidance = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
 			var lHomeTimeSecondImage_Guidance = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
-			var lHandSet4Guide = new Dictionary<HandType, CasioImage> {
+			var lHandSet4Guide = new Dictionary<HandType, DordarioImage> {
 				{ HandType.Hour12, lHomeTimeHour12Image_Guidance },
 				{ HandType.Minute, lHomeTimeMinuteImage_Guidance },
 				{ HandType.Second, lHomeTimeSecondImage_Guidance },
@@ -497,13 +497,13 @@ namespace MELBEVAN
 		private void AdJustHandsHomeTime( WatchMode aWatchMode, DateTime aDateTime)
 		{
 			// If the mode has no hand set, there are no hands to move.
-			Dictionary<HandType, CasioImage> lHandSet = GetHandMap( aWatchMode );
+			Dictionary<HandType, DordarioImage> lHandSet = GetHandMap( aWatchMode );
 			if( lHandSet != null) {
 				AdJustHandsHomeTime( lHandSet, new HandAngles( aDateTime) );
 			}
 		}
 
-		private void AdJustHandsHomeTime(Dictionary<HandType, CasioImage> aHandSet, HandAngles aAngles)
+		private void AdJustHandsHomeTime(Dictionary<HandType, DordarioImage> aHandSet, HandAngles aAngles)
 		{
 			ChangeImageAngle(aHandSet, HandType.Hour12, aAngles.Hour12Angle);
 			ChangeImageAngle(aHandSet, HandType.Minute, aAngles.MinuteAngle);
@@ -512,10 +512,10 @@ namespace MELBEVAN
 
 		static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>
 		{
-			{ WatchMode.CasioMenu_GuideTop_Unconnected, 1.0 },
-			{ WatchMode.CasioMenu_GuideTop_Connected, 1.0 },
-			{ WatchMode.CasioMenu_WorldTimeTop, 1.0 },
-			{ WatchMode.CasioMenu_UtilityTop, 1.0 },
+			{ WatchMode.DordarioMenu_GuideTop_Unconnected, 1.0 },
+			{ WatchMode.DordarioMenu_GuideTop_Connected, 1.0 },
+			{ WatchMode.DordarioMenu_WorldTimeTop, 1.0 },
+			{ WatchMode.DordarioMenu_UtilityTop, 1.0 },
 		};
 
 		private enum DigitalPart
@@ -537,7 +537,7 @@ namespace MELBEVAN
 			string lTime;
 			var lDayNames = CultureInfo.InvariantCulture.DateTimeFormat.AbbreviatedDayNames;
 
-			if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop)
+			if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop)
 			{
 				if( Is24HourClock) {
 					// The "t" specifier in a multi-character custom format gives only the first
@@ -666,20 +666,20 @@ namespace MELBEVAN
 		{
 			switch (aWatchMode)
 			{
-				case WatchMode.CasioMenu:
+				case WatchMode.DordarioMenu:
 					{
-						mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Face_Tokiji_White);
-						mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Face_Tokiji_White);
-						mFace_TokijiLayer.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Face_Tokiji_White);
-						mFace_TokijiLayer.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Face_Tokiji_White);
-						mFace_TokijiLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
+						mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Face_Tokiji_White);
+						mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Face_Tokiji_White);
+						mFace_TokijiLayer.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Face_Tokiji_White);
+						mFace_TokijiLayer.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Face_Tokiji_White);
+						mFace_TokijiLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
 					}
 					{
-						mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Face_GuideR_Green);
+						mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Face_GuideR_Green);
 					}
 					{
 						// Only the world-time page has an LCD base image.
-						mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD);
+						mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD);
 					}
 					{
 						List<WParts> lWorldTimePartsAry = new List<WParts> {
@@ -695,35 +695,35 @@ namespace MELBEVAN
 													};
 						// The world-time page shows green time digits (DigitPos 0-6) instead of
 						// the default date layout.
-						mFace_LCD_Parts.Add(WatchMode.CasioMenu_WorldTimeTop, lWorldTimePartsAry);
+						mFace_LCD_Parts.Add(WatchMode.DordarioMenu_WorldTimeTop, lWorldTimePartsAry);
 					}
 					{
-						mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeHour12_White);
-						mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Hand_HomeTimeHour12_White);
-						mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Hand_HomeTimeHour12_White);
-						mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeHour12_White);
-						mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+						mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeHour12_White);
+						mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Hand_HomeTimeHour12_White);
+						mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Hand_HomeTimeHour12_White);
+						mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeHour12_White);
+						mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
 					}
 					{
-						mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeMinute_White);
-						mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Hand_HomeTimeMinute_White);
-						mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Hand_HomeTimeMinute_White);
-						mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeMinute_White);
-						mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+						mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeMinute_White);
+						mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Hand_HomeTimeMinute_White);
+						mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Hand_HomeTimeMinute_White);
+						mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeMinute_White);
+						mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
 					}
 					{
-						mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeSecond_White);
-						mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Connected, mParts_Hand_HomeTimeSecond_White);
-						mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_TrekkingLogTop, mParts_Hand_HomeTimeSecond_White);
-						mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeSecond_White);
-						mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+						mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, mParts_Hand_HomeTimeSecond_White);
+						mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Connected, mParts_Hand_HomeTimeSecond_White);
+						mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_TrekkingLogTop, mParts_Hand_HomeTimeSecond_White);
+						mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, mParts_Hand_HomeTimeSecond_White);
+						mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
 					}
 					{
 						var lListR1 = new List<WParts> { mParts_Body_ButtonR };
 						var lList3 = new List<WParts> { mParts_Body_Button3 };
-						mBody_Buttons.Add(WatchMode.CasioMenu_GuideTop_Unconnected, lListR1);
-						mBody_Buttons.Add(WatchMode.CasioMenu_GuideTop_Connected, new List<WParts> { mParts_Body_ButtonR });
-						mBody_Buttons.Add(WatchMode.CasioMenu_TrekkingLogTop, lList3);
+						mBody_Buttons.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, lListR1);
+						mBody_Buttons.Add(WatchMode.DordarioMenu_GuideTop_Connected, new List<WParts> { mParts_Body_ButtonR });
+						mBody_Buttons.Add(WatchMode.DordarioMenu_TrekkingLogTop, lList3);
 					}
 					break;
 

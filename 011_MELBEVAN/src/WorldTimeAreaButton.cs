@@ -10,7 +10,7 @@ namespace MELBEVAN
     /*
      * ワールドタイムセルボタン
      */
-    class WorldTimeAreaButton : CasioCompoundControl
+    class WorldTimeAreaButton : DordarioCompoundControl
     {
         //----------------------------------------------------------------------------------------------
         // public
@@ -22,8 +22,8 @@ namespace MELBEVAN
         /// Exposes the row's own label, so callers set the city text directly on it; the row never
         /// sets it itself.
         /// </summary>
-        public CasioLabel CityCaption { get { return mLabelCity; } }
-        public CasioLabel CountryCaption { get { return mLabelCountry; } }
+        public DordarioLabel CityCaption { get { return mLabelCity; } }
+        public DordarioLabel CountryCaption { get { return mLabelCountry; } }
         /// <summary>
         /// Reads and writes the checkbox state directly, so setting it from code keeps the row and
         /// checkbox in step without a separate field.
@@ -34,9 +34,9 @@ namespace MELBEVAN
         // private
         //----------------------------------------------------------------------------------------------
 
-        private CasioLabel mLabelCity;
-        private CasioLabel mLabelCountry;
-        private CasioCheckboxContainer mCheckFavorite;
+        private DordarioLabel mLabelCity;
+        private DordarioLabel mLabelCountry;
+        private DordarioCheckboxContainer mCheckFavorite;
         /// <summary>
         /// Starts at -1 so an unset index is distinguishable from row 0; the setter is the only
         /// writer.
@@ -76,24 +76,24 @@ namespace MELBEVAN
             CasioTheme tTheme = App.Model.AppTheme();
 
             // 都市名ラベル
-            mLabelCity = new CasioLabel
+            mLabelCity = new DordarioLabel
             {
                 FontSize = 17,
                 MinimumFontSize = 12,
-                Ellipsize = CasioLabel.CasioLabelTruncate.TruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncateTail,
                 MaxLines = 1
             };
 
             // 国名ラベル
-            mLabelCountry = new CasioLabel
+            mLabelCountry = new DordarioLabel
             {
                 FontSize = 11,
-                Ellipsize = CasioLabel.CasioLabelTruncate.TruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncateTail,
                 MaxLines = 1
             };
 
             // チェックイメージ
-            var tImageCheck = new CasioImage
+            var tImageCheck = new DordarioImage
             {
                 WidthRequest = 24,
                 HeightRequest = 24,
@@ -105,7 +105,7 @@ namespace MELBEVAN
                 0.5, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // 「お気に入り」チェックボックス
-            mCheckFavorite = new CasioCheckboxContainer
+            mCheckFavorite = new DordarioCheckboxContainer
             {
                 StateMode = CheckBoxMode.InverseWhenSelect,
                 WidthRequest = 44,

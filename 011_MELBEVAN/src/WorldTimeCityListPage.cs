@@ -27,8 +27,8 @@ namespace MELBEVAN
         /// </summary>
         private bool mInitSearchbar = false;
 
-        private CasioListView mListView;
-        private CasioListView mSearchView;
+        private DordarioListView mListView;
+        private DordarioListView mSearchView;
 
         //----------------------------------------------------------------------------------------------
         // プロパティー
@@ -146,18 +146,18 @@ namespace MELBEVAN
         private AbsoluteLayout MakeDefaultView()
         {
             //Cell Template
-            var tCasioTextCell = new CasioTextCell();
+            var tCasioTextCell = new DordarioTextCell();
             // Created but not used below; both cells are built through DataTemplate types instead.
-            var tCasioSecCell = new CasioSectionCell();
+            var tCasioSecCell = new DordarioSectionCell();
 
             CasioTheme tTheme = App.Model.AppTheme();
 
             //表示可能エリアの高さ
             double tHAreaMax = App.Model.Navigation.ContentsArea.Height -
-                CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 44.0;
+                DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 44.0;
 
             // リストヘッダー（City、Countryのラベル）
-            var tLabelCity = new CasioLabel
+            var tLabelCity = new DordarioLabel
             {
                 AutomationId = "ATLable_LegendCity",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -170,7 +170,7 @@ namespace MELBEVAN
                 TextColor = tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_TEXT),
                 Text = AppResources.city_en,
             };
-            var tLabelCountry = new CasioLabel
+            var tLabelCountry = new DordarioLabel
             {
                 AutomationId = "ATLable_LegendCountry",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -183,7 +183,7 @@ namespace MELBEVAN
                 TextColor = tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_SUBTEXT),
                 Text = AppResources.country_region_en,
             };
-            var tSeparatorTitle = new CasioSeparator
+            var tSeparatorTitle = new DordarioSeparator
             {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.End
@@ -204,28 +204,28 @@ namespace MELBEVAN
             // beneath it.
             AbsoluteLayout.SetLayoutBounds(tStackLayout, new Rectangle(0.0, 0, 1, 44.0));
 
-            var tTemplateCasioTextCell = new DataTemplate(typeof(CasioTextCell));
-            tTemplateCasioTextCell.SetBinding(CasioCell.TitleProperty, "CityName");
-            tTemplateCasioTextCell.SetBinding(CasioCell.DetailProperty, "CountryName");
+            var tTemplateCasioTextCell = new DataTemplate(typeof(DordarioTextCell));
+            tTemplateCasioTextCell.SetBinding(DordarioCell.TitleProperty, "CityName");
+            tTemplateCasioTextCell.SetBinding(DordarioCell.DetailProperty, "CountryName");
             // Grouped list rows are fixed at 44 high, matching the search list's RowHeight.
-            tTemplateCasioTextCell.SetValue(CasioCell.CellHeightProperty, 44);
-            tTemplateCasioTextCell.SetValue(CasioCell.TitleFontSizeProperty, 13);
-            tTemplateCasioTextCell.SetValue(CasioCell.TitleColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_TEXT));
-            tTemplateCasioTextCell.SetValue(CasioCell.DetailFontSizeProperty, 12);
-            tTemplateCasioTextCell.SetValue(CasioCell.DetailColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_SUBTEXT));
-            tTemplateCasioTextCell.SetValue(CasioCell.SeparatorColorProperty, tTheme.GetBackgroundColor(CasioSeparator.ThemeKey));
+            tTemplateCasioTextCell.SetValue(DordarioCell.CellHeightProperty, 44);
+            tTemplateCasioTextCell.SetValue(DordarioCell.TitleFontSizeProperty, 13);
+            tTemplateCasioTextCell.SetValue(DordarioCell.TitleColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_TEXT));
+            tTemplateCasioTextCell.SetValue(DordarioCell.DetailFontSizeProperty, 12);
+            tTemplateCasioTextCell.SetValue(DordarioCell.DetailColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_SUBTEXT));
+            tTemplateCasioTextCell.SetValue(DordarioCell.SeparatorColorProperty, tTheme.GetBackgroundColor(DordarioSeparator.ThemeKey));
 
-            var tDataTemplateSec = new DataTemplate(typeof(CasioSectionCell));
-            tDataTemplateSec.SetBinding(CasioCell.TitleProperty, "Title");
+            var tDataTemplateSec = new DataTemplate(typeof(DordarioSectionCell));
+            tDataTemplateSec.SetBinding(DordarioCell.TitleProperty, "Title");
             // Section headers are 25 high, shorter than city rows; HasUnevenRows lets the list mix
             // these heights.
-            tDataTemplateSec.SetValue(CasioCell.CellHeightProperty, 25);
-            tDataTemplateSec.SetValue(CasioCell.TitleFontSizeProperty, 14);
-            tDataTemplateSec.SetValue(CasioCell.TitleColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_GROUP_TITLE));
-            tDataTemplateSec.SetValue(CasioCell.CellBackgroundColorProperty, tTheme.GetBackgroundColor(AppTheme.COLOR_WORLD_GROUP_TITLE));
+            tDataTemplateSec.SetValue(DordarioCell.CellHeightProperty, 25);
+            tDataTemplateSec.SetValue(DordarioCell.TitleFontSizeProperty, 14);
+            tDataTemplateSec.SetValue(DordarioCell.TitleColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_GROUP_TITLE));
+            tDataTemplateSec.SetValue(DordarioCell.CellBackgroundColorProperty, tTheme.GetBackgroundColor(AppTheme.COLOR_WORLD_GROUP_TITLE));
 
             //List
-            mListView = new CasioListView
+            mListView = new DordarioListView
             {
                 AutomationId = "ATList_Grouped",
                 HasUnevenRows = true,           //高さバラバラOK
@@ -242,17 +242,17 @@ namespace MELBEVAN
             mListView.Scrolling += ListView_Scrolling;
 
             //Search Template
-            var tSearchTemplateCasioTextCell = new DataTemplate(typeof(CasioTextCell));
-            tSearchTemplateCasioTextCell.SetBinding(CasioCell.TitleProperty, "CityName");
-            tSearchTemplateCasioTextCell.SetBinding(CasioCell.DetailProperty, "CountryName");
-            tSearchTemplateCasioTextCell.SetValue(CasioCell.TitleFontSizeProperty, 13);
-            tSearchTemplateCasioTextCell.SetValue(CasioCell.TitleColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_TEXT));
-            tSearchTemplateCasioTextCell.SetValue(CasioCell.DetailFontSizeProperty, 12);
-            tSearchTemplateCasioTextCell.SetValue(CasioCell.DetailColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_SUBTEXT));
-            tSearchTemplateCasioTextCell.SetValue(CasioCell.SeparatorColorProperty, tTheme.GetBackgroundColor(CasioSeparator.ThemeKey));
+            var tSearchTemplateCasioTextCell = new DataTemplate(typeof(DordarioTextCell));
+            tSearchTemplateCasioTextCell.SetBinding(DordarioCell.TitleProperty, "CityName");
+            tSearchTemplateCasioTextCell.SetBinding(DordarioCell.DetailProperty, "CountryName");
+            tSearchTemplateCasioTextCell.SetValue(DordarioCell.TitleFontSizeProperty, 13);
+            tSearchTemplateCasioTextCell.SetValue(DordarioCell.TitleColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_TEXT));
+            tSearchTemplateCasioTextCell.SetValue(DordarioCell.DetailFontSizeProperty, 12);
+            tSearchTemplateCasioTextCell.SetValue(DordarioCell.DetailColorProperty, tTheme.GetTextColor(AppTheme.COLOR_WORLD_CELL_SUBTEXT));
+            tSearchTemplateCasioTextCell.SetValue(DordarioCell.SeparatorColorProperty, tTheme.GetBackgroundColor(DordarioSeparator.ThemeKey));
 
             //SearchList
-            mSearchView = new CasioListView
+            mSearchView = new DordarioListView
             {
                 AutomationId = "ATList_Filtered",
                 RowHeight = 44,
@@ -379,7 +379,7 @@ namespace MELBEVAN
         /// <summary>
         /// リスト用セクションクラス
         /// </summary>
-        private class CitySection : ObservableCollection<City>, ICasioListViewSection
+        private class CitySection : ObservableCollection<City>, IDordarioListViewSection
         {
             /// <summary>
             /// Used as the section header text and, through the interface, as the index letter.

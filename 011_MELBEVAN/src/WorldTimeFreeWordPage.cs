@@ -167,7 +167,7 @@ namespace MELBEVAN
 			// リスト内に表示するセルテンプレート(共通)
 			DordarioTextCell _templateCell = new DordarioTextCell();
 			DordarioSectionCell _sectionTemplate = new DordarioSectionCell();
-			DordarioTheme _theme = App.Model.AppTheme();
+			CasioTheme _theme = App.Model.AppTheme();
 			// The list height is the content area minus the status bar, the navigation bar and the
 			// 44-unit sort header that sits above the lists.
 			double _listHeight = App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 44;

@@ -32,7 +32,7 @@ namespace MELBEVAN
             // InputTransparent is applied to children.
             this.InputTransparent = true;
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
 
             double descent = Xamarin.Forms.DependencyService.Get<IDependencyUtils>()
                 .GetFontMetricsDescent(FONT_NAME, 11);
@@ -267,7 +267,7 @@ namespace MELBEVAN
         {
             this.InputTransparent = true;
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_WORLD_INFO_BACKGROUND);
 
             mCityCaption = new DordarioLabel()
@@ -477,7 +477,7 @@ namespace MELBEVAN
             mDateView.IsVisible = false;
             DstInfoView.IsVisible = false;
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             mClockView.FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DEFAULT_MODE_CLOCK);
             mClockView.SecondFontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DEFAULT_MODE_CLOCK_SECOND);
 
@@ -529,7 +529,7 @@ namespace MELBEVAN
             mDateView.IsVisible = true;
             DstInfoView.IsVisible = true;
 
-            DordarioTheme theme = App.Model.AppTheme();
+            CasioTheme theme = App.Model.AppTheme();
             mClockView.FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK);
             mClockView.SecondFontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK_SECOND);
 

@@ -40,7 +40,7 @@ namespace MELBEVAN
             }
         }
 
-        private CasioClockUpdater mClockTick;
+        private DordarioClockUpdater mClockTick;
 
         private List<HistoryPanel> mHistoryPanelList;
 
@@ -50,11 +50,11 @@ namespace MELBEVAN
 
         private RelativeLayout mHistoryPanel;
 
-        private CasioButton mDstSettingDelegationButton;
+        private DordarioButton mDstSettingDelegationButton;
 
         private WorldtimeCityInfoView mCityInfoView;
 
-        private CasioButton mSendButton;
+        private DordarioButton mSendButton;
 
         private WorldtimeSendingView mSendingView;
 
@@ -122,12 +122,12 @@ namespace MELBEVAN
             {
                 var contentWidth = Navigation.ContentsArea.Width;
                 var contentHeight = Navigation.ContentsArea.Height;
-                var statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
-                var navigationBarHeight = CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+                var statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
+                var navigationBarHeight = DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
                 
                 var hometimeProvider = new HometimeProvider(this);
                 var worldtimeProvider = new WorldtimeProvider(this);
-                mClockTick = new CasioClockUpdater(hometimeProvider, worldtimeProvider);
+                mClockTick = new DordarioClockUpdater(hometimeProvider, worldtimeProvider);
 
                 mStatusBarCover = new BoxView
                 {
@@ -164,7 +164,7 @@ namespace MELBEVAN
                 };
                 if(IsChina)
                 {
-                    double logoOffsetY = CasioViewConstants.NAVIGATION_BAR_HEIGHT + 30;
+                    double logoOffsetY = DordarioViewConstants.NAVIGATION_BAR_HEIGHT + 30;
                     mMapView = new AlbWorldtimeMapView(mapViewBounds, App.Model.AMapApiKey)
                     {
                         LogoPosition = new Point(0, logoOffsetY)
@@ -172,7 +172,7 @@ namespace MELBEVAN
                 }
                 else
                 {
-                    mMapView = new CasioWorldtimeMapView(mapViewBounds);
+                    mMapView = new DordarioWorldtimeMapView(mapViewBounds);
                 }
                 // The map starts disabled and is enabled only from MMapView_MapStarted. This keeps
                 // taps and gestures from reaching a map that is not running yet.
@@ -220,7 +220,7 @@ namespace MELBEVAN
                 // This is a transparent button laid over the DST summertime button in the city
                 // info view. UpdateDstSettingDelegationButtonVisibility keeps its bounds in step
                 // with that button, and a click is forwarded to it.
-                mDstSettingDelegationButton = new CasioButton
+                mDstSettingDelegationButton = new DordarioButton
                 {
                     BackgroundColor = Color.Transparent
                 };
@@ -228,7 +228,7 @@ namespace MELBEVAN
                 
                 var codictionary = App.Model.AppTheme();
                 var watch = GetWatch();
-                mSendButton = new CasioButton()
+                mSendButton = new DordarioButton()
                 {
                     AutomationId = "ATButton_Send", 
                     Style = SettingsStyle.SettingButtonStyle(),
@@ -343,10 +343,10 @@ namespace MELBEVAN
             }
         }
 
-        private void InitMapViewParams(CasioWorldtimeMapView.ViewParams viewParams)
+        private void InitMapViewParams(DordarioWorldtimeMapView.ViewParams viewParams)
         {
-            var statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
-            var navigationBarHeight = CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+            var statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
+            var navigationBarHeight = DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
             var contentHeight = Navigation.ContentsArea.Height - (statusBarHeight + navigationBarHeight);
             // This computes the map's vertical centre offset so the map is centred in the area
             // above the three history rows and the city info view. The 3 is presumably the three
@@ -367,9 +367,9 @@ namespace MELBEVAN
             var typeface = codictionary.GetDesignFont(AppTheme.FONT_WORLD_CITY_NAME);
             // On iOS outside the China and Singapore map, the bold city-name font is replaced by
             // the regular weight.
-            if (Device.RuntimePlatform == Device.iOS && typeface == CasioLabel.ROBOTO_BOLD && !IsChina)
+            if (Device.RuntimePlatform == Device.iOS && typeface == DordarioLabel.ROBOTO_BOLD && !IsChina)
             {
-                typeface = CasioLabel.ROBOTO_REGULAR;
+                typeface = DordarioLabel.ROBOTO_REGULAR;
             }
             viewParams.CityNameTypeface = typeface;
             viewParams.CityNameTextSize = (float)codictionary.GetSize(AppTheme.SIZE_WORLD_CITY_NAME);
@@ -381,13 +381,13 @@ namespace MELBEVAN
             viewParams.UnfocusedCityNameColor = codictionary.GetTextColor(AppTheme.COLOR_WORLD_MAP_CITY);
             viewParams.UnfocusedCityNameBaseColor = codictionary.GetBackgroundColor(AppTheme.COLOR_WORLD_MAP_CITY_BASE);
             viewParams.UnfocusedCityNameBaseBorderColor = codictionary.GetBackgroundColor(AppTheme.COLOR_WORLD_MAP_SELECTED_CITY_BASE);
-            viewParams.CityNameBaseType = CasioWorldtimeMapView.CityNameBaseType.GenFont;
+            viewParams.CityNameBaseType = DordarioWorldtimeMapView.CityNameBaseType.GenFont;
             viewParams.SelectedMarkerImage = App.WorldtimeSelectedMarkerFilepath;
             viewParams.SelectedMarkerSize = 40;
             var selectedTypeface = codictionary.GetDesignFont(AppTheme.FONT_WORLD_CITY_NAME);
-            if (Device.RuntimePlatform == Device.iOS && selectedTypeface == CasioLabel.ROBOTO_BOLD && !IsChina)
+            if (Device.RuntimePlatform == Device.iOS && selectedTypeface == DordarioLabel.ROBOTO_BOLD && !IsChina)
             {
-                selectedTypeface = CasioLabel.ROBOTO_REGULAR;
+                selectedTypeface = DordarioLabel.ROBOTO_REGULAR;
             }
             viewParams.SelectedCityNameTypeface = selectedTypeface;
             viewParams.SelectedCityNameTextSize = (float)codictionary.GetSize(AppTheme.SIZE_WORLD_SELECTED_CITY_NAME);
@@ -514,8 +514,8 @@ namespace MELBEVAN
 
         private void ShowCityOnMap(City city, bool adjustOffset, double offset)
         {
-            var statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
-            var navigationBarHeight = CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+            var statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
+            var navigationBarHeight = DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
             
             double myAreaAbsoluteHeight = 0;
             double mapViewHeight = 0;
@@ -849,7 +849,7 @@ namespace MELBEVAN
             }
         }
 
-        private Animation FadeInAnimation(CasioContentPage aPageFrom, CasioContentPage aPageTo, View aBGFrom, View aBGTo, CasioNavigationPage aNavigation, bool aImmediate)
+        private Animation FadeInAnimation(DordarioContentPage aPageFrom, DordarioContentPage aPageTo, View aBGFrom, View aBGTo, DordarioNavigationPage aNavigation, bool aImmediate)
         {
             var animation = new Animation();
             
@@ -1325,7 +1325,7 @@ namespace MELBEVAN
             // stays negative, so SwitchToSendingView keeps waiting until PrepareAnimTask stores a
             // real tick count.
             var sendingViewPrepared = long.MaxValue;
-            var statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
+            var statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
             var contentHeight = Navigation.ContentsArea.Height - statusBarHeight;
             var mapViewTopAreaHeight = statusBarHeight + contentHeight * 0.22f;
             var mapView = (View) mMapView;
@@ -1354,7 +1354,7 @@ namespace MELBEVAN
 
                 // A snapshot of the current map is taken so the sending view can animate it while
                 // the real map is hidden and moved.
-                var coverFilepath = await ((ICasioShadowableView)mMapView).CreateShadowImageAsync(
+                var coverFilepath = await ((IDordarioShadowableView)mMapView).CreateShadowImageAsync(
                         "worldtime_sending.png"
                     );
 
