@@ -1,0 +1,255 @@
+// Stand-in for Java.Interop (the JNI layer under Mono.Android): peer-member tables, object references, argument
+// values and the event helper the generated bindings call. No Java VM runs here: every method and field access
+// reaches nothing and returns the default value (null / 0 / false / an invalid reference).
+using System;
+using System.Runtime.InteropServices;
+
+namespace Java.Interop
+{
+  public enum JniObjectReferenceType { Invalid = 0, Local = 1, Global = 2, WeakGlobal = 3 }
+
+  public enum JniObjectReferenceOptions { None = 0, Copy = 1, CopyAndDispose = 3, CopyAndDoNotRegister = 5 }
+
+  public struct JniObjectReference
+  {
+    public JniObjectReference(IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Invalid) { Handle = handle; Type = type; }
+    public IntPtr Handle { get; }
+    public JniObjectReferenceType Type { get; }
+    public bool IsValid => Handle != IntPtr.Zero;
+  }
+
+  // One JNI argument slot; unmanaged so that the bindings can stackalloc arrays of it.
+  [StructLayout(LayoutKind.Explicit)]
+  public struct JniArgumentValue
+  {
+    [FieldOffset(0)] bool z;
+    [FieldOffset(0)] sbyte b;
+    [FieldOffset(0)] char c;
+    [FieldOffset(0)] short s;
+    [FieldOffset(0)] int i;
+    [FieldOffset(0)] long j;
+    [FieldOffset(0)] float f;
+    [FieldOffset(0)] double d;
+    [FieldOffset(0)] IntPtr l;
+
+    public JniArgumentValue(bool value) : this() { z = value; }
+    public JniArgumentValue(sbyte value) : this() { b = value; }
+    public JniArgumentValue(char value) : this() { c = value; }
+    public JniArgumentValue(short value) : this() { s = value; }
+    public JniArgumentValue(int value) : this() { i = value; }
+    public JniArgumentValue(long value) : this() { j = value; }
+    public JniArgumentValue(float value) : this() { f = value; }
+    public JniArgumentValue(double value) : this() { d = value; }
+    public JniArgumentValue(IntPtr value) : this() { l = value; }
+    public JniArgumentValue(JniObjectReference value) : this() { l = value.Handle; }
+    public JniArgumentValue(IJavaPeerable value) : this() { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
+  }
+
+  public interface IJavaPeerable : IDisposable
+  {
+    JniObjectReference PeerReference { get; }
+    JniPeerMembers JniPeerMembers { get; }
+    int JniIdentityHashCode { get; }
+    void DisposeUnlessReferenced();
+    void Disposed();
+    void Finalized();
+    void SetJniIdentityHashCode(int value);
+    void SetPeerReference(JniObjectReference reference);
+    void UnregisterFromRuntime();
+  }
+
+  public sealed class JniType
+  {
+    public JniType(string classname) { Name = classname; }
+    public string Name { get; }
+    public JniObjectReference PeerReference => default;
+  }
+
+  // The method/field tables of one bound Java class. Lookups and invocations reach no Java.
+  public class JniPeerMembers
+  {
+    public JniPeerMembers(string jniPeerTypeName, Type managedPeerType) : this(jniPeerTypeName, managedPeerType, false) { }
+
+    public JniPeerMembers(string jniPeerTypeName, Type managedPeerType, bool isInterface)
+    {
+      JniPeerTypeName = jniPeerTypeName;
+      ManagedPeerType = managedPeerType;
+      JniPeerType = new JniType(jniPeerTypeName);
+      InstanceMethods = new JniInstanceMethods(this);
+      StaticMethods = new JniStaticMethods(this);
+      InstanceFields = new JniInstanceFields(this);
+      StaticFields = new JniStaticFields(this);
+    }
+
+    public string JniPeerTypeName { get; }
+    public Type ManagedPeerType { get; }
+    public JniType JniPeerType { get; }
+    public JniInstanceMethods InstanceMethods { get; }
+    public JniStaticMethods StaticMethods { get; }
+    public JniInstanceFields InstanceFields { get; }
+    public JniStaticFields StaticFields { get; }
+
+    public sealed unsafe class JniInstanceMethods
+    {
+      internal JniInstanceMethods(JniPeerMembers members) { DeclaringType = members; }
+      public JniPeerMembers DeclaringType { get; }
+
+      public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
+      public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
+
+      public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+      public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+      public sbyte InvokeVirtualSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public char InvokeVirtualCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
+      public short InvokeVirtualInt16Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public float InvokeVirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+
+      public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+      public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+      public sbyte InvokeAbstractSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public char InvokeAbstractCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
+      public short InvokeAbstractInt16Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public double InvokeAbstractDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+
+      public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+      public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+      public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public double InvokeNonvirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+      public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+    }
+
+    public sealed unsafe class JniStaticMethods
+    {
+      internal JniStaticMethods(JniPeerMembers members) { }
+
+      public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { }
+      public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
+      public sbyte InvokeSByteMethod(string encodedMember, JniArgumentValue* parameters) => 0;
+      public char InvokeCharMethod(string encodedMember, JniArgumentValue* parameters) => '\0';
+      public short InvokeInt16Method(string encodedMember, JniArgumentValue* parameters) => 0;
+      public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => 0;
+      public long InvokeInt64Method(string encodedMember, JniArgumentValue* parameters) => 0;
+      public float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => 0;
+      public double InvokeDoubleMethod(string encodedMember, JniArgumentValue* parameters) => 0;
+      public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default;
+    }
+
+    public sealed class JniInstanceFields
+    {
+      internal JniInstanceFields(JniPeerMembers members) { }
+
+      public bool GetBooleanValue(string encodedMember, IJavaPeerable self) => false;
+      public sbyte GetSByteValue(string encodedMember, IJavaPeerable self) => 0;
+      public char GetCharValue(string encodedMember, IJavaPeerable self) => '\0';
+      public short GetInt16Value(string encodedMember, IJavaPeerable self) => 0;
+      public int GetInt32Value(string encodedMember, IJavaPeerable self) => 0;
+      public long GetInt64Value(string encodedMember, IJavaPeerable self) => 0;
+      public float GetSingleValue(string encodedMember, IJavaPeerable self) => 0;
+      public double GetDoubleValue(string encodedMember, IJavaPeerable self) => 0;
+      public JniObjectReference GetObjectValue(string encodedMember, IJavaPeerable self) => default;
+
+      public void SetValue(string encodedMember, IJavaPeerable self, bool value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, sbyte value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, char value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, short value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, int value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, long value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, float value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, double value) { }
+      public void SetValue(string encodedMember, IJavaPeerable self, JniObjectReference value) { }
+    }
+
+    public sealed class JniStaticFields
+    {
+      internal JniStaticFields(JniPeerMembers members) { }
+
+      public bool GetBooleanValue(string encodedMember) => false;
+      public sbyte GetSByteValue(string encodedMember) => 0;
+      public char GetCharValue(string encodedMember) => '\0';
+      public short GetInt16Value(string encodedMember) => 0;
+      public int GetInt32Value(string encodedMember) => 0;
+      public long GetInt64Value(string encodedMember) => 0;
+      public float GetSingleValue(string encodedMember) => 0;
+      public double GetDoubleValue(string encodedMember) => 0;
+      public JniObjectReference GetObjectValue(string encodedMember) => default;
+
+      public void SetValue(string encodedMember, bool value) { }
+      public void SetValue(string encodedMember, sbyte value) { }
+      public void SetValue(string encodedMember, char value) { }
+      public void SetValue(string encodedMember, short value) { }
+      public void SetValue(string encodedMember, int value) { }
+      public void SetValue(string encodedMember, long value) { }
+      public void SetValue(string encodedMember, float value) { }
+      public void SetValue(string encodedMember, double value) { }
+      public void SetValue(string encodedMember, JniObjectReference value) { }
+    }
+  }
+
+  // The generated C# events keep one listener implementor per view (held weakly): the first handler creates it and
+  // hands it to the Java object, later handlers join it; when the last one leaves, the listener is unset.
+  public static class EventHelper
+  {
+    public static void AddEventHandler<TInterface, TImplementor>(ref WeakReference implementor, Func<TImplementor> creator,
+        Action<TInterface> setListener, Action<TImplementor> add)
+      where TImplementor : Java.Lang.Object, TInterface
+    {
+      TImplementor impl = implementor?.Target as TImplementor;
+      if (impl == null) {
+        impl = creator();
+        implementor = new WeakReference(impl, true);
+        setListener(impl);
+      }
+      add(impl);
+    }
+
+    public static void RemoveEventHandler<TInterface, TImplementor>(ref WeakReference implementor, Func<TImplementor, bool> empty,
+        Action<TInterface> unsetListener, Action<TImplementor> remove)
+      where TImplementor : Java.Lang.Object, TInterface
+    {
+      TImplementor impl = implementor?.Target as TImplementor;
+      if (impl == null)
+        return;
+      remove(impl);
+      if (empty(impl)) {
+        unsetListener(impl);
+        implementor = null;
+        impl.Dispose();
+      }
+    }
+  }
+
+  [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method, AllowMultiple = false)]
+  public sealed class ExportAttribute : Attribute
+  {
+    public ExportAttribute() { }
+    public ExportAttribute(string name) { Name = name; }
+    public string Name { get; }
+    public string SuperArgumentsString { get; set; }
+    public Type[] Throws { get; set; }
+  }
+
+  [AttributeUsage(AttributeTargets.Field | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = false)]
+  public sealed class ExportFieldAttribute : Attribute
+  {
+    public ExportFieldAttribute(string name) { Name = name; }
+    public string Name { get; }
+  }
+
+  [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface, AllowMultiple = false)]
+  public sealed class JniTypeSignatureAttribute : Attribute
+  {
+    public JniTypeSignatureAttribute(string simpleReference) { SimpleReference = simpleReference; }
+    public string SimpleReference { get; }
+    public bool GenerateJavaPeer { get; set; }
+  }
+}
