@@ -183,11 +183,11 @@ namespace SyraZo
 				}
 
 				// A state is forwarded only when it differs from the last one forwarded for this
-				// watch, or when it is Idle while waiting for connection is enabled, so repeated
+				// watch, or when it is Disconnected while waiting for connection is enabled, so repeated
 				// native callbacks with the same state are dropped.
 				if ((!mLastCallbackedConnectionStateMap.ContainsKey(args.Watch.Identifier)
 					|| (mLastCallbackedConnectionStateMap[args.Watch.Identifier] != args.ConnectionState))
-					|| (EnabledWaitForConnection) && (args.ConnectionState == ConnectionState.Idle))
+					|| (EnabledWaitForConnection) && (args.ConnectionState == ConnectionState.Disconnected))
 				{
 					Log.Debug(Library.TAG, "BLEManager.OnConnectionStateUpdated state=" + args.ConnectionState.ToString());
 
@@ -222,7 +222,7 @@ namespace SyraZo
 					else if (mNewRegisteredWatchIdentifierSet.Contains(args.Watch.Identifier))
 					{
 						if (args.ConnectionState == SyraZo.Native.ConnectionState.Connected
-                    	    || args.ConnectionState == SyraZo.Native.ConnectionState.Idle)
+                    	    || args.ConnectionState == SyraZo.Native.ConnectionState.Disconnected)
 						{
 							if (GetRegisteredWatch(args.Watch.Identifier) != null)
 							{
@@ -249,7 +249,7 @@ namespace SyraZo
 							}
 						}
 					}
-					else if (args.ConnectionState == SyraZo.Native.ConnectionState.Idle)
+					else if (args.ConnectionState == SyraZo.Native.ConnectionState.Disconnected)
 					{
 						//連続しての切断を防ぐために、切断時のみ呼ぶ
 						if (GetRegisteredWatch(args.Watch.Identifier) == null)
@@ -259,9 +259,9 @@ namespace SyraZo
 						}
 					}
 
-					// Both time-difference sets are cleared for a watch on Idle so a stale
+					// Both time-difference sets are cleared for a watch on Disconnected so a stale
 					// mismatch does not carry over into its next connection.
-					if (args.ConnectionState == SyraZo.Native.ConnectionState.Idle)
+					if (args.ConnectionState == SyraZo.Native.ConnectionState.Disconnected)
 					{
 						if (mDifferentWatchTimeStateBaseTimeIdentifierSet.Contains(args.Watch.Identifier))
 						{
@@ -540,7 +540,7 @@ namespace SyraZo
 			log.Info["action"] = "ConnectWatch";
 			DordarioEventLogWatchInfo info = new DordarioEventLogWatchInfo();
 			info.Identifier = identifier;
-			info.ConnectionState = DordarioEventLogWatchConnectionState.Context_To_Native;
+			info.ConnectionState = DordarioEventLogWatchConnectionState.Connecting;
 			log.Wathes.Add(info);
 			TelmeTecUtil.GetLogger().AddEventLog(log);
 			mBLEManager.ConnectWatch(identifier);

@@ -173,7 +173,7 @@ namespace SyraZo
         {
             // Only user-type cities are recorded in the history; other city numbers leave it
             // untouched.
-            if (CityUtils.GetCityType(wtCityNo) != CityConstants.CityType.User)
+            if (CityUtils.GetCityType(wtCityNo) != CityConstants.CityType.WTApp)
             {
                 return;
             }
@@ -272,7 +272,7 @@ namespace SyraZo
         {
             // No reminder for these connection kinds, and the last-notified times are not updated
             // either.
-            if (kindOfConnection == KindOfConnection.NoConnect || kindOfConnection == KindOfConnection.FindMe)
+            if (kindOfConnection == KindOfConnection.Unknown || kindOfConnection == KindOfConnection.FindMe)
             {
                 return;
             }

@@ -38,7 +38,7 @@ namespace SyraZo
                         break;
                     default:
                         // ここに来ることはない
-                        this.ConnectionState = TelmeTec.DordarioEventLogWatchConnectionState.None;
+                        this.ConnectionState = TelmeTec.DordarioEventLogWatchConnectionState.Unknown;
                         break;
                 }
             }

@@ -315,6 +315,14 @@ namespace SyraZo
             /// GBA-900.
             /// </summary>
             GBA_900 = 57,
+            /// <summary>
+            /// QXVN8: the app's own name for its PRT-B50.
+            /// </summary>
+            QXVN8 = PRT_B50,
+            /// <summary>
+            /// QXVN9: the app's own name for its PRT-B70.
+            /// </summary>
+            QXVN9 = PRT_B70,
         };
 
         /// <summary>

@@ -136,7 +136,7 @@ namespace SyraZo.Internal
             handler(this, args);
         }
 
-        private Motor GetMotorFromHand(HandType handType)
+        private Motor GetMotorFromHand(SyraZo.HandType handType)
         {
             // Returns the first motor that drives a hand of this type, or null if no motor does.
             foreach (Motor motor in Watchface.Motors) {
@@ -150,7 +150,7 @@ namespace SyraZo.Internal
             return null;
         }
 
-        public override void WriteEnterHandSetMode(HandType handType)
+        public override void WriteEnterHandSetMode(SyraZo.HandType handType)
         {
             // Only one motor can be in hand-setting mode at a time. The caller has to leave the
             // mode before entering it again.
@@ -178,7 +178,7 @@ namespace SyraZo.Internal
             WatchSettingForHandSetData setPositionSetting = new WatchSettingForHandSetData();
             setPositionSetting.Commands.Add(new HandSetCommand { CommandId = HandSetCommandId.SetPosition, MotorNum = targetMotor.MotorNum, Counter = 0 });
             WriteHandSetData(setPositionSetting, (WatchConstants.GattResult id2Result) => {
-                if (id2Result != WatchConstants.GattResult.Succeed) {
+                if (id2Result != WatchConstants.GattResult.Success) {
                     mTargetMotor = null;
                     NotifyWriteEventHandler(OnWatchEnterHandSetModeCompleted, id2Result);
                     return;
@@ -187,7 +187,7 @@ namespace SyraZo.Internal
                 // the write itself. This callback is queued before the SendSetPosition write so
                 // that a response is never missed.
                 Action<UpdatedResponseEventArgs> sendSetPositionDataCallback = delegate (UpdatedResponseEventArgs args) {
-                    if (args.Result != WatchConstants.GattResult.Succeed) {
+                    if (args.Result != WatchConstants.GattResult.Success) {
                         mTargetMotor = null;
                     }
                     NotifyWriteEventHandler(OnWatchEnterHandSetModeCompleted, args.Result);
@@ -195,7 +195,7 @@ namespace SyraZo.Internal
                 WatchUpdatedActionList.Add(sendSetPositionDataCallback);
                 WatchSettingForHandSetData sendSetPositionSetting = targetMotor.GetHandSetData(HandSetCommandId.SendSetPosition, targetMotor.StandardPositionStep);
                 WriteHandSetData(sendSetPositionSetting, (WatchConstants.GattResult id8Result) => {
-                    if (id8Result != WatchConstants.GattResult.Succeed) {
+                    if (id8Result != WatchConstants.GattResult.Success) {
                         mTargetMotor = null;
                         // If the write fails, no response will come, so the queued callback is
                         // removed to keep a later response from being taken for this one.
@@ -250,7 +250,7 @@ namespace SyraZo.Internal
             // Once the watch answers the set position, the standard position is sent as the normal
             // position. Its write result completes the watch side of the appointment.
             Action<UpdatedResponseEventArgs> resultDataCallback = delegate (UpdatedResponseEventArgs args) {
-                if (args.Result != WatchConstants.GattResult.Succeed) {
+                if (args.Result != WatchConstants.GattResult.Success) {
                     NotifyWriteEventHandler(OnWatchHandSetCompleted, args.Result);
                     return;
                 }
@@ -266,7 +266,7 @@ namespace SyraZo.Internal
             // for the animation.
             WatchSettingForHandSetData setting = motor.GetHandSetData(HandSetCommandId.SendSetPosition, motor.Step, motor.StandardPositionStep);
             WriteHandSetData(setting, (WatchConstants.GattResult id8Result) => {
-                if (id8Result != WatchConstants.GattResult.Succeed) {
+                if (id8Result != WatchConstants.GattResult.Success) {
                     WatchUpdatedActionList.Remove(resultDataCallback);
                     NotifyWriteEventHandler(OnWatchHandSetCompleted, id8Result);
                 }
@@ -282,13 +282,13 @@ namespace SyraZo.Internal
             });
         }
 
-        public override bool IsEnableAutomaticHandSet(HandType handType)
+        public override bool IsEnableAutomaticHandSet(SyraZo.HandType handType)
         {
             Motor motor = GetMotorFromHand(handType);
-            return motor != null && motor.AutomaticHandSetType != AutomaticHandSetType.Disable;
+            return motor != null && motor.AutomaticHandSetType != AutomaticHandSetType.Unsupport;
         }
 
-        public override void WritePrepareAutomaticHandSet(HandType handType)
+        public override void WritePrepareAutomaticHandSet(SyraZo.HandType handType)
         {
             Motor targetMotor = GetMotorFromHand(handType);
             // Hands that have no motor, or whose motor has automatic setting disabled, are handed
@@ -312,7 +312,7 @@ namespace SyraZo.Internal
             List<HandAngle> handAngles = new List<HandAngle>();
             // A hand type can appear on more than one motor. Only the first angle found for each
             // type is reported.
-            HashSet<HandType> handTypes = new HashSet<HandType>();
+            HashSet<SyraZo.HandType> handTypes = new HashSet<SyraZo.HandType>();
             foreach (Motor motor in automaticSearchMotors) {
                 foreach (Hand hand in motor.Hands) {
                     if (handTypes.Contains(hand.HandType) == false) {
@@ -326,7 +326,7 @@ namespace SyraZo.Internal
             WatchSettingForHandSetData prepareSetting = new WatchSettingForHandSetData();
             prepareSetting.Commands.Add(new HandSetCommand { CommandId = HandSetCommandId.SetPosition, MotorNum = targetMotor.MotorNum, Counter = 0 });
             WriteHandSetData(prepareSetting, delegate (WatchConstants.GattResult result) {
-                if (result == WatchConstants.GattResult.Succeed) {
+                if (result == WatchConstants.GattResult.Success) {
                     // The start step uses this motor only after the watch has accepted the prepare
                     // write.
                     mAutomaticHandSetMotor = targetMotor;
@@ -355,7 +355,7 @@ namespace SyraZo.Internal
                 // The connection check is turned off for the duration of the search and turned
                 // back on when the result arrives, whether it succeeded or failed.
                 mWatch.EnableCheckConnectionProcess = true;
-                if (args.Result != WatchConstants.GattResult.Succeed) {
+                if (args.Result != WatchConstants.GattResult.Success) {
                     NotifyWriteEventHandler(OnWatchHandSetCompleted, args.Result);
                     return;
                 }
@@ -385,11 +385,11 @@ namespace SyraZo.Internal
                 normalPositionSetting.Commands.Add(new HandSetCommand { CommandId = HandSetCommandId.NormalPosition, MotorNum = 0, Counter = 0 });
                 WriteHandSetData(normalPositionSetting, delegate (WatchConstants.GattResult normalPosResult) {
                     WatchConstants.GattResult result = (automaticSearchResultCommandId == HandSetCommandId.ResultAutomaticSearchSucceed) ? normalPosResult : WatchConstants.GattResult.Failed;
-                    Motor homeTimeHour24Motor = GetMotorFromHand(HandType.HomeTimeHour24);
+                    Motor homeTimeHour24Motor = GetMotorFromHand(SyraZo.HandType.HomeTimeHour24);
 
                     // Models with a 24-hour home-time hand that needs it get an extra SetPosition
                     // step. In that case completion is not raised here.
-                    if (result == WatchConstants.GattResult.Succeed && homeTimeHour24Motor != null && homeTimeHour24Motor.HandSetHour24AfterAutomatic != null) {
+                    if (result == WatchConstants.GattResult.Success && homeTimeHour24Motor != null && homeTimeHour24Motor.HandSetHour24AfterAutomatic != null) {
                         // 24時針の位置あわせ
                         WatchSettingForHandSetData setPositionSetting = new WatchSettingForHandSetData();
                         setPositionSetting.Commands.Add(new HandSetCommand { CommandId = HandSetCommandId.SetPosition, MotorNum = homeTimeHour24Motor.MotorNum, Counter = 0 });
@@ -401,7 +401,7 @@ namespace SyraZo.Internal
             };
             WatchUpdatedActionList.Add(resultDataCallback);
             WriteHandSetData(startSetting, delegate (WatchConstants.GattResult startResult) {
-                if (startResult == WatchConstants.GattResult.Succeed) {
+                if (startResult == WatchConstants.GattResult.Success) {
                     mWatch.EnableCheckConnectionProcess = false;
                 } else {
                     WatchUpdatedActionList.Remove(resultDataCallback);
@@ -412,7 +412,7 @@ namespace SyraZo.Internal
 
         private void OnWatchHomeTimeHour24SetPositionResult(WatchConstants.GattResult setPosResult)
         {
-            if (setPosResult == WatchConstants.GattResult.Succeed) {
+            if (setPosResult == WatchConstants.GattResult.Success) {
                 // 24時針の針位置で午前/午後情報を取得する.
                 OnWatchHomeTimeHour24HandAmPmAsked(this, new EventArgs());
             } else {

@@ -95,7 +95,7 @@ namespace SyraZo.Internal
         {
             mIdentifier = identifier;
             mWatchModel = watchModel;
-            mModelName = Internal.WatchUtils.GetModelName(watchModel);
+            mModelName = WatchUtils.GetModelName(watchModel);
             // The nickname starts out as the model name, and callers can change it later.
             this.NickName = this.mModelName;
 
@@ -148,8 +148,8 @@ namespace SyraZo.Internal
                     {
                         ReminderNo = no1,
                         IsReminderOn = true,
-                        ReminderSetType = Internal.ReminderSetType.Day,
-                        ReminderRepeatType = Internal.ReminderRepeatType.EveryYear,
+                        ReminderSetType = ReminderSetType.Day,
+                        ReminderRepeatType = ReminderRepeatType.EveryYear,
                         StartDate = new System.DateTime(2000, 2, 14),
                     };
                     this.mReminderSettingValue.Add(no1, settingData.Value);
@@ -164,8 +164,8 @@ namespace SyraZo.Internal
                     {
                         ReminderNo = no2,
                         IsReminderOn = false,
-                        ReminderSetType = Internal.ReminderSetType.Day,
-                        ReminderRepeatType = Internal.ReminderRepeatType.EveryMonth,
+                        ReminderSetType = ReminderSetType.Day,
+                        ReminderRepeatType = ReminderRepeatType.EveryMonth,
                         StartDate = new System.DateTime(2000, 1, 22),
                     };
                     this.mReminderSettingValue.Add(no2, settingData.Value);
@@ -180,7 +180,7 @@ namespace SyraZo.Internal
                     {
                         ReminderNo = no3,
                         IsReminderOn = true,
-                        ReminderSetType = Internal.ReminderSetType.Term,
+                        ReminderSetType = ReminderSetType.Term,
                         StartDate = new System.DateTime(2020, 7, 24),
                         EndDate = new System.DateTime(2020, 8, 9),
                     };
@@ -196,7 +196,7 @@ namespace SyraZo.Internal
                     {
                         ReminderNo = no4,
                         IsReminderOn = true,
-                        ReminderSetType = Internal.ReminderSetType.Week,
+                        ReminderSetType = ReminderSetType.Week,
                         IsWeeklyWednesdayOn = true,
                         IsWeeklyFridayOn = true,
                     };
@@ -212,7 +212,7 @@ namespace SyraZo.Internal
                     {
                         ReminderNo = no5,
                         IsReminderOn = false,
-                        ReminderSetType = Internal.ReminderSetType.Day,
+                        ReminderSetType = ReminderSetType.Day,
                         StartDate = LibraryUtils.UTCTime,
                     };
                     this.mReminderSettingValue.Add(no5, settingData.Value);
@@ -248,7 +248,7 @@ namespace SyraZo.Internal
                             settingData.IsSetSignal = true;
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = isEventYear ? 2018 : 2019;
                             settingData.StartMonth = 10;
                             settingData.StartDay = isEventYear ? 5 : 11;
@@ -271,7 +271,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = isEventYear ? 2018 : 2019;
                             settingData.StartMonth = 10;
                             settingData.StartDay = isEventYear ? 5 : 11;
@@ -294,7 +294,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = isEventYear ? 2018 : 2019;
                             settingData.StartMonth = 10;
                             settingData.StartDay = isEventYear ? 6 : 12;
@@ -317,7 +317,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = isEventYear ? 2018 : 2019;
                             settingData.StartMonth = 10;
                             settingData.StartDay = isEventYear ? 6 : 12;
@@ -340,7 +340,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = isEventYear ? 2018 : 2019;
                             settingData.StartMonth = 10;
                             settingData.StartDay = isEventYear ? 7 : 13;
@@ -366,7 +366,7 @@ namespace SyraZo.Internal
                             settingData.IsSetSignal = true;
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = 2019;
                             settingData.StartMonth = 4;
                             settingData.StartDay = 2;
@@ -389,7 +389,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = 2019;
                             settingData.StartMonth = 4;
                             settingData.StartDay = 2;
@@ -412,7 +412,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = 2019;
                             settingData.StartMonth = 4;
                             settingData.StartDay = 5;
@@ -435,7 +435,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = 2019;
                             settingData.StartMonth = 4;
                             settingData.StartDay = 6;
@@ -458,7 +458,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = 2019;
                             settingData.StartMonth = 4;
                             settingData.StartDay = 12;
@@ -485,7 +485,7 @@ namespace SyraZo.Internal
                             settingData.CountDownAlarmNo = number;
                             // In the default branch entry 1 starts switched off.
                             settingData.IsCountDownAlarmOn = false;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = ht.Year;
                             settingData.StartMonth = ht.Month;
                             settingData.StartDay = ht.Day;
@@ -508,7 +508,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = ht.Year;
                             settingData.StartMonth = ht.Month;
                             settingData.StartDay = ht.Day;
@@ -531,7 +531,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = ht.Year;
                             settingData.StartMonth = ht.Month;
                             settingData.StartDay = ht.Day;
@@ -554,7 +554,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = tomorrow.Year;
                             settingData.StartMonth = tomorrow.Month;
                             settingData.StartDay = tomorrow.Day;
@@ -577,7 +577,7 @@ namespace SyraZo.Internal
                         {
                             settingData.CountDownAlarmNo = number;
                             settingData.IsCountDownAlarmOn = true;
-                            settingData.CountDownAlarmSetType = Internal.CountDownAlarmSetType.Schedule;
+                            settingData.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                             settingData.StartYear = tomorrow.Year;
                             settingData.StartMonth = tomorrow.Month;
                             settingData.StartDay = tomorrow.Day;
@@ -601,7 +601,7 @@ namespace SyraZo.Internal
             var watchSettingProgramTimer = new WatchSettingForProgramTMRData(new byte[16]);
             {
                 watchSettingProgramTimer.Repeat = 3;
-                watchSettingProgramTimer.SetProgramTimerInfo(1, new ProgramTimerInfo() { Minute = 1, Second = 0, Beep = Internal.ProgramTimerBeep.Rush });
+                watchSettingProgramTimer.SetProgramTimerInfo(1, new ProgramTimerInfo() { Minute = 1, Second = 0, Beep = ProgramTimerBeep.Rush });
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.ProgramTMRSetting, watchSettingProgramTimer.Value);
             }
 
@@ -676,12 +676,12 @@ namespace SyraZo.Internal
                 {
                     // Function modes 1 to 8 are given by casting i + 1. Whether ALM is among them
                     // decides whether a later mode write that drops it clears the alarms.
-                    watchSettingCustomiseModeData.SetFunctionMode(i, (Internal.CustomizeFunctionMode)(byte)(i + 1));
+                    watchSettingCustomiseModeData.SetFunctionMode(i, (CustomizeFunctionMode)(byte)(i + 1));
                 }
 
                 for (int i = 0; i < 8; i++)
                 {
-                    watchSettingCustomiseModeData.SetDisplayMode(i, (Internal.CustomizeDisplayMode)(byte)(i + 1));
+                    watchSettingCustomiseModeData.SetDisplayMode(i, (CustomizeDisplayMode)(byte)(i + 1));
                 }
                 
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.ModeCustomizeSetting, watchSettingCustomiseModeData.Value);
@@ -691,17 +691,17 @@ namespace SyraZo.Internal
             {
                 for (int i = 0; i < 7; i++)
                 {
-                    watchSettingCustomiseModeData2.SetFunctionMode(i, (Internal.CustomizeFunctionMode2)(byte)(i + 1));
+                    watchSettingCustomiseModeData2.SetFunctionMode(i, (CustomizeFunctionMode2)(byte)(i + 1));
                 }
 
                 for (int i = 0; i < 10; i++)
                 {
-                    watchSettingCustomiseModeData2.SetDisplayMode(i, (Internal.CustomizeDisplayMode2)(byte)(i + 1));
+                    watchSettingCustomiseModeData2.SetDisplayMode(i, (CustomizeDisplayMode2)(byte)(i + 1));
                 }
 
                 for (int i = 0; i < 4; i++)
                 {
-                    watchSettingCustomiseModeData2.SetFishMode(i, (Internal.CustomizeFishMode2)(byte)(i + 1));
+                    watchSettingCustomiseModeData2.SetFishMode(i, (CustomizeFishMode2)(byte)(i + 1));
                 }
                 
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.ModeCustomize2Setting, watchSettingCustomiseModeData2.Value);
@@ -709,27 +709,27 @@ namespace SyraZo.Internal
 
             var watchSettingRunModeFaceData = new WatchSettingForRunModeFaceData(new byte[3 * 3]);
             {
-                watchSettingRunModeFaceData.SetFaceElement(0, Internal.RunModeFaceArea.Main, Internal.RunModeFaceElement.AvgPace);
-                watchSettingRunModeFaceData.SetFaceElement(0, Internal.RunModeFaceArea.Sub1, Internal.RunModeFaceElement.Speed);
-                watchSettingRunModeFaceData.SetFaceElement(0, Internal.RunModeFaceArea.Sub2, Internal.RunModeFaceElement.AvgSpeed);
+                watchSettingRunModeFaceData.SetFaceElement(0, RunModeFaceArea.Main, RunModeFaceElement.AvgPace);
+                watchSettingRunModeFaceData.SetFaceElement(0, RunModeFaceArea.Sub1, RunModeFaceElement.Speed);
+                watchSettingRunModeFaceData.SetFaceElement(0, RunModeFaceArea.Sub2, RunModeFaceElement.AvgSpeed);
 
-                watchSettingRunModeFaceData.SetFaceElement(1, Internal.RunModeFaceArea.Main, Internal.RunModeFaceElement.SplitTime);
-                watchSettingRunModeFaceData.SetFaceElement(1, Internal.RunModeFaceArea.Sub1, Internal.RunModeFaceElement.Distance);
-                watchSettingRunModeFaceData.SetFaceElement(1, Internal.RunModeFaceArea.Sub2, Internal.RunModeFaceElement.Pace);
+                watchSettingRunModeFaceData.SetFaceElement(1, RunModeFaceArea.Main, RunModeFaceElement.SplitTime);
+                watchSettingRunModeFaceData.SetFaceElement(1, RunModeFaceArea.Sub1, RunModeFaceElement.Distance);
+                watchSettingRunModeFaceData.SetFaceElement(1, RunModeFaceArea.Sub2, RunModeFaceElement.Pace);
 
-                watchSettingRunModeFaceData.SetFaceElement(2, Internal.RunModeFaceArea.Main, Internal.RunModeFaceElement.LapTime);
-                watchSettingRunModeFaceData.SetFaceElement(2, Internal.RunModeFaceArea.Sub1, Internal.RunModeFaceElement.LapDistance);
-                watchSettingRunModeFaceData.SetFaceElement(2, Internal.RunModeFaceArea.Sub2, Internal.RunModeFaceElement.LapPace);
+                watchSettingRunModeFaceData.SetFaceElement(2, RunModeFaceArea.Main, RunModeFaceElement.LapTime);
+                watchSettingRunModeFaceData.SetFaceElement(2, RunModeFaceArea.Sub1, RunModeFaceElement.LapDistance);
+                watchSettingRunModeFaceData.SetFaceElement(2, RunModeFaceArea.Sub2, RunModeFaceElement.LapPace);
                 
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.RunModeFaceSetting, watchSettingRunModeFaceData.Value);
             }
 
             var watchSettingCustomAlertData = new WatchSettingForCustomAlertData(new byte[3 * 4]);
             {
-                watchSettingCustomAlertData.SetCustomAlertInfo(Internal.CustomAlertSubject.Time1, new CustomAlertInfo { Condition = Internal.CustomAlertCondition.Off, Interval = 150 });
-                watchSettingCustomAlertData.SetCustomAlertInfo(Internal.CustomAlertSubject.Time2, new CustomAlertInfo { Condition = Internal.CustomAlertCondition.Once, Interval = 200 });
-                watchSettingCustomAlertData.SetCustomAlertInfo(Internal.CustomAlertSubject.Calories, new CustomAlertInfo { Condition = Internal.CustomAlertCondition.Repeat, Interval = 300 });
-                watchSettingCustomAlertData.SetCustomAlertInfo(Internal.CustomAlertSubject.Altitude, new CustomAlertInfo { Condition = Internal.CustomAlertCondition.Repeat, Interval = 1200 });
+                watchSettingCustomAlertData.SetCustomAlertInfo(CustomAlertSubject.Time1, new CustomAlertInfo { Condition = CustomAlertCondition.Off, Interval = 150 });
+                watchSettingCustomAlertData.SetCustomAlertInfo(CustomAlertSubject.Time2, new CustomAlertInfo { Condition = CustomAlertCondition.Once, Interval = 200 });
+                watchSettingCustomAlertData.SetCustomAlertInfo(CustomAlertSubject.Calories, new CustomAlertInfo { Condition = CustomAlertCondition.Repeat, Interval = 300 });
+                watchSettingCustomAlertData.SetCustomAlertInfo(CustomAlertSubject.Altitude, new CustomAlertInfo { Condition = CustomAlertCondition.Repeat, Interval = 1200 });
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.CustomAlertSetting, watchSettingCustomAlertData.Value);
             }
 
@@ -740,13 +740,13 @@ namespace SyraZo.Internal
                 watchSettingRunMeasurementData.EnabledAutoRunDetection = true;
                 watchSettingRunMeasurementData.UsePhonesLocationService = false;
                 watchSettingRunMeasurementData.AutoLapDistance = 200;
-                watchSettingRunMeasurementData.AutoLapFace = Internal.RunMeasurementAutoLapFace.MaxHeartRateAndLapDistance;
+                watchSettingRunMeasurementData.AutoLapFace = RunMeasurementAutoLapFace.MaxHeartRateAndLapDistance;
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.RunMeasurementSetting, watchSettingRunMeasurementData.Value);
             }
 
             var watchSettingHeartRateMonitorData = new WatchSettingForHeartRateMonitorData(new byte[4]);
             {
-                watchSettingHeartRateMonitorData.MonitoringCondition = Internal.HeartRateMonitoringCondition.AlwaysOn;
+                watchSettingHeartRateMonitorData.MonitoringCondition = HeartRateMonitoringCondition.AlwaysOn;
                 watchSettingHeartRateMonitorData.EnabledInRangeNotification = true;
                 watchSettingHeartRateMonitorData.UseTarget = true;
                 watchSettingHeartRateMonitorData.SelectedTarget = 3;
@@ -757,9 +757,9 @@ namespace SyraZo.Internal
 
             var watchSettingNotificationMethodData = new WatchSettingForNotificationMethodData(new byte[5]);
             {
-                watchSettingNotificationMethodData.SetCondition(Internal.NotificationMethodTarget.Beep, Internal.NotificationMethodCondition.On);
-                watchSettingNotificationMethodData.SetCondition(Internal.NotificationMethodTarget.Vibration, Internal.NotificationMethodCondition.UserCustom);
-                watchSettingNotificationMethodData.SetUserCustomEnabled(Internal.NotificationMethodTarget.Vibration, Internal.NotificationMethodItem.Alarm, true);
+                watchSettingNotificationMethodData.SetCondition(NotificationMethodTarget.Beep, NotificationMethodCondition.On);
+                watchSettingNotificationMethodData.SetCondition(NotificationMethodTarget.Vibration, NotificationMethodCondition.UserCustom);
+                watchSettingNotificationMethodData.SetUserCustomEnabled(NotificationMethodTarget.Vibration, NotificationMethodItem.Alarm, true);
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.NotificationMethodSetting, watchSettingNotificationMethodData.Value);
             }
 
@@ -770,7 +770,7 @@ namespace SyraZo.Internal
                 watchSettingTargetValue.RunDistance = 800;
                 watchSettingTargetValue.RunningTime = 4000;
                 watchSettingTargetValue.ElevationGain = 700;
-                watchSettingTargetValue.MonthlyWatchFace = Internal.MonthlyWatchFaceElement.RunningTime;
+                watchSettingTargetValue.MonthlyWatchFace = MonthlyWatchFaceElement.RunningTime;
                 this.mCharacteristicValue.Add(WatchConstants.GattTarget.TargetValueSetting, watchSettingTargetValue.Value);
             }
 

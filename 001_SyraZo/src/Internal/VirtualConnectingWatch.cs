@@ -49,7 +49,7 @@ namespace SyraZo.Internal
         private void NotifyOnUpdatedResponse(WatchConstants.GattTarget target, byte[] value)
         {
             // This logs the value before the clone is made, so a null value fails here first.
-            Log.Debug(Library.TAG, $"VirtualConnectingWatch update characteristic. {nameof(target)}={target}, {nameof(value)}={value.ToHaxString()}");
+            Log.Debug(Library.TAG, $"VirtualConnectingWatch update characteristic. {nameof(target)}={target}, {nameof(value)}={LibraryUtils.ToHaxString(value, 0)}");
             var args = new UpdatedResponseEventArgs()
             {
                 Result = GattResultForCallback,
@@ -134,7 +134,7 @@ namespace SyraZo.Internal
         /// <param name="value">Items to be Set</param>
         public override void WriteCharacteristic(WatchConstants.GattTarget target, byte[] value)
         {
-            Log.Debug(Library.TAG, $"VirtualConnectingWatch write characteristic. {nameof(target)}={target}, {nameof(value)}={value.ToHaxString()}");
+            Log.Debug(Library.TAG, $"VirtualConnectingWatch write characteristic. {nameof(target)}={target}, {nameof(value)}={LibraryUtils.ToHaxString(value, 0)}");
             if (target == WatchConstants.GattTarget.LinkCheck)
             {
                 // LinkCheck is acknowledged right away with no delay and with nothing stored.
@@ -498,7 +498,7 @@ namespace SyraZo.Internal
                     data.SetAlarmInfo(number, info);
                     number++;
                 }
-                Log.Debug(Library.TAG, $"{nameof(VirtualConnectingWatch)}.{nameof(UpdateAlmSettingValueOnUpdateModeCustomizeSetting)}() before={old.ToHaxString()}, after={data.Value.ToHaxString()}");
+                Log.Debug(Library.TAG, $"{nameof(VirtualConnectingWatch)}.{nameof(UpdateAlmSettingValueOnUpdateModeCustomizeSetting)}() before={LibraryUtils.ToHaxString(old, 0)}, after={LibraryUtils.ToHaxString(data.Value, 0)}");
                 mCharacteristicValue[WatchConstants.GattTarget.AlarmSetting] = data.Value;
             }
         }

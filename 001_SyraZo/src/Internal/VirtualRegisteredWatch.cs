@@ -1,5 +1,3 @@
-using SyraZo.Log;
-using SyraZo.Realm;
 using Realms;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using SyraZo.Log;
 using System;
 
 namespace SyraZo.Internal
@@ -30,14 +29,15 @@ namespace SyraZo.Internal
     {
         public bool IsCW { get; set; } = true;
 
-        public HandType HandType { get; }
+        public SyraZo.HandType HandType { get; }
         public int RoundStep { get; }
 
         public int StepOnZeroAngle { get; set; }
 
         public Hand(HandType handType, int roundStep)
         {
-            HandType = handType;
+            // The public HandType names the same hands as this motor-code enum; the callers work with the public one.
+            HandType = (SyraZo.HandType)Enum.Parse(typeof(SyraZo.HandType), handType.ToString());
             RoundStep = roundStep;
         }
     }

@@ -1,6 +1,5 @@
 using TelmeTec;
 using System;
-using static TelmeTec.LogSelect;
 
 namespace SyraZo.Internal
 {

@@ -1,5 +1,4 @@
 using TelmeTec;
-using static TelmeTec.LogSelect;
 
 namespace SyraZo.Internal
 {

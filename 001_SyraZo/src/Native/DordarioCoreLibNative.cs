@@ -129,6 +129,14 @@ namespace SyraZo.Native
         public List<AirData> NeedUpdatedAirDataList;
     }
 
+    public class OnConnectionFailureOccurredEventArgs : EventArgs
+    {
+    }
+
+    public class OnTideDataResultsEventArgs : EventArgs
+    {
+    }
+
     public class FindMeInfo
     {
         public FindMeSoundType SoundType;
