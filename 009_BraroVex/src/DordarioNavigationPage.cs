@@ -506,12 +506,12 @@ namespace BraroVex
 			}
 		}
 
-		public void Push(DordarioContentPage page, bool animated, PageTransitionAnimationCreator animCreator = null, Action finished = null, bool forcePush = false)
+		public void Push(DordarioContentPage page, bool animated = true, PageTransitionAnimationCreator animCreator = null, Action finished = null, bool forcePush = false)
 		{
 			Push(page, null, animated, animCreator, finished, forcePush);
 		}
 
-		public void Push(DordarioContentPage page, View backgroundView, bool animated, PageTransitionAnimationCreator animCreator = null, Action finished = null, bool forcePush = false)
+		public void Push(DordarioContentPage page, View backgroundView, bool animated = true, PageTransitionAnimationCreator animCreator = null, Action finished = null, bool forcePush = false)
 		{
 			if (IsDisposed) {
 				return;
@@ -793,7 +793,7 @@ namespace BraroVex
 			}
 		}
 
-		public void Pop(bool animated, PageTransitionAnimationCreator animCreator = null, Action finished = null)
+		public void Pop(bool animated = true, PageTransitionAnimationCreator animCreator = null, Action finished = null)
 		{
 			if (IsDisposed) {
 				return;
@@ -836,7 +836,7 @@ namespace BraroVex
 			}, finished);
 		}
 
-		public void PopTo(DordarioContentPage toPage, bool animated, PageTransitionAnimationCreator animCreator = null, Action finished = null, bool forcePop = false)
+		public void PopTo(DordarioContentPage toPage, bool animated = true, PageTransitionAnimationCreator animCreator = null, Action finished = null, bool forcePop = false)
 		{
 			if (IsDisposed) {
 				return;

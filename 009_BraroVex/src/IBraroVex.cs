@@ -11,6 +11,11 @@ namespace BraroVex
 
 		DordarioContentPage CreateInstance(string aClassName);
 
+		/// <summary>
+		/// Opens the app's first page after the splash.
+		/// </summary>
+		void GoToFirstPage();
+
 	}
 
 	public delegate Animation PageTransitionAnimationCreator(
