@@ -233,7 +233,7 @@ namespace MELBEVAN
             var imgBackground = new DordarioImage
             {
                 Aspect = Aspect.AspectFit,
-                FitSize = DordarioImage.FitSizeFlags.WidthFit,
+                FitSize = DordarioImage.FitSizeFlags.FitWidth,
                 Source = "qx_vn9_guide_bg03"
             };
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(imgBackground);

@@ -53,7 +53,7 @@ namespace MELBEVAN
         {
             switch (aWatchModel)
             {
-                case WatchConstants.WatchModel.Model5600_LC10WAE_QXVN8:
+                case WatchConstants.WatchModel.QXVN8:
                     return new AdjustHandsetPageQXVN8();
                 case (WatchConstants.WatchModel)51:
                     return new AdjustHandsetPageQXVN9();
@@ -143,7 +143,7 @@ namespace MELBEVAN
 
             // The mModel == null check keeps a second appearance from creating another controller
             // and subscribing twice.
-            if (mWatch != null && mWatch.ConnectionState != Native.ConnectionState.Disconnected && mModel == null)
+            if (mWatch != null && mWatch.ConnectionState != SyraZo.Native.ConnectionState.Disconnected && mModel == null)
             {
                 mModel = HandSetController.CreateHandSetController(mWatch);
                 mModel.OnHandSetInitialized += OnHandSetInitialized;
@@ -360,11 +360,11 @@ namespace MELBEVAN
             Log.Debug("", "AdjustHandsetPage.SendButton_Clicked() : call to mModel.WriteHandSet()");
         }
 
-        private void OnConnectionStateUpdated(object sender, Native.ConnectionStateUpdateEventArgs e)
+        private void OnConnectionStateUpdated(object sender, SyraZo.Native.ConnectionStateUpdateEventArgs e)
         {
             Log.Debug("", "AdjustHandsetPage.OnConnectionStateUpdated({0})", e.ConnectionState);
 
-            if (e.ConnectionState == Native.ConnectionState.Disconnected)
+            if (e.ConnectionState == SyraZo.Native.ConnectionState.Disconnected)
             {
                 mDisplayMode = DisplayMode.Error;
                 Log.Debug("", "AdjustHandsetPage.OnConnectionStateUpdated() : mDisplayMode = DisplayMode.Error");

@@ -30,9 +30,9 @@ namespace MELBEVAN
         /// HandType.
         /// </summary>
         private readonly HandTuple[] mHandTable = new HandTuple[]{
-   new HandTuple(MELBEVAN.Resx.AppResources.hands_1_2, HandType.Second, WatchView.WatchMode.AdjustHand_Execute_Hand1_2), // 秒針：1対2
-   new HandTuple(MELBEVAN.Resx.AppResources.hands_1_2, HandType.Minute, WatchView.WatchMode.AdjustHand_Execute_Hand1_2), // 分針：1対2
-   new HandTuple("", HandType.Hour, WatchView.WatchMode.AdjustHand_Execute_Hand3), // 時針：3対9
+   new HandTuple(MELBEVAN.Resx.AppResources.hands_1_2, HandType.HomeTimeSecond, WatchView.WatchMode.AdjustHand_Execute_Hand1_2), // 秒針：1対2
+   new HandTuple(MELBEVAN.Resx.AppResources.hands_1_2, HandType.HomeTimeMinute, WatchView.WatchMode.AdjustHand_Execute_Hand1_2), // 分針：1対2
+   new HandTuple("", HandType.HomeTimeHour12, WatchView.WatchMode.AdjustHand_Execute_Hand3), // 時針：3対9
   };
 
         public AdjustHandsetPageQXVN8() : base() { }

@@ -290,9 +290,9 @@ namespace MELBEVAN
         /// </summary>
         private readonly HandTuple[] mHandTable = new HandTuple[] 
         {
-            new HandTuple(AppResources.hands_1_2, HandType.Hour, WatchView.WatchMode.AdjustHand_Execute_Hand1_2),
-            new HandTuple(AppResources.hands_1_2, HandType.Minute, WatchView.WatchMode.AdjustHand_Execute_Hand1_2),
-            new HandTuple("", HandType.Second, WatchView.WatchMode.AdjustHand_Execute_Hand3)
+            new HandTuple(AppResources.hands_1_2, HandType.HomeTimeHour12, WatchView.WatchMode.AdjustHand_Execute_Hand1_2),
+            new HandTuple(AppResources.hands_1_2, HandType.HomeTimeMinute, WatchView.WatchMode.AdjustHand_Execute_Hand1_2),
+            new HandTuple("", HandType.HomeTimeSecond, WatchView.WatchMode.AdjustHand_Execute_Hand3)
         };
     }
 }

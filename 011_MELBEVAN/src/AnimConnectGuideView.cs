@@ -104,18 +104,4 @@ namespace MELBEVAN
 	}
 
 
-	class AnimConnectGuideViewQXVN8 : AnimConnectGuideView
-	{
-		public AnimConnectGuideViewQXVN8()
-			: base(40, 175)
-		{
-		}
-
-		protected override void Initialize()
-		{
-			base.Initialize();
-		}
-	}
-
-
 }

@@ -114,6 +114,11 @@ namespace MELBEVAN
 			return (DordarioContentPage)Activator.CreateInstance(type);
 		}
 
+		public void GoToFirstPage()
+		{
+			mModel.GoToFirstPage();
+		}
+
 		public static void UpdateScreenType()
 		{
 			// Screens taller than 3:2 count as 16:9, and everything else counts as 4:3. For

@@ -70,7 +70,7 @@ namespace MELBEVAN
 			}
 		}
 
-		private void GTSManager_OnTimeZoneChanged(object sender, Native.OnTimeZoneChangedEventArgs e)
+		private void GTSManager_OnTimeZoneChanged(object sender, SyraZo.Native.OnTimeZoneChangedEventArgs e)
 		{
 			// Nothing is shown until the user has agreed to the EULA and answered the privacy
 			// setting.
@@ -78,12 +78,12 @@ namespace MELBEVAN
 			{
 				return;
 			}
-			Native.ChangeTimeZoneType type = e.Type;
+			SyraZo.Native.ChangeTimeZoneType type = e.Type;
 			// ChangeState and ChangeCity report a change, Unknown reports an unknown zone, and any
 			// other type is ignored.
-			if (type != Native.ChangeTimeZoneType.ChangeState && type != Native.ChangeTimeZoneType.ChangeCity)
+			if (type != SyraZo.Native.ChangeTimeZoneType.Change && type != SyraZo.Native.ChangeTimeZoneType.ChangeCity)
 			{
-				if (type != Native.ChangeTimeZoneType.Unknown)
+				if (type != SyraZo.Native.ChangeTimeZoneType.ChangeUnknown)
 				{
 					return;
 				}

@@ -24,7 +24,7 @@ namespace MELBEVAN
 
 		private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 		internal static readonly WatchConstants.WatchModel[] TARGET_WATCH_MODELS = new WatchConstants.WatchModel[] {};
-		internal static readonly WatchConstants.WatchModel[] ENABLE_AIRDATA_MODELS = new WatchConstants.WatchModel[] {WatchConstants.WatchModel.GB_M300C, WatchConstants.WatchModel.GWR_B1000};
+		internal static readonly WatchConstants.WatchModel[] ENABLE_AIRDATA_MODELS = new WatchConstants.WatchModel[] {WatchConstants.WatchModel.QXVN8, WatchConstants.WatchModel.GWR_B1000};
 
 		public static bool HasFeaturesGPS(WatchConstants.WatchModel watchModel)
 		{
@@ -175,8 +175,8 @@ namespace MELBEVAN
 						// activity. Every other kind, and every state other than Connected or
 						// Disconnected, returns false.
 						return pageActive &&
-							(mBLEManager.KindOfConnection == KindOfConnection.Normal ||
-							 mBLEManager.KindOfConnection == KindOfConnection.ReconnectionFromHome);
+							(mBLEManager.KindOfConnection == KindOfConnection.NewConnect ||
+							 mBLEManager.KindOfConnection == KindOfConnection.Reconnect);
 
 					default:
 						return false;
@@ -286,9 +286,9 @@ namespace MELBEVAN
 
 			// Bluetooth off, or Bluetooth on with location off when scanning needs location, both
 			// send the user back to the first page. The popup is chosen there.
-			if (e.BLEManagerState == BLEManagerState.PoweredOff ||
-				(e.BLEManagerState == BLEManagerState.PoweredOn &&
-				 mLocationManager.LocationManagerState == LocationManagerState.LocationOff &&
+			if (e.BLEManagerState == BLEManagerState.Disable ||
+				(e.BLEManagerState == BLEManagerState.Enable &&
+				 mLocationManager.LocationManagerState == LocationManagerState.Disable &&
 				 mLocationManager.IsNeedLocationEnabledForScan))
 			{
 				BackToFirstPageForBtOffPopup();
@@ -304,12 +304,12 @@ namespace MELBEVAN
 
 			if (!AppSettings.Instance.IsEulaAgreed || !mLibrary.PrivacySetting.IsAnswered) return;
 
-			if (mBLEManager.BLEManagerState == BLEManagerState.PoweredOn &&
-				e.LocationManagerState == LocationManagerState.LocationOff &&
+			if (mBLEManager.BLEManagerState == BLEManagerState.Enable &&
+				e.LocationManagerState == LocationManagerState.Disable &&
 				mLocationManager.IsNeedLocationEnabledForScan)
 			{
 				BackToFirstPageForBtOffPopup();
-			} else if (mBLEManager.BLEManagerState == BLEManagerState.PoweredOff) {
+			} else if (mBLEManager.BLEManagerState == BLEManagerState.Disable) {
 				HideLocationOffPopup();
 			} else {
 				HideBtOffPopup();
@@ -534,8 +534,8 @@ namespace MELBEVAN
 		private void OnConnectingToWatch(IWatch watch)
 		{
 			Log.Debug("", "AppModel.OnConnectingToWatch| Watch={0}", watch.ModelName);
-			mKindOfConnection = KindOfConnection.None;
-			mKindOfConnectionRaw = KindOfConnection.None;
+			mKindOfConnection = KindOfConnection.Unknown;
+			mKindOfConnectionRaw = KindOfConnection.Unknown;
 
 			CurrentPage.DismissAlert();
 			CurrentPage.DismissActionSheet();
@@ -569,17 +569,17 @@ namespace MELBEVAN
 
 
 			switch (kindOfConnection) {
-			case KindOfConnection.Normal:
-			case KindOfConnection.ReconnectionFromHome:
+			case KindOfConnection.NewConnect:
+			case KindOfConnection.Reconnect:
 				// For GB_M300C the basic settings are read first. The connected page is shown from
 				// Watch_OnUpdatedResponse instead of here.
-				if (watch.WatchModel == WatchConstants.WatchModel.GB_M300C)
+				if (watch.WatchModel == WatchConstants.WatchModel.QXVN8)
 				{
 					ConnectingWatch mCon = mBLEManager.ConnectingWatch;
 					if(mCon != null) {
 
 						mCon.OnUpdatedResponse += Watch_OnUpdatedResponse;
-						mCon.ReadCharacteristic(WatchConstants.GattTarget.SETTING_FOR_BASIC_CHARACTERISTIC);
+						mCon.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting);
 					}
 
 				}
@@ -590,15 +590,15 @@ namespace MELBEVAN
 				}
 				break;
 
-			case KindOfConnection.ReconnectionFromTimeAdjustment:
+			case KindOfConnection.AutoTimeConnect:
 				BackToHomePage(mBLEManager.LastConnectedWatch);
 				break;
 
-			case KindOfConnection.ReconnectionFromTimeSetting:
+			case KindOfConnection.GetTimeConnect:
 				BackToHomePage(mBLEManager.LastConnectedWatch, ShowGetTimeConnectPopup);
 				break;
 
-			case KindOfConnection.FindMeRequested:
+			case KindOfConnection.FindMe:
 				await ShowFindMePopup();
 				break;
 
@@ -616,9 +616,9 @@ namespace MELBEVAN
 		}
 		private void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
-			if (e.Target == WatchConstants.GattTarget.SETTING_FOR_BASIC_CHARACTERISTIC) {
+			if (e.Target == WatchConstants.GattTarget.BasicSetting) {
 
-				if (e.Result == WatchConstants.GattResult.SUCCESS) {
+				if (e.Result == WatchConstants.GattResult.Success) {
 					var w = mBLEManager.ConnectingWatch;
 					if (w != null) {
 
@@ -660,7 +660,7 @@ namespace MELBEVAN
 					// selection page.
 					if (lastConnectedWatch == null) {
 						Navigation.RemoveAllBackgroundPages(() => {
-							ChangeTheme(WatchConstants.WatchModel.GB_M300C);
+							ChangeTheme(WatchConstants.WatchModel.QXVN8);
 							Navigation.InsertPage(new ModelSelectPage(false), 0, CreateBackgroundView());
 							Navigation.Pop(true);
 						});
@@ -676,9 +676,9 @@ namespace MELBEVAN
 					await CurrentPage.DisplayAlert(MELBEVAN.Resx.AppResources.failed_to_connect, MELBEVAN.Resx.AppResources.please_try_again, MELBEVAN.Resx.AppResources.ok);
 					// Bluetooth Resetting is handled like PoweredOn. Only other states go to the
 					// Bluetooth-off flow.
-					if (mBLEManager.BLEManagerState == BLEManagerState.PoweredOn) {
+					if (mBLEManager.BLEManagerState == BLEManagerState.Enable) {
 						Navigation.Pop(true);
-					} else if (mBLEManager.BLEManagerState == BLEManagerState.Resetting) {
+					} else if (mBLEManager.BLEManagerState == BLEManagerState.Reboot) {
 						Navigation.Pop(true);
 					} else {
 						BackToFirstPageForBtOffPopup();
@@ -686,7 +686,7 @@ namespace MELBEVAN
 				} else {
 					// 登録済み
 					var page = CurrentPage as ConnectingPage;
-					if (page != null) page.ShowConnectedPage(KindOfConnection.Normal);
+					if (page != null) page.ShowConnectedPage(KindOfConnection.NewConnect);
 				}
 			}
 		}
@@ -695,8 +695,8 @@ namespace MELBEVAN
 		{
 			Navigation.IsUserInteractionEnable = true;
 			switch (mKindOfConnection) {
-			case KindOfConnection.Normal:
-			case KindOfConnection.ReconnectionFromHome:
+			case KindOfConnection.NewConnect:
+			case KindOfConnection.Reconnect:
 				// The disconnect was requested in order to switch watches. If no ModelSelectPage
 				// is on the stack, a ModelSelectPage and then a HomePage are inserted at index 0,
 				// which leaves the HomePage at the bottom and the ModelSelectPage above it.
@@ -727,18 +727,18 @@ namespace MELBEVAN
 						}
 						// Only with Bluetooth on. With other states the Bluetooth state events
 						// handle the pages.
-						if (mBLEManager.BLEManagerState == BLEManagerState.PoweredOn) {
+						if (mBLEManager.BLEManagerState == BLEManagerState.Enable) {
 							BackToHomePage(null, () => { ShowBtDisconnectOverlayIfNeed(); }, true);
 						}
 					}
 				}
 				break;
 
-			case KindOfConnection.ReconnectionFromTimeAdjustment:
+			case KindOfConnection.AutoTimeConnect:
 				BackToHomePage(mBLEManager.LastConnectedWatch);
 				break;
 
-			case KindOfConnection.ReconnectionFromTimeSetting:
+			case KindOfConnection.GetTimeConnect:
 				{
 					var homePage = FindHomePage();
 					if (homePage != null) {
@@ -747,7 +747,7 @@ namespace MELBEVAN
 				}
 				break;
 
-			case KindOfConnection.FindMeRequested:
+			case KindOfConnection.FindMe:
 				HideFindMePopup();
 				BackToHomePage(mBLEManager.LastConnectedWatch);
 				break;
@@ -770,12 +770,12 @@ namespace MELBEVAN
 
 			}
 			// Reset so a later event does not act on this connection kind.
-			mKindOfConnection = KindOfConnection.None;
+			mKindOfConnection = KindOfConnection.Unknown;
 		}
 
 		private void OnBackgroundChangedHandler(View background)
 		{
-			App.Model.ChangeTheme(WatchConstants.WatchModel.GB_M300C);
+			App.Model.ChangeTheme(WatchConstants.WatchModel.QXVN8);
 		}
 
 		private void ShowBtOffPopup()
@@ -842,7 +842,7 @@ namespace MELBEVAN
 		//通信状態の確認と、ポップアップの表示を行う
 		public void ShowBluetoothOffPopupIfNeed()
 		{
-			bool isBtOff = mBLEManager.BLEManagerState == BLEManagerState.PoweredOff;
+			bool isBtOff = mBLEManager.BLEManagerState == BLEManagerState.Disable;
 			if (isBtOff) {
 				HideLocationOffPopup();
 				HideBtRebootOverlay();
@@ -857,7 +857,7 @@ namespace MELBEVAN
 		//通信状態の確認と、ポップアップの表示を行う
 		public bool ShowBluetoothRebootPopupIfNeed()
 		{
-			bool isBtReset = mBLEManager.BLEManagerState == BLEManagerState.Resetting;
+			bool isBtReset = mBLEManager.BLEManagerState == BLEManagerState.Reboot;
 			if (isBtReset) {
 				HideLocationOffPopup();
 				HideBtOffPopup();
@@ -871,8 +871,8 @@ namespace MELBEVAN
 
 		private bool ShowLocationOffPopupIfNeed()
 		{
-			bool isLocationOff = mBLEManager.BLEManagerState == BLEManagerState.PoweredOn &&
-				mLocationManager.LocationManagerState == LocationManagerState.LocationOff &&
+			bool isLocationOff = mBLEManager.BLEManagerState == BLEManagerState.Enable &&
+				mLocationManager.LocationManagerState == LocationManagerState.Disable &&
 				mLocationManager.IsNeedLocationEnabledForScan;
 			if (isLocationOff) {
 				HideBtRebootOverlay();
@@ -887,7 +887,7 @@ namespace MELBEVAN
 
 		private bool ShowBtDisconnectOverlayIfNeed()
 		{
-			bool isBtOn = mBLEManager.BLEManagerState == BLEManagerState.PoweredOn;
+			bool isBtOn = mBLEManager.BLEManagerState == BLEManagerState.Enable;
 			if (isBtOn) {
 				HideLocationOffPopup();
 				HideBtOffPopup();
@@ -1068,7 +1068,7 @@ namespace MELBEVAN
 					} else {
 						// 新規設定で復帰した
 						ChangeTheme(mBLEManager.ConnectingWatch.WatchModel);
-						bool isNewWatch = (aKindOfConnection == KindOfConnection.Normal);
+						bool isNewWatch = (aKindOfConnection == KindOfConnection.NewConnect);
 						Navigation.Push(HomePage.Create(mBLEManager.ConnectingWatch, isNewWatch), CreateBackgroundView(), animated, animCreator, Navigation.RemoveAllBackgroundPages);
 					}
 				});
@@ -1139,7 +1139,7 @@ namespace MELBEVAN
 					newPage = HomePage.Create(mBLEManager.LastConnectedWatch);
 					Navigation.InsertPage(newPage, 0, CreateBackgroundView());
 				} else {
-					ChangeTheme(WatchConstants.WatchModel.GB_M300C);
+					ChangeTheme(WatchConstants.WatchModel.QXVN8);
 					newPage = new ModelSelectPage(false);
 					Navigation.InsertPage(newPage, 0, CreateBackgroundView());
 				}
@@ -1147,7 +1147,7 @@ namespace MELBEVAN
 				break;
 
 			case ConnectionState.Connecting:
-				mKindOfConnection = KindOfConnection.None;
+				mKindOfConnection = KindOfConnection.Unknown;
 				if (mBLEManager.ConnectingWatch != null) {
 					ChangeTheme(mBLEManager.ConnectingWatch.WatchModel);
 					Navigation.Push(ConnectingPage.Create(mBLEManager.ConnectingWatch.WatchModel, mBLEManager.ConnectingWatch.NickName), CreateBackgroundView(), false);
@@ -1159,27 +1159,27 @@ namespace MELBEVAN
 				// Starts as a no-op delegate so that the cases can combine actions with +=.
 				Action homeAppearedTask = () => { };
 				switch (mKindOfConnection) {
-				case KindOfConnection.Normal:
-				case KindOfConnection.ReconnectionFromHome:
+				case KindOfConnection.NewConnect:
+				case KindOfConnection.Reconnect:
 					ChangeTheme(mBLEManager.ConnectingWatch.WatchModel);
 					activityPage = HomePage.Create(mBLEManager.ConnectingWatch);
 					homeAppearedTask += Navigation.RemoveAllBackgroundPages;
 					break;
 
-				case KindOfConnection.ReconnectionFromTimeAdjustment:
+				case KindOfConnection.AutoTimeConnect:
 					ChangeTheme(mBLEManager.ConnectingWatch.WatchModel);
 					activityPage = HomePage.Create(mBLEManager.ConnectingWatch);
 					homeAppearedTask += Navigation.RemoveAllBackgroundPages;
 					break;
 
-				case KindOfConnection.ReconnectionFromTimeSetting:
+				case KindOfConnection.GetTimeConnect:
 					ChangeTheme(mBLEManager.ConnectingWatch.WatchModel);
 					activityPage = HomePage.Create(mBLEManager.ConnectingWatch);
 					homeAppearedTask += (Navigation.RemoveAllBackgroundPages);
 					homeAppearedTask += ShowGetTimeConnectPopup;
 					break;
 
-				case KindOfConnection.FindMeRequested:
+				case KindOfConnection.FindMe:
 					ChangeTheme(mBLEManager.ConnectingWatch.WatchModel);
 					activityPage = ConnectingPage.Create(mBLEManager.ConnectingWatch.WatchModel, mBLEManager.ConnectingWatch.NickName);
 					homeAppearedTask += () => {
@@ -1187,7 +1187,7 @@ namespace MELBEVAN
 					};
 					break;
 
-				case KindOfConnection.None:
+				case KindOfConnection.Unknown:
 					// A Connected state with no connection kind is treated as invalid, and so is
 					// any unhandled kind.
 					throw new InvalidOperationException();
@@ -1223,7 +1223,7 @@ namespace MELBEVAN
 		public void RemovePreviousPages(Action action = null)
 		{
 			// In demo mode the background pages are kept, and the action is not run.
-			if (mLibrary.RunningMode == RunningMode.DemoMode) {
+			if (mLibrary.RunningMode == RunningMode.VirtualWatchMode) {
 				return;
 			}
 			Navigation.RemoveAllBackgroundPages(action);
@@ -1349,14 +1349,14 @@ namespace MELBEVAN
 			bool result = false;
 			// Only Normal switches to demo mode. Other non-demo modes keep their mode but still
 			// run the demo setup.
-			if (mLibrary.RunningMode != RunningMode.DemoMode) {
+			if (mLibrary.RunningMode != RunningMode.VirtualWatchMode) {
 				if (mLibrary.RunningMode == RunningMode.Normal) {
-					mLibrary.SetRunningMode(RunningMode.DemoMode, model);
+					mLibrary.SetRunningMode(RunningMode.VirtualWatchMode, model);
 				}
 
 				GTSManager.Instance.StartUpdate();
 
-				if (WatchConstants.WatchModel.GB_M300C == model) {
+				if (WatchConstants.WatchModel.QXVN8 == model) {
 					// GB_M300C gets a fixed sample point dated in the previous year. Other models
 					// get one dated in the current year.
 					mLastLocationPointForDemo = new AppSettings.LocationPoint();
@@ -1383,7 +1383,7 @@ namespace MELBEVAN
 		public void EscapeDemoMode(bool popPage = true)
 		{
 			if (mLibrary.RunningMode != RunningMode.Normal) {
-				if (mLibrary.RunningMode == RunningMode.DemoMode) {
+				if (mLibrary.RunningMode == RunningMode.VirtualWatchMode) {
 					mLibrary.ResetRunningMode();
 					mFish.ResetRunningMode();
 				}
@@ -1412,6 +1412,6 @@ namespace MELBEVAN
 			}
 		}
 
-		public bool IsDemoMode { get { return mLibrary.RunningMode == RunningMode.DemoMode; } }
+		public bool IsDemoMode { get { return mLibrary.RunningMode == RunningMode.VirtualWatchMode; } }
 	}
 }

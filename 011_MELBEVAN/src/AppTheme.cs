@@ -463,7 +463,7 @@ namespace MELBEVAN
         /// </summary>
         Dictionary<string, BaseThemeColor> mBaseThemeColor = new Dictionary<string, BaseThemeColor>
         {
-            {DordarioListView.ThemeKey,       BaseThemeColor.Light }
+            {DordarioListView.ThemeKey,       BaseThemeColor.white }
         };
 
         /// <summary>

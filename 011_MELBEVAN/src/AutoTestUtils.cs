@@ -32,7 +32,7 @@ namespace MELBEVAN
         /// </summary>
         public static string AutoTest_SetRunningMode(string watchModel)
         {
-            Library.Instance.SetRunningMode(RunningMode.AUTO_TEST, GetWatchModel(watchModel));
+            Library.Instance.SetRunningMode(RunningMode.AutoTest, GetWatchModel(watchModel));
             return string.Empty;
         }
 
@@ -85,7 +85,7 @@ namespace MELBEVAN
             WatchModel configWatchModel = GetWatchModel(watchModel);
 
             // This sets the running mode itself, so it can be the first hook a test calls.
-            Library.Instance.SetRunningMode(RunningMode.AUTO_TEST, configWatchModel);
+            Library.Instance.SetRunningMode(RunningMode.AutoTest, configWatchModel);
 
             BLEManagerForAutoTest bleManagerForAutoTest = BLEManager.Instance.AutoTest_GetBLEManagerForAutoTest();
 
@@ -95,8 +95,8 @@ namespace MELBEVAN
 
             if (succeed==true)
             {
-                e.ConnectionState = ConnectionState.VALID;
-                e.KindOfConnection = KindOfConnection.NEW;
+                e.ConnectionState = ConnectionState.Connected;
+                e.KindOfConnection = KindOfConnection.NewConnect;
             }
             else
             {
@@ -105,8 +105,8 @@ namespace MELBEVAN
                     bleManagerForAutoTest.AutoTest_AddRegisteredWatch(aWatch.Identifier, aWatch.WatchModel);
                 }
 
-                e.ConnectionState = ConnectionState.INIT;
-                e.KindOfConnection = KindOfConnection.NONE;
+                e.ConnectionState = ConnectionState.Disconnected;
+                e.KindOfConnection = KindOfConnection.Unknown;
             }
 
             e.Watch = aWatch;
@@ -133,15 +133,15 @@ namespace MELBEVAN
 
             ConnectionStateUpdateEventArgs e = new ConnectionStateUpdateEventArgs();
 
-            e.ConnectionState = ConnectionState.CONNECTING;
-            e.KindOfConnection = KindOfConnection.NONE;
+            e.ConnectionState = ConnectionState.Connecting;
+            e.KindOfConnection = KindOfConnection.Unknown;
             e.Watch = aWatch;
 
             bleManagerForAutoTest.AutoTest_Invoke_OnConnectionStateUpdated(e);
 
             // The running mode is switched only after the event has fired, using the model of the
             // watch the event carried.
-            Library.Instance.SetRunningMode(RunningMode.AUTO_TEST, aWatch.WatchModel);
+            Library.Instance.SetRunningMode(RunningMode.AutoTest, aWatch.WatchModel);
 
             return string.Empty;
         }
@@ -161,7 +161,7 @@ namespace MELBEVAN
                     ? bleManager.AutoTest_GetVirtualWatch("AutoTestDefaultWatch", configWatchModel)
                     : bleManager.AutoTest_GetVirtualWatch(watchId, configWatchModel);
 
-            Library.Instance.SetRunningMode(RunningMode.AUTO_TEST, watch.WatchModel);
+            Library.Instance.SetRunningMode(RunningMode.AutoTest, watch.WatchModel);
 
             // Device.StartTimer runs its callback on the UI thread. Returning false makes it fire
             // only once.
@@ -172,13 +172,13 @@ namespace MELBEVAN
 
                 if (succeed == true)
                 {
-                    e.ConnectionState = ConnectionState.VALID;
-                    e.KindOfConnection = KindOfConnection.COMMAND;
+                    e.ConnectionState = ConnectionState.Connected;
+                    e.KindOfConnection = KindOfConnection.Reconnect;
                 }
                 else
                 {
-                    e.ConnectionState = ConnectionState.INIT;
-                    e.KindOfConnection = KindOfConnection.NONE;
+                    e.ConnectionState = ConnectionState.Disconnected;
+                    e.KindOfConnection = KindOfConnection.Unknown;
                 }
                 e.Watch = watch;
 
@@ -218,8 +218,8 @@ namespace MELBEVAN
 
             ConnectionStateUpdateEventArgs e = new ConnectionStateUpdateEventArgs();
 
-            e.ConnectionState = ConnectionState.INIT;
-            e.KindOfConnection = KindOfConnection.NONE;
+            e.ConnectionState = ConnectionState.Disconnected;
+            e.KindOfConnection = KindOfConnection.Unknown;
             e.Watch = bleManagerForAutoTest.AutoTest_GetVirtualWatch(watchId, GetWatchModel(watchModel));
 
             bleManagerForAutoTest.AutoTest_Invoke_OnConnectionStateUpdated(e);
@@ -236,8 +236,8 @@ namespace MELBEVAN
 
             ConnectionStateUpdateEventArgs e = new ConnectionStateUpdateEventArgs();
 
-            e.ConnectionState = ConnectionState.VALID;
-            e.KindOfConnection = KindOfConnection.MANUAL_SYCHRONIZATION_TIME;
+            e.ConnectionState = ConnectionState.Connected;
+            e.KindOfConnection = KindOfConnection.GetTimeConnect;
             e.Watch = aWatch;
 
             bleManagerForAutoTest.AutoTest_Invoke_OnConnectionStateUpdated(e);
@@ -254,8 +254,8 @@ namespace MELBEVAN
 
             ConnectionStateUpdateEventArgs e = new ConnectionStateUpdateEventArgs();
 
-            e.ConnectionState = ConnectionState.VALID;
-            e.KindOfConnection = KindOfConnection.AUTO_SYNCHRONIZATION_TIME;
+            e.ConnectionState = ConnectionState.Connected;
+            e.KindOfConnection = KindOfConnection.AutoTimeConnect;
             e.Watch = aWatch;
 
             bleManagerForAutoTest.AutoTest_Invoke_OnConnectionStateUpdated(e);
@@ -272,8 +272,8 @@ namespace MELBEVAN
 
             ConnectionStateUpdateEventArgs e = new ConnectionStateUpdateEventArgs();
 
-            e.ConnectionState = ConnectionState.VALID;
-            e.KindOfConnection = KindOfConnection.NOTIFY_OF_FIND_ACTION;
+            e.ConnectionState = ConnectionState.Connected;
+            e.KindOfConnection = KindOfConnection.FindMe;
             e.Watch = aWatch;
 
             bleManagerForAutoTest.AutoTest_Invoke_OnConnectionStateUpdated(e);
@@ -289,7 +289,7 @@ namespace MELBEVAN
         {
             BLEManagerForAutoTest bleManagerForAutoTest = BLEManager.Instance.AutoTest_GetBLEManagerForAutoTest();
 
-            GattResult gattResult = GattResult.FAILED;
+            GattResult gattResult = GattResult.Failed;
 
             bleManagerForAutoTest.AutoTest_SetAllGattResultOnCurrentConnectingWatch(gattResult);
 
@@ -300,7 +300,7 @@ namespace MELBEVAN
         {
             BLEManagerForAutoTest bleManagerForAutoTest = BLEManager.Instance.AutoTest_GetBLEManagerForAutoTest();
 
-            GattResult gattResult = GattResult.MOVING_HAND;
+            GattResult gattResult = GattResult.MovingHand;
 
             bleManagerForAutoTest.AutoTest_SetAllGattResultOnCurrentConnectingWatch(gattResult);
 
@@ -344,10 +344,10 @@ namespace MELBEVAN
         {
             DigitalAttentionResult attentionResult = new DigitalAttentionResult();
 
-            attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.UPDATE_APP);
+            attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.ChargeWarning);
             if(showSupportCenter==true)
             {
-                attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.SUPPORT_CENTER);
+                attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.SupportCenter);
             }
 
             DigitalAttention.AutoTest_SetCheckBatteryResult(attentionResult);
@@ -359,10 +359,10 @@ namespace MELBEVAN
         {
             DigitalAttentionResult attentionResult = new DigitalAttentionResult();
 
-            attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.UPDATE_APP);
+            attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.ChargeWarning);
             if (showSupportCenter == true)
             {
-                attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.SUPPORT_CENTER);
+                attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.SupportCenter);
             }
 
             DigitalAttention.AutoTest_SetCheckSolarCellResult(attentionResult);
@@ -374,7 +374,7 @@ namespace MELBEVAN
         {
             DigitalAttentionResult attentionResult = new DigitalAttentionResult();
 
-            attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.DISABLE_INBUILT_SENSORS);
+            attentionResult.DisplayTypeSet.Add(DigitalAttentionDisplayType.MagneticField);
 
             DigitalAttention.AutoTest_SetCheckMagneticFieldResult(attentionResult);
 
@@ -387,29 +387,29 @@ namespace MELBEVAN
         /// </summary>
         public static string AutoTest_SetBatteryLevelOnCurrentConnectingWatch(int batteryLevelValue)
         {
-            BatteryLevel batteryLevel = BatteryLevel.BATTERY_LEVEL_UNKNOWN;
+            BatteryLevel batteryLevel = BatteryLevel.Unknown;
             switch (batteryLevelValue)
             {
                 case 1:
-                    batteryLevel = BatteryLevel.BATTERY_LEVEL_1;
+                    batteryLevel = BatteryLevel.Level1;
                     break;
                 case 2:
-                    batteryLevel = BatteryLevel.BATTERY_LEVEL_2;
+                    batteryLevel = BatteryLevel.Level2;
                     break;
                 case 3:
-                    batteryLevel = BatteryLevel.BATTERY_LEVEL_3;
+                    batteryLevel = BatteryLevel.Level3;
                     break;
                 case 4:
-                    batteryLevel = BatteryLevel.BATTERY_LEVEL_4;
+                    batteryLevel = BatteryLevel.Level4;
                     break;
                 case 5:
-                    batteryLevel = BatteryLevel.BATTERY_LEVEL_5;
+                    batteryLevel = BatteryLevel.Level5;
                     break;
                 case 6:
-                    batteryLevel = BatteryLevel.BATTERY_LEVEL_5_TRY_CHARGE;
+                    batteryLevel = BatteryLevel.Level5ChargeTry;
                     break;
                 case 7:
-                    batteryLevel = BatteryLevel.BATTERY_LEVEL_5_CHARGING;
+                    batteryLevel = BatteryLevel.Level5ChargeNow;
                     break;
                 default:
                     break;
@@ -425,14 +425,14 @@ namespace MELBEVAN
         public static string AutoTest_BleStatus()
         {
             // Returns "True" or "False". Any state other than ENABLED counts as off.
-            return (BLEManager.Instance.BLEManagerState == BLEManagerState.ENABLED).ToString();
+            return (BLEManager.Instance.BLEManagerState == BLEManagerState.Enable).ToString();
         }
 
         public static string AutoTest_BleOff()
         {
             BLEManagerForAutoTest bleManagerForAutoTest = BLEManager.Instance.AutoTest_GetBLEManagerForAutoTest();
             BLEManagerStateUpdateEventArgs e = new BLEManagerStateUpdateEventArgs();
-            e.BLEManagerState = BLEManagerState.DISABLED;
+            e.BLEManagerState = BLEManagerState.Disable;
 
             bleManagerForAutoTest.AutoTest_Invoke_OnBLEManagerStateUpdated(e);
 
@@ -443,7 +443,7 @@ namespace MELBEVAN
         {
             BLEManagerForAutoTest bleManagerForAutoTest = BLEManager.Instance.AutoTest_GetBLEManagerForAutoTest();
             BLEManagerStateUpdateEventArgs e = new BLEManagerStateUpdateEventArgs();
-            e.BLEManagerState = BLEManagerState.ENABLED;
+            e.BLEManagerState = BLEManagerState.Enable;
 
             bleManagerForAutoTest.AutoTest_Invoke_OnBLEManagerStateUpdated(e);
 
@@ -548,7 +548,7 @@ namespace MELBEVAN
                     LocationManager.Instance.TestCountryCode = CountryCode.OTH;
                     break;
                 default:
-                    LocationManager.Instance.TestCountryCode = CountryCode.US;
+                    LocationManager.Instance.TestCountryCode = CountryCode.OTH;
                     break;
             }
 

@@ -33,12 +33,12 @@ namespace MELBEVAN
 
 		private readonly BLEManager mBLEManager = BLEManager.Instance;
 
-		virtual protected WatchConstants.WatchModel WatchModel { get { return WatchConstants.WatchModel.NONE; } }
+		virtual protected WatchConstants.WatchModel WatchModel { get { return WatchConstants.WatchModel.Unknown; } }
 		virtual protected WatchView.WatchMode WatchMode { get { return WatchView.WatchMode.BtOnGuidance; } }
 		virtual protected string GuideTitle { get { return string.Empty; } }
-		virtual protected DordarioLabel.DordarioLabelFontFamily GuideTitleNonJapaneseFontFamily { get { return DordarioLabel.DordarioLabelFontFamily.ALPHA_REGULAR; } }
+		virtual protected DordarioLabel.DordarioLabelFontFamily GuideTitleNonJapaneseFontFamily { get { return DordarioLabel.DordarioLabelFontFamily.Default; } }
 		virtual protected string GuideMessage { get { return string.Empty; } }
-		virtual protected DordarioLabel.DordarioLabelFontFamily GuideMessageNonJapaneseFontFamily { get { return DordarioLabel.DordarioLabelFontFamily.ALPHA_REGULAR; } }
+		virtual protected DordarioLabel.DordarioLabelFontFamily GuideMessageNonJapaneseFontFamily { get { return DordarioLabel.DordarioLabelFontFamily.Default; } }
 
 		private ConnectionState mConnectionState;
 		protected IWatch mWatch;
@@ -79,9 +79,9 @@ namespace MELBEVAN
 		{
 			switch (aWatchModel)
 			{
-				case WatchConstants.WatchModel.QAX80BL_QAX80BR_1JH:
+				case WatchConstants.WatchModel.QXVN8:
 					return new BtOnGuidancePageQXVN8(aShowType, aWatch);
-				case WatchConstants.WatchModel.QAX90B_1JH_3:
+				case WatchConstants.WatchModel.QXVN9:
 					return new BtOnGuidancePageQXVN9(aShowType, aWatch);
 				default:
 					return new BtOnGuidancePageQXVN8(aShowType, aWatch);
@@ -420,7 +420,7 @@ namespace MELBEVAN
 			CasioTheme prevTheme = App.Model.AppTheme();
 			// The popup is always created with the QAX80BL_QAX80BR_1JH theme, and the caller's
 			// theme is restored right after it is shown.
-			App.Model.ChangeTheme(WatchConstants.WatchModel.QAX80BL_QAX80BR_1JH);
+			App.Model.ChangeTheme(WatchConstants.WatchModel.QXVN8);
 
 			mDetectWatch = watch;
 			mDetectWatchPopup = DetectWatchPopup.Create(watch.WatchModel);

@@ -177,7 +177,7 @@ namespace MELBEVAN
             mWatchView.Is24HourClock = isSet24H;
             // The battery indicator is cleared because this guidance shows a watch that is not
             // connected.
-            mWatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.None);
+            mWatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.Unknown);
 
             return mRootLayout;
         }

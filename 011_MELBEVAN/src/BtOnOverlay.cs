@@ -113,7 +113,7 @@ namespace MELBEVAN
 
 			// InputTransparent lets taps on the title fall through to the background, which closes
 			// the overlay.
-			DordarioLabel backLabel = new DordarioLabel { AutomationId = "ATLabel_Text", InputTransparent = true, HorizontalTextAlignment = TextAlignment.Center, DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM), TextColor = theme.GetTextColor(AppTheme.COLOR_OVERLAY_POPUP), FontSize = 16, Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail, Text = AppResources.previously_registered_watch};
+			DordarioLabel backLabel = new DordarioLabel { AutomationId = "ATLabel_Text", InputTransparent = true, HorizontalTextAlignment = TextAlignment.Center, DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM), TextColor = theme.GetTextColor(AppTheme.COLOR_OVERLAY_POPUP), FontSize = 16, Ellipsize = DordarioLabel.DordarioLabelTruncate.End, Text = AppResources.previously_registered_watch};
 			AbsoluteLayout.SetLayoutFlags(backLabel, AbsoluteLayoutFlags.PositionProportional);
 			AbsoluteLayout.SetLayoutBounds(backLabel, new Rectangle(0.5, 0, mClientWidth - 30, AbsoluteLayout.AutoSize));
 

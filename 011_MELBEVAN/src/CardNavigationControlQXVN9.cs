@@ -222,7 +222,7 @@ namespace MELBEVAN
                 },
                 0, 1,
                 easing: Easing.Linear,
-                isTransparent: true);
+                repeat: true);
             this.AddSwipeCardAnimation(tabColorAnimation);
 
             var diffTabFocusWidth = tabFocusBounds.Width - this.TabFocus.Width;
@@ -240,7 +240,7 @@ namespace MELBEVAN
                 },
                 0, 1,
                 easing: Easing.Linear,
-                isTransparent: true);
+                repeat: true);
             this.AddSwipeCardAnimation(tabFocusSizeAnimation);
 
             // カードオープンアニメーション

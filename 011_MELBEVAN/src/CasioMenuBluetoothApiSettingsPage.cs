@@ -30,8 +30,8 @@ namespace MELBEVAN
         /// </summary>
         private readonly List<ConnectTypeDroid> ConnectTypeDroidList = new List<ConnectTypeDroid>()
         {
-            ConnectTypeDroid.AutoConnect,
-            ConnectTypeDroid.ScanAndConnect
+            ConnectTypeDroid.Auto,
+            ConnectTypeDroid.FromScan
         };
 
         /// <summary>
@@ -49,10 +49,10 @@ namespace MELBEVAN
         /// </summary>
         private readonly List<ScanTypeDroid> ScanTypeDroidList = new List<ScanTypeDroid>()
         {
-            ScanTypeDroid.StartScanLegacy,
-            ScanTypeDroid.StartScanLowPower,
-            ScanTypeDroid.StartScanBalanced,
-            ScanTypeDroid.StartScanLowLatency,
+            ScanTypeDroid.Legacy,
+            ScanTypeDroid.LowPower,
+            ScanTypeDroid.Balanced,
+            ScanTypeDroid.LowLatency,
         };
 
         private readonly List<string> ScanTypeStringList = new List<string>()

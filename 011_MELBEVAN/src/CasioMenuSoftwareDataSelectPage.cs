@@ -48,7 +48,7 @@ namespace MELBEVAN
 			// when GPS is present.
 			foreach (AirData data in Enum.GetValues(typeof(AirData)))
 			{
-				if (AppModel.HasFeaturesGPS(mWatchModel) == true || data == AirData.TIMEZONE || data == AirData.AGENDA){
+				if (AppModel.HasFeaturesGPS(mWatchModel) == true || data == AirData.Dst || data == AirData.LeapSecond){
 					// Only the first row gets a plain separator; later rows get the line style, so
 					// the group opens with a full-width rule.
 					if (isFirstCell){
@@ -98,7 +98,7 @@ namespace MELBEVAN
 			CasioTheme theme = App.Model.AppTheme();
 
 			// label of CategoryName
-			string subtitle = (airData == AirData.AUTOLIGHT ? "S-Firm" : airData.ToString());
+			string subtitle = (airData == AirData.SonyFirm ? "S-Firm" : airData.ToString());
 
 			// label of Status
 			string status;

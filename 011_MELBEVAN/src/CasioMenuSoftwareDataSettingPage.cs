@@ -35,7 +35,7 @@ namespace MELBEVAN
 
             var categoryLabel = new DordarioLabel
             {
-                Text = String.Format("{0} - {1}", WatchUtils.GetModelName(mWatchModel), (mAirData == AirData.AUTOLIGHT ? "S-Firm" : mAirData.ToString())),
+                Text = String.Format("{0} - {1}", WatchUtils.GetModelName(mWatchModel), (mAirData == AirData.SonyFirm ? "S-Firm" : mAirData.ToString())),
                 Style = SettingsStyle.SettingGroupTitleStyle(),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_GROUP_TITLE)
             };

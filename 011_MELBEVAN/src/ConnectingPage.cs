@@ -288,7 +288,7 @@ namespace MELBEVAN
 
         internal void ShowConnectedPage(KindOfConnection aKindOfConnection) {
             SendScreenTracker(ScreenNameResources.sr_connected);
-            if (aKindOfConnection != KindOfConnection.REGISTRATION) {
+            if (aKindOfConnection != KindOfConnection.NewConnect) {
                 mLabelComplete.Text = AppResources.connection_completed;
             } else {
                 mLabelComplete.Text = AppResources.registration_was_successful;
@@ -304,16 +304,16 @@ namespace MELBEVAN
             var msg = AppResources.confirmation_message_of_the_watch_rom_update;
 
             switch (e.AirData) {
-                case AirData.CONNECTION_ID:
+                case AirData.WatchSoft:
                     msg = AppResources.confirmation_message_of_the_watch_rom_update;
                     break;
-                case AirData.MAP_FILES:
+                case AirData.Map:
                     msg = AppResources.confirmation_message_of_the_map_update;
                     break;
-                case AirData.SONY_FIRM_FILE:
+                case AirData.SonyFirm:
                     msg = AppResources.confirmation_message_of_the_sonyfirm_update;
                     break;
-                case AirData.CASIO_FIRM_FILE:
+                case AirData.DordarioFirm:
                     msg = AppResources.confirmation_message_of_the_casiofirm_update;
                     break;
             }
@@ -330,12 +330,12 @@ namespace MELBEVAN
 
             string msg = AppResources.cannot_update_the_watch_software;
             switch (e.Reason) {
-                case AirDataCannotUpdatedReason.SERVER_ERROR:
+                case AirDataCannotUpdatedReason.Unknown:
                     msg = AppResources.cannot_update_the_watch_software;
                     break;
-                case AirDataCannotUpdatedReason.BATTERY_LEVEL:
-                case AirDataCannotUpdatedReason.TEMPERATURE:
-                    if (e.AirData == AirData.CONNECTION_ID) {
+                case AirDataCannotUpdatedReason.LowBattery:
+                case AirDataCannotUpdatedReason.LowTemperature:
+                    if (e.AirData == AirData.WatchSoft) {
                         msg = AppResources.cannot_update_the_watch_software + AppResources.applib_please_connect_the_wtch_in_suitable_temperature_condition;
                     } else {
                         msg = AppResources.cannot_update_the_watch_software + AppResources.applib_please_connect_the_wtch_in_suitable_battery_temperature_condition;
@@ -361,7 +361,7 @@ namespace MELBEVAN
                 ShowAirDataProgress(true);
             }
 
-            if (e.AirData == AirData.MAP_FILES || e.AirData == AirData.SONY_FIRM_FILE) {
+            if (e.AirData == AirData.Map || e.AirData == AirData.SonyFirm) {
                 mAirDataCancelIdentifier = e.Watch.Identifier;
                 mAirDataCancel = e.AirData;
                 // Cancel is offered only for map and Sony firmware transfers and only between 1
@@ -381,7 +381,7 @@ namespace MELBEVAN
 
             string msg;
             if (e.Success) {
-                if (e.AirData == AirData.TIMEZONE)
+                if (e.AirData == AirData.Dst)
                     msg = AppResources.the_time_zone_data_was_updated;
                 else
                     msg = AppResources.the_watch_software_updated;

@@ -67,7 +67,7 @@ namespace MELBEVAN
 		}
 
 		protected virtual DordarioLabel.DordarioLabelFontFamily GuideTitleNonJapaneseFontFamily {
-			get { return DordarioLabel.DordarioLabelFontFamily.Alphabet; }
+			get { return DordarioLabel.DordarioLabelFontFamily.Default; }
 		}
 
 		protected virtual string GuideMessage {
@@ -75,7 +75,7 @@ namespace MELBEVAN
 		}
 
 		protected virtual DordarioLabel.DordarioLabelFontFamily GuideMessageNonJapaneseFontFamily {
-			get { return DordarioLabel.DordarioLabelFontFamily.Alphabet; }
+			get { return DordarioLabel.DordarioLabelFontFamily.Default; }
 		}
 
 

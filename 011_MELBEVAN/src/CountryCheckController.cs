@@ -61,7 +61,7 @@ namespace MELBEVAN
         /// </summary>
         private CountryCode OnGetCountCodeSync(double? latitude, double? longitude)
         {
-            SyraZo.CountryCode casioCountryCode = SyraZo.CountryCode.COUNTRY_CODE_UNKNOWN;
+            SyraZo.CountryCode casioCountryCode = SyraZo.CountryCode.Unknown;
             if ((latitude != null) && (longitude != null))
             {
                 var latitudeNum = (double)latitude;
@@ -91,7 +91,7 @@ namespace MELBEVAN
                 // unknown, so a new region in SyraZo is reported as unknown until a case is
                 // added here.
                 default: // Except as above
-                    return CountryCode.COUNTRY_CODE_UNKNOWN;
+                    return CountryCode.Unknown;
             }
         }
     }

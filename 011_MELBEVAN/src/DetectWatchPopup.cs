@@ -97,7 +97,7 @@ namespace MELBEVAN
 			CasioTheme w_Theme = App.Model.AppTheme();
 
 			var mTopBoxFrame = new DordarioShapeView {
-				Shape = DordarioShapeView.ShapeType.ROUND_RECTANGLE,
+				Shape = DordarioShapeView.ShapeType.Radii,
 				BackgroundColor = w_Theme.GetBackgroundColor(AppTheme.COLOR_POPUP),
 				BorderWidth = 0,
 				Corner = new bool[] { true, true, false, false },
@@ -140,7 +140,7 @@ namespace MELBEVAN
 			};
 
 			var mBottomBoxFrame = new DordarioShapeView {
-				Shape = DordarioShapeView.ShapeType.ROUND_RECTANGLE,
+				Shape = DordarioShapeView.ShapeType.Radii,
 				BorderWidth = 0,
 				Corner = new bool[] { false, false, true, true },
 				CornerRadius = 4f,

@@ -5,7 +5,7 @@ using BraroVex;
 namespace MELBEVAN {
 	class DetectWatchPopupQXVN8 : DetectWatchPopup {
 		protected override string BrandLogName{ get { return "cmn_melbevan_title_logo_pop"; } }
-		protected override string ModelName { get { return WatchUtils.GetShortModelName( WatchConstants.WatchModel.QC100 ); } }
+		protected override string ModelName { get { return WatchUtils.GetShortModelName( WatchConstants.WatchModel.QXVN8 ); } }
 		/// <summary>
 		/// Logo, model name and image top margin used by the watch-detection popup for this model.
 		/// </summary>

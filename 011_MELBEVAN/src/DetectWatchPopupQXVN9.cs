@@ -15,7 +15,7 @@ namespace MELBEVAN
         #region Android、iOS共通
         protected override string BrandLogName { get { return "cmn_melbevan_title_logo_pop"; } }
 
-        protected override string ModelName { get { return WatchUtils.GetShortModelName(WatchConstants.WatchModel.PRX); } }
+        protected override string ModelName { get { return WatchUtils.GetShortModelName(WatchConstants.WatchModel.QXVN9); } }
         /// <summary>
         /// The base offset of 33 is lowered by 16.
         /// </summary>

@@ -130,7 +130,7 @@ namespace MELBEVAN
 
       DordarioShapeView casioShapeViewTopBox = new DordarioShapeView
       {
-        Shape = DordarioShapeView.ShapeType.RoundedRectangle,
+        Shape = DordarioShapeView.ShapeType.Radii,
         BackgroundColor = appTheme.GetBackgroundColor(AppTheme.COLOR_POPUP),
         BorderWidth = 0.0,
         Corner = new bool[] { true, true, false, false },
@@ -167,7 +167,7 @@ namespace MELBEVAN
 
       DordarioShapeView ButtomBoxFrame = new DordarioShapeView
       {
-        Shape = DordarioShapeView.ShapeType.RoundedRectangle,
+        Shape = DordarioShapeView.ShapeType.Radii,
         BackgroundColor = appTheme.GetBackgroundColor(AppTheme.COLOR_BACKGROUND),
         BorderWidth = 0.0,
         Corner = new bool[] { false, false, true, true },

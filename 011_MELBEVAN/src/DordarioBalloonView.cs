@@ -26,7 +26,7 @@ namespace MELBEVAN
             WidthRequest = 260;
             HeightRequest = 77;
             mShapeView = new DordarioShapeView{
-                Shape = DordarioShapeView.ShapeType.BalloonView,
+                Shape = DordarioShapeView.ShapeType.Radii,
                 BackgroundColor = tTheme.GetBackgroundColor(AppTheme.COLOR_GUIDE_POP_BASE),
                 Color = tTheme.GetTextColor(AppTheme.COLOR_GUIDE_POP_BASE),
                 BorderWidth=1,
@@ -42,7 +42,7 @@ namespace MELBEVAN
                 VerticalTextAlignment = TextAlignment.Center,
                 HorizontalTextAlignment = TextAlignment.Center,
                 DesignFont = tTheme.GetDesignFont(AppTheme.FONT_HIRA_W6),
-                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.Regular,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.Default,
                 TextColor = tTheme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TITLE),
                 FontSize = 12,
             };

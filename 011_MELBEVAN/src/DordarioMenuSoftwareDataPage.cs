@@ -297,7 +297,7 @@ namespace MELBEVAN
             bool bUpdated = false;
             // NoNeedUpdate means already up to date and Updated means success. Any other result
             // value is reported as a failure.
-            if (e.UpdateResult == UpdateResult.NoNeedUpdate)
+            if (e.UpdateResult == UpdateResult.AlreadyUpToDate)
             {
                 resultString = AppResources.watch_software_data_is_up_to_date;
             }

@@ -13,13 +13,13 @@ namespace MELBEVAN
         /// </summary>
         public static CommonConstants.WatchName ConvertWatchName(WatchConstants.WatchModel watchModel)
         {
-            if (watchModel == WatchConstants.WatchModel.WATCH_QW5594)
+            if (watchModel == WatchConstants.WatchModel.QXVN8)
             {
-                return CommonConstants.WatchName.FROGMAN;
+                return CommonConstants.WatchName.PRT_B50;
             }
             else
             {
-                return CommonConstants.WatchName.MELBEVAN;
+                return CommonConstants.WatchName.PRT_B70;
             }
         }
 

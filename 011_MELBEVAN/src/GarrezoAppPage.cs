@@ -461,12 +461,12 @@ namespace MELBEVAN
             bool ret = false;
             switch (aResult)
             {
-                case WatchConstants.GattResult.SUCCESS:
+                case WatchConstants.GattResult.Success:
                     {
                         ret = true;
                         break;
                     }
-                case WatchConstants.GattResult.ERROR:
+                case WatchConstants.GattResult.Failed:
                     {
                         message = AppResources.retry;
                         break;
@@ -500,13 +500,13 @@ namespace MELBEVAN
             bool ret = false;
             switch (aResult)
             {
-                case WatchConstants.GattResult.SUCCESS:
+                case WatchConstants.GattResult.Success:
                     {
                         message = AppResources.setting_completed;
                         ret = true;
                         break;
                     }
-                case WatchConstants.GattResult.ERROR:
+                case WatchConstants.GattResult.Failed:
                     {
                         message = AppResources.unable_to_complete_setting;
                         break;
@@ -733,7 +733,7 @@ namespace MELBEVAN
             if (aEllipsize && vLine > aMaxLine)
             {
                 aLabel.MaxLines = aMaxLine;
-                aLabel.Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail;
+                aLabel.Ellipsize = DordarioLabel.DordarioLabelTruncate.End;
             }
         }
 

@@ -94,7 +94,7 @@ namespace MELBEVAN
 
             // X is proportional and Y is absolute: 0.5 centers the watch horizontally, and Y is
             // the computed top in device units.
-            mWatchView = WatchView.Create(SyraZo.WatchConstants.WatchModel.PRW_6600, WatchView.WatchMode.GuideDetail_TimeRecept);
+            mWatchView = WatchView.Create(SyraZo.WatchConstants.WatchModel.QXVN9, WatchView.WatchMode.GuideDetail_TimeRecept);
             var width = mWatchView.BODY_WIDTH;
             var height = mWatchView.BODY_HEIGHT;
             AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);

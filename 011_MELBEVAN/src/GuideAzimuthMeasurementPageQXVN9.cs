@@ -81,7 +81,7 @@ namespace MELBEVAN
                 }}
             };
 
-            mWatchView = WatchView.Create(SyraZo.WatchConstants.WatchModel.PRW_6600, WatchView.WatchMode.GuideDetail_TimeRecept);
+            mWatchView = WatchView.Create(SyraZo.WatchConstants.WatchModel.QXVN9, WatchView.WatchMode.GuideDetail_TimeRecept);
             var width = mWatchView.BODY_WIDTH;
             var height = mWatchView.BODY_HEIGHT;
             AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);

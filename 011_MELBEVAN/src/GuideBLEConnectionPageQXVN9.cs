@@ -82,7 +82,7 @@ namespace MELBEVAN
 			};
 
             // 腕時計Viewを生成
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.QX_VN9, WatchView.WatchMode.GuideDetail_TimeRecept);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXVN9, WatchView.WatchMode.GuideDetail_TimeRecept);
             // 腕時計View表示サイズ
             double wWatchPanelWidth = mWatchView.BODY_WIDTH;
             double wWatchPanelHeight = mWatchView.BODY_HEIGHT;

@@ -335,7 +335,7 @@ namespace MELBEVAN
                     DordarioCheckboxContainer cateItem = new DordarioCheckboxContainer()
                     {
                         AutomationId = "ATCheckbox_Cate" + ((int)cate).ToString(),
-                        StateMode = CheckBoxMode.Exclusive,
+                        StateMode = CheckBoxMode.Radio,
                         RadioGroup = this,
                         Children = { cateTita }
                     };

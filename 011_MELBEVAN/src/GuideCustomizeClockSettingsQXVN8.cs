@@ -141,7 +141,7 @@ namespace MELBEVAN
         // モード時計をカスタマイズ画面へ移行します
         private void CustomizeButton_Clicked(object aSender, EventArgs aArg)
         {
-            OnTapAction((DordarioCompoundControl)aSender, new SettingsModeCustomizePageQXVN8());
+            OnTapAction((DordarioCompoundControl)aSender, new SettingsModeCustomizePage());
         }
     }
 }

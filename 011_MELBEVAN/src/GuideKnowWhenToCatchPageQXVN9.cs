@@ -127,7 +127,7 @@ namespace MELBEVAN
             var imgBackground = new DordarioImage()
             {
                 Aspect = Aspect.AspectFit,
-                FitSize = DordarioImage.FitSizeFlags.Width,
+                FitSize = DordarioImage.FitSizeFlags.FitWidth,
                 Source = (ImageSource)"qx_vn9_guide_bg01"
             };
             // The description is added after the background image so it draws on top. LayoutLabels

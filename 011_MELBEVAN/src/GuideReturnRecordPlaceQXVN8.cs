@@ -87,7 +87,7 @@ namespace MELBEVAN
 
             var background = new DordarioImage {
                 Aspect = global::Xamarin.Forms.Aspect.AspectFit,
-                FitSize = DordarioImage.FitSizeFlags.Width,
+                FitSize = DordarioImage.FitSizeFlags.FitWidth,
                 Source = "qx_vn8_guide_bg02",
             };
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(background);

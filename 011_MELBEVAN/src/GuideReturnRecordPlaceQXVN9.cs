@@ -3,6 +3,7 @@ using Xamarin.Forms;
 using PT_EXTRA_Lib;
 using BraroVex;
 using SyraZo;
+using static MELBEVAN.GuideCategoryPage;
 
 namespace MELBEVAN
 {
@@ -86,7 +87,7 @@ namespace MELBEVAN
 			var imgContents = new DordarioImage()
 			{
 				Aspect = Aspect.AspectFit,
-				FitSize = DordarioImage.FitSizeFlags.Landscape,
+				FitSize = DordarioImage.FitSizeFlags.FitWidth,
 				Source = "qx_vn9_guide_bg02",
 			};
 			mDetailLayouts[CateId.Detail].Children.Add(imgContents);

@@ -81,7 +81,7 @@ namespace MELBEVAN
             var imgBackground = new DordarioImage()
             {
                 Aspect = Aspect.AspectFit,
-                FitSize = DordarioImage.FitSizeFlags.Width,
+                FitSize = DordarioImage.FitSizeFlags.FitWidth,
                 Source = "qx_vn8_guide_bg01"
             };
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(imgBackground);

@@ -40,7 +40,7 @@ namespace MELBEVAN
 
             // The theme is set to this model before any view is built, so every colour and font
             // read from the theme on this page comes from it.
-            App.Model.ChangeTheme(WatchConstants.WatchModel.PRTB50);
+            App.Model.ChangeTheme(WatchConstants.WatchModel.PRT_B50);
             IDordarioTheme theme = App.Model.AppTheme();
 
             DordarioLabel label1 = new DordarioLabel()

@@ -505,8 +505,8 @@ namespace MELBEVAN
 
             CasioTheme vTheme = App.Model.AppTheme();
 
-            mIsChina = mLocationManager.GetCountryCode() == CountryCode.Chinese
-                || mLocationManager.GetCountryCode() == CountryCode.Taiwain;
+            mIsChina = mLocationManager.GetCountryCode() == CountryCode.CN
+                || mLocationManager.GetCountryCode() == CountryCode.TW;
 
             IWatch watch = mWatchProvider.GetWatch();
             if (isPageTransition)
@@ -516,7 +516,7 @@ namespace MELBEVAN
 
             if (!(watch is ConnectingWatch))
             {
-                CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.GoingToDie);
+                CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.Level1);
             }
 
             // Removing the handlers before adding them keeps a single subscription. Without it,

@@ -809,7 +809,7 @@ namespace MELBEVAN
             }
             if (!(watch is ConnectingWatch))
             {
-                CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.High);
+                CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.Level5);
             }
             // Removing the handlers before adding them keeps a single subscription when appearing
             // runs again without a disappearing in between.

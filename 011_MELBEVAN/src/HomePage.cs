@@ -140,9 +140,9 @@ namespace MELBEVAN
         {
             switch (watch.WatchModel)
             {
-                case WatchConstants.WatchModel.GCW_B5000D_2AJR:
+                case WatchConstants.WatchModel.QXVN8:
                     return new HomePageQXVN8(watch, isNewWatch);
-                case WatchConstants.WatchModel.GFB_B2100D_2JR:
+                case WatchConstants.WatchModel.QXVN9:
                     return new HomePageQXVN9(watch, isNewWatch);
                 default:
                     return new HomePageQXVN8(watch, isNewWatch);
@@ -252,7 +252,7 @@ namespace MELBEVAN
                 // animation.
                 this.CardNavigation.SetCardIndex(DefaultCardIndex, false);
                 this.OnConnectionStateChanged(isConnected);
-                if(isConnected && BLEManager.Instance.KindOfConnection == KindOfConnection.BLE)
+                if(isConnected && BLEManager.Instance.KindOfConnection == KindOfConnection.LocationIndicator)
                 {
                     ShowLocationIndicatorOverlayIfNeeded();
                 }
@@ -327,7 +327,7 @@ namespace MELBEVAN
 
             // When already connected over BLE, the permission prompt is hidden and the location
             // indicator is shown instead.
-            if (App.Model.IsConnected && BLEManager.Instance.KindOfConnection == KindOfConnection.BLE)
+            if (App.Model.IsConnected && BLEManager.Instance.KindOfConnection == KindOfConnection.LocationIndicator)
             {
                 HideLocationPermission();
                 ShowLocationIndicatorOverlayIfNeeded();
@@ -539,7 +539,7 @@ namespace MELBEVAN
             }
             else
             {
-                App.Model.ChangeTheme(WatchConstants.WatchModel.GCW_B5000D_2AJR);
+                App.Model.ChangeTheme(WatchConstants.WatchModel.QXVN8);
 
                 ModelSelectPage pageModelSelect = new ModelSelectPage(true);
                 this.Navigation.Push(pageModelSelect, AppModel.CreateBackgroundView(), true);
@@ -679,7 +679,7 @@ namespace MELBEVAN
             // icon.
             this.SettingsNavigationEnabled = true; ;
             // In limited running mode the right (settings) button stays visible but disabled.
-            bool isEnabled = Library.Instance.RunningMode != RunningMode.Limited;
+            bool isEnabled = Library.Instance.RunningMode != RunningMode.VirtualWatchMode;
 
             if (IsUseNavigationBar)
             {
@@ -769,13 +769,13 @@ namespace MELBEVAN
 
 
         #region 
-        LocationIndicatorOverlayQXVN8 mLocationIndicatorOverlay;
+        LocationIndicatorOverlay mLocationIndicatorOverlay;
         void ShowLocationIndicatorOverlayIfNeeded()
         {
             // The indicator is shown only outside Japan and China and only when a valid last
             // location is stored for this watch.
             bool isJapan = mLocationManager.GetCountryCode() == CountryCode.JPN;
-            bool isChina = mLocationManager.GetCountryCode() == CountryCode.CHN;
+            bool isChina = mLocationManager.GetCountryCode() == CountryCode.CN;
             AppSettings.LocationPoint locationPoint = App.Model.LoadLastLocationPoint(Watch.Identifier);
 
             if (!isJapan && ! isChina && locationPoint.IsValid)
@@ -783,7 +783,7 @@ namespace MELBEVAN
                 // Created once; repeated calls while it is shown do nothing.
                 if (mLocationIndicatorOverlay == null)
                 {
-                    mLocationIndicatorOverlay = new LocationIndicatorOverlayQXVN8();
+                    mLocationIndicatorOverlay = new LocationIndicatorOverlay();
                     Navigation.ShowOverlay(mLocationIndicatorOverlay);
                 }
             }

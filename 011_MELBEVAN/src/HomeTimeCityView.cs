@@ -58,7 +58,7 @@ namespace MELBEVAN
 				TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_HOME_TEXT),
 				MinimumFontSize = 20,
 				MaxLines = 1,
-				Ellipsize = DordarioLabel.DordarioLabelTruncate.TailTruncation,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 			};
 			AbsoluteLayout.SetLayoutFlags(mCityCaption, AbsoluteLayoutFlags.None);
 			Rectangle cityRect = new Rectangle(15, 15, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
@@ -344,7 +344,7 @@ namespace MELBEVAN
 				summertimeRangeText = MELBEVAN.Resx.AppResources.no_dst;
 				opacity = 0.5;
 			} 
-			else if( dstperiod.Type == CityConstants.DstPeriodType.AlwaysDst)
+			else if( dstperiod.Type == CityConstants.DstPeriodType.FullDst)
 			{
 				summertimeRangeText = MELBEVAN.Resx.AppResources.dst;
 				opacity = 0.5;
@@ -359,7 +359,7 @@ namespace MELBEVAN
 				summertimeRangeText = string.Format("{0} {2} {1}", fromtext, endtext, (char)0x2F);
 				// Only an automatic setting shows the range at full strength; a manual on or off
 				// setting dims it to 0.5.
-				if (mCity.DstSetting == CityConstants.DstSetting.Automatically) {
+				if (mCity.DstSetting == CityConstants.DstSetting.Auto) {
 					opacity = 1.0;
 				}
 				else {
@@ -373,13 +373,13 @@ namespace MELBEVAN
 
 			string summertimeBtnText = "";
 			switch(mCity.DstSetting) {
-			case CityConstants.DstSetting.Automatically:
+			case CityConstants.DstSetting.Auto:
 				summertimeBtnText = MELBEVAN.Resx.AppResources.auto;
 				break;
-			case CityConstants.DstSetting.On:
+			case CityConstants.DstSetting.ON:
 				summertimeBtnText = MELBEVAN.Resx.AppResources.on_a;
 				break;
-			case CityConstants.DstSetting.Off:
+			case CityConstants.DstSetting.OFF:
 				summertimeBtnText = MELBEVAN.Resx.AppResources.off_a;
 				break;
 			}

@@ -329,7 +329,7 @@ namespace MELBEVAN
 				// non-GOOD result leaves it attached, so a later OnAppearingStarted adds a second
 				// subscription and each response is then handled twice.
 				connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
-				connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.FUNCTION_ALM_DATA);
+				connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.AlarmSetting);
 			}
 			else
 			{
@@ -409,9 +409,9 @@ namespace MELBEVAN
 			// disconnected between request and response yields null and the chain stops in the
 			// Error state.
 			ConnectingWatch watch = mWatchProvider.GetWatch() as ConnectingWatch;
-			if (e.Result == WatchConstants.GattResult.GOOD)
+			if (e.Result == WatchConstants.GattResult.Success)
 			{
-				if (e.Target == WatchConstants.GattTarget.FUNCTION_ALM_DATA)
+				if (e.Target == WatchConstants.GattTarget.AlarmSetting)
 				{
 					// The five AlarmInfo fields are cached from this object; AlarmResultCallback
 					// must refresh them the same way or the displayed alarms drift from mALMData.
@@ -427,7 +427,7 @@ namespace MELBEVAN
 						// The timer read is requested before the state moves to AlarmRead.
 						// AlarmRead changes no view, so every item keeps showing "no data" until
 						// the timer response arrives.
-						watch.ReadCharacteristic(WatchConstants.GattTarget.FUNCTION_TMR_DATA);
+						watch.ReadCharacteristic(WatchConstants.GattTarget.TimerSetting);
 						SetDataRetrievalState(DataRetrievalState.AlarmRead);
 					}
 					else
@@ -435,7 +435,7 @@ namespace MELBEVAN
 						SetDataRetrievalState(DataRetrievalState.Error);
 					}
 				}
-				else if (e.Target == WatchConstants.GattTarget.FUNCTION_TMR_DATA)
+				else if (e.Target == WatchConstants.GattTarget.TimerSetting)
 				{
 					mTMRData = new WatchSettingForTMRData(e.Value);
 					// TimerRead is the only state that shows values, and it formats both alarms
@@ -475,15 +475,15 @@ namespace MELBEVAN
 		{
 			// An OFF alarm shows the "off" text instead of its stored time; any other condition
 			// shows hour:minute.
-			mAlarmInfoView1.ValueText = mAlarmInfo1.AlarmCondition == AlarmCondition.OFF ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
+			mAlarmInfoView1.ValueText = mAlarmInfo1.AlarmCondition == AlarmCondition.Off ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
 			mAlarmInfoView1.LayoutDescription(mAlarmInfoView1.Width, mAlarmInfoView1.Height);
-			mAlarmInfoView2.ValueText = mAlarmInfo2.AlarmCondition == AlarmCondition.OFF ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
+			mAlarmInfoView2.ValueText = mAlarmInfo2.AlarmCondition == AlarmCondition.Off ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
 			mAlarmInfoView2.LayoutDescription(mAlarmInfoView2.Width, mAlarmInfoView2.Height);
-			mAlarmInfoView3.ValueText = mAlarmInfo3.AlarmCondition == AlarmCondition.OFF ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
+			mAlarmInfoView3.ValueText = mAlarmInfo3.AlarmCondition == AlarmCondition.Off ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
 			mAlarmInfoView3.LayoutDescription(mAlarmInfoView3.Width, mAlarmInfoView3.Height);
-			mAlarmInfoView4.ValueText = mAlarmInfo4.AlarmCondition == AlarmCondition.OFF ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
+			mAlarmInfoView4.ValueText = mAlarmInfo4.AlarmCondition == AlarmCondition.Off ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
 			mAlarmInfoView4.LayoutDescription(mAlarmInfoView4.Width, mAlarmInfoView4.Height);
-			mAlarmInfoView5.ValueText = mAlarmInfo5.AlarmCondition == AlarmCondition.OFF ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
+			mAlarmInfoView5.ValueText = mAlarmInfo5.AlarmCondition == AlarmCondition.Off ? MELBEVAN.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
 			mAlarmInfoView5.LayoutDescription(mAlarmInfoView5.Width, mAlarmInfoView5.Height);
 			// The hourly signal flag is taken from alarm 1's info, so the signal row shares the
 			// alarm data and callback rather than having its own read.

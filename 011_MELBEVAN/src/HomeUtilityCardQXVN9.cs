@@ -368,7 +368,7 @@ namespace MELBEVAN
                 w.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                 // -1 is passed as-is to ReadCharacteristic. Only ALARM_1 is asked for here; the
                 // reply handler requests the rest.
-                w.ReadCharacteristic(WatchConstants.GattTarget.ALARM_1, -1);
+                w.ReadCharacteristic(WatchConstants.GattTarget.AlarmSetting, -1);
             }
             else
             {
@@ -469,7 +469,7 @@ namespace MELBEVAN
             var watch = mWatchProvider.GetWatch() as ConnectingWatch;
             if ( e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.ALARM_1)
+                if (e.Target == WatchConstants.GattTarget.AlarmSetting)
                 {
                     // One ALARM_1 payload holds all five alarms and the hourly signal flag. The
                     // time signal reads its on/off value from alarm 1's Signal.
@@ -485,7 +485,7 @@ namespace MELBEVAN
                         // The TIMER read is sent before the state changes. Its reply arrives
                         // through this same handler, so the subscription must still be in place
                         // here.
-                        watch.ReadCharacteristic(WatchConstants.GattTarget.TIMER, -1);
+                        watch.ReadCharacteristic(WatchConstants.GattTarget.TimerSetting, -1);
                         // AlarmRead clears no-data only on the fish row. Rows 1-5 and the signal
                         // get their text here but stay at the no-data opacity until TimerRead.
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
@@ -495,7 +495,7 @@ namespace MELBEVAN
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.TIMER)
+                else if (e.Target == WatchConstants.GattTarget.TimerSetting)
                 {
                     // TimerRead is the point where every row leaves the no-data state, so the
                     // timer value is the gate for showing any alarm at all.
@@ -503,10 +503,10 @@ namespace MELBEVAN
                     SetDataRetrievalState(DataRetrievalState.TimerRead);
                     if (watch != null)
                     {
-                        watch.ReadCharacteristic(WatchConstants.GattTarget.SETTING_FISH, -1);
+                        watch.ReadCharacteristic(WatchConstants.GattTarget.FishSetting, -1);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.SETTING_FISH)
+                else if (e.Target == WatchConstants.GattTarget.FishSetting)
                 {
                     // The fish setting arrives last. Its flag is copied into the alarm-info struct
                     // and shown by the AlarmRead refresh that follows.
@@ -678,9 +678,9 @@ namespace MELBEVAN
 
                 // フェードアニメーションの前半、
                 // カードの移動先 (Factor = 0.0 の時) にある素材をアルファアントで下から表示する。
-                var fadeInAnimation1 = new CardAnimation(aFactor: 0.0,
-                                                         aFactorIncrement: 400.0 / PageShowAnimDuration,
-                                                         aCallback: (double f) =>
+                var fadeInAnimation1 = new CardAnimation(beginAt: 0.0,
+                                                         finishAt: 400.0 / PageShowAnimDuration,
+                                                         callback: (double f) =>
                                                          {
                                                              watchView.Opacity = f;
                                                              foreach (InfoView infoView in infoViews)
@@ -688,9 +688,9 @@ namespace MELBEVAN
                                                                  infoView.SetFadeAnimationPosition(f);
                                                              }
                                                          },
-                                                         aFromValue: 0.0,
-                                                         aToValue: 1.0,
-                                                         aEasing: Easing.Linear);
+                                                         start: 0.0,
+                                                         end: 1.0,
+                                                         easing: Easing.Linear);
                 AddPageCardAnimation(fadeInAnimation1);
 
                 // 素地
@@ -699,13 +699,13 @@ namespace MELBEVAN
 
                 // フェードアニメーションの後半、
                 // カードの移動元 (Factor = 1.0 の時) の画面を、上に重ねてアルファアントで消す。
-                var fadeinAnimation2 = new CardAnimation(aFactor: 0.0,
-                                                         aFactorIncrement: 1.0,
-                                                         aCallback: (double f) => watchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_UtilityTop, f)
+                var fadeinAnimation2 = new CardAnimation(beginAt: 0.0,
+                                                         finishAt: 1.0,
+                                                         callback: (double f) => watchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_UtilityTop, f)
                                                                                                ,
-                                                         aFromValue: 0.0,
-                                                         aToValue: 1.0,
-                                                         aEasing: Easing.Linear);
+                                                         start: 0.0,
+                                                         end: 1.0,
+                                                         easing: Easing.Linear);
                 AddPageCardAnimation(fadeinAnimation2);
             }
             else
@@ -846,7 +846,7 @@ namespace MELBEVAN
 
                 BgView = new DordarioGradientView()
                 {
-                    GradientDirection = DordarioGradientView.Direction.Left,
+                    GradientDirection = DordarioGradientView.Direction.Horizontal,
                     GradientMultiColorMode = true,
                     GradientPoints = new double[] { 0.00, 0.20, 0.36, 1.00 },
                     GradientColors = new Color[]

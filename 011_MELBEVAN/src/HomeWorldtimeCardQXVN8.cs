@@ -10,8 +10,8 @@ namespace MELBEVAN
     {
         private readonly IWatchProvider mWatchProvider;
 
-        private HomeWorldtimeCityInfoViewQXVN8 mWtInfoView;
-        private HomeWorldtimeCityInfoViewQXVN8 mHtInfoView;
+        private HomeWorldtimeCityInfoView mWtInfoView;
+        private HomeWorldtimeCityInfoView mHtInfoView;
         private BoxView mWtHtSeparator1;
         private BoxView mWtHtSeparator2;
         private BoxView mWtHtSeparator3;
@@ -93,11 +93,11 @@ namespace MELBEVAN
             mWtHtSeparator3 = new BoxView { BackgroundColor = Color.FromHex("#80666666"), InputTransparent = true };
             Elements.Add(new CardItemElement { View = mWtHtSeparator3 });
 
-            mHtInfoView = new HomeWorldtimeCityInfoViewQXVN8(mCardNavigation, true);
+            mHtInfoView = new HomeWorldtimeCityInfoView(mCardNavigation, true);
             mHtInfoView.InputTransparent = true;
             Elements.Add(new CardItemElement { View = mHtInfoView });
 
-            mWtInfoView = new HomeWorldtimeCityInfoViewQXVN8(mCardNavigation, false);
+            mWtInfoView = new HomeWorldtimeCityInfoView(mCardNavigation, false);
             Elements.Add(new CardItemElement { View = mWtInfoView });
 
             mWorldtimeButton = new DordarioButton
@@ -256,7 +256,7 @@ namespace MELBEVAN
             var watch = mWatchProvider.GetWatch();
             if (!(watch is ConnectingWatch))
             {
-                CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.BatteryLow);
+                CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.Level2);
             }
         }
 
@@ -627,7 +627,7 @@ namespace MELBEVAN
             CardNavigation.Owner.IsUserInteractionEnable = false;
 
             mWtInfoView.CityNameLabel.TranslationX = 0;
-            mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXVN8.WT_CITY_NAME_COLOR;
+            mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoView.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
             // The info views take the swapped cities (the world view shows the old home city) so
@@ -635,7 +635,7 @@ namespace MELBEVAN
             mWtInfoView.SetCity(mHtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
-            mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXVN8.HT_CITY_NAME_COLOR;
+            mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoView.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
             mHtInfoView.SetCity(mWtCityForSwap);
@@ -793,11 +793,11 @@ namespace MELBEVAN
                                     if (watch == null)
                                         return;
                                     mWtInfoView.CityNameLabel.TranslationX = 0;
-                                    mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXVN8.WT_CITY_NAME_COLOR;
+                                    mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoView.WT_CITY_NAME_COLOR;
                                     mWtInfoView.DateView.TranslationX = 0;
                                     mWtInfoView.ClockView.TranslationX = 0;
                                     mHtInfoView.CityNameLabel.TranslationX = 0;
-                                    mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXVN8.HT_CITY_NAME_COLOR;
+                                    mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoView.HT_CITY_NAME_COLOR;
                                     mHtInfoView.DateView.TranslationX = 0;
                                     mHtInfoView.ClockView.TranslationX = 0;
 
@@ -949,15 +949,15 @@ namespace MELBEVAN
                             mWtInfoView.Update(watch.WTCityTimeInfo.DateTime);
                             sec = bySec;
                             // 6 degrees per second on the dial. Example: 15 s gives 90 degrees.
-                            watchView.AdjustHand(HandType.SecondHand, sec * 6);
+                            watchView.AdjustHand(HandType.HomeTimeSecond, sec * 6);
 
                             var wt = watch.WTCityTimeInfo.DateTime;
-                            watchView.AdjustHand(HandType.WorldMinuteHand, wt.Minute);
+                            watchView.AdjustHand(HandType.WorldTimeMinute, wt.Minute);
 
-                            var handType = watchView.Is24HourClock ? HandType.Hour24Hand : HandType.Hour12Hand;
+                            var handType = watchView.Is24HourClock ? HandType.WorldTimeHour24 : HandType.WorldTimeHour12;
                             watchView.AdjustHand(handType, wt.Hour);
 
-                            watchView.AdjustHand(HandType.WorldSecondHand, wt.Second);
+                            watchView.AdjustHand(HandType.WorldTimeSecond, wt.Second);
                             watchView.AdjustWorldCity(watch.WTCity);
                         }
                     }),
@@ -1139,9 +1139,9 @@ namespace MELBEVAN
                     // hand moves smoothly between marks.
                     var hour = ((totalSeconds / 60 / 60 % 12) * 30);
 
-                    watchView.AdjustHand(HandType.SecondHand, secAngle);
-                    watchView.AdjustHand(HandType.MinuteHand, minute);
-                    watchView.AdjustHand(HandType.HourHand, hour);
+                    watchView.AdjustHand(HandType.HomeTimeSecond, secAngle);
+                    watchView.AdjustHand(HandType.HomeTimeMinute, minute);
+                    watchView.AdjustHand(HandType.HomeTimeHour12, hour);
 
                     var _totalWtSeconds = wtSeconds + wtMovingSeconds * v;
                     var totalWtSeconds = _totalWtSeconds % (60 * 60 * 24);
@@ -1150,10 +1150,10 @@ namespace MELBEVAN
                     var wtMinute = Math.Floor((totalWtSeconds / 60) % 60);
                     var wtHour = Math.Floor((totalWtSeconds / 60 / 60));
 
-                    watchView.AdjustHand(HandType.WorldMinuteHand, wtMinute);
-                    var handType = watchView.Is24HourClock ? HandType.Hour24Hand : HandType.Hour12Hand;
+                    watchView.AdjustHand(HandType.WorldTimeMinute, wtMinute);
+                    var handType = watchView.Is24HourClock ? HandType.WorldTimeHour24 : HandType.WorldTimeHour12;
                     watchView.AdjustHand(handType, wtHour);
-                    watchView.AdjustHand(HandType.WorldSecondHand, totalWtSeconds % 60);
+                    watchView.AdjustHand(HandType.WorldTimeSecond, totalWtSeconds % 60);
                 }),
                     0,
                     1,
@@ -1210,7 +1210,7 @@ namespace MELBEVAN
         private void RevertViewsAfterSwapAnimation()
         {
             mWtInfoView.CityNameLabel.TranslationX = 0;
-            mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXVN8.WT_CITY_NAME_COLOR;
+            mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoView.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
             // Same reset as the finish path, including the cross-assigned cities. Callers then
@@ -1218,7 +1218,7 @@ namespace MELBEVAN
             mWtInfoView.SetCity(mHtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
-            mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXVN8.HT_CITY_NAME_COLOR;
+            mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoView.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
             mHtInfoView.SetCity(mWtCityForSwap);

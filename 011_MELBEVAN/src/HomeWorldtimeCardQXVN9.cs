@@ -346,7 +346,7 @@ namespace MELBEVAN
 			// The static battery level is shown only when no watch is connected.
 			if (!(mWatchProvider.GetWatch() is ConnectingWatch))
 			{
-				CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.STATIC_HIGH);
+				CardNavigation.WatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.Level5);
 			}
 		}
 
@@ -698,7 +698,7 @@ namespace MELBEVAN
 		{
 			// The write response is shared with other targets, so only the swap write is handled
 			// here, and the handler removes itself once that write answers.
-			if (e.Target != WatchConstants.GattTarget.WORLDTIME_SWAP_HTWT)
+			if (e.Target != WatchConstants.GattTarget.SwapHTWTCity)
 			{
 				return;
 			}
@@ -714,7 +714,7 @@ namespace MELBEVAN
 			// animation does not run.
 			if (mOverlay != null)
 			{
-				bool isSuccess = e.Result == WatchConstants.GattResult.SUCCESS;
+				bool isSuccess = e.Result == WatchConstants.GattResult.Success;
 
 
 				mOverlay.RequestHide(
@@ -1210,14 +1210,14 @@ namespace MELBEVAN
 						sec = s;
 
 						// Six degrees per second, so 45 s gives 270.
-						watchView.AdjustHand(HandType.HandTypeSecond, sec * 6);
+						watchView.AdjustHand(HandType.HomeTimeSecond, sec * 6);
 						DateTime wt = watch.WTCityTimeInfo.DateTime;
 
-						watchView.AdjustHand(HandType.HandTypeWorldCityMinute, wt.Minute);
-						HandType hourHandType = watchView.Is24HourClock ? HandType.HandTypeWorldCityHour24 : HandType.HandTypeWorldCityHour;
+						watchView.AdjustHand(HandType.WorldTimeMinute, wt.Minute);
+						HandType hourHandType = watchView.Is24HourClock ? HandType.WorldTimeHour24 : HandType.WorldTimeHour12;
 
 						watchView.AdjustHand(hourHandType, wt.Hour);
-						watchView.AdjustHand(HandType.HandTypeWorldCitySecond, wt.Second);
+						watchView.AdjustHand(HandType.WorldTimeSecond, wt.Second);
 						watchView.AdjustWorldCity(watch.WTCity);
 					}
 				}, 0, 1)
@@ -1397,9 +1397,9 @@ namespace MELBEVAN
 					// * 30 = 105.
 					double htHourHand = (htSec / 60 / 60 % 12) * 30;
 
-					watchView.AdjustHand(HandType.HandTypeSecond, htSecHand);
-					watchView.AdjustHand(HandType.HandTypeMinute, htMinHand);
-					watchView.AdjustHand(HandType.HandTypeHour, htHourHand);
+					watchView.AdjustHand(HandType.HomeTimeSecond, htSecHand);
+					watchView.AdjustHand(HandType.HomeTimeMinute, htMinHand);
+					watchView.AdjustHand(HandType.HomeTimeHour12, htHourHand);
 
 					double wSec = ((double)wtSeconds + wtMovingSeconds * v) % 86400;
 					// World hands are set in minute and hour units, not degrees, and are floored
@@ -1407,10 +1407,10 @@ namespace MELBEVAN
 					double wtMinHand = Math.Floor(wSec / 60 % 60);
 					double wtHourHand = Math.Floor(wSec / 60 / 60);
 
-					watchView.AdjustHand(HandType.HandTypeWorldCityMinute, wtMinHand);
-					HandType hourHandType = watchView.Is24HourClock ? HandType.HandTypeWorldCityHour24 : HandType.HandTypeWorldCityHour;
+					watchView.AdjustHand(HandType.WorldTimeMinute, wtMinHand);
+					HandType hourHandType = watchView.Is24HourClock ? HandType.WorldTimeHour24 : HandType.WorldTimeHour12;
 					watchView.AdjustHand(hourHandType, wtHourHand);
-					watchView.AdjustHand(HandType.HandTypeWorldCitySecond, wSec % 60);
+					watchView.AdjustHand(HandType.WorldTimeSecond, wSec % 60);
 				},
 				0,
 				1,

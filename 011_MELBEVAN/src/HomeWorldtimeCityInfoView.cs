@@ -75,7 +75,7 @@ namespace MELBEVAN
 				DesignFont = t.GetDesignFont(AppTheme.FONT_ALPHA_BOLD),
 				FontSize = 14.0,
 				TextColor = color,
-				Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 				MaxLines = 1,
 				Text = isHometime ? AppResources.home_time_big : AppResources.world_time_big,
 			};
@@ -90,7 +90,7 @@ namespace MELBEVAN
 				DesignFont = t.GetDesignFont(AppTheme.FONT_ALPHA_BOLD),
 				FontSize = 18.0,
 				TextColor = color,
-				Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 				MaxLines = 1,
 				Text = "",
 			};

@@ -103,7 +103,7 @@ namespace MELBEVAN
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_BOLD),
                 VerticalTextAlignment = TextAlignment.Start,
                 // Truncate contents by length
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1,
                 Text = (isHometime ? AppResources.home_time_big : AppResources.world_time_big),
             };
@@ -118,7 +118,7 @@ namespace MELBEVAN
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
                 // Truncate contents by length
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1,
                 Text = "",
             };

@@ -30,7 +30,7 @@ namespace MELBEVAN
 
 			// ポップアップウィンドウ本体背景　※真っ黒だがAlpha値で枠の見た目を再現
 			var popupBackView = new DordarioShapeView() {
-                Shape = DordarioShapeView.ShapeType.ROUND,
+                Shape = DordarioShapeView.ShapeType.Oval,
                 BackgroundColor =　Color.FromHex("#80000000"),
                 Color = Color.FromHex("#01AA59"),
                 BorderWidth = 1.0,

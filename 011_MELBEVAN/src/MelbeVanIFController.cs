@@ -98,21 +98,21 @@ namespace MELBEVAN
 
             // Both the periodic and the total activity reads use the same exercise parser and the
             // same library call.
-            if (args.WatchData == SyraZo.Native.WatchData.QUARTZ_PERIODIC_ACT_35A4 || args.WatchData == SyraZo.Native.WatchData.QUARTZ_TOTAL_ACT_3A9E)
+            if (args.WatchData == SyraZo.Native.WatchData.ExerciseQW5594 || args.WatchData == SyraZo.Native.WatchData.ExerciseQW5594)
             {
                 if (args.Success)
                 {
                     OnExerciseData5594(new WatchDataForExerciseQW5594(args.Value), watch);
                 }
             }
-            else if (args.WatchData == SyraZo.Native.WatchData.QUARTZ_TIMEZONE_TOPLACE_3BA4)
+            else if (args.WatchData == SyraZo.Native.WatchData.Altitude)
             {
                 if (args.Success)
                 {
                     this.OnAltitudeData5594(new WatchDataForAltitude(args.Value), watch);
                 }
             }
-            else if (args.WatchData == SyraZo.Native.WatchData.QUARTZ_DIVE_LOG_3BFC)
+            else if (args.WatchData == SyraZo.Native.WatchData.Fish)
             {
                 if (args.Success)
                 {
@@ -289,17 +289,17 @@ namespace MELBEVAN
             MissionLogState missiongLogState;
             switch (args.Command)
             {
-                case SyraZo.Native.MissionLogCommand.START:
-                    missiongLogState = MissionLogState.START;
+                case SyraZo.Native.MissionLogCommand.Start:
+                    missiongLogState = MissionLogState.Start;
                     break;
-                case SyraZo.Native.MissionLogCommand.END:
-                    missiongLogState = MissionLogState.END;
+                case SyraZo.Native.MissionLogCommand.Stop:
+                    missiongLogState = MissionLogState.Stop;
                     break;
-                case SyraZo.Native.MissionLogCommand.INTERMEDIATE:
-                    missiongLogState = MissionLogState.INTERMEDIATE;
+                case SyraZo.Native.MissionLogCommand.Continue:
+                    missiongLogState = MissionLogState.Continue;
                     break;
                 default:
-                    missiongLogState = MissionLogState.NOTHING;
+                    missiongLogState = MissionLogState.NoFunction;
                     break;
             }
 
@@ -332,7 +332,7 @@ namespace MELBEVAN
             {
                 foreach (RegisteredWatch watch in list)
                 {
-                    if (watch.WatchModel == WatchConstants.WatchModel.WATCH_QW5594)
+                    if (watch.WatchModel == WatchConstants.WatchModel.QXVN8)
                     {
                         watchCount++;
                     }
@@ -354,13 +354,13 @@ namespace MELBEVAN
 
             string identifier = args.WatchIdentifier;
 
-            if (Library.Instance.RunningMode == RunningMode.BLE_OFF)
+            if (Library.Instance.RunningMode == RunningMode.VirtualWatchMode)
             {
                 if (identifier == null)
                 {
                     identifier = "virtual_watch_identifier";
                 }
-                mGSExtLibIF.UpdateWatchStatus(ConnectionStatus.CONNECTED, identifier);
+                mGSExtLibIF.UpdateWatchStatus(ConnectionStatus.Connected, identifier);
 
                 return;
             }
@@ -369,7 +369,7 @@ namespace MELBEVAN
                 identifier = "virtual_watch_identifier";
             }
 
-            SyraZo.Native.ConnectionState connectionState = SyraZo.Native.ConnectionState.NOT_CONNECTED;
+            SyraZo.Native.ConnectionState connectionState = SyraZo.Native.ConnectionState.Disconnected;
             ConnectingWatch watch = mBLEManager.ConnectingWatch;
             // The status is taken from the live watch only when its identifier matches; any other
             // identifier is reported as disconnected.
@@ -380,14 +380,14 @@ namespace MELBEVAN
 
             // Every state other than CONNECTED or CONNECTING, including NOT_CONNECTED, maps to
             // DISCONNECT.
-            ConnectionStatus connectionStatus = ConnectionStatus.DISCONNECT;
-            if (connectionState == SyraZo.Native.ConnectionState.CONNECTED)
+            ConnectionStatus connectionStatus = ConnectionStatus.Disconnected;
+            if (connectionState == SyraZo.Native.ConnectionState.Connected)
             {
-                connectionStatus = ConnectionStatus.CONNECTED;
+                connectionStatus = ConnectionStatus.Connected;
             }
-            else if (connectionState == SyraZo.Native.ConnectionState.CONNECTING)
+            else if (connectionState == SyraZo.Native.ConnectionState.Connecting)
             {
-                connectionStatus = ConnectionStatus.CONNECTING;
+                connectionStatus = ConnectionStatus.Connecting;
             }
 
             mGSExtLibIF.UpdateWatchStatus(connectionStatus, identifier);
@@ -450,7 +450,7 @@ namespace MELBEVAN
             // other choice.
             SyraZo.Native.UnitSetting setting = new SyraZo.Native.UnitSetting();
             int distance = 0;
-            if (unitSetting.Distance == DistanceUnit.M)
+            if (unitSetting.Distance == DistanceUnit.Meter)
             {
                 distance = 1;
             }
@@ -460,7 +460,7 @@ namespace MELBEVAN
             }
 
             int barometer = 0;
-            if (unitSetting.Barometer == BarometerUnit.HPA)
+            if (unitSetting.Barometer == BarometerUnit.Hectpascal)
             {
                 barometer = 1;
             }
@@ -470,7 +470,7 @@ namespace MELBEVAN
             }
 
             int temperature = 0;
-            if (unitSetting.Temperature == TemperatureUnit.CELSIUS)
+            if (unitSetting.Temperature == TemperatureUnit.DegreeCelsius)
             {
                 temperature = 1;
             }
@@ -512,7 +512,7 @@ namespace MELBEVAN
         {
             this.SendAppDateIfNeeded();
 
-            if (e.ConnectionState == SyraZo.Native.ConnectionState.NOT_CONNECTED)
+            if (e.ConnectionState == SyraZo.Native.ConnectionState.Disconnected)
             {
                 doDisconnectCallbacks();
             }
@@ -639,13 +639,13 @@ namespace MELBEVAN
 
             string identifier = args.WatchIdentifier;
 
-            if (Library.Instance.RunningMode == RunningMode.BLE_OFF)
+            if (Library.Instance.RunningMode == RunningMode.VirtualWatchMode)
             {
                 if (identifier == null)
                 {
                     identifier = "virtual_watch_identifier";
                 }
-                mFishLibrary.OnWatchStatus(PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.CONNECTED, identifier);
+                mFishLibrary.OnWatchStatus(PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.Connected, identifier);
 
                 return;
             }
@@ -654,21 +654,21 @@ namespace MELBEVAN
                 identifier = "virtual_watch_identifier";
             }
 
-            SyraZo.Native.ConnectionState connectionState = SyraZo.Native.ConnectionState.NOT_CONNECTED;
+            SyraZo.Native.ConnectionState connectionState = SyraZo.Native.ConnectionState.Disconnected;
             ConnectingWatch watch = mBLEManager.ConnectingWatch;
             if (watch != null && watch.Identifier == identifier)
             {
                 connectionState = watch.ConnectionState;
             }
 
-            PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus connectionStatus = PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.DISCONNECT;
-            if (connectionState == SyraZo.Native.ConnectionState.CONNECTED)
+            PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus connectionStatus = PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.Disconnected;
+            if (connectionState == SyraZo.Native.ConnectionState.Connected)
             {
-                connectionStatus = PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.CONNECTED;
+                connectionStatus = PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.Connected;
             }
-            else if (connectionState == SyraZo.Native.ConnectionState.CONNECTING)
+            else if (connectionState == SyraZo.Native.ConnectionState.Connecting)
             {
-                connectionStatus = PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.CONNECTING;
+                connectionStatus = PT_EXTRA_Lib.MelbeVan.Native.ConnectionStatus.Connecting;
             }
 
             mFishLibrary.OnWatchStatus(connectionStatus, identifier);
@@ -683,7 +683,7 @@ namespace MELBEVAN
         {
             CityTimeInfo cityTimeInfo = null;
             ConnectingWatch watch = mBLEManager.ConnectingWatch;
-            if (watch != null && mBLEManager.ConnectionState != SyraZo.Native.ConnectionState.NOT_CONNECTED && watch.HTCityTimeInfo != null)
+            if (watch != null && mBLEManager.ConnectionState != SyraZo.Native.ConnectionState.Disconnected && watch.HTCityTimeInfo != null)
             {
                 cityTimeInfo = watch.HTCityTimeInfo;
             }
@@ -728,25 +728,25 @@ namespace MELBEVAN
         {
             // Responses for other characteristics are ignored, because this handler stays attached
             // while other writes are in flight.
-            if (e.Target != WatchConstants.GattTarget.QT_WATCH_CITY_NAME_FOR_HARBOR && e.Target != WatchConstants.GattTarget.QT_WATCH_TIDE_DATA)
+            if (e.Target != WatchConstants.GattTarget.CityNameForHarbor && e.Target != WatchConstants.GattTarget.TideData)
             {
                 return;
             }
 
             // The first failed write detaches the handler and reports failure once. A later
             // response from the other write is not seen.
-            if (e.Result != WatchConstants.GattResult.SUCCESS)
+            if (e.Result != WatchConstants.GattResult.Success)
             {
                 mConnectingWatch.OnWriteResponse -= this.OnWriteResponse;
                 NotifyTideDataResults(false, mConnectingWatch);
                 return;
             }
 
-            if (e.Target == WatchConstants.GattTarget.QT_WATCH_CITY_NAME_FOR_HARBOR)
+            if (e.Target == WatchConstants.GattTarget.CityNameForHarbor)
             {
                 mRWCharacteristicFlags &= ~RWCityNameFlag;
             }
-            else if (e.Target == WatchConstants.GattTarget.QT_WATCH_TIDE_DATA)
+            else if (e.Target == WatchConstants.GattTarget.TideData)
             {
                 mRWCharacteristicFlags &= ~RWTideDataFlag;
             }

@@ -162,8 +162,8 @@ namespace MELBEVAN
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                 Text = Resx.AppResources.please_select_the_model
             };
-            var labelModelG = this.CreateModelLineButton(WatchConstants.WatchModel.G);
-            var labelModelGMS = this.CreateModelLineButton(WatchConstants.WatchModel.GMS);
+            var labelModelG = this.CreateModelLineButton(WatchConstants.WatchModel.QXVN8);
+            var labelModelGMS = this.CreateModelLineButton(WatchConstants.WatchModel.QXVN9);
 
             var mainStack = new StackLayout
             {

@@ -65,7 +65,7 @@ namespace MELBEVAN
 		{
 			this.mBoxFrame = new DordarioShapeView()
 			{
-				Shape = DordarioShapeView.ShapeType.RectangleRound,
+				Shape = DordarioShapeView.ShapeType.Radii,
 				BorderWidth = 0.5,
 				Color = Color.FromHex("#19a95c")
 			};

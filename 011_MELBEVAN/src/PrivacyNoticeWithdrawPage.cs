@@ -37,7 +37,7 @@ namespace MELBEVAN
             CasioTheme theme = App.Model.AppTheme();
             mBorder = new DordarioShapeView
             {
-                Shape = DordarioShapeView.ShapeType.Big,
+                Shape = DordarioShapeView.ShapeType.Rectangle,
                 Color = theme.GetTextColor(AppTheme.COLOR_CERTIFICATION_BORDER),
                 BorderWidth = 1
             };
@@ -187,7 +187,7 @@ namespace MELBEVAN
                     // freshly cleared settings.
                     AppSettings.Instance.SetOnce();
 
-                    var watchModel = WatchConstants.WatchModel.UNKNOWN;
+                    var watchModel = WatchConstants.WatchModel.Unknown;
                     App.Model.ChangeTheme(watchModel);
 
                     // プライバシーポリシー、EULA再表示

@@ -130,10 +130,10 @@ namespace MELBEVAN
             mAirDataManager = AirDataManager.Instance;
             // The time zone version is always read for the CAW_1 model, whichever watch is
             // registered. Data_OnUpdatedResponse reads it again with the same field.
-            mWatchModel = WatchModel.CAW_1;
+            mWatchModel = WatchModel.QXVN8;
             // Lookup by category and model. The shown code treats an empty list as normal and
             // leaves the label blank.
-            var versionInfoList = mAirDataManager.GetVersionInfoList(AirData.TimeZoneCategoryData, mWatchModel);
+            var versionInfoList = mAirDataManager.GetVersionInfoList(AirData.Dst, mWatchModel);
 
             mLabelTimezone = new DordarioLabel
             {
@@ -174,8 +174,8 @@ namespace MELBEVAN
                 Navigation.ShowOverlay(mLoadingOverlay);
                 var categories = new HashSet<AirData>()
                 {
-                    AirData.TimeZoneCategoryData,
-                    AirData.CityNameJsonCategoryData
+                    AirData.Dst,
+                    AirData.Dst
                 };
                 // The handler is attached after StartUpdate is called. The result arrives through
                 // OnDataUpdated, and Data_OnUpdatedResponse detaches itself once the alert is
@@ -457,18 +457,18 @@ namespace MELBEVAN
             var boolNotice = false;
 
             // 更新結果が最新
-            if (e.UpdateResult == UpdateResult.Latest)
+            if (e.UpdateResult == UpdateResult.AlreadyUpToDate)
             {
                 msg = AppResources.the_data_is_up_to_date;
             }
             // 更新結果が成功
-            else if (e.UpdateResult == UpdateResult.Succeeded)
+            else if (e.UpdateResult == UpdateResult.Updated)
             {
                 msg = AppResources.the_data_was_updated;
                 boolNotice = true;
 
                 // タイムゾーン
-                var dataCategory = AirData.TimeZoneCategoryData;
+                var dataCategory = AirData.Dst;
                 // Only a successful update re-reads the version. It uses the same CAW_1 model and
                 // the same file name as the first lookup, so the label matches what
                 // OnAppearingStarted would show.

@@ -264,7 +264,7 @@ namespace MELBEVAN
 				// テキストボックスの背景
 				mEntryBG = new DordarioShapeView
 				{
-					Shape = DordarioShapeView.ShapeType.RoundedRect,
+					Shape = DordarioShapeView.ShapeType.Radii,
 					Color = Color.FromHex("666666"),
 					BackgroundColor = Color.White,
 					BorderWidth = 0.5,
@@ -558,16 +558,16 @@ namespace MELBEVAN
 				// Metres are used if either the locally stored unit or the watch's latest sensor
 				// settings say metres; feet only when both say feet.
 				bool isUnitFt = !watchSettingForSensorData.IsNecessaryForFixUnitHT;
-				bool isUnitM = mUnitSetting == DistanceUnit.m || !isUnitFt;
+				bool isUnitM = mUnitSetting == DistanceUnit.Meter || !isUnitFt;
 				mManualAltitudeLine.IsUnitMeter = isUnitM;
-				mUnitSetting = isUnitM ? DistanceUnit.m : DistanceUnit.ft;
+				mUnitSetting = isUnitM ? DistanceUnit.Meter : DistanceUnit.Feet;
 			}
 
 			// 手動補正値の表示をする
 			if (mManualCorrectAltimeter != int.MaxValue)
 			{
 				double value = mManualCorrectAltimeter;
-				if (mUnitSetting != DistanceUnit.m)
+				if (mUnitSetting != DistanceUnit.Meter)
 				{
 					//m→ftの小数を補正
 					value = mManualCorrectAltimeter >= 0 ? (int)(((mManualCorrectAltimeter * 3.28 * 2) + 4) / 10) * 5 : (int)(((mManualCorrectAltimeter * 3.28 * 2) - 4) / 10) * 5;
@@ -877,7 +877,7 @@ namespace MELBEVAN
 		{
 			// mEntry を読んでくる
 			int value = int.Parse(mManualAltitudeLine.Entry.Text, CULTUREINFO_US);
-			if (mUnitSetting == DistanceUnit.m)
+			if (mUnitSetting == DistanceUnit.Meter)
 			{
 				// Metre bounds are inclusive; the feet bounds below are the same range times 3.28
 				// (-3000*3.28 = -9840, 10000*3.28 = 32800).
@@ -919,7 +919,7 @@ namespace MELBEVAN
 				// AppleWatch 方式を踏襲
 				double maxwidth = App.Model.Navigation.ContentsArea.Width;
 				double maxheight = App.Model.Navigation.ContentsArea.Height;
-				mRequestConnectionOverlay = ConnectionGuidanceOverlay.Create(WatchConstants.WatchModel.QX_VN8);
+				mRequestConnectionOverlay = ConnectionGuidanceOverlay.Create(WatchConstants.WatchModel.QXVN8);
 				AbsoluteLayout.SetLayoutFlags(mRequestConnectionOverlay, AbsoluteLayoutFlags.None);
 				AbsoluteLayout.SetLayoutBounds(mRequestConnectionOverlay, new Rectangle(0, 0, maxwidth, maxheight));
 				mRequestConnectionOverlay.LayoutContent(maxwidth, maxheight);
@@ -939,7 +939,7 @@ namespace MELBEVAN
 				// rounded. Example: 330 ft gives 100.6, which rounds to 101 m. This stored metre
 				// value is what OnAppearingStarted converts back to feet, so the round trip can
 				// drift by a metre.
-				mManualCorrectAltimeter = mUnitSetting == DistanceUnit.m ? value : (int)Math.Round(value / 3.28);
+				mManualCorrectAltimeter = mUnitSetting == DistanceUnit.Meter ? value : (int)Math.Round(value / 3.28);
 				// この中で「相対高度補正」のモードに移行される
 				mLocationAndHeightManager.StartCorrectAltimeter(mWatch.Identifier, mManualCorrectAltimeter);
 

@@ -186,7 +186,7 @@ namespace MELBEVAN
 			mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
 			// The read result comes back through Watch_OnUpdatedResponse, which hides this
 			// overlay.
-			mWatch.ReadCharacteristic(WatchConstants.GattTarget.BASIC, -1);
+			mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting, -1);
 		}
 
 
@@ -196,12 +196,12 @@ namespace MELBEVAN
 		{
 			// The watch may report other characteristics on the same event; only the basic
 			// settings read belongs to this page.
-			if (e.Target != WatchConstants.GattTarget.BASIC)
+			if (e.Target != WatchConstants.GattTarget.BasicSetting)
 			{
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.OK)
+			if (e.Result == WatchConstants.GattResult.Success)
 			{
 				mBasicData = new WatchSettingForBasicData(e.Value);
 				mSelectSwStatus = mBasicData.UseSlopeSet;
@@ -230,7 +230,7 @@ namespace MELBEVAN
 
 		private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-			if (e.Target != WatchConstants.GattTarget.BASIC)
+			if (e.Target != WatchConstants.GattTarget.BasicSetting)
 			{
 				return;
 			}
@@ -242,7 +242,7 @@ namespace MELBEVAN
 			}
 
 			bool writeSucceed = false;
-			if (e.Result == WatchConstants.GattResult.OK)
+			if (e.Result == WatchConstants.GattResult.Success)
 			{
 				// Only a confirmed write moves the baseline to the sent value; on failure the
 				// baseline stays, so toggling back to the watch's stored value still hides the

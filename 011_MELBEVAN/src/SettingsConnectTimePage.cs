@@ -253,18 +253,18 @@ namespace MELBEVAN
 			Navigation.ShowOverlay (mLoadingOverlay);
 
 			mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			mWatch.ReadCharacteristic (WatchConstants.GattTarget.SETTING_FOR_BLE);
+			mWatch.ReadCharacteristic (WatchConstants.GattTarget.BLESetting);
 		}
 
 		private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
 			// The watch raises responses for other GATT targets too; only the BLE setting block
 			// concerns this screen.
-			if (e.Target != SyraZo.WatchConstants.GattTarget.SETTING_FOR_BLE) {
+			if (e.Target != SyraZo.WatchConstants.GattTarget.BLESetting) {
 				return;	
 			}
 
-			if(e.Result == WatchConstants.GattResult.GATT_RSP_SUCCESS) {
+			if(e.Result == WatchConstants.GattResult.Success) {
 				mBLEData = new WatchSettingForBLEData (e.Value);
 				mSelectConnTime = mBLEData.ConnectingPeriod;
 				// A period the screen does not offer falls back to the first option (3 minutes) so
@@ -297,7 +297,7 @@ namespace MELBEVAN
 
 		private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-			if (e.Target != SyraZo.WatchConstants.GattTarget.SETTING_FOR_BLE) {
+			if (e.Target != SyraZo.WatchConstants.GattTarget.BLESetting) {
 				return;
 			}
 
@@ -308,7 +308,7 @@ namespace MELBEVAN
 
 			bool updateFlag = false;
 
-			if(e.Result == WatchConstants.GattResult.GATT_RSP_SUCCESS) {
+			if(e.Result == WatchConstants.GattResult.Success) {
 				// Only a successful write makes the sent value the new baseline for comparing
 				// selections.
 				mSelectConnTime = mBLEData.ConnectingPeriod;

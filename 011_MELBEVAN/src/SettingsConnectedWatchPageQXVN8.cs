@@ -231,7 +231,7 @@ namespace MELBEVAN
             {
                 // Mode customization, display, sound, connect time, time adjustment and light each
                 // push a new page on every tap. No instance is reused.
-                var windowPage = new SettingsModeCustomizePageQXVN8();
+                var windowPage = new SettingsModeCustomizePage();
 
                 Navigation.Push(windowPage, true);
             };
@@ -316,7 +316,7 @@ namespace MELBEVAN
 			{
 				// The hands home-position page is always created for the DORDARIO_WSD_F30 model
 				// constant, whichever watch is connected.
-				var adjustHandsetPage = AdjustHandsetPage.Create(WatchConstants.WatchModel.DORDARIO_WSD_F30);
+				var adjustHandsetPage = AdjustHandsetPage.Create(WatchConstants.WatchModel.QXVN8);
 				Navigation.Push(adjustHandsetPage, true);
 			};
 
@@ -537,7 +537,7 @@ namespace MELBEVAN
 						// Summer time stays disabled when the home city's DST period type is
 						// TOKYO_45TH_US and is enabled for every other type. HTCity and its
 						// DstPeriod are read without null checks here.
-						if (connectingWatch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.TOKYO_45TH_US) {
+						if (connectingWatch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.NoDst) {
 							lineSummerTime.IsEnabled = false;
 						} else {
 							lineSummerTime.IsEnabled = true;

@@ -226,7 +226,7 @@ namespace MELBEVAN
             {
                 // The home-position page is created for a fixed model rather than from the
                 // connected watch.
-                var adjustHandsetPage = AdjustHandsetPage.Create(WatchModel.MelbevanSmartNFCTough);
+                var adjustHandsetPage = AdjustHandsetPage.Create(WatchModel.QXVN9);
                 Navigation.Push(adjustHandsetPage);
             };
             lineSummerTime = CreateLineButton(AppResources.summer_time_setting_for_home_time, "SummerTime");
@@ -408,7 +408,7 @@ namespace MELBEVAN
                         // Summer time is enabled only when the connected watch reports a
                         // daylight-saving period for its home-time city. The NoWatchSetting type
                         // means the watch has none, so the page would have nothing to edit.
-                        if (watch.HTCity.DstPeriod.Type == DstPeriodType.NoWatchSetting)
+                        if (watch.HTCity.DstPeriod.Type == DstPeriodType.NoDst)
                         {
                             lineSummerTime.IsEnabled = false;
                         }

@@ -29,8 +29,8 @@ namespace MELBEVAN
 		{
 			IDordarioTheme theme = App.Model.AppTheme ();
 
-			var modelGm5900 = CreateModelLineButton (WatchConstants.WatchModel.GM5900);
-			var modelMelbevan = CreateModelLineButton (WatchConstants.WatchModel.MELBEVAN);
+			var modelGm5900 = CreateModelLineButton (WatchConstants.WatchModel.QXVN8);
+			var modelMelbevan = CreateModelLineButton (WatchConstants.WatchModel.QXVN9);
 
 			StackLayout content = new StackLayout{
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SETTING_BACKGROUND),

@@ -165,7 +165,7 @@ namespace MELBEVAN
 				Navigation.ShowOverlay(mLoadingOverlay);
 				mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
 				// The read result arrives in Watch_OnUpdatedResponse, which closes this overlay.
-				mWatch.ReadCharacteristic(GattTarget.TargetBasicData);
+				mWatch.ReadCharacteristic(GattTarget.BasicSetting);
 			}
 			else
 			{
@@ -179,7 +179,7 @@ namespace MELBEVAN
 		async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
 			// Responses for other characteristics are ignored, since the handler is shared.
-			if(e.Target != GattTarget.TargetBasicData)
+			if(e.Target != GattTarget.BasicSetting)
 			{
 				return;
 			}
@@ -212,7 +212,7 @@ namespace MELBEVAN
 
 		void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-			if(e.Target != GattTarget.TargetBasicData)
+			if(e.Target != GattTarget.BasicSetting)
 			{
 				return;
 			}

@@ -180,7 +180,7 @@ namespace MELBEVAN
 			// Subscribe before issuing the read so the response cannot arrive unheard. The handler
 			// stays attached until the page starts disappearing.
 			mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			mWatch.ReadCharacteristic (WatchConstants.GattTarget.SETTING_FOR_DEVICE);
+			mWatch.ReadCharacteristic (WatchConstants.GattTarget.BasicSetting);
 		}
 
 		/// <summary>
@@ -192,11 +192,11 @@ namespace MELBEVAN
 		{
 			// The watch object is shared, so responses for other GATT targets also arrive here and
 			// are ignored.
-			if (e.Target != WatchConstants.GattTarget.SETTING_FOR_DEVICE) {
+			if (e.Target != WatchConstants.GattTarget.BasicSetting) {
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.GATT_SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				mBasicData = new WatchSettingForBasicData (e.Value);
 				mSelectSwStatus = mBasicData.UseAutoCalib;
 				mChangeSwStatus = mBasicData.UseAutoCalib;
@@ -226,7 +226,7 @@ namespace MELBEVAN
 		/// <param name="e">イベントパラメータ</param>
 		void Watch_OnWriteResponse (object sender, WriteResponseEventArgs e)
 		{
-			if (e.Target != WatchConstants.GattTarget.SETTING_FOR_DEVICE) {
+			if (e.Target != WatchConstants.GattTarget.BasicSetting) {
 				return;
 			}
 
@@ -239,7 +239,7 @@ namespace MELBEVAN
 			}
 
 			bool showTempAlert = false;
-			if (e.Result == WatchConstants.GattResult.GATT_SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				// Adopt the written value as the new baseline only after the watch confirms the
 				// write.
 				mSelectSwStatus = mBasicData.UseAutoCalib;

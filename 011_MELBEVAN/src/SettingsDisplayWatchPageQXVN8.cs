@@ -91,7 +91,7 @@ namespace MELBEVAN
                 // The handler is attached before the read starts, so the BASIC response cannot
                 // arrive with nobody listening.
                 mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.BASIC);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting);
             }
             else
             {
@@ -121,9 +121,9 @@ namespace MELBEVAN
 
         async private void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Result == WatchConstants.GattResult.ATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.BASIC)
+                if (e.Target == WatchConstants.GattTarget.BasicSetting)
                 {
                     // Only the first BASIC response builds mBasicData. Later responses keep the
                     // existing object, and its IsSet24H is read again.
@@ -138,7 +138,7 @@ namespace MELBEVAN
                         // The SENSOR read is chained from here, so the reads always go BASIC
                         // first, then SENSOR, and the state moves from NoData to BasicRead to
                         // SensorRead.
-                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.SENSOR);
+                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.SensorSetting);
                         SetDataRetrievalState(DataRetrievalState.BasicRead);
                     }
                     else
@@ -147,7 +147,7 @@ namespace MELBEVAN
                     }
                 }
                 else
-                if (e.Target == WatchConstants.GattTarget.SENSOR)
+                if (e.Target == WatchConstants.GattTarget.SensorSetting)
                 {
                     // As with BASIC, a later SENSOR response keeps the object built from the first
                     // one.
@@ -231,9 +231,9 @@ namespace MELBEVAN
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             var bLoadingOverlayIsRemoved = false;
-            if (e.Result == WatchConstants.GattResult.ATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.BASIC)
+                if (e.Target == WatchConstants.GattTarget.BasicSetting)
                 {
                     HideSettingButtonAnimation(mSendWatchButton);
                     mSettingButtonVisible = false;
@@ -264,7 +264,7 @@ namespace MELBEVAN
                     }
                 }
                 else
-                if (e.Target == WatchConstants.GattTarget.SENSOR)
+                if (e.Target == WatchConstants.GattTarget.SensorSetting)
                 {
                     // This is passed to RequestHide. It is true only on this final SENSOR success
                     // path.
@@ -378,7 +378,7 @@ namespace MELBEVAN
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 DesignFont = aTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
             };
             return stateLabel;

@@ -82,7 +82,7 @@ namespace MELBEVAN
                 // The read is chained: the world-time response starts the sensor-setting read, and
                 // only the sensor-setting response completes loading. Reading WORLD_TIME first
                 // keeps the 24-hour flag ready before the sensor flags arrive.
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.WORLD_TIME);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.WTCity);
             }
             else
             {
@@ -114,8 +114,8 @@ namespace MELBEVAN
 
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Result == WatchConstants.GattResult.SUCCESS) {
-                if (e.Target == WatchConstants.GattTarget.WORLD_TIME) {
+            if (e.Result == WatchConstants.GattResult.Success) {
+                if (e.Target == WatchConstants.GattTarget.WTCity) {
                     // The parsed object is built only from the first response. Later reads reuse
                     // it, so edits already applied to it by the send button are kept rather than
                     // replaced by the new bytes.
@@ -126,12 +126,12 @@ namespace MELBEVAN
                     if (mWatch != null) {
                         // The next read is issued before the state changes, so the sensor-setting
                         // response is handled by the same subscription that is still attached.
-                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.SENSOR_SETTING);
+                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.SensorSetting);
                         SetDataRetrievalState(DataRetrievalState.BasicRead);
                     } else {
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
-                } else if (e.Target == WatchConstants.GattTarget.SENSOR_SETTING) {
+                } else if (e.Target == WatchConstants.GattTarget.SensorSetting) {
                     if (mSensorData == null) {
                         mSensorData = new WatchSettingForSensorData(e.Value);
                     }
@@ -193,8 +193,8 @@ namespace MELBEVAN
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             bool sendResult = false;
-            if(e.Result == WatchConstants.GattResult.SUCCESS) {
-                if (e.Target == WatchConstants.GattTarget.WORLD_TIME) {
+            if(e.Result == WatchConstants.GattResult.Success) {
+                if (e.Target == WatchConstants.GattTarget.WTCity) {
                     HideSettingButtonAnimation(mSendWatchButton);
                     mSettingButtonVisible = false;
                     mAnimFlag = true;
@@ -213,7 +213,7 @@ namespace MELBEVAN
                             await DisplayWriteResponseAlert(e.Result);
                         }, sendResult);
                     }
-                } else if (e.Target == WatchConstants.GattTarget.SENSOR_SETTING) {
+                } else if (e.Target == WatchConstants.GattTarget.SensorSetting) {
                     sendResult = true;
                     // After a successful write, the baselines and the change flags are both set
                     // from the values just sent. The send button stays hidden until the user edits
@@ -489,7 +489,7 @@ namespace MELBEVAN
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.TailTruncation,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 DesignFont = aTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
             };
             return label;

@@ -304,7 +304,7 @@ namespace MELBEVAN
 
                 mIsReadingDataForVerify = false;
 
-                Watch.ReadCharacteristic(WatchConstants.GattTarget.FISH_SETTINGS);
+                Watch.ReadCharacteristic(WatchConstants.GattTarget.FishSetting);
             }
         }
 
@@ -469,9 +469,9 @@ namespace MELBEVAN
         /// </summary>
         private void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.FISH_SETTINGS)
+            if (e.Target == WatchConstants.GattTarget.FishSetting)
             {
-                if (e.Result == WatchConstants.GattResult.SUCCESS)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     mWatchData = new WatchSettingForFishData(e.Value);
                     UpdateFishSettingsListData();
@@ -499,14 +499,14 @@ namespace MELBEVAN
 
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.FISH_SETTINGS)
+            if (e.Target == WatchConstants.GattTarget.FishSetting)
             {
-                if (e.Result == WatchConstants.GattResult.SUCCESS)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     // A successful write is not reported yet; the flag makes the next read
                     // response show the alert and reload the switches from the watch.
                     mIsReadingDataForVerify = true;
-                    Watch.ReadCharacteristic(WatchConstants.GattTarget.FISH_SETTINGS);
+                    Watch.ReadCharacteristic(WatchConstants.GattTarget.FishSetting);
                 }
                 else
                 {

@@ -41,7 +41,7 @@ namespace MELBEVAN
         private CityConstants.DstSetting mOriginalDST;
 
         // 前回の送信結果（最後の画面遷移でレスポンスを知る必要があるため）
-        private WatchConstants.GattResult mLatestResult = WatchConstants.GattResult.STATUS_OK;
+        private WatchConstants.GattResult mLatestResult = WatchConstants.GattResult.Success;
 
         // ダイアログメニュー
         private readonly string[] mMenuContents =
@@ -125,7 +125,7 @@ namespace MELBEVAN
             var theme = App.Model.AppTheme();
 
             // 表示初回時はFromWatchでサマータイム設定を確認する
-            if (mWatch != null && mWatch.ConnectionState != Native.ConnectionState.DISCONNECTED && mDisplayMode == DisplayMode.Initial)
+            if (mWatch != null && mWatch.ConnectionState != SyraZo.Native.ConnectionState.Disconnected && mDisplayMode == DisplayMode.Initial)
             {
                 mWatch.OnWriteResponse += OnSendingCompleted;
 
@@ -363,17 +363,17 @@ namespace MELBEVAN
             if (answer == mMenuContents[0])
             {
                 // 自動
-                mHomeCity.DstSetting = CityConstants.DstSetting.AUTO;
+                mHomeCity.DstSetting = CityConstants.DstSetting.Auto;
             }
             else if (answer == mMenuContents[1])
             {
                 // ON
-                mHomeCity.DstSetting = CityConstants.DstSetting.SUMMER;
+                mHomeCity.DstSetting = CityConstants.DstSetting.ON;
             }
             else if (answer == mMenuContents[2])
             {
                 // OFF
-                mHomeCity.DstSetting = CityConstants.DstSetting.WINTER;
+                mHomeCity.DstSetting = CityConstants.DstSetting.OFF;
             }
 
             // 再描画
@@ -417,13 +417,13 @@ namespace MELBEVAN
             mLatestResult = aArg.Result;
 
             // ホームタイム以外は通知を無視する
-            if (aArg.Target != WatchConstants.GattTarget.HOME_CITY)
+            if (aArg.Target != WatchConstants.GattTarget.HTCityDstSetting)
             {
                 return;
             }
 
             // エラーがあれば送信不可能な状態に戻す（エラー発生時の画面表示はonGattWriteProgressへ渡す）
-            if (aArg.Result != WatchConstants.GattResult.STATUS_OK)
+            if (aArg.Result != WatchConstants.GattResult.Success)
             {
                 Log.Debug("", "SettingsHomeTimePage.OnSendingCompleted() : call to TransitViewMode(DisplayMode.Sendable)");
                 TransitViewMode(DisplayMode.Sendable);
@@ -477,7 +477,7 @@ namespace MELBEVAN
             viewParams.CityNameColor = theme.GetTextColor(AppTheme.COLOR_WORLD_MAP_SELECTED_CITY);
             viewParams.SelectedCityNameBaseColor = theme.GetBackgroundColor(AppTheme.COLOR_WORLD_MAP_SELECTED_CITY_BASE);
             viewParams.SelectedCityNameBaseBorderColor = theme.GetBackgroundColor(AppTheme.COLOR_WORLD_MAP_SELECTED_CITY_BASE);
-            viewParams.CityNameBaseType = DordarioWorldtimeMapView.CityNameBaseType.Rounded;
+            viewParams.CityNameBaseType = DordarioWorldtimeMapView.CityNameBaseType.RoundRect;
 
             if (IsChina)
             {
@@ -503,7 +503,7 @@ namespace MELBEVAN
                 var summerTimeCity = city.Clone;
                 // Every map city is stored with its standard-time zone, so zone matching in
                 // ShowCityOnMap does not depend on each city's DST state.
-                summerTimeCity.DstSetting = CityConstants.DstSetting.WINTER;
+                summerTimeCity.DstSetting = CityConstants.DstSetting.OFF;
                 var timezone = summerTimeCity.CityTimeInfo.TimeZone;
                 var mapCity = new DordarioWorldtimeMapView.CityInfo
                 {
@@ -524,8 +524,8 @@ namespace MELBEVAN
         {
             // City number 0 is always left out, so no map entry means "no city".
             return city.CityNo != 0 &&
-                (CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.WORLD_MAP_NORMAL ||
-                CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.CHINA_MAP);
+                (CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.WTApp ||
+                CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.WTAppVirtual);
         }
 
         // 条件に従い都市情報のマーキング
@@ -549,20 +549,20 @@ namespace MELBEVAN
             var cityType = CityUtils.GetCityType(mHomeCity.CityNo);
 
             // 世界地図の都市は地図表示
-            if (cityType == CityConstants.CityType.WORLD_MAP_NORMAL)
+            if (cityType == CityConstants.CityType.WTApp)
             {
                 mMapView.SelectedCityNo = (int)mHomeCity.CityNo;
             }
             // 中国の場合、都市は選択しない
-            else if (cityType == CityConstants.CityType.CHINA)
+            else if (cityType == CityConstants.CityType.WTAppVirtual)
             {
                 // サマータイム所属時間帯都市を探してタイムゾーンを表示する
                 var cityClone = mHomeCity.Clone;
                 // Forcing WINTER gives the standard-time zone, which matches the zones stored by
                 // CreateCityList. Otherwise a city in summer time would match no map city.
-                cityClone.DstSetting = CityConstants.DstSetting.WINTER;
+                cityClone.DstSetting = CityConstants.DstSetting.OFF;
                 var timezone = cityClone.CityTimeInfo.TimeZone;
-                var findItem = aCityList.Find(item => item.Timezone == timezone && CityUtils.GetCityType((uint)item.CityNo) == CityConstants.CityType.CHINA_MAP);
+                var findItem = aCityList.Find(item => item.Timezone == timezone && CityUtils.GetCityType((uint)item.CityNo) == CityConstants.CityType.WTAppVirtual);
                 if (findItem == null)
                 {
                     // サマータイム所属時間帯都市が存在しないので、世界地図の時間帯表示を解除する。
@@ -593,9 +593,9 @@ namespace MELBEVAN
                 {
                     // サマータイム所属時間帯都市を探してタイムゾーンを表示する
                     var cityClone = mHomeCity.Clone;
-                    cityClone.DstSetting = CityConstants.DstSetting.WINTER;
+                    cityClone.DstSetting = CityConstants.DstSetting.OFF;
                     var timezone = cityClone.CityTimeInfo.TimeZone;
-                    var findItem = aCityList.Find(item => item.Timezone == timezone && CityUtils.GetCityType((uint)item.CityNo) == CityConstants.CityType.CHINA_MAP);
+                    var findItem = aCityList.Find(item => item.Timezone == timezone && CityUtils.GetCityType((uint)item.CityNo) == CityConstants.CityType.WTAppVirtual);
                     if (findItem == null)
                     {
                         // サマータイム所属時間帯都市が存在しないので、先頭要素の都市選択表示する。

@@ -14,8 +14,8 @@ namespace MELBEVAN
 		/// </summary>
 		private readonly LightTimeSetting[] LIGHTING_TIME_VALUES = new[]
 		{
-			LightTimeSetting.SECONDS_1_5,
-			LightTimeSetting.SECONDS_3
+			LightTimeSetting.Short,
+			LightTimeSetting.Long
 		};
 
 		private readonly string[] LIGHTING_TIME_CAPTIONS = new[]
@@ -36,8 +36,8 @@ namespace MELBEVAN
 		/// </summary>
 		private bool mSelectSwStatus = false;
 		private bool mChangeSwStatus = false;
-		private LightTimeSetting mSelectLightTime = LightTimeSetting.SECONDS_1_5;
-		private LightTimeSetting mChangeLightTime = LightTimeSetting.SECONDS_1_5;
+		private LightTimeSetting mSelectLightTime = LightTimeSetting.Short;
+		private LightTimeSetting mChangeLightTime = LightTimeSetting.Short;
 
 		private ConnectingWatch mWatch = null;
 		private WatchSettingForBasicData mBasicData = null;
@@ -232,12 +232,12 @@ namespace MELBEVAN
 			// Removed again in OnDisappearingStarted. Responses for other targets are ignored by
 			// the handler.
 			mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			mWatch.ReadCharacteristic(WatchConstants.GattTarget.TargetBasicData);
+			mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting);
 		}
 
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
-			if (e.Target != WatchConstants.GattTarget.TargetBasicData)
+			if (e.Target != WatchConstants.GattTarget.BasicSetting)
 				return;
 
 			if (e.Result == WatchConstants.GattResult.Success) {
@@ -278,7 +278,7 @@ namespace MELBEVAN
 
 		private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-			if (e.Target != WatchConstants.GattTarget.TargetBasicData)
+			if (e.Target != WatchConstants.GattTarget.BasicSetting)
 				return;
 
 			if (mSettingButtonVisible) {

@@ -17,13 +17,13 @@ namespace MELBEVAN
         // 変更中のスイッチの状態
 		private bool mChangeSwStatus = false;
         // 選択中の点灯時間
-		private LightTimeSetting mSelectLightTime = LightTimeSetting.time_1_5;
+		private LightTimeSetting mSelectLightTime = LightTimeSetting.Short;
         // 変更中の点灯時間
-		private LightTimeSetting mChangeLightTime = LightTimeSetting.time_1_5;
+		private LightTimeSetting mChangeLightTime = LightTimeSetting.Short;
         // 点灯時間の設定値
 		private readonly LightTimeSetting[] LIGHTING_TIME_VALUES = 
 		{
-			LightTimeSetting.time_1_5, LightTimeSetting.time_3
+			LightTimeSetting.Short, LightTimeSetting.Long
 		};
         // 点灯時間の表示名
 		private readonly string[] LIGHTING_TIME_CAPTIONS = 
@@ -261,14 +261,14 @@ namespace MELBEVAN
 			mLoadingOverlay = new LoadingOverlay ();
 			Navigation.ShowOverlay (mLoadingOverlay);
 			mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			mWatch.ReadCharacteristic (WatchConstants.GattTarget.BasicData);
+			mWatch.ReadCharacteristic (WatchConstants.GattTarget.BasicSetting);
 		}
 
         // データ取得完了時の処理
 		private async void Watch_OnUpdatedResponse (object sender, UpdatedResponseEventArgs e)
 		{
 			// The same event can report other GATT targets; only BasicData belongs to this page.
-			if (e.Target != WatchConstants.GattTarget.BasicData) 
+			if (e.Target != WatchConstants.GattTarget.BasicSetting) 
 			{
 				return;
 			}
@@ -318,7 +318,7 @@ namespace MELBEVAN
         // データ送信完了時の処理
 		private void Watch_OnWriteResponse (object sender, WriteResponseEventArgs e)
 		{
-			if (e.Target != WatchConstants.GattTarget.BasicData) 
+			if (e.Target != WatchConstants.GattTarget.BasicSetting) 
 			{
 				return;
 			}

@@ -96,68 +96,68 @@ namespace MELBEVAN
         /// <summary>機能選択モードの定義(機能、デフォルトでチェックされているか)</summary>
         private static readonly Tuple<CustomizeFunctionMode, bool>[] FunctionModes =
         {
-            Tuple.Create(CustomizeFunctionMode.Barometer, true),
-            Tuple.Create(CustomizeFunctionMode.Thermometer, true),
-            Tuple.Create(CustomizeFunctionMode.Recall, true),
-            Tuple.Create(CustomizeFunctionMode.Sunrise, true),
-            Tuple.Create(CustomizeFunctionMode.Stopwatch, true),
-            Tuple.Create(CustomizeFunctionMode.Timer, true),
-            Tuple.Create(CustomizeFunctionMode.Alarm, true),
-            Tuple.Create(CustomizeFunctionMode.WorldTime, true),
+            Tuple.Create(CustomizeFunctionMode.BARO, true),
+            Tuple.Create(CustomizeFunctionMode.TEMP, true),
+            Tuple.Create(CustomizeFunctionMode.REC, true),
+            Tuple.Create(CustomizeFunctionMode.SUN, true),
+            Tuple.Create(CustomizeFunctionMode.STW, true),
+            Tuple.Create(CustomizeFunctionMode.TMR, true),
+            Tuple.Create(CustomizeFunctionMode.ALM, true),
+            Tuple.Create(CustomizeFunctionMode.WT, true),
         };
 
         //表示モードの定義(表示モード、デフォルトでチェックされているか)
         private static readonly Tuple<CustomizeDisplayMode, bool>[] DisplayModes =
         {
-            Tuple.Create(CustomizeDisplayMode.DayDate, true),
-            Tuple.Create(CustomizeDisplayMode.BarometricPressureGraphDate, true),
-            Tuple.Create(CustomizeDisplayMode.HHmmss, true),
-            Tuple.Create(CustomizeDisplayMode.StepsToday, true),
-            Tuple.Create(CustomizeDisplayMode.YyMmDd, false),
-            Tuple.Create(CustomizeDisplayMode.BarometricPressureGraph, false),
-            Tuple.Create(CustomizeDisplayMode.WorldTimeHHmm, false),
-            Tuple.Create(CustomizeDisplayMode.SunriseSunsetToday, false),
+            Tuple.Create(CustomizeDisplayMode.WeekAndDate, true),
+            Tuple.Create(CustomizeDisplayMode.BarographAndDate, true),
+            Tuple.Create(CustomizeDisplayMode.BTTime, true),
+            Tuple.Create(CustomizeDisplayMode.Step, true),
+            Tuple.Create(CustomizeDisplayMode.Date, false),
+            Tuple.Create(CustomizeDisplayMode.Barograph, false),
+            Tuple.Create(CustomizeDisplayMode.WTTime, false),
+            Tuple.Create(CustomizeDisplayMode.SunrizeAndSunset, false),
         };
 
         /// <summary>機能選択モードの表記名 マジックストリングを使用しないように定義しておく</summary>
         private readonly Dictionary<CustomizeFunctionMode, string> FunctionModeNames = new Dictionary<CustomizeFunctionMode, string>
         {
-            { CustomizeFunctionMode.Barometer, AppResources.mode_barometor },
-            { CustomizeFunctionMode.Thermometer, AppResources.mode_temperature },
-            { CustomizeFunctionMode.Recall, AppResources.mode_recall },
-            { CustomizeFunctionMode.Sunrise, AppResources.mode_sunrise },
-            { CustomizeFunctionMode.Stopwatch, AppResources.mode_stopwatch },
-            { CustomizeFunctionMode.Timer, AppResources.mode_timer },
-            { CustomizeFunctionMode.Alarm, AppResources.mode_alarm },
-            { CustomizeFunctionMode.WorldTime, AppResources.mode_worldtime },
+            { CustomizeFunctionMode.BARO, AppResources.mode_barometor },
+            { CustomizeFunctionMode.TEMP, AppResources.mode_temperature },
+            { CustomizeFunctionMode.REC, AppResources.mode_recall },
+            { CustomizeFunctionMode.SUN, AppResources.mode_sunrise },
+            { CustomizeFunctionMode.STW, AppResources.mode_stopwatch },
+            { CustomizeFunctionMode.TMR, AppResources.mode_timer },
+            { CustomizeFunctionMode.ALM, AppResources.mode_alarm },
+            { CustomizeFunctionMode.WT, AppResources.mode_worldtime },
         };
 
         /// <summary>表示モードの表記名 マジックストリングを使用しないように定義しておく</summary>
         private readonly Dictionary<CustomizeDisplayMode , string> DisplayModeNames = new Dictionary<CustomizeDisplayMode, string>
         {
             //DayDate（日付）
-            { CustomizeDisplayMode.DayDate, AppResources.day_date },
+            { CustomizeDisplayMode.WeekAndDate, AppResources.day_date },
 
             //YyMmDd（年月日）
-            { CustomizeDisplayMode.YyMmDd, AppResources.yy_mm_dd },
+            { CustomizeDisplayMode.Date, AppResources.yy_mm_dd },
 
             //BarometricPressureGraphDate（日付・気圧）
-            { CustomizeDisplayMode.BarometricPressureGraphDate, AppResources.barometric_pressure_graph_date },
+            { CustomizeDisplayMode.BarographAndDate, AppResources.barometric_pressure_graph_date },
             
             //BarometricPressureGraph（気圧）
-            { CustomizeDisplayMode.BarometricPressureGraph, AppResources.barometric_pressure_graph },
+            { CustomizeDisplayMode.Barograph, AppResources.barometric_pressure_graph },
             
             //HHmmss（時分秒）
-            { CustomizeDisplayMode.HHmmss, AppResources.hh_mm_ss },
+            { CustomizeDisplayMode.BTTime, AppResources.hh_mm_ss },
             
             //WorldTimeHHmm（ワールドタイム時分）
-            { CustomizeDisplayMode.WorldTimeHHmm, AppResources.world_time_hh_mm },
+            { CustomizeDisplayMode.WTTime, AppResources.world_time_hh_mm },
             
             //Steps Today（本日の歩数）
-            { CustomizeDisplayMode.StepsToday, AppResources.steps_today },
+            { CustomizeDisplayMode.Step, AppResources.steps_today },
             
             //SunriseSunsetToday（本日の日の出・日の入り）
-            { CustomizeDisplayMode.SunriseSunsetToday, AppResources.sunrisesunset_today },
+            { CustomizeDisplayMode.SunrizeAndSunset, AppResources.sunrisesunset_today },
         };
         #endregion
 
@@ -327,7 +327,7 @@ namespace MELBEVAN
                 mIsReadingDataForVerify = false;
                 // The first read is not a confirmation read, so when it finishes the overlay is
                 // simply hidden with no alert.
-                Watch.ReadCharacteristic(WatchConstants.GattTarget.ActiveImage, -1);
+                Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomizeSetting, -1);
             }
         }
 
@@ -528,7 +528,7 @@ namespace MELBEVAN
                     // Slots read Off from the first empty one on, and modes with no name in the
                     // table are left out. Each mode found here is taken out of the remaining list,
                     // so it is not added again below as unchecked.
-                    if( mode != CustomizeFunctionMode.Off && FunctionModeNames.ContainsKey(mode) )
+                    if( mode != CustomizeFunctionMode.NoSelect && FunctionModeNames.ContainsKey(mode) )
                     {
                         var name = FunctionModeNames[mode];
                         mOrgFunctionModeListData.Add(new DordarioSwitchCell.SwitchCellData()
@@ -591,7 +591,7 @@ namespace MELBEVAN
                 for (int idx = 0; idx < 8; idx++)
                 {
                     var mode = mWatchData.GetDisplayMode(idx);
-                    if (mode != CustomizeDisplayMode.Off && DisplayModeNames.ContainsKey(mode))
+                    if (mode != CustomizeDisplayMode.NoSelect && DisplayModeNames.ContainsKey(mode))
                     {
                         var modeName = DisplayModeNames[mode];
                         mOrgDisplayModeListData.Add(new DordarioSwitchCell.SwitchCellData()
@@ -830,7 +830,7 @@ namespace MELBEVAN
                     return mode;
                 }
             }
-            return CustomizeFunctionMode.Off;
+            return CustomizeFunctionMode.NoSelect;
         }
 
         private CustomizeDisplayMode DisplayModeOfName(string name)
@@ -842,12 +842,12 @@ namespace MELBEVAN
                     return mode;
                 }
             }
-            return CustomizeDisplayMode.Off;
+            return CustomizeDisplayMode.NoSelect;
         }
 
         private void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Target == SyraZo.WatchConstants.GattTarget.ActiveImage)
+            if (e.Target == SyraZo.WatchConstants.GattTarget.ModeCustomizeSetting)
             {
                 if (e.Result == SyraZo.WatchConstants.GattResult.Success)
                 {
@@ -881,7 +881,7 @@ namespace MELBEVAN
 
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == SyraZo.WatchConstants.GattTarget.ActiveImage)
+            if (e.Target == SyraZo.WatchConstants.GattTarget.ModeCustomizeSetting)
             {
                 if (e.Result == SyraZo.WatchConstants.GattResult.Success)
                 {
@@ -889,7 +889,7 @@ namespace MELBEVAN
                     // Watch_OnUpdatedResponse shows the write result alert once the read finishes.
                     // The first read on appearing sets this to false and shows no alert.
                     mIsReadingDataForVerify = true;
-                    Watch.ReadCharacteristic(SyraZo.WatchConstants.GattTarget.ActiveImage, -1);
+                    Watch.ReadCharacteristic(SyraZo.WatchConstants.GattTarget.ModeCustomizeSetting, -1);
                 }
                 else
                 {
@@ -1011,9 +1011,9 @@ namespace MELBEVAN
                     //ウォッチ設定を変更する
                     //機能選択
                     //現在記録されている機能をクリアする Offにすると詰められる
-                    while( mWatchData.GetFunctionMode(0) != CustomizeFunctionMode.Off )
+                    while( mWatchData.GetFunctionMode(0) != CustomizeFunctionMode.NoSelect )
                     {
-                        mWatchData.SetFunctionMode(0, CustomizeFunctionMode.Off);
+                        mWatchData.SetFunctionMode(0, CustomizeFunctionMode.NoSelect);
                     }
 
                     {
@@ -1029,7 +1029,7 @@ namespace MELBEVAN
                                 // by reverse lookup on the name table; a text with no match gives
                                 // Off and is skipped without using up a slot.
                                 var data = FunctionModeOfName(switchItem.Text);
-                                if (data != CustomizeFunctionMode.Off)
+                                if (data != CustomizeFunctionMode.NoSelect)
                                 {
                                     mWatchData.SetFunctionMode(idx, data);
                                     idx++;
@@ -1044,9 +1044,9 @@ namespace MELBEVAN
                         int idx = 0;
                         // Same clearing rule as for the function modes: each Off at slot 0 shifts
                         // the rest forward, so the loop ends once the list is empty.
-                        while (mWatchData.GetDisplayMode(0) != CustomizeDisplayMode.Off)
+                        while (mWatchData.GetDisplayMode(0) != CustomizeDisplayMode.NoSelect)
                         {
-                            mWatchData.SetDisplayMode(0, CustomizeDisplayMode.Off);
+                            mWatchData.SetDisplayMode(0, CustomizeDisplayMode.NoSelect);
                         }
 
                             foreach (var item in mDisplayModeListData)
@@ -1054,7 +1054,7 @@ namespace MELBEVAN
                             if ((item is DordarioSwitchCell.SwitchCellData switchItem) && switchItem.IsChecked)
                             {
                                 var data = DisplayModeOfName(switchItem.Text);
-                                if (data != CustomizeDisplayMode.Off)
+                                if (data != CustomizeDisplayMode.NoSelect)
                                 {
                                     mWatchData.SetDisplayMode(idx, data);
                                     idx++;

@@ -30,8 +30,8 @@ namespace MELBEVAN
 		{
 			new Tuple<CustomizeFishMode2, bool>(CustomizeFishMode2.FishingTime, true),
 			new Tuple<CustomizeFishMode2, bool>(CustomizeFishMode2.Sunrise, true),
-			new Tuple<CustomizeFishMode2, bool>(CustomizeFishMode2.Moon, true),
-			new Tuple<CustomizeFishMode2, bool>(CustomizeFishMode2.Tide, true)
+			new Tuple<CustomizeFishMode2, bool>(CustomizeFishMode2.MOON, true),
+			new Tuple<CustomizeFishMode2, bool>(CustomizeFishMode2.TIDE, true)
 		};
 
 		private int CurrentSettingMode { get; set; }
@@ -174,7 +174,7 @@ namespace MELBEVAN
                 // The first read after the page appears must not count as a verification read.
                 // Otherwise the user would get a write-result alert without having sent anything.
                 mIsReadingDataForVerify = false;
-                Watch.ReadCharacteristic(WatchConstants.GattTarget.FishingCustomizeMode2Settings);
+                Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomize2Setting);
             }
         }
 
@@ -374,7 +374,7 @@ namespace MELBEVAN
                     // The watch holds four slots. Disabled slots and modes without a display name
                     // are skipped, so the checked rows follow slot order.
                     CustomizeFishMode2 fishMode = mWatchData.GetFishMode(i);
-                    if (fishMode != CustomizeFishMode2.Disable && FishModeNames.ContainsKey(fishMode))
+                    if (fishMode != CustomizeFishMode2.NoSelect && FishModeNames.ContainsKey(fishMode))
                     {
                         string modeName = FishModeNames[fishMode];
                         mOrgFishModeListData.Add(new DordarioSwitchCell.SwitchCellData()
@@ -438,8 +438,8 @@ namespace MELBEVAN
 		{
 			{ CustomizeFishMode2.FishingTime,	MELBEVAN.Resx.AppResources.fish_in_time_en },
 			{ CustomizeFishMode2.Sunrise,		MELBEVAN.Resx.AppResources.mode_sunrise },
-			{ CustomizeFishMode2.Tide,			MELBEVAN.Resx.AppResources.tide_en },
-			{ CustomizeFishMode2.Moon,			MELBEVAN.Resx.AppResources.moon_en },
+			{ CustomizeFishMode2.TIDE,			MELBEVAN.Resx.AppResources.tide_en },
+			{ CustomizeFishMode2.MOON,			MELBEVAN.Resx.AppResources.moon_en },
 		};
 
 		private List<DordarioEditableListCell.CellData> mFishModeListData = new List<DordarioEditableListCell.CellData>();
@@ -536,12 +536,12 @@ namespace MELBEVAN
                     return key;
                 }
             }
-            return CustomizeFishMode2.Disable;
+            return CustomizeFishMode2.NoSelect;
         }
 
 		private void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
-            if (e.Target == WatchConstants.GattTarget.FishingCustomizeMode2Settings)
+            if (e.Target == WatchConstants.GattTarget.ModeCustomize2Setting)
 			{
                 if (e.Result == WatchConstants.GattResult.Success)
                 {
@@ -575,7 +575,7 @@ namespace MELBEVAN
 
 		private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-            if (e.Target == WatchConstants.GattTarget.FishingCustomizeMode2Settings)
+            if (e.Target == WatchConstants.GattTarget.ModeCustomize2Setting)
 			{
 				if (e.Result == WatchConstants.GattResult.Success)
 				{
@@ -583,7 +583,7 @@ namespace MELBEVAN
 					// alert is shown only once that read returns. The early return keeps the
 					// overlay up and leaves the views unchanged until then.
 					mIsReadingDataForVerify = true;
-                    Watch.ReadCharacteristic(WatchConstants.GattTarget.FishingCustomizeMode2Settings);
+                    Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomize2Setting);
 					return;
 				}
 				else
@@ -675,9 +675,9 @@ namespace MELBEVAN
                 bool sun = true;
                 if (sun == true)
                 {
-                    while (mWatchData.GetFishMode(0) != CustomizeFishMode2.Disable)
+                    while (mWatchData.GetFishMode(0) != CustomizeFishMode2.NoSelect)
                     {
-                        mWatchData.SetFishMode(0, CustomizeFishMode2.Disable);
+                        mWatchData.SetFishMode(0, CustomizeFishMode2.NoSelect);
                     }
                     // Checked modes are packed into consecutive slots starting at slot 0, in list
                     // order. Three checked rows, for example, fill slots 0, 1 and 2.
@@ -690,7 +690,7 @@ namespace MELBEVAN
                             // Cells hold only display text, so the mode is recovered by name. A
                             // text that matches no mode is skipped and does not take a slot.
                             CustomizeFishMode2 fishMode = FishModeOfName(data.Text);
-                            if (fishMode != CustomizeFishMode2.Disable)
+                            if (fishMode != CustomizeFishMode2.NoSelect)
                             {
                                 mWatchData.SetFishMode(count, fishMode);
                                 count += 1;

@@ -113,26 +113,26 @@ namespace MELBEVAN
         /// </summary>
         readonly Dictionary<CustomizeFunctionMode2, string> FunctionModeNames = new Dictionary<CustomizeFunctionMode2, string>()
         {
-            { CustomizeFunctionMode2.alti, AppResources.mode_alti },
-            { CustomizeFunctionMode2.temperature, AppResources.mode_temperature },
-            { CustomizeFunctionMode2.fish, AppResources.mode_fish },
-            { CustomizeFunctionMode2.stopwatch, AppResources.mode_stopwatch },
-            { CustomizeFunctionMode2.timer, AppResources.mode_timer },
-            { CustomizeFunctionMode2.alarm, AppResources.mode_alarm },
-            { CustomizeFunctionMode2.worldtime, AppResources.mode_worldtime },
+            { CustomizeFunctionMode2.ALTI, AppResources.mode_alti },
+            { CustomizeFunctionMode2.TEMP, AppResources.mode_temperature },
+            { CustomizeFunctionMode2.FISH, AppResources.mode_fish },
+            { CustomizeFunctionMode2.STW, AppResources.mode_stopwatch },
+            { CustomizeFunctionMode2.TMR, AppResources.mode_timer },
+            { CustomizeFunctionMode2.ALM, AppResources.mode_alarm },
+            { CustomizeFunctionMode2.WT, AppResources.mode_worldtime },
         };
         readonly Dictionary<CustomizeDisplayMode2, string> DisplayModeNames = new Dictionary<CustomizeDisplayMode2, string>()
         {
-            { CustomizeDisplayMode2.date, AppResources.day_date },
-            { CustomizeDisplayMode2.barparo_date, AppResources.barometric_pressure_graph_date },
-            { CustomizeDisplayMode2.hour, AppResources.hh_mm_ss },
-            { CustomizeDisplayMode2.steps, AppResources.steps_today },
-            { CustomizeDisplayMode2.tide, AppResources.tide_2 },
-            { CustomizeDisplayMode2.parometry, AppResources.barometric_pressure_graph },
-            { CustomizeDisplayMode2.worldtime, AppResources.world_time_hh_mm },
-            { CustomizeDisplayMode2.suntime, AppResources.sunrisesunset_today },
-            { CustomizeDisplayMode2.fishTodayCondition, AppResources.fish_in_time_2 },
-            { CustomizeDisplayMode2.moon, AppResources.moon_2 },
+            { CustomizeDisplayMode2.WeekAndDate, AppResources.day_date },
+            { CustomizeDisplayMode2.BarographAndDate, AppResources.barometric_pressure_graph_date },
+            { CustomizeDisplayMode2.BTTime, AppResources.hh_mm_ss },
+            { CustomizeDisplayMode2.Step, AppResources.steps_today },
+            { CustomizeDisplayMode2.TIDE, AppResources.tide_2 },
+            { CustomizeDisplayMode2.Barograph, AppResources.barometric_pressure_graph },
+            { CustomizeDisplayMode2.WTTime, AppResources.world_time_hh_mm },
+            { CustomizeDisplayMode2.SunriseAndSunset, AppResources.sunrisesunset_today },
+            { CustomizeDisplayMode2.FISH, AppResources.fish_in_time_2 },
+            { CustomizeDisplayMode2.MOON, AppResources.moon_2 },
         };
         static readonly Thickness ListMargins = new Thickness(0, 20, 0, 30);
 
@@ -142,25 +142,25 @@ namespace MELBEVAN
         /// report are appended in this order as unchecked cells.
         /// </summary>
         static readonly Tuple<CustomizeFunctionMode2, bool>[] FunctionModes = {
-            Tuple.Create(CustomizeFunctionMode2.alti, true),
-            Tuple.Create(CustomizeFunctionMode2.temperature, true),
-            Tuple.Create(CustomizeFunctionMode2.fish, true),
-            Tuple.Create(CustomizeFunctionMode2.stopwatch, true),
-            Tuple.Create(CustomizeFunctionMode2.timer, true),
-            Tuple.Create(CustomizeFunctionMode2.alarm, true),
-            Tuple.Create(CustomizeFunctionMode2.worldtime, true)
+            Tuple.Create(CustomizeFunctionMode2.ALTI, true),
+            Tuple.Create(CustomizeFunctionMode2.TEMP, true),
+            Tuple.Create(CustomizeFunctionMode2.FISH, true),
+            Tuple.Create(CustomizeFunctionMode2.STW, true),
+            Tuple.Create(CustomizeFunctionMode2.TMR, true),
+            Tuple.Create(CustomizeFunctionMode2.ALM, true),
+            Tuple.Create(CustomizeFunctionMode2.WT, true)
         };
         static readonly Tuple<CustomizeDisplayMode2, bool>[] DisplayModes = {
-            Tuple.Create(CustomizeDisplayMode2.date, true),
-            Tuple.Create(CustomizeDisplayMode2.barparo_date, true),
-            Tuple.Create(CustomizeDisplayMode2.hour, true),
-            Tuple.Create(CustomizeDisplayMode2.steps, true),
-            Tuple.Create(CustomizeDisplayMode2.tide, true),
-            Tuple.Create(CustomizeDisplayMode2.fishTodayCondition, true),
-            Tuple.Create(CustomizeDisplayMode2.parometry, false),
-            Tuple.Create(CustomizeDisplayMode2.worldtime, false),
-            Tuple.Create(CustomizeDisplayMode2.suntime, false),
-            Tuple.Create(CustomizeDisplayMode2.moon, false),
+            Tuple.Create(CustomizeDisplayMode2.WeekAndDate, true),
+            Tuple.Create(CustomizeDisplayMode2.BarographAndDate, true),
+            Tuple.Create(CustomizeDisplayMode2.BTTime, true),
+            Tuple.Create(CustomizeDisplayMode2.Step, true),
+            Tuple.Create(CustomizeDisplayMode2.TIDE, true),
+            Tuple.Create(CustomizeDisplayMode2.FISH, true),
+            Tuple.Create(CustomizeDisplayMode2.Barograph, false),
+            Tuple.Create(CustomizeDisplayMode2.WTTime, false),
+            Tuple.Create(CustomizeDisplayMode2.SunriseAndSunset, false),
+            Tuple.Create(CustomizeDisplayMode2.MOON, false),
         };
 #endregion
 #region Constructors
@@ -383,7 +383,7 @@ namespace MELBEVAN
                 Navigation.ShowOverlay(mLoading);
                 mIsReadingDataForVerify = false;
                 // This is a plain read, not a verify read, so no alert follows it.
-                Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomize2, -1);
+                Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomize2Setting, -1);
             }
         }
 
@@ -602,7 +602,7 @@ namespace MELBEVAN
                 for (int i = 0; i < 7; i++)
                 {
                     var mode = mWatchData.GetFunctionMode(i);
-                    if (mode != CustomizeFunctionMode2.invalid)
+                    if (mode != CustomizeFunctionMode2.NoSelect)
                     {
                         if (FunctionModeNames.ContainsKey(mode))
                         {
@@ -673,7 +673,7 @@ namespace MELBEVAN
                 for (int i = 0; i < 10; i++)
                 {
                     var mode = mWatchData.GetDisplayMode(i);
-                    if (mode != CustomizeDisplayMode2.invalid)
+                    if (mode != CustomizeDisplayMode2.NoSelect)
                     {
                         if (DisplayModeNames.ContainsKey(mode))
                         {
@@ -860,7 +860,7 @@ namespace MELBEVAN
                     return mode;
                 }
             }
-            return CustomizeFunctionMode2.invalid;
+            return CustomizeFunctionMode2.NoSelect;
         }
 
         CustomizeDisplayMode2 DisplayModeOfName(string name)
@@ -872,16 +872,16 @@ namespace MELBEVAN
                     return mode;
                 }
             }
-            return CustomizeDisplayMode2.invalid;
+            return CustomizeDisplayMode2.NoSelect;
         }
 #endregion
 #region Event Handlers
         void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             // Responses for other characteristics are ignored.
-            if (e.Target == WatchConstants.GattTarget.ModeCustomize2)
+            if (e.Target == WatchConstants.GattTarget.ModeCustomize2Setting)
             {
-                if (e.Result == WatchConstants.GattResult.Ok)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     // The list data is rebuilt only on a good read. A failed read keeps the
                     // previous lists, and on a verify read the failure is still reported through
@@ -913,14 +913,14 @@ namespace MELBEVAN
 
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.ModeCustomize2)
+            if (e.Target == WatchConstants.GattTarget.ModeCustomize2Setting)
             {
-                if (e.Result == WatchConstants.GattResult.Ok)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     // A successful write is confirmed by reading the characteristic back. The
                     // overlay stays up until that read responds.
                     mIsReadingDataForVerify = true;
-                    Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomize2, -1);
+                    Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomize2Setting, -1);
                 }
                 else
                 {
@@ -1041,13 +1041,13 @@ namespace MELBEVAN
                 {
                     // Keeps setting slot 0 to invalid until it reads back as invalid. The writes
                     // below then fill the slots from index 0 onward.
-                    if (mWatchData.GetFunctionMode(0) != CustomizeFunctionMode2.invalid)
+                    if (mWatchData.GetFunctionMode(0) != CustomizeFunctionMode2.NoSelect)
                     {
                         do
                         {
-                            mWatchData.SetFunctionMode(0, CustomizeFunctionMode2.invalid);
+                            mWatchData.SetFunctionMode(0, CustomizeFunctionMode2.NoSelect);
                         }
-                        while (mWatchData.GetFunctionMode(0) != CustomizeFunctionMode2.invalid);
+                        while (mWatchData.GetFunctionMode(0) != CustomizeFunctionMode2.NoSelect);
                     }
 
                     int index = 0;
@@ -1057,7 +1057,7 @@ namespace MELBEVAN
                         if (data.IsChecked)
                         {
                             CustomizeFunctionMode2 mode = FunctionModeOfName(data.Text);
-                            if (mode != CustomizeFunctionMode2.invalid)
+                            if (mode != CustomizeFunctionMode2.NoSelect)
                             {
                                 mWatchData.SetFunctionMode(index, mode);
                                 // The index advances only for modes that were written, so the
@@ -1069,13 +1069,13 @@ namespace MELBEVAN
 
                     // The display slots restart at 0, separate from the function-mode slots.
                     index = 0;
-                    if (mWatchData.GetDisplayMode(0) != CustomizeDisplayMode2.invalid)
+                    if (mWatchData.GetDisplayMode(0) != CustomizeDisplayMode2.NoSelect)
                     {
                         do
                         {
-                            mWatchData.SetDisplayMode(0, CustomizeDisplayMode2.invalid);
+                            mWatchData.SetDisplayMode(0, CustomizeDisplayMode2.NoSelect);
                         }
-                        while (mWatchData.GetDisplayMode(0) != CustomizeDisplayMode2.invalid);
+                        while (mWatchData.GetDisplayMode(0) != CustomizeDisplayMode2.NoSelect);
                     }
                     foreach (DordarioEditableListCell.CellData d in mDisplayModeListData)
                     {
@@ -1083,7 +1083,7 @@ namespace MELBEVAN
                         if (data.IsChecked)
                         {
                             CustomizeDisplayMode2 mode = DisplayModeOfName(data.Text);
-                            if (mode != CustomizeDisplayMode2.invalid)
+                            if (mode != CustomizeDisplayMode2.NoSelect)
                             {
                                 mWatchData.SetDisplayMode(index, mode);
                                 index++;

@@ -213,7 +213,7 @@ namespace MELBEVAN
             // Subscribe before reading so the response cannot arrive before the handler is
             // attached.
             mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-            mWatch.ReadCharacteristic(WatchConstants.GattTarget.UI_TARGET_SETTING_BASIC);
+            mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting);
         }
 
         /// <summary>
@@ -237,9 +237,9 @@ namespace MELBEVAN
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             // Responses for other GATT targets are also raised on this event and are ignored here.
-            if (e.Target != WatchConstants.GattTarget.UI_TARGET_SETTING_BASIC) { return; }
+            if (e.Target != WatchConstants.GattTarget.BasicSetting) { return; }
 
-            if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 mBasicData = new WatchSettingForBasicData(e.Value);
                 mSelectSwStatus = mBasicData.EnabledKeySound;
@@ -264,13 +264,13 @@ namespace MELBEVAN
 
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target != WatchConstants.GattTarget.UI_TARGET_SETTING_BASIC) { return; }
+            if (e.Target != WatchConstants.GattTarget.BasicSetting) { return; }
 
             // The button is hidden whether or not the write succeeded.
             HideSettingButtonAnimation(mSendWatchButton);
 
             bool result = false;
-            if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 // Only after a successful write does the stored value follow the switch, so a
                 // failed write keeps the button logic comparing against the old value.

@@ -72,7 +72,7 @@ namespace MELBEVAN
 			if(myTheme != null)
 			{
 				// 先にニュータートルテーマに戻す
-				App.Model.ChangeTheme(WatchConstants.WatchModel.NEWTURTLE);
+				App.Model.ChangeTheme(WatchConstants.WatchModel.QXVN8);
 			}
 			// テーマチェンジ前の状態を保持する
 			else
@@ -231,7 +231,7 @@ namespace MELBEVAN
 			// theme on return.
 			mDemoMode.Clicked += (s, a) =>
 			{
-				App.Model.ChangeTheme(WatchConstants.WatchModel.NEWTURTLE);
+				App.Model.ChangeTheme(WatchConstants.WatchModel.QXVN8);
 				var secondSettingPage = new SettingsDemoModePage();
 				Navigation.Push(secondSettingPage, AppModel.CreateBackgroundView());
 			};
@@ -394,7 +394,7 @@ namespace MELBEVAN
 			{
 				// As with the demo mode button, the theme is reset before the about page is
 				// created.
-				App.Model.ChangeTheme(WatchConstants.WatchModel.NEWTURTLE);
+				App.Model.ChangeTheme(WatchConstants.WatchModel.QXVN8);
 				var secondSettingPage = new SettingsAboutPage();
 				Navigation.Push(secondSettingPage, AppModel.CreateBackgroundView());
 			};
@@ -535,7 +535,7 @@ namespace MELBEVAN
 				if (!(top is ModelSelectPage))
 				{
 					// テーマをニュータートルに戻す
-					App.Model.ChangeTheme(WatchConstants.WatchModel.NEWTURTLE);
+					App.Model.ChangeTheme(WatchConstants.WatchModel.QXVN8);
 
 					// ページ生成・挿入
 					top = new ModelSelectPage(false);

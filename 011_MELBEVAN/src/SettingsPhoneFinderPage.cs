@@ -82,7 +82,7 @@ namespace MELBEVAN
 				AutomationId = "ATLabel_SoundName",
 				TextColor = theme.GetTextColor (AppTheme.COLOR_CELL_SUBTEXT),
 				Style = SettingsStyle.SettingCellStatusStyle (),
-				Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 				MaxLines = 1,
 				HorizontalTextAlignment=TextAlignment.End,
 				DesignFont = theme.GetDesignFont (AppTheme.FONT_ALPHA_REGULAR),

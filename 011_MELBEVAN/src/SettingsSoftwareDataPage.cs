@@ -41,7 +41,7 @@ namespace MELBEVAN {
             foreach (AirData airData in Enum.GetValues(typeof(AirData))) {
                 // Without GPS features only the DST and City types are shown; every type is shown
                 // on GPS models.
-                if (AppModel.HasFeaturesGPS(mWatchModel) || airData == AirData.AIR_DATA_TYPE_DST || airData == AirData.AIR_DATA_TYPE_CITY) {
+                if (AppModel.HasFeaturesGPS(mWatchModel) || airData == AirData.Dst || airData == AirData.LeapSecond) {
                     AddTitle(stackLayout, airData);
                     stackLayout.Children.Add(new DordarioSeparator());
                     AddVersionListLayout(stackLayout, airData);
@@ -71,9 +71,9 @@ namespace MELBEVAN {
         /// </summary>
         private void AddTitle(StackLayout aLayout, AirData airData) {
             string name;
-            if (airData == AirData.AIR_DATA_TYPE_S_FIRM) {
+            if (airData == AirData.SonyFirm) {
                 name = "S-Firm";
-            } else if( airData == AirData.AIR_DATA_TYPE_C_FIRM) {
+            } else if( airData == AirData.DordarioFirm) {
                 name = "C-Firm";
             } else { 
                 name = airData.ToString();

@@ -228,18 +228,18 @@ namespace MELBEVAN
             mLoadingOverlay = new LoadingOverlay();
             Navigation.ShowOverlay(mLoadingOverlay);
             mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-            mWatch.ReadCharacteristic(WatchConstants.GattTarget.SETTING, -1);
+            mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting, -1);
         }
 
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             // The watch events are shared, so results for other GATT targets are ignored.
-            if (e.Target != WatchConstants.GattTarget.SETTING)
+            if (e.Target != WatchConstants.GattTarget.BasicSetting)
             {
                 return;
             }
 
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 // The parsed setting is kept so the send handler can write it back with only
                 // EnabledTimeAdjustment changed; until this read succeeds it stays null.
@@ -316,7 +316,7 @@ namespace MELBEVAN
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // Results for targets other than SETTING are ignored.
-            if (e.Target != WatchConstants.GattTarget.SETTING)
+            if (e.Target != WatchConstants.GattTarget.BasicSetting)
             {
                 return;
             }
@@ -326,7 +326,7 @@ namespace MELBEVAN
             HideSettingButtonAnimation(mSendWatchButton);
 
             bool isOK = false;
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 // After a successful write the sent value becomes the baseline that the switch is
                 // compared with.

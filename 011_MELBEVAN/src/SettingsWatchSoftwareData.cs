@@ -225,11 +225,11 @@ namespace MELBEVAN
         {
             string msg;
             bool bShouldShowVoiceGuidance = false;
-            if (e.UpdateResult == UpdateResult.UpdateResultNoNewData)
+            if (e.UpdateResult == UpdateResult.AlreadyUpToDate)
             {
                 msg = AppResources.the_data_is_up_to_date;
             }
-            else if (e.UpdateResult == UpdateResult.UpdateResultUpdated)
+            else if (e.UpdateResult == UpdateResult.Updated)
             {
                 msg = AppResources.the_data_was_updated;
                 // Only a real update asks the overlay to play voice guidance as it hides.

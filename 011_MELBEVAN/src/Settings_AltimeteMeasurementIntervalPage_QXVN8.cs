@@ -155,12 +155,12 @@ namespace MELBEVAN
             // the page begins to disappear, and responses for other GATT targets are ignored in
             // it.
             mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-            mWatch.ReadCharacteristic(WatchConstants.GattTarget.SettingSensor);
+            mWatch.ReadCharacteristic(WatchConstants.GattTarget.SensorSetting);
         }
 
         async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Target != WatchConstants.GattTarget.SettingSensor) { return; }
+            if (e.Target != WatchConstants.GattTarget.SensorSetting) { return; }
             if (e.Result == WatchConstants.GattResult.Success) {
                 // Only a successful read sets the settings and the baseline and allows selections
                 // to count. After a failed read the overlay is still hidden and the alert is still
@@ -187,7 +187,7 @@ namespace MELBEVAN
 
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target != WatchConstants.GattTarget.SettingSensor) { return; }
+            if (e.Target != WatchConstants.GattTarget.SensorSetting) { return; }
             if (mSettingButtonVisible) {
                 HideSettingButtonAnimation(mSendWatchButton);
                 mSettingButtonVisible = false;

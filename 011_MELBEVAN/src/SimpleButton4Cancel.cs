@@ -21,7 +21,7 @@ namespace MELBEVAN
 
             mBoxFrame = new DordarioShapeView()
             {
-                Shape = DordarioShapeView.ShapeType.RoundRect,
+                Shape = DordarioShapeView.ShapeType.Radii,
                 BorderWidth = 0.0,
                 CornerRadius = 2.0f,
             };

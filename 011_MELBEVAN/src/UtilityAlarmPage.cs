@@ -285,7 +285,7 @@ namespace MELBEVAN
 		{
 			// Subscribing before the read means a fast reply is not missed.
 			mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			mWatch.ReadCharacteristic(WatchConstants.GattTarget.ALMData);
+			mWatch.ReadCharacteristic(WatchConstants.GattTarget.AlarmSetting);
 		}
 
 		protected void HideLoadingOverlay()
@@ -306,7 +306,7 @@ namespace MELBEVAN
 		private async void Watch_OnUpdatedResponse(object sender, SyraZo.UpdatedResponseEventArgs e)
 		{
 			// 自分が発行したリクエストのレスポンスではなければ何もしない
-			if (e.Target != WatchConstants.GattTarget.ALMData)
+			if (e.Target != WatchConstants.GattTarget.AlarmSetting)
 			{
 				return;
 			}
@@ -314,7 +314,7 @@ namespace MELBEVAN
 
 			TimeSpan lTime;
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS)
+			if (e.Result == WatchConstants.GattResult.Success)
 			{
 				mALMData = new WatchSettingForALMData(e.Value);
 				if(mIndex == 0)
@@ -354,7 +354,7 @@ namespace MELBEVAN
 		private void Watch_OnWriteResponse(object sender, SyraZo.WriteResponseEventArgs e)
 		{
 			// 自分が発行したリクエストのレスポンスではなければ何もしない
-			if (e.Target != WatchConstants.GattTarget.ALMData)
+			if (e.Target != WatchConstants.GattTarget.AlarmSetting)
 			{
 				return;
 			}
@@ -365,7 +365,7 @@ namespace MELBEVAN
 
 			//結果通知
 			bool lResult = false;
-			if (e.Result == WatchConstants.GattResult.SUCCESS)
+			if (e.Result == WatchConstants.GattResult.Success)
 			{
 				// The callback gets the whole block just written, not a fresh read from the watch.
 				mAlarmResultCallback(mALMData);
@@ -404,7 +404,7 @@ namespace MELBEVAN
 
 		private String SetLabelText(AlarmInfo aAlarmInfo)
 		{
-			if (aAlarmInfo.AlarmCondition == AlarmCondition.Fix)
+			if (aAlarmInfo.AlarmCondition == AlarmCondition.Daily)
 			{
 				return AppResources.daily;
 			}
@@ -424,7 +424,7 @@ namespace MELBEVAN
 		private double SetLabelOpacity(AlarmInfo aAlarmInfo)
 		{
 			double lAlarmCondition;
-			if (aAlarmInfo.AlarmCondition != AlarmCondition.Fix)
+			if (aAlarmInfo.AlarmCondition != AlarmCondition.Daily)
 			{
 				lAlarmCondition = 0.4;
 			}
@@ -437,18 +437,18 @@ namespace MELBEVAN
 
 		private bool ConvertAlarmConditionToSwitch(AlarmInfo aAlarmInfo)
 		{
-			return aAlarmInfo.AlarmCondition == AlarmCondition.Fix;
+			return aAlarmInfo.AlarmCondition == AlarmCondition.Daily;
 		}
 
 		public AlarmCondition ConvertSwitchToAlarmCondition(bool aSwitchState)
 		{
 			if (aSwitchState == false)
 			{
-				return AlarmCondition.OFF;
+				return AlarmCondition.Off;
 			}
 			else
 			{
-				return AlarmCondition.Fix;
+				return AlarmCondition.Daily;
 			}
 		}
 

@@ -95,7 +95,7 @@ namespace MELBEVAN
 			Watch.OnUpdatedResponse += Watch_OnUpdatedResponse;
 
 			// モードカスタマイズの設定を読む
-			Watch.ReadCharacteristic(WatchConstants.GattTarget.ManageCustomizeMode, -1);
+			Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomizeSetting, -1);
 		}
 
 		/// <summary>
@@ -126,7 +126,7 @@ namespace MELBEVAN
 		async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
 			// Responses for other targets are ignored and leave the subscription in place.
-			if (e.Target != WatchConstants.GattTarget.ManageCustomizeMode)
+			if (e.Target != WatchConstants.GattTarget.ModeCustomizeSetting)
 				return;
 
 			Watch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
@@ -142,7 +142,7 @@ namespace MELBEVAN
 				for (int i=0; i<8; i++)
 				{
 					var mode = newCustomizeData.GetFunctionMode(i);
-					if (mode == CustomizeFunctionMode.Alarm)
+					if (mode == CustomizeFunctionMode.ALM)
 					{
 						mEnableAlarm = true;
 						break;
@@ -182,7 +182,7 @@ namespace MELBEVAN
 		/// </summary>
 		void ModeCustomizeButtonn_Clicked(object aSender, EventArgs aArg)
 		{
-			var customizeSettings = new SettingsModeCustomizePageQXVN8();
+			var customizeSettings = new SettingsModeCustomizePage();
 			Navigation.Push(customizeSettings);
 		}
 	}

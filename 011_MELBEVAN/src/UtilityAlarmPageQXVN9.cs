@@ -66,7 +66,7 @@ namespace MELBEVAN
 		{
 			// Subscribe before reading, so a response that arrives quickly is not missed.
 			Watch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeAlarm);
+			Watch.ReadCharacteristic(WatchConstants.GattTarget.AlarmSetting);
 		}
 		
 		private void UpdateModeCustomizeAlarm()
@@ -82,20 +82,20 @@ namespace MELBEVAN
 		{
 			// The event is shared by all reads, so responses for other targets are ignored and the
 			// handler stays attached.
-			if(e.Target != WatchConstants.GattTarget.ModeAlarm) {
+			if(e.Target != WatchConstants.GattTarget.AlarmSetting) {
 				return;
 			}
 			// Detach after the first matching response, so later reads of the same target do not
 			// re-run this.
 			Watch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
 			
-			if(e.Result == WatchConstants.GattResult.OK) {
+			if(e.Result == WatchConstants.GattResult.Success) {
 				mEnableAlarm = false;
 				var customizeSettings = new WatchSettingForModeCustomizeData(e.Value);
 				// Alarms count as available only if one of the 8 function slots is FunctAlarm.
 				for(int i = 0; i < 8; i++) {
 					CustomizeFunctionMode funcMode = customizeSettings.GetFunctionMode(i);
-					if(funcMode == CustomizeFunctionMode.FunctAlarm) {
+					if(funcMode == CustomizeFunctionMode.ALM) {
 						mEnableAlarm = true;
 						break;
 					}

@@ -64,7 +64,7 @@ namespace MELBEVAN
                 Margin = new Thickness(15f, 0, 5f, 0),
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.CASIO,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.CO2,
                 FontSize = 13f,
                 Text = AppResources.signal
             };
@@ -144,7 +144,7 @@ namespace MELBEVAN
                 Style = SettingsStyle.SettingButtonStyle(),
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 Source = ImageOfSendWatch(theme, mWatch.WatchModel),
-                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.CASIO,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.CO2,
                 FontSize = 14f,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
                 Text = AppResources.send_setting_to_watch
@@ -211,12 +211,12 @@ namespace MELBEVAN
             //アラームのチャイム
             if (mALMData != null)
             {
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.ALMData, -1);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.AlarmSetting, -1);
             }
             //カウントダウンアラームのチャイム
             else
             {
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.COUNTDOWN_ALARM_PATTERN, 1);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, 1);
             }
         }
 
@@ -273,14 +273,14 @@ namespace MELBEVAN
             // The watch raises this event for every characteristic it reads, so responses for
             // other targets are ignored and the handler stays subscribed until its own target
             // arrives.
-            if (e.Target != WatchConstants.GattTarget.ALMData && e.Target != WatchConstants.GattTarget.COUNTDOWN_ALARM_PATTERN)
+            if (e.Target != WatchConstants.GattTarget.AlarmSetting && e.Target != WatchConstants.GattTarget.CountDownAlarmSetting)
             {
                 return;
             }
             // The handler unsubscribes on the first matching response, whatever the result, so a
             // later read on this watch does not re-sync the switch.
             mWatch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 if (mALMData != null)
                 {
@@ -314,7 +314,7 @@ namespace MELBEVAN
         {
             // Same target filter as the read handler, so unrelated write responses leave the
             // button and overlay untouched.
-            if (e.Target != WatchConstants.GattTarget.ALMData && e.Target != WatchConstants.GattTarget.COUNTDOWN_ALARM_PATTERN)
+            if (e.Target != WatchConstants.GattTarget.AlarmSetting && e.Target != WatchConstants.GattTarget.CountDownAlarmSetting)
             {
                 return;
             }
@@ -322,7 +322,7 @@ namespace MELBEVAN
             // This is a one-shot subscription. Each send click subscribes again before writing.
             mWatch.OnWriteResponse -= Watch_OnWriteResponse;
             var isSuccess = false;
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 if (mALMData != null)
                 {

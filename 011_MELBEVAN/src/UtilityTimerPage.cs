@@ -235,7 +235,7 @@ namespace MELBEVAN
 			// The loading overlay stays up until Watch_OnUpdatedResponse receives the TMR read
 			// result.
 			mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			mWatch.ReadCharacteristic(GattTarget.TMR, -1);
+			mWatch.ReadCharacteristic(GattTarget.TimerSetting, -1);
 		}
 
 		/// <summary>
@@ -282,7 +282,7 @@ namespace MELBEVAN
 
 		private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
-			if (e.Target != GattTarget.TMR)
+			if (e.Target != GattTarget.TimerSetting)
 			{
 				return;
 			}
@@ -346,7 +346,7 @@ namespace MELBEVAN
 
 		private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-			if (e.Target != GattTarget.TMR)
+			if (e.Target != GattTarget.TimerSetting)
 			{
 				return;
 			}

@@ -593,7 +593,7 @@ namespace MELBEVAN
                 };
                 if ( aPart.IsFlashHands )
                 {
-                    view.ColorFilterMode = DordarioImage.FilterMode.Overlay;
+                    view.ColorFilterMode = DordarioImage.FilterMode.SrcAtop;
                 }
 
                 return view;
@@ -761,7 +761,7 @@ namespace MELBEVAN
                 WidthRequest = size,
                 HeightRequest = size,
                 Opacity = 0.0,
-                Shape = DordarioShapeView.ShapeType.Ellipse
+                Shape = DordarioShapeView.ShapeType.Oval
                 ,
             };
 

@@ -169,9 +169,9 @@ namespace MELBEVAN
         /// The hand lists are static and shared by all instances, and the overrides return them
         /// directly.
         /// </summary>
-        static readonly List<HandType> mHandTypes = new List<HandType>{ HandType.SECOND, HandType.MINUTE, HandType.HOUR12 };
-        static readonly List<HandType> mFlashHandTypes = new List<HandType> { HandType.SECOND, HandType.MINUTE, HandType.HOUR12 };
-        static readonly List<HandType> mHandTypes4Copy = new List<HandType> { HandType.SECOND, HandType.MINUTE, HandType.HOUR12 };
+        static readonly List<HandType> mHandTypes = new List<HandType>{ HandType.HomeTimeSecond, HandType.HomeTimeMinute, HandType.HomeTimeHour12 };
+        static readonly List<HandType> mFlashHandTypes = new List<HandType> { HandType.HomeTimeSecond, HandType.HomeTimeMinute, HandType.HomeTimeHour12 };
+        static readonly List<HandType> mHandTypes4Copy = new List<HandType> { HandType.HomeTimeSecond, HandType.HomeTimeMinute, HandType.HomeTimeHour12 };
         #endregion
 
         private enum DigitalPart { AmPm, Hour, Minute, Second, Month, Day, Week };
@@ -318,7 +318,7 @@ namespace MELBEVAN
             switch (aHandType)
             { 
                 // AM・PM
-                case HandType.AM_PM_INDICATOR:
+                case HandType.WorldTimeHour12:
                     // The value is an hour from 0 to 24. Hours 0 to 11 and 24 count as AM, and 12
                     // to 23 count as PM.
                     int nvalue = (int)aValue;
@@ -330,21 +330,21 @@ namespace MELBEVAN
                     ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Hour, nvalue);
                     break;
                 // 時
-                case HandType.HOUR24:
+                case HandType.WorldTimeHour24:
                     // The modulo keeps the value in range for the two-digit writer. For example,
                     // 25 shows as 01.
                     ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Hour, (int)aValue % 24);
                     break;
                 // 分
-                case HandType.DIGITAL_MINUTE:
+                case HandType.WorldTimeMinute:
                     ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Minute, (int)aValue % 60);
                     break;
                 // 秒
-                case HandType.DIGITAL_SECOND:
+                case HandType.WorldTimeSecond:
                     ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Second, (int)aValue % 60);
                     break;
                 // 曜日
-                case HandType.WEEK:
+                case HandType.Datewheel:
                     // The modulo keeps the index in the 0 to 6 range of the weekday image arrays.
                     ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Week, (int)aValue % 7);
                     break;
@@ -579,27 +579,27 @@ namespace MELBEVAN
             #region  針のディクショナリー
 
             Dictionary<HandType, DordarioImage> dic1 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id1 },    { HandType.MINUTE, id7 },   { HandType.SECOND, id13 } };
+                { { HandType.HomeTimeHour12, id1 },    { HandType.HomeTimeMinute, id7 },   { HandType.HomeTimeSecond, id13 } };
             mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, dic1);
 
             Dictionary<HandType, DordarioImage> dic2 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id2 },    { HandType.MINUTE, id8 },   { HandType.SECOND, id14 } };
+                { { HandType.HomeTimeHour12, id2 },    { HandType.HomeTimeMinute, id8 },   { HandType.HomeTimeSecond, id14 } };
             mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Connected, dic2);
 
             Dictionary<HandType, DordarioImage> dic3 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id3 },    { HandType.MINUTE, id9 },   { HandType.SECOND, id15 } };
+                { { HandType.HomeTimeHour12, id3 },    { HandType.HomeTimeMinute, id9 },   { HandType.HomeTimeSecond, id15 } };
             mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop, dic3);
 
             Dictionary<HandType, DordarioImage> dic4 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id4 },    { HandType.MINUTE, id10 },   { HandType.SECOND, id16 } };
+                { { HandType.HomeTimeHour12, id4 },    { HandType.HomeTimeMinute, id10 },   { HandType.HomeTimeSecond, id16 } };
             mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, dic4);
 
             Dictionary<HandType, DordarioImage> dic5 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id5 },    { HandType.MINUTE, id11 },   { HandType.SECOND, id17 } };
+                { { HandType.HomeTimeHour12, id5 },    { HandType.HomeTimeMinute, id11 },   { HandType.HomeTimeSecond, id17 } };
             mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, dic5);
 
             Dictionary<HandType, DordarioImage> dic6 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id6 },    { HandType.MINUTE, id12 },   { HandType.SECOND, id18 } };
+                { { HandType.HomeTimeHour12, id6 },    { HandType.HomeTimeMinute, id12 },   { HandType.HomeTimeSecond, id18 } };
             mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_UtilityTop, dic6);
             #endregion
 
@@ -638,15 +638,15 @@ namespace MELBEVAN
             #region  針のディクショナリー
 
             Dictionary<HandType, DordarioImage> dic1 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id1 },    { HandType.MINUTE, id4 },   { HandType.SECOND, id7 } };
+                { { HandType.HomeTimeHour12, id1 },    { HandType.HomeTimeMinute, id4 },   { HandType.HomeTimeSecond, id7 } };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, dic1);
 
             Dictionary<HandType, DordarioImage> dic2 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id2 },    { HandType.MINUTE, id5 },   { HandType.SECOND, id8 } };
+                { { HandType.HomeTimeHour12, id2 },    { HandType.HomeTimeMinute, id5 },   { HandType.HomeTimeSecond, id8 } };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, dic2);
 
             Dictionary<HandType, DordarioImage> dic3 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id3 },    { HandType.MINUTE, id6 },   { HandType.SECOND, id9 } };
+                { { HandType.HomeTimeHour12, id3 },    { HandType.HomeTimeMinute, id6 },   { HandType.HomeTimeSecond, id9 } };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand3, dic3);
             #endregion
         }
@@ -678,7 +678,7 @@ namespace MELBEVAN
             DordarioImage id13 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
             Dictionary<HandType, DordarioImage> dic11 = new Dictionary<HandType, DordarioImage>
-                { { HandType.HOUR12, id11 }, { HandType.MINUTE, id12 }, { HandType.SECOND, id13 } };
+                { { HandType.HomeTimeHour12, id11 }, { HandType.HomeTimeMinute, id12 }, { HandType.HomeTimeSecond, id13 } };
             mModeChangeHandSetMap.Add(WatchMode.BtOnGuidance, dic11);
             #endregion
 
@@ -711,9 +711,9 @@ namespace MELBEVAN
         private void AdJustHandsHomeTime(Dictionary<HandType, DordarioImage> aHandSet, HandAngles aAngles)
         {
             // Only the three home-time hands exist on this model, matching mHandTypes.
-            ChangeImageAngle(aHandSet, HandType.HOUR12, aAngles.Hour12Angle);
-            ChangeImageAngle(aHandSet, HandType.MINUTE, aAngles.MinuteAngle);
-            ChangeImageAngle(aHandSet, HandType.SECOND, aAngles.SecondAngle);
+            ChangeImageAngle(aHandSet, HandType.HomeTimeHour12, aAngles.Hour12Angle);
+            ChangeImageAngle(aHandSet, HandType.HomeTimeMinute, aAngles.MinuteAngle);
+            ChangeImageAngle(aHandSet, HandType.HomeTimeSecond, aAngles.SecondAngle);
         }
 
         private void ChangeDigitArrayImage(WatchMode aWatchMode, DateTime aHomeTime, DateTime aWorldTime)

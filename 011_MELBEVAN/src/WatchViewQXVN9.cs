@@ -177,7 +177,7 @@ namespace MELBEVAN
 		{
 			switch (aHandType)
 			{
-				case HandType.DigitalHour12:
+				case HandType.WorldTimeHour12:
 					{
 						var lHour = (int)aValue;
 						// Hours 0-11 and 24 count as AM, and 12-23 count as PM. So 24 gives AM and
@@ -191,19 +191,19 @@ namespace MELBEVAN
 						ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Hour, lHour);
 						break;
 					}
-				case HandType.Hour24:
+				case HandType.WorldTimeHour24:
 					// The C# % operator keeps the sign of its left operand, so these reductions
 					// expect non-negative input. For example, 25 gives hour 1, 61 gives minute 1,
 					// and 8 gives weekday 1.
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Hour, (int)aValue % 24);
 					break;
-				case HandType.DigitalMinute:
+				case HandType.WorldTimeMinute:
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Minute, (int)aValue % 60);
 					break;
-				case HandType.DigitalSecond:
+				case HandType.WorldTimeSecond:
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Second, (int)aValue % 60);
 					break;
-				case HandType.WeekZero:
+				case HandType.Datewheel:
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Week, (int)aValue % 7);
 					break;
 				default:
@@ -388,39 +388,39 @@ namespace MELBEVAN
 			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_UtilityTop, mBody_Buttons);
 
 			var lHandSet4Guide1 = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Guide1 },
-				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Guide1 },
-				{ HandType.Second, lHomeTimeSecondImage_Casio_Guide1 },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Casio_Guide1 },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Casio_Guide1 },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Casio_Guide1 },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Unconnected, lHandSet4Guide1);
 			var lHandSet4Guide2 = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Guide2 },
-				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Guide2 },
-				{ HandType.Second, lHomeTimeSecondImage_Casio_Guide2 },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Casio_Guide2 },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Casio_Guide2 },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Casio_Guide2 },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Connected, lHandSet4Guide2);
 			var lHandSet4Trec = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Trec },
-				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Trec },
-				{ HandType.Second, lHomeTimeSecondImage_Casio_Trec },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Casio_Trec },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Casio_Trec },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Casio_Trec },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop, lHandSet4Trec);
 			var lHandSet4TrecM = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Casio_TrecM },
-				{ HandType.Minute, lHomeTimeMinuteImage_Casio_TrecM },
-				{ HandType.Second, lHomeTimeSecondImage_Casio_TrecM },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Casio_TrecM },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Casio_TrecM },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Casio_TrecM },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TrekkingLogTop_Measuring, lHandSet4TrecM);
 			var lHandSet4World = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Casio_World },
-				{ HandType.Minute, lHomeTimeMinuteImage_Casio_World },
-				{ HandType.Second, lHomeTimeSecondImage_Casio_World },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Casio_World },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Casio_World },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Casio_World },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, lHandSet4World);
 			var lHandSet4Util = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Casio_Util },
-				{ HandType.Minute, lHomeTimeMinuteImage_Casio_Util },
-				{ HandType.Second, lHomeTimeSecondImage_Casio_Util },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Casio_Util },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Casio_Util },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Casio_Util },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_UtilityTop, lHandSet4Util);
 
@@ -448,21 +448,21 @@ namespace MELBEVAN
 			var lHomeTimeSecondImage_Adj3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
 
 			var lHandSet4Adj1 = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Adj1 },
-				{ HandType.Minute, lHomeTimeMinuteImage_Adj1 },
-				{ HandType.Second, lHomeTimeSecondImage_Adj1 },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Adj1 },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Adj1 },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Adj1 },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, lHandSet4Adj1);
 			var lHandSet4Adj2 = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Adj2 },
-				{ HandType.Minute, lHomeTimeMinuteImage_Adj2 },
-				{ HandType.Second, lHomeTimeSecondImage_Adj2 },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Adj2 },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Adj2 },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Adj2 },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, lHandSet4Adj2);
 			var lHandSet4Adj3 = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Adj3 },
-				{ HandType.Minute, lHomeTimeMinuteImage_Adj3 },
-				{ HandType.Second, lHomeTimeSecondImage_Adj3 },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Adj3 },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Adj3 },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Adj3 },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand3, lHandSet4Adj3);
 		}
@@ -483,9 +483,9 @@ namespace MELBEVAN
 			var lHomeTimeMinuteImage_Guidance = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
 			var lHomeTimeSecondImage_Guidance = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 			var lHandSet4Guide = new Dictionary<HandType, DordarioImage> {
-				{ HandType.Hour12, lHomeTimeHour12Image_Guidance },
-				{ HandType.Minute, lHomeTimeMinuteImage_Guidance },
-				{ HandType.Second, lHomeTimeSecondImage_Guidance },
+				{ HandType.HomeTimeHour12, lHomeTimeHour12Image_Guidance },
+				{ HandType.HomeTimeMinute, lHomeTimeMinuteImage_Guidance },
+				{ HandType.HomeTimeSecond, lHomeTimeSecondImage_Guidance },
 			};
 			mModeChangeHandSetMap.Add(WatchMode.BtOnGuidance, lHandSet4Guide);
 
@@ -505,9 +505,9 @@ namespace MELBEVAN
 
 		private void AdJustHandsHomeTime(Dictionary<HandType, DordarioImage> aHandSet, HandAngles aAngles)
 		{
-			ChangeImageAngle(aHandSet, HandType.Hour12, aAngles.Hour12Angle);
-			ChangeImageAngle(aHandSet, HandType.Minute, aAngles.MinuteAngle);
-			ChangeImageAngle(aHandSet, HandType.Second, aAngles.SecondAngle);
+			ChangeImageAngle(aHandSet, HandType.HomeTimeHour12, aAngles.Hour12Angle);
+			ChangeImageAngle(aHandSet, HandType.HomeTimeMinute, aAngles.MinuteAngle);
+			ChangeImageAngle(aHandSet, HandType.HomeTimeSecond, aAngles.SecondAngle);
 		}
 
 		static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>
@@ -943,9 +943,9 @@ namespace MELBEVAN
 		private static readonly WParts mParts_Body_ButtonR = new WPartsQXVN9(PartsCate.GuideButton) { ResId = PartsId.L15_w_guide_btnsr };
 		private static readonly WParts mParts_Body_Button3 = new WPartsQXVN9(PartsCate.GuideButton) { ResId = PartsId.L19_w_guide_btns2 };
 
-		private static readonly List<HandType> mHandTypes = new List<HandType> { HandType.Second, HandType.Minute, HandType.Hour12 };
-		private static readonly List<HandType> mFlashHandTypes = new List<HandType> { HandType.Second, HandType.Minute, HandType.Hour12 };
-		private static readonly List<HandType> mHandTypes4Copy = new List<HandType> { HandType.Second, HandType.Minute, HandType.Hour12 };
+		private static readonly List<HandType> mHandTypes = new List<HandType> { HandType.HomeTimeSecond, HandType.HomeTimeMinute, HandType.HomeTimeHour12 };
+		private static readonly List<HandType> mFlashHandTypes = new List<HandType> { HandType.HomeTimeSecond, HandType.HomeTimeMinute, HandType.HomeTimeHour12 };
+		private static readonly List<HandType> mHandTypes4Copy = new List<HandType> { HandType.HomeTimeSecond, HandType.HomeTimeMinute, HandType.HomeTimeHour12 };
 
 		#endregion
 

@@ -80,7 +80,7 @@ namespace MELBEVAN
             {
                 FontSize = 17,
                 MinimumFontSize = 12,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1
             };
 
@@ -88,7 +88,7 @@ namespace MELBEVAN
             mLabelCountry = new DordarioLabel
             {
                 FontSize = 11,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1
             };
 
@@ -107,7 +107,7 @@ namespace MELBEVAN
             // 「お気に入り」チェックボックス
             mCheckFavorite = new DordarioCheckboxContainer
             {
-                StateMode = CheckBoxMode.InverseWhenSelect,
+                StateMode = CheckBoxMode.Checkbox,
                 WidthRequest = 44,
                 HeightRequest = 44,
                 CheckedSource = tTheme.GetImageString(AppTheme.IMAGE_WORLD_FAVORITE_SELECTED),

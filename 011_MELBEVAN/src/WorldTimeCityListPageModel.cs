@@ -15,7 +15,7 @@ namespace MELBEVAN
             // Only cities of type KO_SEI are kept, sorted by name; the grouping in the page
             // depends on this order.
             this.mCities = CityData.Instance.WTAppCityList.Where(
-                city => CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.KO_SEI)
+                city => CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.WTApp)
                 .OrderBy(city => city.CityName).ToList();
         }
 

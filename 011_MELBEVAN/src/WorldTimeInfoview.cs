@@ -140,13 +140,13 @@ namespace MELBEVAN
                 // are not the ones in effect under the current setting.
                 DstPeriod dst = City.DstPeriod;
 
-                if (dst.Type == CityConstants.DstPeriodType.NoDST)
+                if (dst.Type == CityConstants.DstPeriodType.NoDst)
                 {
                     // NO DST
                     mSummertimeRange.Text = AppResources.no_dst;
                     mSummertimeRange.Opacity = 0.5;
                 }
-                else if (dst.Type == CityConstants.DstPeriodType.Always)
+                else if (dst.Type == CityConstants.DstPeriodType.FullDst)
                 {
                     // 常にon
                     mSummertimeRange.Text = AppResources.dst;
@@ -167,7 +167,7 @@ namespace MELBEVAN
                     mSummertimeRange.Text = string.Format("{0} {2} {1}", begin, end, utctt);
                     // A real period is shown at full opacity only under the automatic setting; a
                     // forced on or off dims it.
-                    if (City.DstSetting == CityConstants.DstSetting.DstAuto)
+                    if (City.DstSetting == CityConstants.DstSetting.Auto)
                     {
                         mSummertimeRange.Opacity = 1;
                     }
@@ -180,13 +180,13 @@ namespace MELBEVAN
                 // A setting outside these three cases leaves the previous button text unchanged.
                 switch (City.DstSetting)
                 {
-                    case CityConstants.DstSetting.DstAuto:
+                    case CityConstants.DstSetting.Auto:
                         mSummertimeButton.Text = AppResources.auto;
                         break;
-                    case CityConstants.DstSetting.DstOn:
+                    case CityConstants.DstSetting.ON:
                         mSummertimeButton.Text = AppResources.on_a;
                         break;
-                    case CityConstants.DstSetting.DstOff:
+                    case CityConstants.DstSetting.OFF:
                         mSummertimeButton.Text = AppResources.off_a;
                         break;
                 }
@@ -219,7 +219,7 @@ namespace MELBEVAN
         /// Starts at DstAuto, so a city already on DstAuto is not redrawn by this field alone; the
         /// MinValue time reset covers that case.
         /// </summary>
-        private CityConstants.DstSetting mLastDstSetting = CityConstants.DstSetting.DstAuto;
+        private CityConstants.DstSetting mLastDstSetting = CityConstants.DstSetting.Auto;
 
         private void MSummertimeButton_Clicked(object sender, EventArgs e)
         {
@@ -277,7 +277,7 @@ namespace MELBEVAN
                 TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_HOME_TEXT),
                 MinimumFontSize = 20,
                 MaxLines = 1,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.MiddleTruncation
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End
             };
             mCityCaption.AutomationId = "ATLabel_City";
 
@@ -287,7 +287,7 @@ namespace MELBEVAN
                 FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_COUNTRY_NAME),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_HOME_TEXT),
                 MaxLines = 1,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.MiddleTruncation
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End
             };
             mCountryCaption.AutomationId = "ATLabel_Country";
 

@@ -84,7 +84,7 @@ namespace MELBEVAN
         {
             get
             {
-                return mLocationManager.GetCountryCode() == CountryCode.China || mLocationManager.GetCountryCode() == CountryCode.Singapore;
+                return mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.Singapore;
             }
         }
         
@@ -381,7 +381,7 @@ namespace MELBEVAN
             viewParams.UnfocusedCityNameColor = codictionary.GetTextColor(AppTheme.COLOR_WORLD_MAP_CITY);
             viewParams.UnfocusedCityNameBaseColor = codictionary.GetBackgroundColor(AppTheme.COLOR_WORLD_MAP_CITY_BASE);
             viewParams.UnfocusedCityNameBaseBorderColor = codictionary.GetBackgroundColor(AppTheme.COLOR_WORLD_MAP_SELECTED_CITY_BASE);
-            viewParams.CityNameBaseType = DordarioWorldtimeMapView.CityNameBaseType.GenFont;
+            viewParams.CityNameBaseType = DordarioWorldtimeMapView.CityNameBaseType.None;
             viewParams.SelectedMarkerImage = App.WorldtimeSelectedMarkerFilepath;
             viewParams.SelectedMarkerSize = 40;
             var selectedTypeface = codictionary.GetDesignFont(AppTheme.FONT_WORLD_CITY_NAME);
@@ -580,7 +580,7 @@ namespace MELBEVAN
             else
             {
                 var cityType = CityUtils.GetCityType(city.CityNo);
-                if (cityType == CityConstants.CityType.WorldCity)
+                if (cityType == CityConstants.CityType.WTApp)
                 {
                     mMapView.SetVerticalCenterOffset((float)offset, false);
                     mMapView.IsTimezoneHighlight = true;
@@ -591,7 +591,7 @@ namespace MELBEVAN
                     }
                     mMapView.SelectedCityNo = (int)city.CityNo;
                 }
-                else if (cityType == CityConstants.CityType.VirtualCity)
+                else if (cityType == CityConstants.CityType.WTAppVirtual)
                 {
                     mMapView.CancelSelection();
                     mMapView.OtherCitiesVisible = false;
@@ -1388,11 +1388,11 @@ namespace MELBEVAN
                             else
                             {
                                 var originalCityType = CityUtils.GetCityType(mModel.OriginalWTCity.CityNo);
-                                if (originalCityType == CityConstants.CityType.VirtualCity)
+                                if (originalCityType == CityConstants.CityType.WTAppVirtual)
                                 {
                                     isCoverExpectedToBeVisible = false;
                                 }
-                                else if (originalCityType != CityConstants.CityType.WorldCity)
+                                else if (originalCityType != CityConstants.CityType.WTApp)
                                 {
                                     var mapCity = CityUtils.GetWTAppCityOnSameCity(mModel.OriginalWTCity.CityNo);
                                     if (mapCity == null)
@@ -1694,7 +1694,7 @@ namespace MELBEVAN
                             
                                  AbortAllAnimations();
                             
-                                 if (mModel.LastResult != WatchConstants.GattResult.GattResultSuccess)
+                                 if (mModel.LastResult != WatchConstants.GattResult.Success)
                                  {
                                      await DisplayWriteResponseAlert(mModel.LastResult);
                                  }
@@ -1726,7 +1726,7 @@ namespace MELBEVAN
             {
                 // On failure the page does not enter Sent. It shows the write-result alert,
                 // removes the sending view, restores interaction and pops itself.
-                if (mModel.LastResult == WatchConstants.GattResult.GattResultSuccess)
+                if (mModel.LastResult == WatchConstants.GattResult.Success)
                 {
                     CurrentPageState = WorldtimePageState.Sent;
                 }
@@ -1756,11 +1756,11 @@ namespace MELBEVAN
                 }
                 else if (selection == buttons[1])
                 {
-                    mModel.WTCity.DstSetting = CityConstants.DstSetting.On;
+                    mModel.WTCity.DstSetting = CityConstants.DstSetting.ON;
                 }
                 else if (selection == buttons[2])
                 {
-                    mModel.WTCity.DstSetting = CityConstants.DstSetting.Off;
+                    mModel.WTCity.DstSetting = CityConstants.DstSetting.OFF;
                 }
 
                 if (mModel.WTCity.Equals(mModel.OriginalWTCity))

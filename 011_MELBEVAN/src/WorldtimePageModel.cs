@@ -48,7 +48,7 @@ namespace MELBEVAN
         public WorldtimePageModel()
         {
             // Sorted by CityNo so that GetVirtualCity picks the same city every time.
-            mVirtualCities = CityData.Instance.WTAppCityList.Where(city => CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.VIRTUAL_CITY_ONLY).OrderBy(city => city.CityNo).ToList();
+            mVirtualCities = CityData.Instance.WTAppCityList.Where(city => CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.WTAppVirtual).OrderBy(city => city.CityNo).ToList();
             mWatch = BLEManager.Instance.ConnectingWatch;
             OriginalWTCity = mWatch.WTCity;
             mWatch.OnWriteResponse += MWatch_OnUpdatedResponse;
@@ -94,7 +94,7 @@ namespace MELBEVAN
                 City tmpCity = city.Clone;
 
                 // Force enable DST to calculate timezone correctly.
-                tmpCity.DstSetting = CityConstants.DstSetting.ENABLED;
+                tmpCity.DstSetting = CityConstants.DstSetting.ON;
                 int timezone = tmpCity.CityTimeInfo.TimeZone;
 
                 DordarioWorldtimeMapView.CityInfo info = new DordarioWorldtimeMapView.CityInfo
@@ -115,15 +115,15 @@ namespace MELBEVAN
         {
             // City number 0 is never shown on the map.
             return city.CityNo != 0u &&
-                   (CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.REAL_CITY ||
-                    CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.VIRTUAL_CITY_ONLY);
+                   (CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.WTApp ||
+                    CityUtils.GetCityType(city.CityNo) == CityConstants.CityType.WTAppVirtual);
         }
 
         public City GetVirtualCity(City city, bool useAlternativeCity)
         {
             // Force enable DST to calculate timezone correctly.
             City tmpCity = city.Clone;
-            tmpCity.DstSetting = CityConstants.DstSetting.ENABLED;
+            tmpCity.DstSetting = CityConstants.DstSetting.ON;
             int timezone = tmpCity.CityTimeInfo.TimeZone;
 
             // Only virtual cities whose DST-enabled time zone matches are candidates; because
@@ -147,12 +147,12 @@ namespace MELBEVAN
         {
             // The watch reports writes for other targets too; only world-time city writes end a
             // send.
-            if (e.Target == WatchConstants.GattTarget.WORLD_TIME_CITY)
+            if (e.Target == WatchConstants.GattTarget.WTCity)
             {
                 // The send finishes on any result, failure included.
                 IsSending = false;
                 LastResult = e.Result;
-                if (LastResult == WatchConstants.GattResult.SUCCESS)
+                if (LastResult == WatchConstants.GattResult.Success)
                 {
                     mWatch.UpdateWTCityHistoriesOnWrite(mWatch.WTCity.CityNo);
                 }

@@ -187,7 +187,7 @@ namespace MELBEVAN {
 						var city = mToCity.Clone;
 						// The clone gets DST forced on only for the time zone handed to the map,
 						// leaving mToCity untouched.
-						city.DstSetting = CityConstants.DstSetting.DstOn; // always on
+						city.DstSetting = CityConstants.DstSetting.ON; // always on
 						double lat;
 						double lng;
 						// City number 0 has no coordinates of its own, so a fixed latitude 50 and
