@@ -6,6 +6,7 @@ using Android.OS;
 using Com.Dordario.Syrazo.Application;
 using Com.Dordario.Syrazo.Ble.Client;
 using Com.Dordario.Syrazo.Util;
+using PrivacySetting = SyraZo.Native.PrivacySetting;
 
 namespace SyraZo.Droid
 {

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 
 namespace SyraZo.Droid
 {
+    using LocationAndHeightManager = Com.Dordario.Syrazo.Location.LocationAndHeightManager;
     /// <summary>
     /// Bridges the native location and altitude manager to the shared interface: it stores test
     /// overrides, converts stored history rows and raises completion events for location fetches

@@ -4,7 +4,6 @@ using Android.Runtime;
 using Com.Dordario.Syrazo.Application;
 using Com.Dordario.Syrazo.Gts;
 using Com.Dordario.Syrazo.Location;
-using Com.Dordario.Syrazo.Location.Server;
 using Com.Dordario.Syrazo.Util;
 using Java.Lang;
 using SyraZo.Native;

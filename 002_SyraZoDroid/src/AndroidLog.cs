@@ -5,6 +5,7 @@ using Com.Dordario.Syrazo.Util;
 
 namespace SyraZo.Droid
 {
+    using Log = Com.Dordario.Syrazo.Util.Log;
     public class Constants
     {
         /// <summary>

@@ -6,7 +6,7 @@ using Android.Widget;
 using Java.Util;
 using SyraZo.Native;
 using Java.Interop;
-using static SyraZo.Native.WatchConstants;
+using static SyraZo.WatchConstants;
 using Java.Lang;
 using Com.Dordario.Syrazo.Util;
 using SyraZoApplication = Com.Dordario.Syrazo.Application.SyraZo;

@@ -13,6 +13,8 @@ using SyraZo.Native;
 
 namespace SyraZo.Droid
 {
+    using AirData = Com.Dordario.Syrazo.Airdata.AirData;
+    using WatchDataManager = Com.Dordario.Syrazo.Application.WatchDataManager;
     /// <summary>
     /// Class wraps SyraZo in order to
     /// offers several event to facilitate in using with Xamarin.Forms

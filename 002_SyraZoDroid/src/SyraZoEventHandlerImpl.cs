@@ -10,6 +10,7 @@ using Java.Lang;
 
 namespace SyraZo.Droid
 {
+    using WatchDataManager = Com.Dordario.Syrazo.Application.WatchDataManager;
     /// <summary>
     /// Callback signatures for watch events raised by the native library; each one is paired with
     /// the Bluetooth device it concerns where there is one.
