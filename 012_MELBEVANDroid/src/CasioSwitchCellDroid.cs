@@ -18,24 +18,24 @@ using BraroVex.Droid;
 namespace MELBEVAN.Droid
 {
 #pragma warning disable 612
-	class CasioSwitchCellDroid: CasioEditableListCellDroid, CasioSwitchCell.IPlatformInitializer
+	class CasioSwitchCellDroid: DordarioEditableListCellDroid, DordarioSwitchCell.IPlatformInitializer
 	{
 		Context mContext = null;
-		CasioEditableListViewRenderer mRenderer = null;
+		DordarioEditableListViewRenderer mRenderer = null;
 
 		// dummy cell to preserve member
 		[Android.Runtime.Preserve( AllMembers = true )] // prevent minifiy
-		CasioSwitchCell mDummyCellForCodePreservation = null;
+		DordarioSwitchCell mDummyCellForCodePreservation = null;
 
-		public override void BindItem( CasioEditableListView listView, Android.Views.View view, int position, CasioEditableListCell.CellData cellData )
+		public override void BindItem( DordarioEditableListView listView, Android.Views.View view, int position, DordarioEditableListCell.CellData cellData )
 		{
-			CasioSwitchCell.SwitchCellData switchCellData = cellData as CasioSwitchCell.SwitchCellData;
+			DordarioSwitchCell.SwitchCellData switchCellData = cellData as DordarioSwitchCell.SwitchCellData;
 			if ( switchCellData != null )
 			{
 				// dummy cell initializing
 				if ( mDummyCellForCodePreservation == null )
 				{
-					mDummyCellForCodePreservation = new CasioSwitchCell();
+					mDummyCellForCodePreservation = new DordarioSwitchCell();
 					Log.Debug( "Other", "CasioSwitchCellDroid initialized: " + mDummyCellForCodePreservation.AutomationId );
 				}
 
@@ -56,7 +56,7 @@ namespace MELBEVAN.Droid
 
 					// enable/disable
 					switchView.Enabled = switchCellData.IsEditable;
-					CasioSwitchRenderer.ApplyColorSet( mContext, switchView, switchCellData.ThumbColor.ToAndroid(), switchCellData.TrackOnColor.ToAndroid(), switchCellData.TrackOffColor.ToAndroid() );
+					DordarioSwitchRenderer.ApplyColorSet( mContext, switchView, switchCellData.ThumbColor.ToAndroid(), switchCellData.TrackOnColor.ToAndroid(), switchCellData.TrackOffColor.ToAndroid() );
 					// A disabled switch is faded to DimmedOpacity, and an enabled switch stays
 					// fully opaque.
 					switchView.Alpha = switchView.Enabled ? 1f : (float)switchCellData.DimmedOpacity;
@@ -68,7 +68,7 @@ namespace MELBEVAN.Droid
 			}
 		}
 
-        public override Android.Views.View CreateView(Context context, ViewGroup parent, CasioEditableListView listView, CasioEditableListCell cell)
+        public override Android.Views.View CreateView(Context context, ViewGroup parent, DordarioEditableListView listView, DordarioEditableListCell cell)
         {
 			Android.Views.View view = LayoutInflater.From( context ).Inflate( Resource.Layout.casioSwitchCell, null );
 			// Only the first context is kept. ApplyColorSet uses it on every later bind.
@@ -87,14 +87,14 @@ namespace MELBEVAN.Droid
 			string cellId = (string)switchView.Tag;
 			if ( cellId != null )
 			{
-				CasioSwitchCell.SwitchCellData dataChanged = null;
+				DordarioSwitchCell.SwitchCellData dataChanged = null;
 				// This is a linear scan that stops at the first matching Id. If no entry matches,
 				// or the match is not a switch entry, nothing is updated.
-				foreach ( CasioEditableListCell.CellData data in mRenderer.PclListView.ItemSource )
+				foreach ( DordarioEditableListCell.CellData data in mRenderer.PclListView.ItemSource )
 				{
 					if ( data.Id == cellId )
 					{
-						dataChanged = data as CasioSwitchCell.SwitchCellData;
+						dataChanged = data as DordarioSwitchCell.SwitchCellData;
 						break;
 					}
 				}
@@ -107,11 +107,11 @@ namespace MELBEVAN.Droid
 			}
 		}
 
-        public void InitPlatformDependency(CasioEditableListView listView)
+        public void InitPlatformDependency(DordarioEditableListView listView)
         {
 			// This must run before any checked change, since the handler reads
 			// mRenderer.PclListView.
-			mRenderer = Platform.GetRenderer( listView ) as CasioEditableListViewRenderer;
+			mRenderer = Platform.GetRenderer( listView ) as DordarioEditableListViewRenderer;
 			mRenderer.CellImpl = this;
 		}
 	}
