@@ -121,6 +121,7 @@ namespace SyraZo
         Datewheel,
         Function1,
         FunctionDisc1,
+        WorldTimeSecond,
     }
 
     /// <summary>

@@ -383,6 +383,10 @@ namespace SyraZo
             /// The hand is moving.
             /// </summary>
             MovingHand = 2,
+            /// <summary>
+            /// The watch was not connected or the connection was lost.
+            /// </summary>
+            ConnectionError = 3,
         };
 
         /// <summary>
