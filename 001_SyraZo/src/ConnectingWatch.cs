@@ -171,7 +171,7 @@ namespace SyraZo
 
         public void UpdateWTCityHistoriesOnWrite(UInt32 wtCityNo)
         {
-            // Only user-type cities are recorded in the history; other city numbers leave it
+            // Only WT-app cities are recorded in the history; other city numbers leave it
             // untouched.
             if (CityUtils.GetCityType(wtCityNo) != CityConstants.CityType.WTApp)
             {
