@@ -103,7 +103,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// calls back from Java. Each read makes a new JNI call, and nothing is cached on the
 		/// managed side.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat ActivityDetailDate {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat ActivityDetailDate {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getActivityDetailDate' and count(parameter)=0]"
 			[Register ("getActivityDetailDate", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetActivityDetailDateHandler")]
 			get {
@@ -118,7 +118,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 					// returned wrapper, and the local one is released. With DoNotTransfer, every
 					// read would leave one local reference behind, and repeated reads in one
 					// native frame could fill the JNI local reference table.
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -144,14 +144,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// Same pattern as ActivityDetailDate, bound to getGpxTime; the name in __id and the
 		/// handler name in Register must change together.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat GpxTime {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat GpxTime {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getGpxTime' and count(parameter)=0]"
 			[Register ("getGpxTime", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetGpxTimeHandler")]
 			get {
 				const string __id = "getGpxTime.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -196,14 +196,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getKftfDateFormat14.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat KftfDateFormat14 {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat KftfDateFormat14 {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getKftfDateFormat14' and count(parameter)=0]"
 			[Register ("getKftfDateFormat14", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetKftfDateFormat14Handler")]
 			get {
 				const string __id = "getKftfDateFormat14.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -229,14 +229,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// Returns a single GDateFormat from getList, not a collection; same pattern as
 		/// ActivityDetailDate.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat List {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat List {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getList' and count(parameter)=0]"
 			[Register ("getList", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetListHandler")]
 			get {
 				const string __id = "getList.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -261,14 +261,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSearchDay.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SearchDay {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SearchDay {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSearchDay' and count(parameter)=0]"
 			[Register ("getSearchDay", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSearchDayHandler")]
 			get {
 				const string __id = "getSearchDay.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -294,14 +294,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// Same pattern as ActivityDetailDate, bound to getSearchDayOutput, which is a separate
 		/// Java method from getSearchDay.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SearchDayOutput {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SearchDayOutput {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSearchDayOutput' and count(parameter)=0]"
 			[Register ("getSearchDayOutput", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSearchDayOutputHandler")]
 			get {
 				const string __id = "getSearchDayOutput.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -326,14 +326,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSearchMonth.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SearchMonth {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SearchMonth {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSearchMonth' and count(parameter)=0]"
 			[Register ("getSearchMonth", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSearchMonthHandler")]
 			get {
 				const string __id = "getSearchMonth.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -359,14 +359,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// Same pattern as ActivityDetailDate, bound to getSearchMonthOutput, which is a separate
 		/// Java method from getSearchMonth.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SearchMonthOutput {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SearchMonthOutput {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSearchMonthOutput' and count(parameter)=0]"
 			[Register ("getSearchMonthOutput", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSearchMonthOutputHandler")]
 			get {
 				const string __id = "getSearchMonthOutput.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -391,14 +391,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSearchYear.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SearchYear {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SearchYear {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSearchYear' and count(parameter)=0]"
 			[Register ("getSearchYear", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSearchYearHandler")]
 			get {
 				const string __id = "getSearchYear.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -423,14 +423,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSingleDetailDate.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SingleDetailDate {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SingleDetailDate {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSingleDetailDate' and count(parameter)=0]"
 			[Register ("getSingleDetailDate", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSingleDetailDateHandler")]
 			get {
 				const string __id = "getSingleDetailDate.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -456,14 +456,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// Same pattern as ActivityDetailDate, bound to getSingleDetailDateInput, which is a
 		/// separate Java method from getSingleDetailDate.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SingleDetailDateInput {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SingleDetailDateInput {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSingleDetailDateInput' and count(parameter)=0]"
 			[Register ("getSingleDetailDateInput", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSingleDetailDateInputHandler")]
 			get {
 				const string __id = "getSingleDetailDateInput.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -488,14 +488,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSingleDetailEdit.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SingleDetailEdit {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SingleDetailEdit {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSingleDetailEdit' and count(parameter)=0]"
 			[Register ("getSingleDetailEdit", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSingleDetailEditHandler")]
 			get {
 				const string __id = "getSingleDetailEdit.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -520,14 +520,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSingleDetailTime.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SingleDetailTime {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SingleDetailTime {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSingleDetailTime' and count(parameter)=0]"
 			[Register ("getSingleDetailTime", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSingleDetailTimeHandler")]
 			get {
 				const string __id = "getSingleDetailTime.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -552,14 +552,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSpotDate.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SpotDate {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SpotDate {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSpotDate' and count(parameter)=0]"
 			[Register ("getSpotDate", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSpotDateHandler")]
 			get {
 				const string __id = "getSpotDate.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -584,14 +584,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getSpotTime.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat SpotTime {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat SpotTime {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getSpotTime' and count(parameter)=0]"
 			[Register ("getSpotTime", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetSpotTimeHandler")]
 			get {
 				const string __id = "getSpotTime.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -616,14 +616,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Common.Util {
 		/// <summary>
 		/// Same pattern as ActivityDetailDate, bound to getThreed.
 		/// </summary>
-		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat Threed {
+		public unsafe virtual global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat Threed {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.common.util']/class[@name='DateFormatManager']/method[@name='getThreed' and count(parameter)=0]"
 			[Register ("getThreed", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetThreedHandler")]
 			get {
 				const string __id = "getThreed.()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

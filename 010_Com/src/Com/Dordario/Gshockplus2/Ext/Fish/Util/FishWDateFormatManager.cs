@@ -71,7 +71,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Fish.Util {
 		}
 #pragma warning restore 0169
 
-		public virtual unsafe global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat FMWDate {
+		public virtual unsafe global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat FMWDate {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.fish.util']/class[@name='FishWDateFormatManager']/method[@name='getFMWDate' and count(parameter)=0]"
 			[Register ("getFMWDate", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetFMWDateHandler")]
 			get {
@@ -81,13 +81,13 @@ namespace Com.Dordario.Gshockplus2.Ext.Fish.Util {
 					// For a managed subclass the call is made non-virtually, so it reaches the
 					// Java body instead of looping back into the override.
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
 		}
 
-		public virtual unsafe global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat FMWTime {
+		public virtual unsafe global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat FMWTime {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.fish.util']/class[@name='FishWDateFormatManager']/method[@name='getFMWTime' and count(parameter)=0]"
 			[Register ("getFMWTime", "()Lcom/dordario/gshockplus2/ext/common/util/GDateFormat;", "GetGetFMWTimeHandler")]
 			get {
@@ -95,7 +95,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Fish.Util {
 
 		try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Common.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Gravitymaster.Util.GDateFormat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

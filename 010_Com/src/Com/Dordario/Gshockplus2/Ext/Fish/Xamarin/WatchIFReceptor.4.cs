@@ -476,7 +476,6 @@ namespace Com.Dordario.Gshockplus2.Ext.Fish.Xamarin
 #pragma warning restore 0169
         }
 
-        [Register("com/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor$TopFishPoint", DoNotGenerateAcw=true)]
         public partial class TopFishPoint : Java.Lang.Object
         {
             /// <summary>

@@ -129,6 +129,26 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
             [Register ("shouldSendAnalyticsWithScreenName", "(Ljava/lang/String;)V", "GetShouldSendAnalyticsWithScreenName_Ljava_lang_String_Handler:Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor/IEXTMudMasterWatchIFObserverInvoker, BindingLibrary.Droid.MelbeVan")]
             void ShouldSendAnalyticsWithScreenName (string p0);
         }
+
+        // The nested Java types below are named by the members above; only their peers are bound.
+        [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$EXTMudMasterClearLocationPointObserver", "", "Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor/IEXTMudMasterClearLocationPointObserverInvoker")]
+        public interface IEXTMudMasterClearLocationPointObserver : IJavaObject, IDisposable, IJavaPeerable {
+        }
+
+        [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$StepTrackerWeekData", DoNotGenerateAcw=true)]
+        public class StepTrackerWeekData : Java.Lang.Object {
+            protected StepTrackerWeekData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+        }
+
+        [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$UnitSetting", DoNotGenerateAcw=true)]
+        public class UnitSetting : Java.Lang.Object {
+            protected UnitSetting (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+        }
+
+        [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$LocationPointData", DoNotGenerateAcw=true)]
+        public class LocationPointData : Java.Lang.Object {
+            protected LocationPointData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+        }
     }
 }
 
