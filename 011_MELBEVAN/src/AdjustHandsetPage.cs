@@ -569,9 +569,10 @@ namespace MELBEVAN
                         NavigationBar.IsWaiting = false;
                         if (mDisplayMode == DisplayMode.Automatic)
                         {
-                            // A timeout during automatic alignment gets its own message. Any other
-                            // failure asks the user to retry.
-                            if (aArg.Result == WatchConstants.GattResult.Timeout)
+                            // A lost connection (the watch stopped answering) during automatic
+                            // alignment gets the timed-out message. Any other failure asks the
+                            // user to retry.
+                            if (aArg.Result == WatchConstants.GattResult.ConnectionError)
                             {
                                 // タイムアウトの場合は、専用のメッセージを表示する
                                 // タイムアウトしました。

@@ -162,7 +162,7 @@ namespace MELBEVAN
 			get {
 				if (Navigation != null && Navigation.IsUserInteractionEnable && Navigation.CountPages > 0) {
 					var page = Navigation.PageAt(Navigation.CountPages - 1);
-					bool pageActive = (page.State == DordarioContentPage.PageState.Active);
+					bool pageActive = (page.State == DordarioContentPage.PageState.Loaded);
 
 					// Demo mode skips the connection checks, so only page activity counts.
 					if (IsDemoMode) return pageActive;
@@ -602,15 +602,7 @@ namespace MELBEVAN
 				await ShowFindMePopup();
 				break;
 
-			case KindOfConnection.NormalReconnectingFromIvrServer:
-				BackToHomePage(mBLEManager.LastConnectedWatch);
-				break;
-
-			case KindOfConnection.HomeReconnectingFromIvrServer:
-				break;
-
-			case KindOfConnection.DemoMode:
-				break;
+			// KindOfConnection has no demo or IVR-server reconnection kinds, so their cases are gone.
 
 			}
 		}
@@ -752,21 +744,7 @@ namespace MELBEVAN
 				BackToHomePage(mBLEManager.LastConnectedWatch);
 				break;
 
-			case KindOfConnection.DemoMode:
-				BackToHomePage(mBLEManager.LastConnectedWatch);
-				break;
-
-			case KindOfConnection.ReconnectingFromIvrServer:
-				BackToHomePage(mBLEManager.LastConnectedWatch);
-				break;
-
-			case KindOfConnection.NormalReconnectingFromIvrServer:
-				BackToHomePage(mBLEManager.LastConnectedWatch);
-				break;
-
-			case KindOfConnection.HomeReconnectingFromIvrServer:
-				BackToHomePage(mBLEManager.LastConnectedWatch);
-				break;
+			// KindOfConnection has no demo or IVR-server reconnection kinds, so their cases are gone.
 
 			}
 			// Reset so a later event does not act on this connection kind.
@@ -1333,7 +1311,7 @@ namespace MELBEVAN
 		private void MNativeAppInterface_AppEventHandler(NativeAppEvent eventId, EventArgs eventArgs)
 		{
 			switch (eventId) {
-			case NativeAppEvent.EscapeButtonPressed:
+			case NativeAppEvent.DemoEscapeButtonClick:
 				if (mNavigation.IsUserInteractionEnable) {
 					EscapeDemoMode();
 				}

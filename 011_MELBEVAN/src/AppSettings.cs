@@ -450,11 +450,8 @@ namespace MELBEVAN
 			// Turns off every air data item for each target model. This runs once, through
 			// SetOnceAirDataDefault.
 			foreach (var model in AppModel.TARGET_WATCH_MODELS) {
-				manager.SetEnabledUpdateAndWrite(AirData.AirTemperature, model, false);
-				manager.SetEnabledUpdateAndWrite(AirData.CloudMovement, model, false);
-				manager.SetEnabledUpdateAndWrite(AirData.Atmosphere, model, false);
-				manager.SetEnabledUpdateAndWrite(AirData.AtmTendency, model, false);
-				manager.SetEnabledUpdateAndWrite(AirData.Altitude, model, false);
+				foreach (AirData airData in Enum.GetValues(typeof(AirData)))
+					manager.SetEnabledUpdateAndWrite(airData, model, false);
 			}
 		}
 

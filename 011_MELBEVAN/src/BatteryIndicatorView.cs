@@ -44,7 +44,7 @@ namespace MELBEVAN
             Margin = new Thickness(9,0,0,0);
 
             mAnimatable = animatable;
-            BatteryLevel = BatteryLevel.BATTERY_LEVEL_UNKNOWN;
+            BatteryLevel = BatteryLevel.Unknown;
         }
 
         private void UpdateIndicatorImage()
@@ -53,28 +53,28 @@ namespace MELBEVAN
             string image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_UNKNOWN);
             switch (BatteryLevel)
             {
-                case BatteryLevel.BATTERY_LEVEL_1:
+                case BatteryLevel.Level1:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_LEVEL1);
                     break;
-                case BatteryLevel.BATTERY_LEVEL_2:
+                case BatteryLevel.Level2:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_LEVEL2);
                     break;
-                case BatteryLevel.BATTERY_LEVEL_3:
+                case BatteryLevel.Level3:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_LEVEL3);
                     break;
-                case BatteryLevel.BATTERY_LEVEL_4:
+                case BatteryLevel.Level4:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_LEVEL4);
                     break;
-                case BatteryLevel.BATTERY_LEVEL_5:
+                case BatteryLevel.Level5:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_LEVEL5);
                     break;
-                case BatteryLevel.BATTERY_LEVEL_5_TRY_CHARGE:
+                case BatteryLevel.Level5ChargeTry:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_LEVEL5_CHARGETRY);
                     break;
-                case BatteryLevel.BATTERY_LEVEL_5_CHARGING:
+                case BatteryLevel.Level5ChargeNow:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_LEVEL5_CHARGENOW);
                     break;
-                case BatteryLevel.BATTERY_LEVEL_UNKNOWN:
+                case BatteryLevel.Unknown:
                     image = appTheme.GetImageString(AppTheme.IMAGE_BATTERY_UNKNOWN);
                     break;
                 default:
@@ -99,7 +99,7 @@ namespace MELBEVAN
         public void StartAnimationIfNecessary(OnBatteryAnimationHandler aHandler)
         {
             StopAnimationImpl();
-            if (BatteryLevel == BatteryLevel.BATTERY_LEVEL_5_CHARGING || BatteryLevel == BatteryLevel.BATTERY_LEVEL_5_TRY_CHARGE)
+            if (BatteryLevel == BatteryLevel.Level5ChargeNow || BatteryLevel == BatteryLevel.Level5ChargeTry)
             {
                 Animation animation = new Animation();
                 // The offsets are fractions of the 1433 ms cycle: fade out, fade in, fade out,

@@ -61,7 +61,7 @@ namespace MELBEVAN
             };
 
             // 背景
-            if (mShowType == ShowType.ContentTopLevel)
+            if (mShowType == ShowType.Push)
             {
                 // The background is added first only for a top-level page, so that everything
                 // added later is drawn above it.

@@ -302,7 +302,7 @@ namespace MELBEVAN
         {
             // Starting is skipped when the page is not appearing or shown, so clocks do not tick
             // while the page is hidden.
-            if (Owner.State == DordarioContentPage.PageState.DidAppearing || Owner.State == DordarioContentPage.PageState.OnAppearing)
+            if (Owner.State == DordarioContentPage.PageState.Loaded || Owner.State == DordarioContentPage.PageState.Appearing)
             {
                 ClockUpdater.Start();
             }

@@ -79,19 +79,19 @@ namespace MELBEVAN
         {
             switch (casioCountryCode)
             {
-                case SyraZo.CountryCode.COUNTRY_CODE_JP:
-                    return CountryCode.COUNTRY_CODE_JP;
-                case SyraZo.CountryCode.COUNTRY_CODE_US:
-                    return CountryCode.COUNTRY_CODE_US;
-                case SyraZo.CountryCode.COUNTRY_CODE_EU:
-                    return CountryCode.COUNTRY_CODE_EU;
-                case SyraZo.CountryCode.COUNTRY_CODE_HK:
-                    return CountryCode.COUNTRY_CODE_HK;
+                case SyraZo.CountryCode.CN:
+                    return CountryCode.CN;
+                case SyraZo.CountryCode.TW:
+                    return CountryCode.TW;
+                case SyraZo.CountryCode.KR:
+                    return CountryCode.KR;
+                case SyraZo.CountryCode.OTH:
+                    return CountryCode.OTHER;
                 // Any value other than the four listed regions, including unknown, becomes
                 // unknown, so a new region in SyraZo is reported as unknown until a case is
                 // added here.
                 default: // Except as above
-                    return CountryCode.Unknown;
+                    return CountryCode.UNKNOWN;
             }
         }
     }

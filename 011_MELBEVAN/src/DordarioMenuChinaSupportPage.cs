@@ -98,7 +98,7 @@ namespace MELBEVAN
 				case CountryCode.OTH:
 					index = 3;
 					break;
-				case CountryCode.UNKNOWN:
+				case CountryCode.Unknown:
 					index = 4;
 					break;
 			}
@@ -143,7 +143,7 @@ namespace MELBEVAN
 					LocationManager.Instance.TestCountryCode = CountryCode.OTH;
 					break;
 				case 4:
-					LocationManager.Instance.TestCountryCode = CountryCode.UNKNOWN;
+					LocationManager.Instance.TestCountryCode = CountryCode.Unknown;
 					break;
 			}
 
@@ -177,7 +177,7 @@ namespace MELBEVAN
 				case CountryCode.OTH:
 					countrycodestring = "OTH";
 					break;
-				case CountryCode.UNKNOWN:
+				case CountryCode.Unknown:
 					countrycodestring = "Unknown";
 					break;
 			}

@@ -144,15 +144,11 @@ namespace MELBEVAN
                         Navigation.ShowOverlay(mLoadingOverlay);
 
                         var updateRequestData = new HashSet<AirData>();
-                        // The request holds every AirData value except Unknown and
-                        // StationUpdateTimes, and leaves out PartialHourlyUpdateTime on Android. A
+                        // The request holds every AirData value (AirData has no Unknown,
+                        // StationUpdateTimes or PartialHourlyUpdateTime kinds to leave out). A
                         // HashSet keeps each kind at most once.
                         foreach (AirData eachData in Enum.GetValues(typeof(AirData)))
                         {
-                            if (eachData == AirData.Unknown || eachData == AirData.StationUpdateTimes)
-                                continue;
-                            if (eachData == AirData.PartialHourlyUpdateTime && (Device.RuntimePlatform == Device.Android))
-                                continue;
                             updateRequestData.Add(eachData);
                         }
 

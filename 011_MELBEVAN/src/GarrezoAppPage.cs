@@ -419,7 +419,7 @@ namespace MELBEVAN
         {
             // Each screen view goes to both analytics backends.
             Analytics.Instance.SendScreenTracker(screenName);
-            Analytics.Instance.SendScreenTrackerToFirebase(screenName);
+            Analytics.Instance.SendScreenTrackerToFirebase(screenName, null);
         }
         //--------------------------------------------------
         // MARK: - 継承ユーティリティ
@@ -431,7 +431,7 @@ namespace MELBEVAN
             {
                 // Interaction is changed only while the page is visible; other states are logged
                 // and ignored.
-                if (State == PageState.Visible)
+                if (State == PageState.Loaded)
                 {
                     Navigation.IsUserInteractionEnable = value;
                 }
@@ -471,7 +471,7 @@ namespace MELBEVAN
                         message = AppResources.retry;
                         break;
                     }
-                case WatchConstants.GattResult.DISCONNECT:
+                case WatchConstants.GattResult.ConnectionError:
                     {
                         message = AppResources.please_wait;
                         break;
@@ -511,7 +511,7 @@ namespace MELBEVAN
                         message = AppResources.unable_to_complete_setting;
                         break;
                     }
-                case WatchConstants.GattResult.DISCONNECT:
+                case WatchConstants.GattResult.ConnectionError:
                     {
                         message = AppResources.please_wait;
                         break;
@@ -715,7 +715,7 @@ namespace MELBEVAN
                 double vFontMetricsDescent = util.GetFontMetricsDescent(aLabel.DesignFont, i);
                 // Line spacing beyond the font descent is subtracted once per line; it is never
                 // negative.
-                float vAdjust = Math.Max(aLabel.LineSpacingExtra - (float)vFontMetricsDescent, 0);
+                float vAdjust = Math.Max((float)aLabel.LineSpacingExtra - (float)vFontMetricsDescent, 0);
                 aLabel.FontSize = i;
                 double vSpacing = util.GetHeight2(aLabel, aWidth) - vAdjust * aMaxLine;
                 double vHeight = util.GetHeight2(aLabel, -1);

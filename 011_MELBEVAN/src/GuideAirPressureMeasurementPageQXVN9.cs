@@ -3,6 +3,8 @@ using Xamarin.Forms;
 using BraroVex;
 using MELBEVAN.Resx;
 
+using static MELBEVAN.GuideCategoryPage;
+
 namespace MELBEVAN
 {
     /// <summary>

@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using MELBEVAN.Resx;
 using BraroVex;
 
+using static MELBEVAN.GuideCategoryPage;
+
 namespace MELBEVAN
 {
     // QX, VN8, MAX

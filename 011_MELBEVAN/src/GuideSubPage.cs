@@ -161,7 +161,7 @@ namespace MELBEVAN
 				FontSize = 15,
 				Text = aTitle,
 			};
-			GarrezoAppPage.FitFontSize(lTitle, lContentsArea);
+			GarrezoAppPage.FitFontSize(lTitle, lContentsArea, 1, 9, true);
 
 			var hasDescription = aDescription != null;
 
@@ -188,7 +188,7 @@ namespace MELBEVAN
 					FontSize = 10,
 					Text = aDescription,
 				};
-				GarrezoAppPage.FitFontSize(lDescription, lContentsArea);
+				GarrezoAppPage.FitFontSize(lDescription, lContentsArea, 2, 8, true);
 				lLayout.Children.Add(lDescription);
 				AbsoluteLayout.SetLayoutFlags(lDescription,
 					AbsoluteLayoutFlags.PositionProportional);

@@ -546,7 +546,7 @@ namespace MELBEVAN
 
             var theme = App.Model.AppTheme();
 
-            Label tLabel = new DordarioLabel
+            DordarioLabel tLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + aAutoMationID,
                 Style = SettingsStyle.SettingCellNameStyle(),

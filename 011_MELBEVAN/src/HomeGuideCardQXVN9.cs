@@ -153,7 +153,7 @@ namespace MELBEVAN
             mBalloonView.Message = message;
             // Title and message must both be set before the layout update so the balloon is sized
             // to the new text.
-            mBalloonView.UpdateLayout();
+            mBalloonView.UpdateLayout(false);
         }
 
         public override void LayoutContents(double parentWidth, double parentHeight)

@@ -801,7 +801,7 @@ namespace MELBEVAN
             CasioTheme casioTheme = App.Model.AppTheme();
             // The country is re-read on every appearance. ChinaOpacity and UpdateLabels then use
             // the new value.
-            mIsChina = (mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.MACAO);
+            mIsChina = (mLocationManager.GetCountryCode() == CountryCode.CN);
             IWatch watch = mWatchProvider.GetWatch();
             if (isPageTransition)
             {

@@ -136,7 +136,7 @@ namespace MELBEVAN
         /// <summary>
         /// Unknown models fall back to the same page as the first model.
         /// </summary>
-        public static HomePage Create(IWatch watch, bool isNewWatch)
+        public static HomePage Create(IWatch watch, bool isNewWatch = false)
         {
             switch (watch.WatchModel)
             {
@@ -774,7 +774,7 @@ namespace MELBEVAN
         {
             // The indicator is shown only outside Japan and China and only when a valid last
             // location is stored for this watch.
-            bool isJapan = mLocationManager.GetCountryCode() == CountryCode.JPN;
+            bool isJapan = false; // the country check tells only CN, TW, KR and other countries apart
             bool isChina = mLocationManager.GetCountryCode() == CountryCode.CN;
             AppSettings.LocationPoint locationPoint = App.Model.LoadLastLocationPoint(Watch.Identifier);
 

@@ -254,7 +254,7 @@ namespace MELBEVAN
                 var helper = DependencyService.Get<IDependencyUtils>();
                 // The label's measured height is needed for the vertical centring below, so the
                 // label is added to Children before this call.
-                double h = helper.GetHeight2(mLabelConnected);
+                double h = helper.GetHeight2(mLabelConnected, -1);
 
                 AbsoluteLayout.SetLayoutFlags(mLabelConnected, AbsoluteLayoutFlags.XProportional);
                 // The label is centred horizontally (X = 0.5, proportional) and centred vertically

@@ -240,7 +240,7 @@ namespace MELBEVAN
                 var dependency = DependencyService.Get<IDependencyUtils>();
                 // The label's measured height centres it vertically in the 41-unit bar below the
                 // top margin; X is proportional at 0.5, so it is centred horizontally.
-                var rectHeightCas = dependency.GetHeight2(mLabelConnected);
+                var rectHeightCas = dependency.GetHeight2(mLabelConnected, -1);
                 AbsoluteLayout.SetLayoutFlags(mLabelConnected, AbsoluteLayoutFlags.XProportional);
                 AbsoluteLayout.SetLayoutBounds(mLabelConnected, new Rectangle(0.5,
                     this.TopMargin + (BarHeight - rectHeightCas) / 2, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));

@@ -455,7 +455,7 @@ namespace MELBEVAN
 				SetLayoutFlags(Caption, AbsoluteLayoutFlags.YProportional);
 				SetLayoutBounds(Caption, new Rectangle(0, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 				double todayWidth = utilService.GetMeasureText(Caption); //todayの横幅
-				double todayHeight = utilService.GetHeight2(Caption); //todayの高さ
+				double todayHeight = utilService.GetHeight2(Caption, -1); //todayの高さ
 				double todayDescent = todayHeight - utilService.GetFontMetricsDescent(Caption.DesignFont, Caption.FontSize); //todayのデセント
 
 				// 右矢印
@@ -488,7 +488,7 @@ namespace MELBEVAN
 				get
 				{
 					var utilService = DependencyService.Get<IDependencyUtils>();
-					return utilService.GetHeight2(Caption) - utilService.GetFontMetricsDescent(Caption.DesignFont, Caption.FontSize);
+					return utilService.GetHeight2(Caption, -1) - utilService.GetFontMetricsDescent(Caption.DesignFont, Caption.FontSize);
 				}
 			}
 		}

@@ -7,6 +7,7 @@ using PT_EXTRA_Lib.Fish;
 using PT_EXTRA_Lib.Fish.Native;
 using PT_EXTRA_Lib.MelbeVan;
 using PT_EXTRA_Lib.MelbeVan.Native;
+using PointMemoryData = PT_EXTRA_Lib.MelbeVan.Native.PointMemoryData;
 using Xamarin.Forms;
 
 namespace MELBEVAN
@@ -343,9 +344,9 @@ namespace MELBEVAN
         }
 
         /// <summary>
-        /// In BLE_OFF mode the watch is always reported as connected, so the library works without
-        /// hardware. In DEVELOPMENT mode, or when no identifier is given, a fixed virtual
-        /// identifier is used in its place.
+        /// In virtual watch (demo) mode the watch is always reported as connected, so the library
+        /// works without hardware. When no identifier is given, a fixed virtual identifier is used
+        /// in its place.
         /// </summary>
         private void UpdateWatchStatusRequest(object sender, UpdateWatchStatusRequestEventArgs args)
         {
@@ -364,7 +365,7 @@ namespace MELBEVAN
 
                 return;
             }
-            else if (Library.Instance.RunningMode == RunningMode.DEVELOPMENT || identifier == null)
+            else if (identifier == null)
             {
                 identifier = "virtual_watch_identifier";
             }
@@ -649,7 +650,7 @@ namespace MELBEVAN
 
                 return;
             }
-            else if (Library.Instance.RunningMode == RunningMode.DEVELOPMENT || identifier == null)
+            else if (identifier == null)
             {
                 identifier = "virtual_watch_identifier";
             }

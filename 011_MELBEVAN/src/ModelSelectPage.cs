@@ -238,7 +238,7 @@ namespace MELBEVAN
                 App.Model.ChangeTheme(aWatchModel);
 
                 var guide = BtOnGuidancePage.Create(aWatchModel, BtOnGuidancePage.ShowType.Push);
-                this.Navigation.Push(guide, AppModel.CreateBackgroundView(), canBack: true);
+                this.Navigation.Push(guide, AppModel.CreateBackgroundView());
             };
             return label;
         }

@@ -8,6 +8,7 @@ using PT_EXTRA_Lib.Common;
 using PT_EXTRA_Lib.Common.Native;
 using Xamarin.Forms;
 using MELBEVAN.Resx;
+using SyraZo.Native;
 
 namespace MELBEVAN
 {
@@ -423,7 +424,7 @@ namespace MELBEVAN
 				// 200 ms pass with no scroll event, it alerts and unlocks the controls.
 				if (Device.RuntimePlatform == Device.Android)
 				{
-					if (this.State == PageState.Appeared)
+					if (this.State == PageState.Loaded)
 					{
 						TimeSpan elapsed = DateTime.Now - this.mAppearedTime;
 						if (elapsed.TotalMilliseconds > 700) // ごまかし 500だとたまにOnAppearedが来ることがある。気をつけてチューニングすること

@@ -177,13 +177,13 @@ namespace MELBEVAN
                 // one.
                 this.Navigation.PopTo( mPageFrom, true );
             };
-            this.Navigation.Push( page, animate: true );
+            this.Navigation.Push( page, animated: true );
         }
 
         private void WithdrawButtonTapRecognizer_Tapped( object sender, EventArgs e )
         {
             PrivacyNoticeWithdrawPage page = new PrivacyNoticeWithdrawPage();
-            this.Navigation.Push( page, animate: true );
+            this.Navigation.Push( page, animated: true );
         }
         #endregion
     }

@@ -6,6 +6,7 @@ using Xamarin.Forms;
 using MELBEVAN.Resx;
 using PT_EXTRA_Lib.Common;
 using PT_EXTRA_Lib.Common.Native;
+using SyraZo.Native;
 
 namespace MELBEVAN
 {

@@ -160,7 +160,7 @@ namespace MELBEVAN
             // Page.Appearingは画面遷移時間を含めたアニメーション後(トランジション後)と同義
             // Appearing時はWebViewのコンテンツのScrollが初期化され、Scrolledイベントが発生してしまい、
             // 最下部にスクロールしたと勘違いしていた。スクロールイベントを止めるため0.7秒おいてから判定する。
-            if ( Device.RuntimePlatform == Device.Android && this.State == PageState.FullTransition )
+            if ( Device.RuntimePlatform == Device.Android && this.State == PageState.Loaded )
             {
                 timeSpan = DateTime.Now - mAppearedTime;
                 // Events within 0.7 s of appearing are taken as the initial scroll reset and
@@ -254,7 +254,7 @@ namespace MELBEVAN
                                               Device.BeginInvokeOnMainThread ( App.Model.GoToFirstPage );
                                           };
 
-            base.Navigation.Push(page, animate:true );
+            base.Navigation.Push(page, animated:true );
         }
     }
 }

@@ -4,6 +4,7 @@ using SyraZo;
 using BraroVex;
 
 using Xamarin.Forms;
+using MELBEVAN.Resx;
 
 namespace MELBEVAN
 {
@@ -208,7 +209,7 @@ namespace MELBEVAN
             mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
             // Reads only the sensor-data target; the response handler filters out other targets
             // because the event is shared by all pages listening to this watch.
-            mWatch.ReadCharacteristic(WatchSettingForSensorData.TARGET, -1);
+            mWatch.ReadCharacteristic(WatchConstants.GattTarget.SensorSetting, -1);
         }
 
         /// <summary>
@@ -217,7 +218,7 @@ namespace MELBEVAN
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             // 自身のターゲット以外は無視する
-            if (e.Target != WatchSettingForSensorData.TARGET) return;
+            if (e.Target != WatchConstants.GattTarget.SensorSetting) return;
 
             if (e.Result == WatchConstants.GattResult.Success)
             {
@@ -257,7 +258,7 @@ namespace MELBEVAN
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // 自身のターゲット以外は無視する
-            if (e.Target != WatchSettingForSensorData.TARGET) return;
+            if (e.Target != WatchConstants.GattTarget.SensorSetting) return;
 
             // The button is hidden as soon as any write response arrives, whether or not the write
             // succeeded.

@@ -487,7 +487,7 @@ namespace MELBEVAN
                     {
                         ClearLoadingOverlay();
                         await DisplayWriteResponseAlert(e.Result);
-                    });
+                    }, e.Result == WatchConstants.GattResult.Success);
                 }
                 else
                 {
@@ -516,7 +516,7 @@ namespace MELBEVAN
                     {
                         ClearLoadingOverlay();
                         await DisplayWriteResponseAlert(e.Result);
-                    });
+                    }, e.Result == WatchConstants.GattResult.Success);
                     UpdateViews(true);
                 }
             }

@@ -562,7 +562,7 @@ namespace MELBEVAN
 					{
 						ClearLoadingOverlay();
 						await DisplayWriteResponseAlert(e.Result);
-					});
+					}, e.Result == WatchConstants.GattResult.Success);
                 }
 				else
 				{
@@ -592,7 +592,7 @@ namespace MELBEVAN
 					{
 						ClearLoadingOverlay();
 						await DisplayWriteResponseAlert(e.Result);
-					});
+					}, e.Result == WatchConstants.GattResult.Success);
 				}
 				UpdateViews(true);
 			}

@@ -900,7 +900,7 @@ namespace MELBEVAN
                     {
                         ClearLoadingOverlay();
                         await DisplayWriteResponseAlert(e.Result);
-                    });
+                    }, e.Result == WatchConstants.GattResult.Success);
                 }
                 else
                 {
@@ -930,7 +930,7 @@ namespace MELBEVAN
                     {
                         ClearLoadingOverlay();
                         await DisplayWriteResponseAlert(e.Result);
-                    });
+                    }, e.Result == WatchConstants.GattResult.Success);
 
                     UpdateViews(true);
                 }

@@ -238,5 +238,21 @@ namespace MELBEVAN {
                 } };
             return style;
         }
+
+        /// <summary>
+        /// 設定画面-ヘルプボタン: a line button as tall as its label's measured text plus the
+        /// label's own top and bottom margins.
+        /// </summary>
+        public static Style SettingHelpButton(DordarioLabel aLabel, double aLabelWidth) {
+            double height = DependencyService.Get<IDependencyUtils>().GetHeight2(aLabel, aLabelWidth);
+            double rowHeight = aLabel.Margin.Top + height + aLabel.Margin.Bottom;
+            var style = new Style(typeof(DordarioSettingLineButton)) {
+                Setters = {
+                    new Setter () { Property = View.HorizontalOptionsProperty, Value = LayoutOptions.FillAndExpand },
+                    new Setter () { Property = View.HeightRequestProperty, Value = rowHeight },
+                    new Setter () { Property = Layout.PaddingProperty, Value = new Thickness { Left = 15, Top = 0, Right = 15, Bottom = 0 } },
+                } };
+            return style;
+        }
     }
 }

@@ -61,15 +61,10 @@ namespace MELBEVAN
                 this.mLoadingOverlay = new LoadingOverlay();
                 this.Navigation.ShowOverlay(this.mLoadingOverlay);
                 var watch_model_hash_set = new HashSet<AirData>();
-                // Every AirData value is requested except location request data and the local city
-                // code, and airplane data is also left out on Android.
+                // Every AirData value is requested (AirData has no location-request, local-city-code
+                // or airplane kinds to leave out).
                 foreach (AirData airData in Enum.GetValues(typeof(AirData)))
                 {
-                    if (airData == AirData.LocationRequestData || airData == AirData.RexLocalCityCode)
-                        continue;
-                    if (airData == AirData.AirplaneData && Device.RuntimePlatform == "Android")
-                        continue;
-
                     watch_model_hash_set.Add(airData);
                 }
 

@@ -113,7 +113,7 @@ namespace MELBEVAN
                 {
                     // Navigates only if the page is still showing and is the only page, so a
                     // splash that was left or covered never navigates.
-                    if (State == DordarioContentPage.PageState.Appear &&
+                    if (State == DordarioContentPage.PageState.Loaded &&
                         Navigation.CountPages == 1)
                     {
                         var privacy = AppModel.PrivacySetting;

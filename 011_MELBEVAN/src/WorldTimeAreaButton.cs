@@ -173,7 +173,7 @@ namespace MELBEVAN
 
             // The larger screen type gets a taller row; the label-centring formula adapts to
             // either height.
-            if (App.ScreenType == ScreenType.DesignModel_74)
+            if (App.ScreenType == App.AppScreenType.ScreenType16_9)
             {
                 HeightRequest = 60;
             }

@@ -84,7 +84,7 @@ namespace MELBEVAN
         {
             get
             {
-                return mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.Singapore;
+                return mLocationManager.GetCountryCode() == CountryCode.CN;
             }
         }
         
@@ -329,7 +329,7 @@ namespace MELBEVAN
                 {
                     BackgroundColor = Color.Black
                 };
-                mLoadingForSendingInDefaultState.Show(Navigation, mRootLayout);
+                ((IDordarioOverlay)mLoadingForSendingInDefaultState).Show(Navigation, mRootLayout);
             }
         }
 
@@ -337,7 +337,7 @@ namespace MELBEVAN
         {
             if (mLoadingForSendingInDefaultState != null)
             {
-                mLoadingForSendingInDefaultState.OnCancel();
+                ((IDordarioOverlay)mLoadingForSendingInDefaultState).OnCancel();
                 mRootLayout.Children.Remove(mLoadingForSendingInDefaultState);
                 mLoadingForSendingInDefaultState = null;
             }
@@ -845,7 +845,7 @@ namespace MELBEVAN
             if (mMapView.IsMapStarted)
             {
                 var page = new WorldTimeFreeWordPage(this);
-                Navigation.Push(page, animation: FadeInAnimation);
+                Navigation.Push(page, animCreator: FadeInAnimation);
             }
         }
 
@@ -1058,7 +1058,7 @@ namespace MELBEVAN
                             if (State == PageState.Loaded)
                             {
                                 IsUserInteractionEnable = true;
-                                Navigation.Pop(animation: PageFadeOutAnimation);
+                                Navigation.Pop(animCreator: PageFadeOutAnimation);
                             }
                         });
                         break;
@@ -1496,7 +1496,7 @@ namespace MELBEVAN
                             {
                                 mModel.SendWorldtimeCity();
                             }
-                        }, rate: 30);
+                        }, length: 30);
                     });
                 }
             }
@@ -1690,7 +1690,7 @@ namespace MELBEVAN
                              // hidden and cleared during the 1 s delay.
                              if (mLoadingForSendingInDefaultState != null)
                              {
-                                 mLoadingForSendingInDefaultState.OnCancel();
+                                 ((IDordarioOverlay)mLoadingForSendingInDefaultState).OnCancel();
                             
                                  AbortAllAnimations();
                             
@@ -1702,7 +1702,7 @@ namespace MELBEVAN
                                  DisposeSendingView();
                                  IsUserInteractionEnable = true;
                                            
-                                 Navigation.Pop(animation: PageFadeOutAnimation);
+                                 Navigation.Pop(animCreator: PageFadeOutAnimation);
                              }
                          });    
                      });
@@ -1736,7 +1736,7 @@ namespace MELBEVAN
 		            await DisplayWriteResponseAlert(mModel.LastResult);
 		            DisposeSendingView();
 		            IsUserInteractionEnable = true;
-		            Navigation.Pop(animation: PageFadeOutAnimation);
+		            Navigation.Pop(animCreator: PageFadeOutAnimation);
 		        }
             }
         }

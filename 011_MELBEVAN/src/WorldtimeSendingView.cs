@@ -171,7 +171,7 @@ namespace MELBEVAN {
 		{
 			// Skips the whole closing sequence when the page is not resumed, so the stored finish
 			// callback is not invoked in that case.
-			if (mOwner.State != DordarioContentPage.PageState.Resumed) return;
+			if (mOwner.State != DordarioContentPage.PageState.Loaded) return;
 
 			var javaAni = new Animation();
 
