@@ -233,19 +233,20 @@ namespace BraroVex
 
 		#region Animation
 		/// <summary>
-		/// Runs the animation under a new name and returns it. finished runs only when the
-		/// animation completes; an abort through this page calls OnAnimationAborted instead.
+		/// Runs the animation for duration milliseconds, one frame every length milliseconds, under
+		/// a new name and returns the name. finished runs only when the animation completes; an
+		/// abort through this page calls OnAnimationAborted instead.
 		/// </summary>
-		public string StartAnimation(Animation aAnimation, uint aLength, Easing aEasing, Action aFinished, uint aRate = 16)
+		public string StartAnimation(Animation animation, uint duration, Easing easing = null, Action finished = null, uint length = 16)
 		{
 			string name = string.Format("{0}_Animation{1}", GetType().Name, ++sAnimationCount);
 			mAnimationNames.Add(name);
-			aAnimation.Commit(this, name, aRate, aLength, aEasing, (v, aborted) =>
+			animation.Commit(this, name, length, duration, easing, (v, aborted) =>
 			{
 				mAnimationNames.Remove(name);
-				if (!aborted && aFinished != null)
+				if (!aborted && finished != null)
 				{
-					aFinished();
+					finished();
 				}
 			});
 			return name;
