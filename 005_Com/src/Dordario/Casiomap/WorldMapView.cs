@@ -1921,7 +1921,7 @@ namespace Com.Dordario.Casiomap {
 			/// Creates a Java ViewParams with default values.
 			/// </summary>
 			[Register (".ctor", "()V", "")]
-			public ViewParams () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe ViewParams () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;

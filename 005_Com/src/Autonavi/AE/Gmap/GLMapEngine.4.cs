@@ -276,5 +276,109 @@ namespace Com.Autonavi.AE.Gmap {
 		{
 			return new Com.Autonavi.Amap.Mapcore.Interfaces.IAMapListenerImplementor (this);
 		}
+		// The IAMapEngineCallback methods below are missing from the other pieces of this class.
+		[Register ("reloadMapResource", "(ILjava/lang/String;I)V", "GetReloadMapResource_ILjava_lang_String_IHandler")]
+		public unsafe virtual void ReloadMapResource (int p0, string p1, int p2)
+		{
+			const string __id = "reloadMapResource.(ILjava/lang/String;I)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				__args [2] = new JniArgumentValue (p2);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("requireCharBitmap", "(III)[B", "GetRequireCharBitmap_IIIHandler")]
+		public unsafe virtual byte[] RequireCharBitmap (int p0, int p1, int p2)
+		{
+			const string __id = "requireCharBitmap.(III)[B";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue (p1);
+			__args [2] = new JniArgumentValue (p2);
+			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			return (byte[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (byte));
+		}
+
+		[Register ("requireCharsWidths", "(I[III)[B", "GetRequireCharsWidths_IarrayIIIHandler")]
+		public unsafe virtual byte[] RequireCharsWidths (int p0, int[] p1, int p2, int p3)
+		{
+			const string __id = "requireCharsWidths.(I[III)[B";
+			IntPtr native_p1 = JNIEnv.NewArray (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				__args [2] = new JniArgumentValue (p2);
+				__args [3] = new JniArgumentValue (p3);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return (byte[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (byte));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Obsolete ("deprecated")]
+		[Register ("requireMapData", "(I[B)V", "GetRequireMapData_IarrayBHandler")]
+		public unsafe virtual void RequireMapData (int p0, byte[] p1)
+		{
+			const string __id = "requireMapData.(I[B)V";
+			IntPtr native_p1 = JNIEnv.NewArray (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("requireMapDataAsyn", "(I[B)I", "GetRequireMapDataAsyn_IarrayBHandler")]
+		public unsafe virtual int RequireMapDataAsyn (int p0, byte[] p1)
+		{
+			const string __id = "requireMapDataAsyn.(I[B)I";
+			IntPtr native_p1 = JNIEnv.NewArray (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("requireMapRender", "(III)V", "GetRequireMapRender_IIIHandler")]
+		public unsafe virtual void RequireMapRender (int p0, int p1, int p2)
+		{
+			const string __id = "requireMapRender.(III)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue (p1);
+			__args [2] = new JniArgumentValue (p2);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+		}
+
+		[Register ("requireMapResource", "(ILjava/lang/String;)[B", "GetRequireMapResource_ILjava_lang_String_Handler")]
+		public unsafe virtual byte[] RequireMapResource (int p0, string p1)
+		{
+			const string __id = "requireMapResource.(ILjava/lang/String;)[B";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return (byte[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (byte));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 	}
 }

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
-[assembly: global::Android.Runtime.RegisterAttribute ("com/amap/api/services/route/DriveRoutePlanResult", DoNotGenerateAcw=true)]
+// RegisterAttribute is not valid on an assembly; the class below carries this registration: ("com/amap/api/services/route/DriveRoutePlanResult", DoNotGenerateAcw=true)
 
 namespace Com.Amap.Api.Services.Route {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.amap.api.services.route']/class[@name='DriveRoutePlanResult']"

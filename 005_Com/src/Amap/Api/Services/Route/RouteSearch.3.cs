@@ -592,7 +592,7 @@ namespace Com.Amap.Api.Services.Route
             }
         }
 
-        [global::Android.Runtime.Register ("com/amap/api/services/route/RouteSearch$RideRouteQuery", DoNotGenerateAcw=true)]
+        // The Register attribute of RideRouteQuery stands on its other piece, RouteSearch_RideRouteQuery.cs.
         public partial class RideRouteQuery : global::Java.Lang.Object, global::Android.OS.IParcelable, global::Java.Lang.ICloneable {
 
 #pragma warning disable 0169

@@ -22,6 +22,27 @@ namespace Com.Amap.Api.Services.Route
 			/// must match the Java class exactly.
 			/// </summary>
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/route/RouteSearch$FromAndTo", typeof (global::Com.Amap.Api.Services.Route.RouteSearch.FromAndTo));
+
+#pragma warning disable 0169
+			// Cached native delegates, one per Java method that a managed subclass can override.
+			static Delegate cb_clone;
+			static Delegate cb_describeContents;
+			static Delegate cb_getDestinationPoiID;
+			static Delegate cb_getDestinationType;
+			static Delegate cb_getFrom;
+			static Delegate cb_getOriginType;
+			static Delegate cb_getPlateNumber;
+			static Delegate cb_getPlateProvince;
+			static Delegate cb_getStartPoiID;
+			static Delegate cb_getTo;
+			static Delegate cb_setDestinationPoiID_Ljava_lang_String_;
+			static Delegate cb_setDestinationType_Ljava_lang_String_;
+			static Delegate cb_setOriginType_Ljava_lang_String_;
+			static Delegate cb_setPlateNumber_Ljava_lang_String_;
+			static Delegate cb_setPlateProvince_Ljava_lang_String_;
+			static Delegate cb_setStartPoiID_Ljava_lang_String_;
+			static Delegate cb_writeToParcel_Landroid_os_Parcel_I;
+#pragma warning restore 0169
 			/// <summary>
 			/// Android rebuilds FromAndTo instances from a Parcel through this static creator.
 			/// </summary>

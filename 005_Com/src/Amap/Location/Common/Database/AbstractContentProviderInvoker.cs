@@ -28,7 +28,7 @@ namespace Com.Amap.Location.Common.Database
 		}
 
 		[Android.Runtime.Register ("a", "()Ljava/lang/String;", "GetAHandler")]
-		public override string A() {
+		public override unsafe string A() {
 			// TransferLocalRef lets the string conversion free the local reference the JNI call
 			// returned, so repeated calls do not exhaust the local reference table.
 			string rv = Android.Runtime.JNIEnv.GetString (_members.InstanceMethods.InvokeAbstractObjectMethod("a.()Ljava/lang/String;", this, null).Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
@@ -36,7 +36,7 @@ namespace Com.Amap.Location.Common.Database
 		}
 
 		[Android.Runtime.Register ("b", "()V", "GetBHandler")]
-		protected override void B() {
+		protected override unsafe void B() {
 			_members.InstanceMethods.InvokeAbstractVoidMethod ("b.()V", this, null);
 		}
 	}

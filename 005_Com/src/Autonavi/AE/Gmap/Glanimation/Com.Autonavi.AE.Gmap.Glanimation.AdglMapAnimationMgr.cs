@@ -50,7 +50,7 @@ namespace Com.Autonavi.AE.Gmap.Glanimation {
 		/// <java-name>
 		/// getAnimationsCount
 		/// </java-name>
-		public virtual int AnimationsCount {
+		public virtual unsafe int AnimationsCount {
 			[global::Android.Runtime.Register ("getAnimationsCount", "()I", "GetGetAnimationsCountHandler")]
 			get {
 				const string __id = "getAnimationsCount.()I";
@@ -64,7 +64,7 @@ namespace Com.Autonavi.AE.Gmap.Glanimation {
 		/// <java-name>
 		/// getCancelCallback
 		/// </java-name>
-		public virtual global::Com.Amap.Api.Maps.AMap.ICancelableCallback CancelCallback {
+		public virtual unsafe global::Com.Amap.Api.Maps.AMap.ICancelableCallback CancelCallback {
 			[global::Android.Runtime.Register ("getCancelCallback", "()Lcom/amap/api/maps/AMap$CancelableCallback;", "GetGetCancelCallbackHandler")]
 			get {
 				const string __id = "getCancelCallback.()Lcom/amap/api/maps/AMap$CancelableCallback;";

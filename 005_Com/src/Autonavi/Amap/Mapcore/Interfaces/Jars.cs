@@ -4,6 +4,7 @@ using Android.Runtime;
 
 namespace Com.Autonavi.Amap.Mapcore.Interfaces
 {
+#if false // IAMapListener and IAnimation repeat IAMapListener.cs and IAnimation.cs (same members); those are built.
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.autonavi.amap.mapcore.interfaces']/infc[@name='IAMapListener']"
 	[Register ("com/autonavi/amap/mapcore/interfaces/IAMapListener", "", "Com.Autonavi.Amap.Mapcore.Interfaces.IAMapListenerInvoker")]
 	public interface IAMapListener : IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable
@@ -56,6 +57,7 @@ namespace Com.Autonavi.Amap.Mapcore.Interfaces
 
 	}
 
+#endif
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.autonavi.amap.mapcore.interfaces']/infc[@name='IArc']"
 	[Register ("com/autonavi/amap/mapcore/interfaces/IArc", "", "Com.Autonavi.Amap.Mapcore.Interfaces.IArcInvoker")]
 	public interface IArc : global::Com.Autonavi.Amap.Mapcore.Interfaces.IOverlay
