@@ -3813,5 +3813,293 @@ namespace MELBEVAN.Resx {
                 return ResourceManager.GetString("yyyy_mm_dd", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to A phone can be paired with more than one watch. Connect the new watch from the watch list..
+        /// </summary>
+        public static string a_phone_can_be_paired_with_multiple_watches {
+            get {
+                return ResourceManager.GetString("a_phone_can_be_paired_with_multiple_watches", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to About the location service setting.
+        /// </summary>
+        public static string about_setting_of_location_service {
+            get {
+                return ResourceManager.GetString("about_setting_of_location_service", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Clear the pairing information.
+        /// </summary>
+        public static string clear_the_pairing_information {
+            get {
+                return ResourceManager.GetString("clear_the_pairing_information", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Delete and reinstall this app.
+        /// </summary>
+        public static string delete_and_reinstall_this_application {
+            get {
+                return ResourceManager.GetString("delete_and_reinstall_this_application", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The help site will be displayed in the browser..
+        /// </summary>
+        public static string display_help_site {
+            get {
+                return ResourceManager.GetString("display_help_site", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Go to the FAQ site.
+        /// </summary>
+        public static string go_to_faq_site {
+            get {
+                return ResourceManager.GetString("go_to_faq_site", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Go to the help site.
+        /// </summary>
+        public static string go_to_help_site {
+            get {
+                return ResourceManager.GetString("go_to_help_site", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Connection: press and hold the button on the watch to connect it to the phone..
+        /// </summary>
+        public static string guide_connection {
+            get {
+                return ResourceManager.GetString("guide_connection", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to I agree that DORDARIO uses my personal data related to use of this app and the connected watch..
+        /// </summary>
+        public static string i_agree_that_casio_uses_my_personal_data_related_to_use_of_this_app_and_connected_watch {
+            get {
+                return ResourceManager.GetString("i_agree_that_casio_uses_my_personal_data_related_to_use_of_this_app_and_connected_watch", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If the watch and phone still cannot connect, try the items below..
+        /// </summary>
+        public static string if_the_devices_continue_to_be {
+            get {
+                return ResourceManager.GetString("if_the_devices_continue_to_be", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If the watch and phone still cannot connect, delete this app, install it again and pair the watch again..
+        /// </summary>
+        public static string if_the_devices_continue_to_be_delete {
+            get {
+                return ResourceManager.GetString("if_the_devices_continue_to_be_delete", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If the phone is set to power saving mode, this app may be stopped in the background. Turn off power saving for this app..
+        /// </summary>
+        public static string if_the_smartphone_is_set_to_power_saving {
+            get {
+                return ResourceManager.GetString("if_the_smartphone_is_set_to_power_saving", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If the watch has been paired with another phone.
+        /// </summary>
+        public static string if_the_watch_has_been {
+            get {
+                return ResourceManager.GetString("if_the_watch_has_been", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If this app has been paired with another watch.
+        /// </summary>
+        public static string if_this_app_has_been {
+            get {
+                return ResourceManager.GetString("if_this_app_has_been", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If you change the phone model.
+        /// </summary>
+        public static string if_you_change_the_model {
+            get {
+                return ResourceManager.GetString("if_you_change_the_model", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to It did not work because it timed out..
+        /// </summary>
+        public static string it_did_not_work_because_it_timed_out {
+            get {
+                return ResourceManager.GetString("it_did_not_work_because_it_timed_out", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to On Android 8 and later, there is a function that limits apps running in the background..
+        /// </summary>
+        public static string on_android_8_there_is_a_function {
+            get {
+                return ResourceManager.GetString("on_android_8_there_is_a_function", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The pairing information cannot be cleared from this app. Clear it in the Bluetooth settings of the phone..
+        /// </summary>
+        public static string pairing_information_cannot_be_cleared {
+            get {
+                return ResourceManager.GetString("pairing_information_cannot_be_cleared", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Please clear the pairing information on the watch and on the phone, then pair them again..
+        /// </summary>
+        public static string please_clear_the_pairing_information {
+            get {
+                return ResourceManager.GetString("please_clear_the_pairing_information", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Switch off all the restrictions for this app..
+        /// </summary>
+        public static string switch_off_all {
+            get {
+                return ResourceManager.GetString("switch_off_all", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The watch hands were adjusted successfully..
+        /// </summary>
+        public static string the_watch_hand_was_successfully_changed {
+            get {
+                return ResourceManager.GetString("the_watch_hand_was_successfully_changed", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to There is no pairing information..
+        /// </summary>
+        public static string there_is_no_pairing_information {
+            get {
+                return ResourceManager.GetString("there_is_no_pairing_information", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to This app uses location information to set the time zone and to record locations. Allow location access for this app..
+        /// </summary>
+        public static string this_app_uses_location_information {
+            get {
+                return ResourceManager.GetString("this_app_uses_location_information", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to This app uses location information to set the time zone and to record locations. Allow location access for this app and turn on the location service of the phone..
+        /// </summary>
+        public static string this_app_uses_location_information_a {
+            get {
+                return ResourceManager.GetString("this_app_uses_location_information_a", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to This feature adjusts the hands much faster. Do you want to use it?.
+        /// </summary>
+        public static string this_feature_is_much_faster {
+            get {
+                return ResourceManager.GetString("this_feature_is_much_faster", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to This product can only pair with one phone at a time. Clear the pairing information on the watch before pairing it with another phone..
+        /// </summary>
+        public static string this_product_can_only_pair {
+            get {
+                return ResourceManager.GetString("this_product_can_only_pair", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Turn the phone&apos;s power off and on again..
+        /// </summary>
+        public static string turn_the_phone_s_power_off {
+            get {
+                return ResourceManager.GetString("turn_the_phone_s_power_off", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to https://support.example/en/support/help/.
+        /// </summary>
+        public static string uri_help_site {
+            get {
+                return ResourceManager.GetString("uri_help_site", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to When the phone is set to power saving mode.
+        /// </summary>
+        public static string when_the_smartphone_is_set_to_the_power {
+            get {
+                return ResourceManager.GetString("when_the_smartphone_is_set_to_the_power", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to While the watch and phone are connected, the pairing information is kept on both of them..
+        /// </summary>
+        public static string while_the_watch_and_phone {
+            get {
+                return ResourceManager.GetString("while_the_watch_and_phone", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to With Android 9, the app may not connect to the watch while the screen is off..
+        /// </summary>
+        public static string with_android_9_the_app_may_not_connect {
+            get {
+                return ResourceManager.GetString("with_android_9_the_app_may_not_connect", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to You cannot connect when the app is not running.
+        /// </summary>
+        public static string you_cannot_connect_when_the_app {
+            get {
+                return ResourceManager.GetString("you_cannot_connect_when_the_app", resourceCulture);
+            }
+        }
     }
 }

@@ -329,5 +329,86 @@ namespace MELBEVAN.Resx {
                 return ResourceManager.GetString("watch_display_settings", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Help.
+        /// </summary>
+        public static string help {
+            get {
+                return ResourceManager.GetString("help", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to About the Location Service Setting.
+        /// </summary>
+        public static string about_setting_of_location_service {
+            get {
+                return ResourceManager.GetString("about_setting_of_location_service", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Clear the Pairing Information.
+        /// </summary>
+        public static string clear_the_pairing_information {
+            get {
+                return ResourceManager.GetString("clear_the_pairing_information", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Delete and Reinstall This App.
+        /// </summary>
+        public static string delete_and_reinstall_this_application {
+            get {
+                return ResourceManager.GetString("delete_and_reinstall_this_application", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If the Watch Has Been Paired with Another Phone.
+        /// </summary>
+        public static string if_the_watch_has_been {
+            get {
+                return ResourceManager.GetString("if_the_watch_has_been", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If This App Has Been Paired with Another Watch.
+        /// </summary>
+        public static string if_this_app_has_been {
+            get {
+                return ResourceManager.GetString("if_this_app_has_been", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to If You Change the Phone Model.
+        /// </summary>
+        public static string if_you_change_the_model {
+            get {
+                return ResourceManager.GetString("if_you_change_the_model", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to When the Phone Is Set to Power Saving Mode.
+        /// </summary>
+        public static string when_the_smartphone_is_set_to_the_power {
+            get {
+                return ResourceManager.GetString("when_the_smartphone_is_set_to_the_power", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to You Cannot Connect When the App Is Not Running.
+        /// </summary>
+        public static string you_cannot_connect_when_the_app {
+            get {
+                return ResourceManager.GetString("you_cannot_connect_when_the_app", resourceCulture);
+            }
+        }
     }
 }
