@@ -14,6 +14,14 @@ namespace Com.Dordario.Gshockplus2.Ext.Fish.Xamarin
 	{
 		internal partial class IEXTFishTideObserverInvoker : global::Java.Lang.Object, IEXTFishTideObserver {
 
+			static IntPtr java_class_ref {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			IntPtr class_ref;
+			static Delegate cb_sendTideData_Lcom_dordario_gshockplus2_ext_fish_xamarin_WatchIFReceptor_TideData_;
+			IntPtr id_sendTideData_Lcom_dordario_gshockplus2_ext_fish_xamarin_WatchIFReceptor_TideData_;
+
 			[global::System.Diagnostics.DebuggerBrowsableAttribute (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
@@ -710,6 +718,236 @@ namespace Com.Dordario.Gshockplus2.Ext.Fish.Xamarin
 			/// The suffix encodes a single java.lang.Object parameter, matching canEqual(Object).
 			/// </summary>
 			static Delegate cb_canEqual_Ljava_lang_Object_;
+		}
+
+		// The library's entry points (getInstance and the calls 014's AndroidFish makes on it).
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor", typeof (WatchIFReceptor));
+		static WatchIFReceptor sInstance;
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected WatchIFReceptor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public static unsafe global::Com.Dordario.Gshockplus2.Ext.Fish.Xamarin.WatchIFReceptor Instance {
+			[Register ("getInstance", "()Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor;", "")]
+			get {
+				const string __id = "getInstance.()Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor;";
+				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
+				// The Java class hands out one instance. Where no Java object comes back (no VM
+				// behind the JNI calls), one managed peer stands for it.
+				return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Fish.Xamarin.WatchIFReceptor> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
+					?? (sInstance ??= new WatchIFReceptor (IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+			}
+		}
+
+		[Register ("sendHomeMenuData", "(Landroid/content/Context;Ljava/lang/String;)Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor$TopFishPoint;", "")]
+		public unsafe global::Com.Dordario.Gshockplus2.Ext.Fish.Xamarin.WatchIFReceptor.TopFishPoint SendHomeMenuData (global::Android.Content.Context p0, string p1)
+		{
+			const string __id = "sendHomeMenuData.(Landroid/content/Context;Ljava/lang/String;)Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor$TopFishPoint;";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue (native_p1);
+				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
+				// Java always answers with a point; with no Java object back, an empty one is
+				// given (its fields read as defaults).
+				return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Fish.Xamarin.WatchIFReceptor.TopFishPoint> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
+					?? new global::Com.Dordario.Gshockplus2.Ext.Fish.Xamarin.WatchIFReceptor.TopFishPoint ();
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+
+		[Register ("libraryInitialize", "(Landroid/content/Context;Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor$EXTFishObserverGroup;)V", "")]
+		public unsafe void LibraryInitialize (global::Android.Content.Context p0, global::Com.Dordario.Gshockplus2.Ext.Fish.Xamarin.WatchIFReceptor.IEXTFishObserverGroup p1)
+		{
+			const string __id = "libraryInitialize.(Landroid/content/Context;Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor$EXTFishObserverGroup;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
+			}
+		}
+
+		[Register ("showTideSetting", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+		public unsafe void ShowTideSetting (global::Android.Content.Context p0, string p1)
+		{
+			const string __id = "showTideSetting.(Landroid/content/Context;Ljava/lang/String;)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue (native_p1);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("onWatchStatus", "(ILjava/lang/String;Landroid/content/Context;)V", "")]
+		public unsafe void OnWatchStatus (int p0, string p1, global::Android.Content.Context p2)
+		{
+			const string __id = "onWatchStatus.(ILjava/lang/String;Landroid/content/Context;)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p2);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("onTideDataResults", "(ZLjava/lang/String;Landroid/content/Context;)V", "")]
+		public unsafe void OnTideDataResults (bool p0, string p1, global::Android.Content.Context p2)
+		{
+			const string __id = "onTideDataResults.(ZLjava/lang/String;Landroid/content/Context;)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p2);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("onTideAppDateResults", "(Ljava/util/Date;IIIZLjava/util/Date;Ljava/util/Date;)V", "")]
+		public unsafe void OnTideAppDateResults (global::Java.Util.Date p0, int p1, int p2, int p3, bool p4, global::Java.Util.Date p5, global::Java.Util.Date p6)
+		{
+			const string __id = "onTideAppDateResults.(Ljava/util/Date;IIIZLjava/util/Date;Ljava/util/Date;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [7];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue (p1);
+				__args [2] = new JniArgumentValue (p2);
+				__args [3] = new JniArgumentValue (p3);
+				__args [4] = new JniArgumentValue (p4);
+				__args [5] = new JniArgumentValue ((p5 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p5).Handle);
+				__args [6] = new JniArgumentValue ((p6 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p6).Handle);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p5);
+				global::System.GC.KeepAlive (p6);
+			}
+		}
+
+		[Register ("receptFishLog", "(Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor$FishLogDataList;Landroid/content/Context;)V", "")]
+		public unsafe void ReceptFishLog (global::Com.Dordario.Gshockplus2.Ext.Fish.Xamarin.WatchIFReceptor.FishLogDataList p0, global::Android.Content.Context p1)
+		{
+			const string __id = "receptFishLog.(Lcom/dordario/gshockplus2/ext/fish/xamarin/WatchIFReceptor$FishLogDataList;Landroid/content/Context;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
+			}
+		}
+
+		[Register ("showActivityList", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+		public unsafe void ShowActivityList (global::Android.Content.Context p0, string p1)
+		{
+			const string __id = "showActivityList.(Landroid/content/Context;Ljava/lang/String;)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue (native_p1);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("showWalkThrough", "(Landroid/content/Context;Ljava/lang/String;ZZ)V", "")]
+		public unsafe void ShowWalkThrough (global::Android.Content.Context p0, string p1, bool p2, bool p3)
+		{
+			const string __id = "showWalkThrough.(Landroid/content/Context;Ljava/lang/String;ZZ)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue (native_p1);
+				__args [2] = new JniArgumentValue (p2);
+				__args [3] = new JniArgumentValue (p3);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("showLocationIndicatorDialog", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+		public unsafe void ShowLocationIndicatorDialog (global::Android.Content.Context p0, string p1)
+		{
+			const string __id = "showLocationIndicatorDialog.(Landroid/content/Context;Ljava/lang/String;)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue (native_p1);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("showFishingTimeDialog", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+		public unsafe void ShowFishingTimeDialog (global::Android.Content.Context p0, string p1)
+		{
+			const string __id = "showFishingTimeDialog.(Landroid/content/Context;Ljava/lang/String;)V";
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue (native_p1);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("resetRunningMode", "()V", "")]
+		public unsafe void ResetRunningMode ()
+		{
+			const string __id = "resetRunningMode.()V";
+			try {
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, null);
+			} finally {
+			}
 		}
 	}
 }

@@ -334,7 +334,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Util
 		/// "()V" binds the Java no-argument constructor.
 		/// </summary>
 		[Register (".ctor", "()V", "")]
-		public MDGA () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe MDGA () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			const string __id = "()V";
 			// A nonzero Handle means a Java peer already exists for this object, so creating

@@ -12,6 +12,21 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
     // Metadata.xml XPath class reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']"
     public partial class WatchIFReceptor : global::Java.Lang.Object
     {
+        static readonly JniPeerMembers _members = new XAPeerMembers ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor", typeof (WatchIFReceptor));
+
+        static Delegate cb_sendNowMissionLogStatus_Ljava_lang_String_Landroid_content_Context_;
+        static Delegate cb_sendNowUnitSetting_Ljava_lang_String_Landroid_content_Context_;
+        static Delegate cb_setupLibrary_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterObserverGroup_;
+        static Delegate cb_showActivityList_Landroid_content_Context_Ljava_lang_String_;
+        static Delegate cb_showDisplayMapSetting_Landroid_content_Context_Ljava_lang_String_;
+        static Delegate cb_showLocationIndicatorDialog_Landroid_content_Context_;
+        static Delegate cb_showLocationPoint_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_LocationPointData_Ljava_lang_String_Ljava_lang_String_;
+        static Delegate cb_showProfileSetting_Landroid_content_Context_Ljava_lang_String_;
+        static Delegate cb_showStepTrackerCalendarAtDate_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_;
+        static Delegate cb_showStepTrackerTodayDetail_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_;
+        static Delegate cb_showUnitSetting_Landroid_content_Context_Ljava_lang_String_ZZ;
+        static Delegate cb_showWalkThrough_Landroid_content_Context_Ljava_lang_String_ZZ;
+
         // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='sendNowMissionLogStatus' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='android.content.Context']]"
         [global::Android.Runtime.Register("sendNowMissionLogStatus", "(Ljava/lang/String;Landroid/content/Context;)Z", "GetSendNowMissionLogStatus_Ljava_lang_String_Landroid_content_Context_Handler")]
         public unsafe virtual bool SendNowMissionLogStatus(string? p0, global::Android.Content.Context? p1)
@@ -538,6 +553,36 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
             __this.ShowUnitSetting(__Arg0, __AppendData, Arg2, Arg3);
         }
 #pragma warning restore 0169
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='showWalkThrough' and count(parameter)=4]"
+        [global::Android.Runtime.Register("showWalkThrough", "(Landroid/content/Context;Ljava/lang/String;ZZ)V", "GetShowWalkThrough_Landroid_content_Context_Ljava_lang_String_ZZHandler")]
+        public unsafe virtual void ShowWalkThrough(global::Android.Content.Context? p0, string? p1, bool p2, bool p3)
+        {
+            const string __id = "showWalkThrough.(Landroid/content/Context;Ljava/lang/String;ZZ)V";
+            IntPtr native_AppendData = JNIEnv.NewString(p1);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[4];
+                __args[0] = new JniArgumentValue((p0 == null) ? System.IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                __args[1] = new JniArgumentValue(native_AppendData);
+                __args[2] = new JniArgumentValue(p2);
+                __args[3] = new JniArgumentValue(p3);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                global::System.GC.KeepAlive(p0);
+                JNIEnv.DeleteLocalRef(native_AppendData);
+            }
+        }
+
+        static void n_ShowWalkThrough_Landroid_content_Context_Ljava_lang_String_ZZ(IntPtr jnienv, IntPtr native__this, IntPtr native_Arg0, IntPtr native_AppendData, bool Arg2, bool Arg3)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __Arg0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context>(native_Arg0, JniHandleOwnership.DoNotTransfer);
+            var __AppendData = JNIEnv.GetString(native_AppendData, JniHandleOwnership.DoNotTransfer);
+            __this.ShowWalkThrough(__Arg0, __AppendData, Arg2, Arg3);
+        }
 
 #pragma warning disable 0169
         /// <summary>

@@ -5,6 +5,15 @@ using Java.Interop;
 namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin {
 	public partial class WatchIFReceptor {
 		public partial class PointMemory : global::Java.Lang.Object {
+			static Delegate cb_getDstDiff;
+			static Delegate cb_setDstDiff_J;
+			static Delegate cb_getMemoAlt;
+			static Delegate cb_setMemoAlt_J;
+			static Delegate cb_getMemoDate;
+			static Delegate cb_setMemoDate_Ljava_lang_String_;
+			static Delegate cb_getTzone;
+			static Delegate cb_setTzone_J;
+			static Delegate cb_canEqual_Ljava_lang_Object_;
 		
 			/// <summary>
 			/// JNI name of the nested Java class, with '$' separating it from WatchIFReceptor.

@@ -8,6 +8,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin {
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor.StepTrackerDailyData']"
 		[global::Android.Runtime.Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$StepTrackerDailyData", DoNotGenerateAcw=true)]
 		public partial class StepTrackerDailyData : Java.Lang.Object {
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$StepTrackerDailyData", typeof (StepTrackerDailyData));
 
 			/// <summary>
 			/// Raw JNI class handle of WatchIFReceptor$StepTrackerDailyData.

@@ -106,7 +106,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Gravitymaster.Presentation.Presenter.Stam
 								id_onError_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onError", "(Ljava/lang/Throwable;)V");
 						JValue* __args = stackalloc JValue [1];
 						// A null Throwable is passed to Java as a null reference.
-						__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+						__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 						JNIEnv.CallVoidMethod (Handle, id_onError_Ljava_lang_Throwable_, __args);
 				}
 
