@@ -55,7 +55,7 @@ namespace MELBEVAN
             {
                 case WatchConstants.WatchModel.QXVN8:
                     return new AdjustHandsetPageQXVN8();
-                case (WatchConstants.WatchModel)51:
+                case WatchConstants.WatchModel.QXVN9:
                     return new AdjustHandsetPageQXVN9();
                 default:
                     return new AdjustHandsetPageQXVN8();
