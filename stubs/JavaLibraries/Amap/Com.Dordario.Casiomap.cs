@@ -1,19 +1,33 @@
-// Stand-in for the Com.Dordario.Casiomap Java library pieces that the bindings (005_Com, 004_BraroVexDroid) use but whose C# types are missing.
-// Only the called members; no Java runs here.
+// Stand-in for com.dordario.casiomap.CityInfo (and CityInfo.LatLng), the city record of the world map library that
+// 005's WorldMapView binding passes to Java and that 004's renderer builds from the shared city list. It keeps its values.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
-using Java.Interop;
 
 namespace Com.Dordario.Casiomap
 {
 	public partial class CityInfo : Java.Lang.Object
 	{
+		public CityInfo(int cityNo, byte[] name, int timezone, LatLng latLng, int group)
+		{
+			CityNo = cityNo; Name = name; Timezone = timezone; Location = latLng; Group = group;
+		}
+
 		protected CityInfo(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public int CityNo { get; }
+		public byte[] Name { get; }
+		public int Timezone { get; }
+		public LatLng Location { get; }
+		public int Group { get; }
 
 		public partial class LatLng : Java.Lang.Object
 		{
+			public LatLng(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
+
 			protected LatLng(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+			public double Latitude { get; }
+			public double Longitude { get; }
 		}
 	}
 }
