@@ -9,7 +9,12 @@ using static SyraZo.WatchConstants;
 
 namespace MELBEVAN.Tests.SyraZoCore
 {
-    /// <summary>The demo-mode watch, as AppModel.RequestDemoMode starts it. One class, so the shared BLEManager is used by one test at a time.</summary>
+    /// <summary>The shared BLEManager and Library singletons: these tests run alone, not beside other classes.</summary>
+    [CollectionDefinition("SyraZo singletons", DisableParallelization = true)]
+    public class SyraZoSingletons { }
+
+    /// <summary>The demo-mode watch, as AppModel.RequestDemoMode starts it.</summary>
+    [Collection("SyraZo singletons")]
     public class VirtualWatchTests
     {
         static ConnectingWatch StartDemoWatch()

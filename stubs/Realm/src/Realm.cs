@@ -32,7 +32,7 @@ namespace Realms
             DatabasePath = Path.GetFullPath(path);
         }
 
-        public string DatabasePath { get; }
+        internal string DatabasePath { get; }
         public ulong SchemaVersion { get; set; }
         public MigrationCallbackDelegate MigrationCallback { get; set; }
     }
@@ -61,8 +61,6 @@ namespace Realms
             mStore = store;
             mOwnsReference = ownsReference;
         }
-
-        public RealmConfiguration Config => mStore.Config;
 
         public static Realm GetInstance(RealmConfiguration config)
         {
