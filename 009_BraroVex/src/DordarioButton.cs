@@ -5,7 +5,7 @@ namespace BraroVex
 	/// <summary>
 	/// A compound button: an optional image and a label side by side, centred.
 	/// </summary>
-	public class DordarioButton : DordarioCompoundControl, IControlProperty
+	public class DordarioButton : DordarioCompoundControl
 	{
 		public static readonly string ThemeKey = "DordarioButton";
 
@@ -38,12 +38,6 @@ namespace BraroVex
 			}
 		}
 
-		public float CornerRadius
-		{
-			get { return (float)GetValue(CornerRadiusProperty); }
-			set { SetValue(CornerRadiusProperty, value); }
-		}
-
 		public string Text
 		{
 			get { return mLabel.Text; }
@@ -60,12 +54,6 @@ namespace BraroVex
 		{
 			get { return mLabel.TextColor; }
 			set { mLabel.TextColor = value; }
-		}
-
-		public string DesignFont
-		{
-			get { return mLabel.DesignFont; }
-			set { mLabel.DesignFont = value; }
 		}
 
 		public DordarioLabel.DordarioLabelFontFamily NonJapaneseFontFamily
@@ -103,11 +91,6 @@ namespace BraroVex
 				mImage.Source = value;
 				mImage.IsVisible = value != null;
 			}
-		}
-
-		public Color ColorFilter
-		{
-			set { SetColorFilterChildren(this, value); }
 		}
 
 		public override void OnClicked()

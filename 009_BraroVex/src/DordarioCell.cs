@@ -27,14 +27,14 @@ namespace BraroVex
 		public static readonly BindableProperty CellBackgroundColorProperty =
 			BindableProperty.Create(propertyName: "CellBackgroundColor", returnType: typeof(Color), declaringType: typeof(DordarioCell), defaultValue: Color.Transparent);
 
-		public string Title { get { return (string)GetValue(TitleProperty); } set { SetValue(TitleProperty, value); } }
-		public string Detail { get { return (string)GetValue(DetailProperty); } set { SetValue(DetailProperty, value); } }
-		public double CellHeight { get { return (double)GetValue(CellHeightProperty); } set { SetValue(CellHeightProperty, value); } }
-		public double TitleFontSize { get { return (double)GetValue(TitleFontSizeProperty); } set { SetValue(TitleFontSizeProperty, value); } }
-		public Color TitleColor { get { return (Color)GetValue(TitleColorProperty); } set { SetValue(TitleColorProperty, value); } }
-		public double DetailFontSize { get { return (double)GetValue(DetailFontSizeProperty); } set { SetValue(DetailFontSizeProperty, value); } }
-		public Color DetailColor { get { return (Color)GetValue(DetailColorProperty); } set { SetValue(DetailColorProperty, value); } }
-		public Color SeparatorColor { get { return (Color)GetValue(SeparatorColorProperty); } set { SetValue(SeparatorColorProperty, value); } }
-		public Color CellBackgroundColor { get { return (Color)GetValue(CellBackgroundColorProperty); } set { SetValue(CellBackgroundColorProperty, value); } }
+		public string Title { get { return (string)GetValue(TitleProperty); } }
+		public string Detail { get { return (string)GetValue(DetailProperty); } }
+		public double CellHeight { get { return (double)GetValue(CellHeightProperty); } }
+		public double TitleFontSize { get { return (double)GetValue(TitleFontSizeProperty); } }
+		public Color TitleColor { get { return (Color)GetValue(TitleColorProperty); } }
+		public double DetailFontSize { get { return (double)GetValue(DetailFontSizeProperty); } }
+		public Color DetailColor { get { return (Color)GetValue(DetailColorProperty); } }
+		public Color SeparatorColor { get { return (Color)GetValue(SeparatorColorProperty); } }
+		public Color CellBackgroundColor { get { return (Color)GetValue(CellBackgroundColorProperty); } }
 	}
 }

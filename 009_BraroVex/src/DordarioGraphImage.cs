@@ -18,13 +18,11 @@ namespace BraroVex
 		public List<double> GraphData
 		{
 			get { return (List<double>)GetValue(GraphDataProperty); }
-			set { SetValue(GraphDataProperty, value); }
 		}
 
 		public ImageSource GraphMaskSource
 		{
 			get { return (ImageSource)GetValue(GraphMaskSourceProperty); }
-			set { SetValue(GraphMaskSourceProperty, value); }
 		}
 
 		public double Period { get; set; }

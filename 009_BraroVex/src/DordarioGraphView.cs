@@ -19,7 +19,6 @@ namespace BraroVex
 		public GraphState State
 		{
 			get { return (GraphState)GetValue(StateProperty); }
-			set { SetValue(StateProperty, value); }
 		}
 	}
 }

@@ -26,14 +26,14 @@ namespace BraroVex
 		public static readonly BindableProperty SummerTimeTextColorProperty =
 			BindableProperty.Create(propertyName: "SummerTimeTextColor", returnType: typeof(Color), declaringType: typeof(DordarioStatusCell), defaultValue: Color.Black);
 
-		public string TimeZoneBeforeText { get { return (string)GetValue(TimeZoneBeforeTextProperty); } set { SetValue(TimeZoneBeforeTextProperty, value); } }
-		public double TimeZoneBeforeTextFontSize { get { return (double)GetValue(TimeZoneBeforeTextFontSizeProperty); } set { SetValue(TimeZoneBeforeTextFontSizeProperty, value); } }
-		public Color TimeZoneBeforeTextColor { get { return (Color)GetValue(TimeZoneBeforeTextColorProperty); } set { SetValue(TimeZoneBeforeTextColorProperty, value); } }
-		public string TimeZoneAfterText { get { return (string)GetValue(TimeZoneAfterTextProperty); } set { SetValue(TimeZoneAfterTextProperty, value); } }
-		public double TimeZoneAfterTextFontSize { get { return (double)GetValue(TimeZoneAfterTextFontSizeProperty); } set { SetValue(TimeZoneAfterTextFontSizeProperty, value); } }
-		public Color TimeZoneAfterTextColor { get { return (Color)GetValue(TimeZoneAfterTextColorProperty); } set { SetValue(TimeZoneAfterTextColorProperty, value); } }
-		public string SummerTimeText { get { return (string)GetValue(SummerTimeTextProperty); } set { SetValue(SummerTimeTextProperty, value); } }
-		public double SummerTimeTextFontSize { get { return (double)GetValue(SummerTimeTextFontSizeProperty); } set { SetValue(SummerTimeTextFontSizeProperty, value); } }
-		public Color SummerTimeTextColor { get { return (Color)GetValue(SummerTimeTextColorProperty); } set { SetValue(SummerTimeTextColorProperty, value); } }
+		public string TimeZoneBeforeText { get { return (string)GetValue(TimeZoneBeforeTextProperty); } }
+		public double TimeZoneBeforeTextFontSize { get { return (double)GetValue(TimeZoneBeforeTextFontSizeProperty); } }
+		public Color TimeZoneBeforeTextColor { get { return (Color)GetValue(TimeZoneBeforeTextColorProperty); } }
+		public string TimeZoneAfterText { get { return (string)GetValue(TimeZoneAfterTextProperty); } }
+		public double TimeZoneAfterTextFontSize { get { return (double)GetValue(TimeZoneAfterTextFontSizeProperty); } }
+		public Color TimeZoneAfterTextColor { get { return (Color)GetValue(TimeZoneAfterTextColorProperty); } }
+		public string SummerTimeText { get { return (string)GetValue(SummerTimeTextProperty); } }
+		public double SummerTimeTextFontSize { get { return (double)GetValue(SummerTimeTextFontSizeProperty); } }
+		public Color SummerTimeTextColor { get { return (Color)GetValue(SummerTimeTextColorProperty); } }
 	}
 }
