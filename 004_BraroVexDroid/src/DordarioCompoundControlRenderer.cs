@@ -6,7 +6,7 @@ using Xamarin.Forms.Platform.Android;
 
 namespace BraroVex.Droid
 {
-    public class DordarioCompoundControlRenderer : ViewRenderer<DordarioCompoundControl, ViewGroup>, View.IOnTouchListener
+    public class DordarioCompoundControlRenderer : ViewRenderer<DordarioCompoundControl, ViewGroup>, Android.Views.View.IOnTouchListener
     {
         public DordarioCompoundControlRenderer()
         {
@@ -26,7 +26,7 @@ namespace BraroVex.Droid
         /// Forwards press, release and cancel to the shared control only while it is enabled and
         /// visible. Release counts as a click even when it happens outside the view.
         /// </summary>
-        bool View.IOnTouchListener.OnTouch(Android.Views.View v, MotionEvent e)
+        bool Android.Views.View.IOnTouchListener.OnTouch(Android.Views.View v, MotionEvent e)
         {
             var element = Element;
             if (element is { IsEnabled: true, Opacity: > 0 })

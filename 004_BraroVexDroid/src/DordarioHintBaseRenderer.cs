@@ -6,7 +6,7 @@ using Xamarin.Forms.Platform.Android;
 
 namespace BraroVex.Droid
 {
-    public class DordarioHintBaseRenderer : ViewRenderer<DordarioHintBase, ViewGroup>, View.IOnTouchListener
+    public class DordarioHintBaseRenderer : ViewRenderer<DordarioHintBase, ViewGroup>, Android.Views.View.IOnTouchListener
     {
         public DordarioHintBaseRenderer()
         {

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Android.Graphics;
-using Android.Support.V7.AppCompat;
 using BraroVex;
 
 

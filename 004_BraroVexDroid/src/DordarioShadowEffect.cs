@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
-using ShadowEffects = BraroVex.ShadowEffects;
 using BraroVex;
 using BraroVex.Droid;
 

@@ -7,7 +7,6 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Support.V4.Content;
-using Android.Support.V4.Widget;
 using Android.Support.V4.Graphics.Drawable;
 using Android.Content.Res;
 using Xamarin.Forms;

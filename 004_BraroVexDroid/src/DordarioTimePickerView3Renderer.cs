@@ -1,7 +1,6 @@
 using System;
 using Android.Graphics;
 using Android.Text;
-using Android.Text.Method;
 using Android.Views;
 using Android.Util;
 using Xamarin.Forms.Platform.Android;

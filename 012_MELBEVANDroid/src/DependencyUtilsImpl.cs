@@ -17,10 +17,10 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
 using SyraZo;
-using SyraZo.WatchConstants;
+using static SyraZo.WatchConstants;
 using BraroVex;
 using MELBEVAN.Resx;
-using PT_EXTRA_Lib.CommonConstants;
+using static PT_EXTRA_Lib.CommonConstants;
 using PT_EXTRA_Lib.Fish;
 using PT_EXTRA_Lib.Fish.Native;
 using PT_EXTRA_Lib.MelbeVan;
@@ -43,6 +43,7 @@ using Uri = Android.Net.Uri;
 using UriImageSource = Xamarin.Forms.UriImageSource;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.Dependency(typeof(MELBEVAN.Droid.DependencyUtilsImpl))]
 namespace MELBEVAN.Droid
 {
 	class DependencyUtilsImpl : IDependencyUtils

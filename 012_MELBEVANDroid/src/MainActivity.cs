@@ -19,7 +19,7 @@ using SyraZo.ConcreteWatch;
 using BraroVex;
 using BraroVex.Droid;
 
-using Com.Google.Android.Vending.Expansion.Downloader;
+using Google.Android.Vending.Expansion.Downloader;
 
 using MELBEVAN.Resx;
 using MELBEVAN.Utils;

@@ -29,6 +29,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Log = SyraZo.Log;
 
+[assembly: Xamarin.Forms.Dependency(typeof(MELBEVAN.Droid.NotificationsManagerImpl))]
 namespace MELBEVAN.Droid
 {
     /// <summary>

@@ -79,6 +79,7 @@ namespace Google.Android.Vending.Expansion.Downloader
   /// <summary>The base of the app's download service; the download itself is the store's.</summary>
   public abstract class DownloaderService : Service
   {
+    public override IBinder OnBind(Intent intent) => null;
   }
 
   public static class Helpers

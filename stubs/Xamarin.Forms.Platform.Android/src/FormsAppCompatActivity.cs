@@ -10,7 +10,7 @@ namespace Xamarin.Forms.Platform.Android
 {
   public class FormsAppCompatActivity : AppCompatActivity
   {
-    Application mApplication;
+    Xamarin.Forms.Application mApplication;
     IVisualElementRenderer mPageRenderer;
     bool mSleeping;
 
@@ -20,12 +20,12 @@ namespace Xamarin.Forms.Platform.Android
 
     protected override void OnCreate(Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
 
-    protected void LoadApplication(Application application)
+    protected void LoadApplication(Xamarin.Forms.Application application)
     {
       if (application == null)
         throw new ArgumentNullException(nameof(application));
       mApplication = application;
-      Application.SetCurrentApplication(application);
+      Xamarin.Forms.Application.SetCurrentApplication(application);
       application.PropertyChanged += OnApplicationPropertyChanged;
       ShowMainPage();
       application.SendStart();
@@ -33,7 +33,7 @@ namespace Xamarin.Forms.Platform.Android
 
     void OnApplicationPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-      if (e.PropertyName == nameof(Application.MainPage))
+      if (e.PropertyName == nameof(Xamarin.Forms.Application.MainPage))
         ShowMainPage();
     }
 

@@ -20,7 +20,7 @@ namespace Xamarin.Forms.Platform.Android
       string file = ((FileImageSource)imagesource).File;
       if (File.Exists(file))
         return Task.FromResult(BitmapFactory.DecodeFile(file));
-      int id = context.Resources.GetIdentifier(Path.GetFileNameWithoutExtension(file), "drawable", context.PackageName);
+      int id = context.Resources.GetIdentifier(System.IO.Path.GetFileNameWithoutExtension(file), "drawable", context.PackageName);
       return Task.FromResult(id == 0 ? null : BitmapFactory.DecodeResource(context.Resources, id));
     }
   }

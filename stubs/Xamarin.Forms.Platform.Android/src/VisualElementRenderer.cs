@@ -33,7 +33,7 @@ namespace Xamarin.Forms.Platform.Android
     protected override void OnLayout(bool changed, int l, int t, int r, int b) { }
   }
 
-  public abstract class VisualElementRenderer<TElement> : FormsViewGroup, IVisualElementRenderer, IEffectControlProvider where TElement : VisualElement
+  public abstract class VisualElementRenderer<TElement> : FormsViewGroup, IVisualElementRenderer, IEffectControlProvider, AView.IOnTouchListener where TElement : VisualElement
   {
     VisualElementPackager mPackager;
 
@@ -110,6 +110,9 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     internal virtual AView ControlForEffects => null;
+
+    // The element's gesture recognizers would hear the touch here; with nothing drawn no touch comes.
+    bool AView.IOnTouchListener.OnTouch(AView v, MotionEvent e) => false;
 
     public override bool OnTouchEvent(MotionEvent e) => base.OnTouchEvent(e);
 
@@ -251,9 +254,17 @@ namespace Xamarin.Forms.Platform.Android
 
     public static void SetRenderer(VisualElement bindable, IVisualElementRenderer value) => bindable.SetValue(RendererProperty, value);
 
+    static bool sRegistered;
+
     /// <summary>The exported renderer of the element's type (or of its nearest base type), else a plain one.</summary>
     public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
     {
+      if (!sRegistered)
+      {
+        // As Forms.Init does on Android: the renderers, cells, image handlers (and effects) the assemblies export.
+        sRegistered = true;
+        Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportCellAttribute), typeof(ExportImageSourceHandlerAttribute) });
+      }
       IVisualElementRenderer renderer = Internals.Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context)
         ?? new DefaultRenderer(context);
       renderer.SetElement(element);
