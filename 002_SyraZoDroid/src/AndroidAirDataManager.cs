@@ -1,3 +1,4 @@
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidAirDataManager))]
 namespace SyraZo.Droid {
     using Native;
     using System;
@@ -22,15 +23,15 @@ namespace SyraZo.Droid {
 
         public AirDataServer AirDataServer {
             // The pref holds only a flag, so any server other than AWS reads back as DOCOMO.
-            get => Com.Dordario.Syrazo.Util.SyraZoPrefs.IsUseAirDataAWSServer(mServiceWrapper.Service) ? AirDataServer.AWS : AirDataServer.DOCOMO;
+            get => Com.Dordario.Syrazo.Util.SyraZoPrefs.IsUseAirDataAWSServer(mServiceWrapper.Service) ? AirDataServer.AWS_S3 : AirDataServer.Azure;
             set {
                 // Values other than DOCOMO and AWS leave the stored flag unchanged.
                 switch (value) {
-                case AirDataServer.DOCOMO:
+                case AirDataServer.Azure:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetUseAirDataAWSServer(mServiceWrapper.Service, false);
                     break;
 
-                case AirDataServer.AWS:
+                case AirDataServer.AWS_S3:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetUseAirDataAWSServer(mServiceWrapper.Service, true);
                     break;
                 }
@@ -102,7 +103,7 @@ namespace SyraZo.Droid {
             var versionsAndEnableds = new Dictionary<Air.IAirDataVersion, bool>();
             // The DST rule version from the application has no setting and is always reported as
             // enabled.
-            if (airData == AirData.DSTRULE) {
+            if (airData == AirData.Dst) {
                 var dstVersion = Com.Dordario.Syrazo.Application.SyraZo.Instance.AirData.DstInfo.DstVersion;
                 if (dstVersion != null) {
                     list.Add(dstVersion);
@@ -118,13 +119,13 @@ namespace SyraZo.Droid {
                     versionsAndEnableds.Add(dstIdVersion,
                             dstIdSetting != null && dstIdSetting.IsEnable);
                 }
-            } else if (airData == AirData.LEAPSECOND) {
+            } else if (airData == AirData.LeapSecond) {
                 var leapVersion = Air.Dstinfo.LeapSecondVersion.Load(context);
                 if (leapVersion != null) {
                     list.Add(leapVersion);
                     versionsAndEnableds.Add(leapVersion, true);
                 }
-            } else if (airData == AirData.WATCHSOFT) {
+            } else if (airData == AirData.WatchSoft) {
                 // Watch software is loaded per protect ID, so this kind can yield several entries,
                 // one per ID that has data.
                 foreach (int protectId in Air.AirDataConfig.WatchSoftFiles.WatchSoft.GetHasDataProtectVersions(context, devType)) {
@@ -138,7 +139,7 @@ namespace SyraZo.Droid {
                                 watchsoftSetting != null && watchsoftSetting.IsEnable);
                     }
                 }
-            } else if (airData == AirData.GPSMAP) {
+            } else if (airData == AirData.Map) {
                 var mapVersion = Air.Gpsmap.MapVersion.Load(context, devType);
                 if (mapVersion != null) {
                     var mapSetting = Air.Gpsmap.MapSetting.Load(
@@ -146,7 +147,7 @@ namespace SyraZo.Droid {
                     list.Add(mapVersion);
                     versionsAndEnableds.Add(mapVersion, mapSetting != null && mapSetting.IsEnable);
                 }
-            } else if (airData == AirData.GPSFIRM_SONY) {
+            } else if (airData == AirData.SonyFirm) {
                 var sonyFirmVersion = Air.Gpsfirmware.SonyFirmVersion.Load(context, devType);
                 if (sonyFirmVersion != null) {
                     var sonyFirmSetting = Air.Gpsfirmware.SonyFirmSetting.Load(
@@ -155,7 +156,7 @@ namespace SyraZo.Droid {
                     versionsAndEnableds.Add(sonyFirmVersion,
                             sonyFirmSetting != null && sonyFirmSetting.IsEnable);
                 }
-            } else if (airData == AirData.GPSFIRM_DORDARIO) {
+            } else if (airData == AirData.DordarioFirm) {
                 var dordarioFirmVersion = Air.Gpsfirmware.DordarioFirmVersion.Load(context, devType);
                 if (dordarioFirmVersion != null) {
                     var dordarioFirmSetting = Air.Gpsfirmware.DordarioFirmSetting.Load(
@@ -164,7 +165,7 @@ namespace SyraZo.Droid {
                     versionsAndEnableds.Add(dordarioFirmVersion,
                             dordarioFirmSetting != null && dordarioFirmSetting.IsEnable);
                 }
-            } else if (airData == AirData.BLEFIRM) {
+            } else if (airData == AirData.BLEFirm) {
                 var bleFirmVersion = Air.Blefirmware.BleFirmVersion.Load(context, devType);
                 if (bleFirmVersion != null) {
                     var bleFirmSetting = Air.Blefirmware.BleFirmSetting.Load(
@@ -173,7 +174,7 @@ namespace SyraZo.Droid {
                     versionsAndEnableds.Add(bleFirmVersion,
                             bleFirmSetting != null && bleFirmSetting.IsEnable);
                 }
-            } else if (airData == AirData.SOTBWATCHSOFT) {
+            } else if (airData == AirData.SOTBWatchSoft) {
                 var sotbwatchsoftVersion =
                         Air.Sotbwatchsoft.SotbWatchSoftVersion.Load(context, devType);
                 if (sotbwatchsoftVersion != null) {
@@ -225,9 +226,9 @@ namespace SyraZo.Droid {
                 if (result == Air.FileUploader.Result.SuccessUpdate) {
                     eventArgs.UpdateResult = UpdateResult.Updated;
                 } else if (result == Air.FileUploader.Result.SuccessNoUpdate) {
-                    eventArgs.UpdateResult = UpdateResult.NoUpdate;
+                    eventArgs.UpdateResult = UpdateResult.AlreadyUpToDate;
                 } else {
-                    eventArgs.UpdateResult = UpdateResult.Error;
+                    eventArgs.UpdateResult = UpdateResult.Failed;
                 }
                 mAirDataManager.OnDataUpdated(mAirDataManager, eventArgs);
             }

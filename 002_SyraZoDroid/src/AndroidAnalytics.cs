@@ -7,8 +7,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidAnalytics))]
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
 	/// <summary>
 	/// Forwards screen and event tracking to Google Analytics and to Firebase.
 	/// </summary>

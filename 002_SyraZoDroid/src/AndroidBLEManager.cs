@@ -18,6 +18,7 @@ using String = System.String;
 using AirData = SyraZo.Native.AirData;
 using AirDataType = Com.Dordario.Syrazo.Airdata.AirData.Type;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidBLEManager))]
 namespace SyraZo.Droid
 {
     public class AndroidBLEManager : Object, IBLEManager
@@ -211,7 +212,7 @@ namespace SyraZo.Droid
             var watch = new DordarioEventLogWatchInfo()
             {
                 Identifier = identifier,
-                ConnectionState = DordarioEventLogWatchConnectionState.CONNECTION,
+                ConnectionState = DordarioEventLogWatchConnectionState.Connecting,
             };
             log.Wathes.Add(watch);
 
@@ -318,7 +319,7 @@ namespace SyraZo.Droid
                             var watch = CreateAndAddAndroidConnectingWatch(connector.Device);
                             watch.OnConnectionStateUpdate(
                                 NativeConverter.GetConnectionState(connector.GetConnectionState()),
-                                KindOfConnection.NONE);
+                                KindOfConnection.Unknown);
                         }
                 }
 
@@ -368,12 +369,12 @@ namespace SyraZo.Droid
                     // Bluetooth as enabled, the state is OFF; anything else is treated as needing
                     // authorization.
                     if (SyraZoUtil.GetBluetoothAdapter(mServiceWrapper.Service).IsEnabled)
-                        return BLEManagerState.ON;
+                        return BLEManagerState.Enable;
 
                     if (GattClientService.IsBluetoothEnabled(mServiceWrapper.Service))
-                        return BLEManagerState.OFF;
+                        return BLEManagerState.Disable;
 
-                    return BLEManagerState.NEED_AUTHORIZE;
+                    return BLEManagerState.Reboot;
                 }
             }
 
@@ -398,9 +399,9 @@ namespace SyraZo.Droid
                     // entries are also connected.
                     foreach (var watch in mConnectingWatchList)
                     {
-                        if (watch.ConnectionState == ConnectionState.CONNECTED)
+                        if (watch.ConnectionState == ConnectionState.Connected)
                             return watch;
-                        if (watch.ConnectionState == ConnectionState.CONNECTING
+                        if (watch.ConnectionState == ConnectionState.Connecting
                             && remainingWatch == null)
                             remainingWatch = watch;
                     }
@@ -419,7 +420,7 @@ namespace SyraZo.Droid
                 {
                     var watches = new List<ConnectingWatch>();
                     foreach (var watch in mConnectingWatchList)
-                        if (watch.ConnectionState != ConnectionState.DISCONNECTED)
+                        if (watch.ConnectionState != ConnectionState.Disconnected)
                             watches.Add(watch);
 
                     return watches;
@@ -860,10 +861,10 @@ namespace SyraZo.Droid
                 // Kind of connection is resolved only for CONNECTED; every other state reports
                 // NONE, so the native kind and new-connect flag are ignored outside a live
                 // connection.
-                KindOfConnection kindOfConnection = (connectionState == ConnectionState.CONNECTED)
+                KindOfConnection kindOfConnection = (connectionState == ConnectionState.Connected)
                     ? NativeConverter.GetKindOfConnection(
                         nativeArgs.MWfsBlefKindsOfConnection, nativeArgs.MIsNewConnect)
-                    : KindOfConnection.NONE;
+                    : KindOfConnection.Unknown;
 
                 string identifier = ServiceWrapper.GetIdentifier(nativeArgs.MDevice);
 
@@ -881,7 +882,7 @@ namespace SyraZo.Droid
 
                 // Disconnected watches leave the list here, which is why ConnectingWatches and
                 // ConnectingWatch never return a watch after its disconnect event.
-                if (connectionState == ConnectionState.DISCONNECTED)
+                if (connectionState == ConnectionState.Disconnected)
                     mConnectingWatchList.Remove(connectingWatch);
 
                 
@@ -898,7 +899,7 @@ namespace SyraZo.Droid
                 // A CONNECTING state with the wait flag set is reported only as OnConnectionWaited
                 // and returns early; OnConnectionStateUpdated is not raised for it, and the thread
                 // diagnostics below are skipped.
-                if (connectionState == ConnectionState.CONNECTING &&
+                if (connectionState == ConnectionState.Connecting &&
                     nativeArgs.MWaitForConnection) {
                     log.Info["connection_progress"] = "waiting for connection";
                     TelmeTecUtil.GetLogger().AddEventLog(log);
@@ -916,12 +917,12 @@ namespace SyraZo.Droid
                     
                     // ConnectedMessage is copied and logged only for CONNECTED; for other states
                     // it stays unset on the event args.
-                    if (args.ConnectionState == ConnectionState.CONNECTED) {
+                    if (args.ConnectionState == ConnectionState.Connected) {
                         args.KindOfConnection = kindOfConnection;
                         args.ConnectedMessage = nativeArgs.MConnectedMessage;
                         log.Info["ConnectedMessage"] = nativeArgs.MConnectedMessage;
                     } else {
-                        args.KindOfConnection = KindOfConnection.NONE;
+                        args.KindOfConnection = KindOfConnection.Unknown;
                     }
                     // The soft-update disconnect flag is passed through for every reported state,
                     // not only DISCONNECTED.
@@ -986,13 +987,8 @@ namespace SyraZo.Droid
                 // These are the models that IsEnableOnMissionStampUpdated gates on kind and
                 // new-connect. Their single UTC time is wrapped as a one-item history so it goes
                 // through the same filter and event as a full history.
-                if (watchModel == WatchConstants.WatchModel.Wsd_f20A ||
-                    watchModel == WatchConstants.WatchModel.Wsd_f20Ar2 ||
-                    watchModel == WatchConstants.WatchModel.Gpr_B1000_1A2 ||
-                    watchModel == WatchConstants.WatchModel.Gpr_B1000X_1A ||
-                    watchModel == WatchConstants.WatchModel.MelbeVan_1A0FOLAmps ||
-                    watchModel == WatchConstants.WatchModel.MelbeVan_1A1FOLAmps ||
-                    watchModel == WatchConstants.WatchModel.MelbeVan_1A2FOLAmps
+                if (watchModel == WatchConstants.WatchModel.GPR_B1000 ||
+                    watchModel == WatchConstants.WatchModel.GPR_B1000
                     )
                 {
                     var clocks = new List<Java.Util.Calendar>();
@@ -1003,21 +999,13 @@ namespace SyraZo.Droid
             
             }
             /// <summary>
-            /// Wsd_Ba1000 always gets stamp updates. The other listed models get them only when the
-            /// native kind value is 4 and the connection is not new; every other model never does.
+            /// The listed models get stamp updates only when the native kind value is 4 and the
+            /// connection is not new; every other model never does.
             /// </summary>
             private static bool IsEnableOnMissionStampUpdated(WatchConstants.WatchModel watchModel, int wfsBlefKindsOfConnection, bool isNewConnect)
             {
-                if (watchModel == WatchConstants.WatchModel.Wsd_Ba1000)
-                    return true;
-
-                return (watchModel == WatchConstants.WatchModel.Wsd_f20A ||
-                        watchModel == WatchConstants.WatchModel.Wsd_f20Ar2 ||
-                        watchModel == WatchConstants.WatchModel.Gpr_B1000_1A2 ||
-                        watchModel == WatchConstants.WatchModel.Gpr_B1000X_1A ||
-                        watchModel == WatchConstants.WatchModel.MelbeVan_1A0FOLAmps ||
-                        watchModel == WatchConstants.WatchModel.MelbeVan_1A1FOLAmps ||
-                        watchModel == WatchConstants.WatchModel.MelbeVan_1A2FOLAmps)
+                return (watchModel == WatchConstants.WatchModel.GPR_B1000 ||
+                        watchModel == WatchConstants.WatchModel.GPR_B1000)
                        && wfsBlefKindsOfConnection == 4
                        && !isNewConnect;
             }
@@ -1066,11 +1054,11 @@ namespace SyraZo.Droid
                     // A cancel takes precedence over progress. Any value of 100 or more counts as
                     // completed, and anything lower counts as in progress.
                     if (canceled)
-                        args.ProgressState = AirDataWriteProgressState.CANCELED;
+                        args.ProgressState = AirDataWriteProgressState.Canceled;
                     else if (100 <= progress)
-                        args.ProgressState = AirDataWriteProgressState.COMPLETED;
+                        args.ProgressState = AirDataWriteProgressState.Completed;
                     else
-                        args.ProgressState = AirDataWriteProgressState.IN_PROGRESS;
+                        args.ProgressState = AirDataWriteProgressState.Writing;
 
                     // Progress is cast to uint unchecked, so a negative native value becomes a
                     // very large number.

@@ -1,3 +1,4 @@
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidBluetoothApiSettings))]
 namespace SyraZo.Droid {
     using Native;
     using Android.Content;
@@ -12,15 +13,15 @@ namespace SyraZo.Droid {
         public int ConnectType {
             // Only a boolean is stored, so every connect type read back is one of these two.
             get => Com.Dordario.Syrazo.Util.SyraZoPrefs.IsUseAutoConnect(mServiceWrapper.Service) ? 
-                    (int) BluetoothApiConnectType.AutoRequestWithoutBluetoothDiscoveery :
-                    (int) BluetoothApiConnectType.Request;
+                    (int) ConnectTypeDroid.Auto :
+                    (int) ConnectTypeDroid.FromScan;
             set {
                 // Unknown values leave the pref as is, but the connector is still reloaded.
                 switch (value) {
-                case (int) BluetoothApiConnectType.AutoRequestWithoutBluetoothDiscoveery:
+                case (int) ConnectTypeDroid.Auto:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetUseAutoConnect(mServiceWrapper.Service, true);
                     break;
-                case (int) BluetoothApiConnectType.Request:
+                case (int) ConnectTypeDroid.FromScan:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetUseAutoConnect(mServiceWrapper.Service, false);
                     break;
                 }
@@ -36,27 +37,27 @@ namespace SyraZo.Droid {
                 // -2 written for None, reads back as None.
                 switch (Com.Dordario.Syrazo.Util.SyraZoPrefs.GetScanMode(mServiceWrapper.Service)) {
                 case 0:
-                    return (int) BluetoothApiScanType.Manually;
+                    return (int) ScanTypeDroid.LowPower;
                 case 1:
-                    return (int) BluetoothApiScanType.Auto10s;
+                    return (int) ScanTypeDroid.Balanced;
                 case 2:
-                    return (int) BluetoothApiScanType.Auto2s;
+                    return (int) ScanTypeDroid.LowLatency;
                 default:
-                    return (int) BluetoothApiScanType.None;
+                    return (int) ScanTypeDroid.Legacy;
                 }
             }
             set {
                 switch (value) {
-                case (int) BluetoothApiScanType.None:
+                case (int) ScanTypeDroid.Legacy:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetScanMode(mServiceWrapper.Service, -2);
                     break;
-                case (int) BluetoothApiScanType.Manually:
+                case (int) ScanTypeDroid.LowPower:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetScanMode(mServiceWrapper.Service, 0);
                     break;
-                case (int) BluetoothApiScanType.Auto10s:
+                case (int) ScanTypeDroid.Balanced:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetScanMode(mServiceWrapper.Service, 1);
                     break;
-                case (int) BluetoothApiScanType.Auto2s:
+                case (int) ScanTypeDroid.LowLatency:
                     Com.Dordario.Syrazo.Util.SyraZoPrefs.SetScanMode(mServiceWrapper.Service, 2);
                     break;
                 }

@@ -9,6 +9,7 @@ using Xamarin.Forms;
 
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
 	/// <summary>
 	/// City backed by a CityInfo; only DstSetting can change, and Clone copies both the info and
 	/// the setting.
@@ -38,7 +39,7 @@ namespace SyraZo.Droid
 		public override DstPeriod DstPeriod => GetDstPeriod(CityInfo);
 		public override City Clone => new AndroidCity(CityInfo, DstSetting);
 
-		public AndroidCity(CityInfo cityInfo) : this(cityInfo, CityConstants.DstSetting.Default)
+		public AndroidCity(CityInfo cityInfo) : this(cityInfo, CityConstants.DstSetting.Auto)
 		{
 		}
 		public AndroidCity(AndroidCity city) : this(city.CityInfo, city.DstSetting)
@@ -58,7 +59,7 @@ namespace SyraZo.Droid
 		{
 			var date = TimeCorrectInfo.Instance.CurrentTimeMillis();
 			bool isSummerTime = false;
-			if (dstSetting == CityConstants.DstSetting.Default)
+			if (dstSetting == CityConstants.DstSetting.Auto)
 			{
 				//WT timeだけ専用の計算アルゴリズム
 				if (DstWatchStateValuesCreator.IsEnableDstRule(cityInfo.CityNo))
@@ -83,7 +84,7 @@ namespace SyraZo.Droid
 			else
 			{
 				// A manual On or Off setting overrides detection entirely.
-				isSummerTime = (dstSetting == CityConstants.DstSetting.On);
+				isSummerTime = (dstSetting == CityConstants.DstSetting.ON);
 			}
 
 			int timeZone = cityInfo.GetTimeZone(null);
@@ -117,17 +118,17 @@ namespace SyraZo.Droid
 		{
 			if (cityInfo.CityNo == 65532)
 			{
-				return new DstPeriod() { Type = CityConstants.DstPeriodType.UTC };
+				return new DstPeriod() { Type = CityConstants.DstPeriodType.NoDst };
 			}
 
 			var dstRule = SyraZo.Instance.AirData.DstInfo.DstRules.GetDstRule(cityInfo, null);
 			if (dstRule == null)
 			{
-				return new DstPeriod() { Type = CityConstants.DstPeriodType.Winter };
+				return new DstPeriod() { Type = CityConstants.DstPeriodType.NoDst };
 			}
 			if (dstRule[0] == dstRule[1])
 			{
-				return new DstPeriod() { Type = CityConstants.DstPeriodType.Unavailable};
+				return new DstPeriod() { Type = CityConstants.DstPeriodType.NoDisplayDst};
 			}
 
 			int timeZone = cityInfo.GetTimeZone(null);
@@ -139,7 +140,7 @@ namespace SyraZo.Droid
 					var dstOn = TimeCorrectInfo.GetCommonCalendar(TimeCorrectInfo.GetCommonTimeZoneGMT(SyraZoUtil.GetTimeZone(timeZone + cityInfo.GetDstDiff(null))), dstRule[1]);
 					return new DstPeriod()
 					{
-						Type = CityConstants.DstPeriodType.Summer,
+						Type = CityConstants.DstPeriodType.HasDst,
 						Begin = NativeConverter.GetDateTime(dstOff),
 						End = NativeConverter.GetDateTime(dstOn),
 					};

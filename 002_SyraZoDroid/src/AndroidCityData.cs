@@ -5,6 +5,7 @@ using Com.Dordario.Syrazo.Util;
 using SyraZo.Native;
 using System.Collections.Generic;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidCityData))]
 namespace SyraZo.Droid
 {
     /// <summary>

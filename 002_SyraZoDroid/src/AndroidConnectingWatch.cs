@@ -65,7 +65,7 @@ namespace SyraZo.Droid
             mKindOfConnection = kindOfConnection;
 
             var client = ConnectWatchClient;
-            if (connectionState == ConnectionState.ServiceDiscovered) {
+            if (connectionState == ConnectionState.Connected) {
                 client.AddOnRemoteRssiChangedListener(mOnRemoteRssiChangedListener);
 
                 // Either service can be absent. The Request methods then report ConnectionError
@@ -286,11 +286,6 @@ namespace SyraZo.Droid
                 // replace it with a live reading when one is cached.
                 uint currentVoltage = (uint)info.BatteryLogLatest;
                 switch(WatchModel) {
-                    case WatchConstants.WatchModel.WSD_F30:
-                    case WatchConstants.WatchModel.SMART_OUTDOOR_WATCH:
-                    case WatchConstants.WatchModel.WSD_F30_GB:
-                    case WatchConstants.WatchModel.WSD_F31HR:
-                    case WatchConstants.WatchModel.WSD_F32HR:
                     case WatchConstants.WatchModel.STB_1000:
                         {
                             // For these models, the first byte of the cached WatchCondition value
@@ -365,7 +360,7 @@ namespace SyraZo.Droid
         /// </summary>
         public override bool EnableCheckConnectionProcess {
             set {
-                if (ConnectionState != ConnectionState.ServiceDiscovered) {
+                if (ConnectionState != ConnectionState.Connected) {
                     return;
                 }
 
@@ -423,7 +418,7 @@ namespace SyraZo.Droid
         // The implements of ConnectingWatch.
         public override void ReadCharacteristic(WatchConstants.GattTarget target, int unit = -1) {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
+            if (ConnectionState != ConnectionState.Connected) {
                 NotifyOnUpdatedResponse(WatchConstants.GattResult.ConnectionError, target, null);
                 return;
             }
@@ -442,7 +437,7 @@ namespace SyraZo.Droid
                 case WatchConstants.GattTarget.TimerSetting:
                     RequestReadTimerSetting();
                     break;
-                case WatchConstants.GattTarget.CityName:
+                case WatchConstants.GattTarget.CityNameForHarbor:
                     RequestReadCityNameForHarbor();
                     break;
                 case WatchConstants.GattTarget.STWTargetTimeSetting:
@@ -457,13 +452,13 @@ namespace SyraZo.Droid
                 case WatchConstants.GattTarget.ExerciseSetting:
                     RequestReadExerciseSetting();
                     break;
-                case WatchConstants.GattTarget.TideDataStandard:
+                case WatchConstants.GattTarget.TideData:
                     RequestReadTideData();
                     break;
-                case WatchConstants.GattTarget.TideData2:
-                case WatchConstants.GattTarget.TideData3:
-                case WatchConstants.GattTarget.TideData4:
-                case WatchConstants.GattTarget.TideData5:
+                case WatchConstants.GattTarget.TideDataQW3482TideSetting:
+                case WatchConstants.GattTarget.TideDataQW3482User1:
+                case WatchConstants.GattTarget.TideDataQW3482User2:
+                case WatchConstants.GattTarget.TideDataQW3482User3:
                     RequestReadTideData(target);
                     break;
                 case WatchConstants.GattTarget.SensorSetting:
@@ -539,7 +534,7 @@ namespace SyraZo.Droid
         /// which sends just the unit byte.
         /// </summary>
         public override void WriteCharacteristic(WatchConstants.GattTarget target, byte[] value) {
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
+            if (ConnectionState != ConnectionState.Connected) {
                 NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, target);
                 return;
             }
@@ -573,7 +568,7 @@ namespace SyraZo.Droid
         private void WriteCharacteristicInternal(WatchConstants.GattTarget target, byte[] value)
         {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
+            if (ConnectionState != ConnectionState.Connected) {
                 NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, target);
                 return;
             }
@@ -599,7 +594,7 @@ namespace SyraZo.Droid
                 case WatchConstants.GattTarget.HandSetSetting:
                     RequestWriteHandSetSetting(value);
                     break;
-                case WatchConstants.GattTarget.CityName:
+                case WatchConstants.GattTarget.CityNameForHarbor:
                     RequestWriteCityNameForHarbor(value);
                     break;
                 case WatchConstants.GattTarget.STWTargetTimeSetting:
@@ -611,13 +606,13 @@ namespace SyraZo.Droid
                 case WatchConstants.GattTarget.ExerciseSetting:
                     RequestWriteExerciseSetting(value);
                     break;
-                case WatchConstants.GattTarget.TideDataStandard:
+                case WatchConstants.GattTarget.TideData:
                     RequestWriteTideData(value);
                     break;
-                case WatchConstants.GattTarget.TideData2:
-                case WatchConstants.GattTarget.TideData3:
-                case WatchConstants.GattTarget.TideData4:
-                case WatchConstants.GattTarget.TideData5:
+                case WatchConstants.GattTarget.TideDataQW3482TideSetting:
+                case WatchConstants.GattTarget.TideDataQW3482User1:
+                case WatchConstants.GattTarget.TideDataQW3482User2:
+                case WatchConstants.GattTarget.TideDataQW3482User3:
                     RequestWriteTideData(target, value);
                     break;
                 case WatchConstants.GattTarget.SensorSetting:
@@ -692,7 +687,7 @@ namespace SyraZo.Droid
         /// </summary>
         public override void WriteEnabledCCCDescriptor(WatchConstants.GattTarget target, bool enabled)
         {
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
+            if (ConnectionState != ConnectionState.Connected) {
                 NotifyOnWriteCCCResponse(WatchConstants.GattResult.ConnectionError, target);
                 return;
             }
@@ -716,7 +711,7 @@ namespace SyraZo.Droid
 
         private void WriteEnabledCCCDescriptorInternal(WatchConstants.GattTarget target, bool enabled) {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
+            if (ConnectionState != ConnectionState.Connected) {
                 NotifyOnWriteCCCResponse(WatchConstants.GattResult.ConnectionError, target);
                 return;
             }
@@ -743,7 +738,7 @@ namespace SyraZo.Droid
             var ret = WatchConstants.GattResult.ConnectionError;
 
             RemoteImmediateAlertService service = ConnectWatchClient.ImmediateAlertService;
-            if (ConnectionState == ConnectionState.ServiceDiscovered && service != null) {
+            if (ConnectionState == ConnectionState.Connected && service != null) {
                 // HighAlert is sent for every link check.
                 service.WriteAlertLevel(BleConstants.AlertLevel.HighAlert); // リンクチェック時は最大を送る
                 ret = WatchConstants.GattResult.Success;
@@ -754,8 +749,8 @@ namespace SyraZo.Droid
 
         public override void WriteHTCityDstSetting(CityConstants.DstSetting dstSetting) {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
-                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.HTCityInfo);
+            if (ConnectionState != ConnectionState.Connected) {
+                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.HTCityDstSetting);
                 return;
             }
 
@@ -763,7 +758,7 @@ namespace SyraZo.Droid
             // it.
             var callback = new WriteCityCallback(result => {
                 mHTCity = null;
-                NotifyOnWriteResponse(result, WatchConstants.GattTarget.HTCityInfo);
+                NotifyOnWriteResponse(result, WatchConstants.GattTarget.HTCityDstSetting);
             });
             DSTCityInfo.DSTSetting nativeDstSetting = NativeConverter.GetNativeDstSetting(dstSetting);
             CityReaderWriter.WriteHTDst(mServiceWrapper.Service, ConnectWatchClient, callback, nativeDstSetting);
@@ -776,14 +771,14 @@ namespace SyraZo.Droid
                     city => city.CityNo == cityNo)
                 .FirstOrDefault();
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered || targetCity == null) {
-                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCityInfo);
+            if (ConnectionState != ConnectionState.Connected || targetCity == null) {
+                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCity);
                 return;
             }
 
             var callback = new WriteCityCallback(result => {
                 mWTCity = null;
-                NotifyOnWriteResponse(result, WatchConstants.GattTarget.WTCityInfo);
+                NotifyOnWriteResponse(result, WatchConstants.GattTarget.WTCity);
             });
             DSTCityInfo.DSTSetting nativeDstSetting = NativeConverter.GetNativeDstSetting(dstSetting);
             CityReaderWriter.WriteWTCity(mServiceWrapper.Service, ConnectWatchClient, callback, targetCity,
@@ -796,8 +791,8 @@ namespace SyraZo.Droid
         /// </summary>
         public override void WriteWT5City(WT5CityInfo wt5CityInfo) {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
-                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCityInfo);
+            if (ConnectionState != ConnectionState.Connected) {
+                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCity);
                 return;
             }
             if ((wt5CityInfo.WTCity1 == null) ||
@@ -806,7 +801,7 @@ namespace SyraZo.Droid
                 (wt5CityInfo.WTCity4 == null) ||
                 (wt5CityInfo.WTCity5 == null)) {
                 Log.Warn("SyraZo", "WriteWT5City() argument is null.");
-                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCityInfo);
+                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCity);
                 return;
             }
             if ((!(wt5CityInfo.WTCity1 is AndroidCity)) ||
@@ -815,7 +810,7 @@ namespace SyraZo.Droid
                 (!(wt5CityInfo.WTCity4 is AndroidCity)) ||
                 (!(wt5CityInfo.WTCity5 is AndroidCity))) {
                 Log.Warn("SyraZo", "WriteWT5City() WT City instance is unsupported class.");
-                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCityInfo);
+                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCity);
                 return;
             }
 
@@ -823,7 +818,7 @@ namespace SyraZo.Droid
             var callback = new WriteCityCallback(result => {
                 // Only the single world time city cache is cleared. WT5CityInfo is never cached.
                 mWTCity = null;
-                NotifyOnWriteResponse(result, WatchConstants.GattTarget.WTCityInfo);
+                NotifyOnWriteResponse(result, WatchConstants.GattTarget.WTCity);
             });
             AndroidCity city1 = wt5CityInfo.WTCity1 as AndroidCity;
             AndroidCity city2 = wt5CityInfo.WTCity2 as AndroidCity;
@@ -847,8 +842,8 @@ namespace SyraZo.Droid
 
         public override void WriteSwapHTWTCity() {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
-                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.ReplaceHWCity);
+            if (ConnectionState != ConnectionState.Connected) {
+                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.SwapHTWTCity);
                 return;
             }
 
@@ -856,15 +851,15 @@ namespace SyraZo.Droid
             var callback = new WriteCityCallback(result => {
                 mHTCity = null;
                 mWTCity = null;
-                NotifyOnWriteResponse(result, WatchConstants.GattTarget.ReplaceHWCity);
+                NotifyOnWriteResponse(result, WatchConstants.GattTarget.SwapHTWTCity);
             });
             CityReaderWriter.WriteReplaceHTWT(mServiceWrapper.Service, ConnectWatchClient, callback);
         }
 
         public override void WriteSwapHTWTCity(int wtCityNo) {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
-                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.ReplaceHWCity);
+            if (ConnectionState != ConnectionState.Connected) {
+                NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.SwapHTWTCity);
                 return;
             }
 
@@ -872,7 +867,7 @@ namespace SyraZo.Droid
             var callback = new WriteCityCallback(result => {
                 mHTCity = null;
                 mWTCity = null;
-                NotifyOnWriteResponse(result, WatchConstants.GattTarget.ReplaceHWCity);
+                NotifyOnWriteResponse(result, WatchConstants.GattTarget.SwapHTWTCity);
             });
             CityReaderWriter.WriteReplaceHTWT(mServiceWrapper.Service, ConnectWatchClient, callback, wtCityNo);
         }
@@ -883,15 +878,15 @@ namespace SyraZo.Droid
         /// </summary>
         public override void ReadWTCity() {
             // 接続状態チェック
-            if (ConnectionState != ConnectionState.ServiceDiscovered) {
-                NotifyOnUpdatedResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCityInfo, null);
+            if (ConnectionState != ConnectionState.Connected) {
+                NotifyOnUpdatedResponse(WatchConstants.GattResult.ConnectionError, WatchConstants.GattTarget.WTCity, null);
                 return;
             }
 
             var callback = new WriteCityCallback(result => {
                 mHTCity = null;
                 mWTCity = null;
-                NotifyOnUpdatedResponse(result, WatchConstants.GattTarget.WTCityInfo, null);
+                NotifyOnUpdatedResponse(result, WatchConstants.GattTarget.WTCity, null);
             });
             CityReaderWriter.ReadWTCity(mServiceWrapper.Service, ConnectWatchClient, callback);
         }
@@ -902,7 +897,7 @@ namespace SyraZo.Droid
         /// server.
         /// </summary>
         public override void KeepConnection() {
-            if (ConnectionState == ConnectionState.ServiceDiscovered) {
+            if (ConnectionState == ConnectionState.Connected) {
                 var manager = ConnectWatchClient.ExtendConnectingServer;
                 if (manager != null) {
                     manager.RequestExtention();
@@ -1087,7 +1082,7 @@ namespace SyraZo.Droid
         }
 
         private void RequestReadCityNameForHarbor() {
-            var target = WatchConstants.GattTarget.CityName;
+            var target = WatchConstants.GattTarget.CityNameForHarbor;
             if (mWatchFeatureService == null) {
                 NotifyOnUpdatedResponse(WatchConstants.GattResult.ConnectionError, target, null);
                 return;
@@ -1115,7 +1110,7 @@ namespace SyraZo.Droid
         }
 
         private void RequestWriteCityNameForHarbor(byte[] value) {
-            var target = WatchConstants.GattTarget.CityName;
+            var target = WatchConstants.GattTarget.CityNameForHarbor;
             if (mWatchFeatureService == null) {
                 NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, target);
                 return;
@@ -1254,7 +1249,7 @@ namespace SyraZo.Droid
         /// Tide data has no cache check and is always read from the watch.
         /// </summary>
         private void RequestReadTideData() {
-            var target = WatchConstants.GattTarget.TideDataStandard;
+            var target = WatchConstants.GattTarget.TideData;
             if (mWatchFeatureService == null) {
                 NotifyOnUpdatedResponse(WatchConstants.GattResult.ConnectionError, target, null);
                 return;
@@ -1266,7 +1261,7 @@ namespace SyraZo.Droid
         }
 
         private void RequestWriteTideData(byte[] value) {
-            var target = WatchConstants.GattTarget.TideDataStandard;
+            var target = WatchConstants.GattTarget.TideData;
             if (mWatchFeatureService == null) {
                 NotifyOnWriteResponse(WatchConstants.GattResult.ConnectionError, target);
                 return;
@@ -1285,16 +1280,16 @@ namespace SyraZo.Droid
         private void RequestReadTideData(WatchConstants.GattTarget target) {
             sbyte unit;
             switch (target) {
-                case WatchConstants.GattTarget.TideData2:
+                case WatchConstants.GattTarget.TideDataQW3482TideSetting:
                     unit = 2;
                     break;
-                case WatchConstants.GattTarget.TideData3:
+                case WatchConstants.GattTarget.TideDataQW3482User1:
                     unit = 3;
                     break;
-                case WatchConstants.GattTarget.TideData4:
+                case WatchConstants.GattTarget.TideDataQW3482User2:
                     unit = 4;
                     break;
-                case WatchConstants.GattTarget.TideData5:
+                case WatchConstants.GattTarget.TideDataQW3482User3:
                     unit = 5;
                     break;
                 default:
@@ -1317,16 +1312,16 @@ namespace SyraZo.Droid
         private void RequestWriteTideData(WatchConstants.GattTarget target, byte[] value) {
             sbyte unit;
             switch (target) {
-                case WatchConstants.GattTarget.TideData2:
+                case WatchConstants.GattTarget.TideDataQW3482TideSetting:
                     unit = 2;
                     break;
-                case WatchConstants.GattTarget.TideData3:
+                case WatchConstants.GattTarget.TideDataQW3482User1:
                     unit = 3;
                     break;
-                case WatchConstants.GattTarget.TideData4:
+                case WatchConstants.GattTarget.TideDataQW3482User2:
                     unit = 4;
                     break;
-                case WatchConstants.GattTarget.TideData5:
+                case WatchConstants.GattTarget.TideDataQW3482User3:
                     unit = 5;
                     break;
                 default:
@@ -2186,7 +2181,7 @@ namespace SyraZo.Droid
                 // reads for other units are ignored here and leave no callback consumed.
                 if (unit == -1 || unit == 16) {
                     Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
-                        var callback = GetAndRemove(mReadCallbackMap, WatchConstants.GattTarget.CityName);
+                        var callback = GetAndRemove(mReadCallbackMap, WatchConstants.GattTarget.CityNameForHarbor);
                         callback?.Invoke(NativeConverter.GetGattResult(status), value);
                     });
                 }
@@ -2197,7 +2192,7 @@ namespace SyraZo.Droid
                 // pending CityName write.
                 if (unit == -1 || unit == 16) {
                     Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
-                        var callback = GetAndRemove(mWriteCallbackMap, WatchConstants.GattTarget.CityName);
+                        var callback = GetAndRemove(mWriteCallbackMap, WatchConstants.GattTarget.CityNameForHarbor);
                         callback?.Invoke(NativeConverter.GetGattResult(status));
                     });
                 }
@@ -2265,26 +2260,26 @@ namespace SyraZo.Droid
             }
 
             public override void OnReadTideData(int status, sbyte unit, byte[] value) {
-                var target = WatchConstants.GattTarget.TideDataStandard;
+                var target = WatchConstants.GattTarget.TideData;
                 // Units 0 and 1 both map to the standard tide target, and 2 to 5 map to TideData2
                 // to TideData5. Any other unit is logged and dropped, so a pending callback for it
                 // stays registered.
                 switch(unit) {
                     case (sbyte)0:
                     case (sbyte)1:
-                        target = WatchConstants.GattTarget.TideDataStandard;
+                        target = WatchConstants.GattTarget.TideData;
                         break;
                     case (sbyte)2:
-                        target = WatchConstants.GattTarget.TideData2;
+                        target = WatchConstants.GattTarget.TideDataQW3482TideSetting;
                         break;
                     case (sbyte)3:
-                        target = WatchConstants.GattTarget.TideData3;
+                        target = WatchConstants.GattTarget.TideDataQW3482User1;
                         break;
                     case (sbyte)4:
-                        target = WatchConstants.GattTarget.TideData4;
+                        target = WatchConstants.GattTarget.TideDataQW3482User2;
                         break;
                     case (sbyte)5:
-                        target = WatchConstants.GattTarget.TideData5;
+                        target = WatchConstants.GattTarget.TideDataQW3482User3;
                         break;
                     default:
                         Log.Warn("SyraZo", "AndroidConnectingWatch OnReadTideData() unknown unit=" + unit);
@@ -2297,25 +2292,25 @@ namespace SyraZo.Droid
             }
 
             public override void OnWriteTideData(int status, sbyte unit) {
-                var target = WatchConstants.GattTarget.TideDataStandard;
+                var target = WatchConstants.GattTarget.TideData;
                 // Same unit-to-target mapping as for tide reads. An unknown unit is logged and
                 // dropped with no write response.
                 switch (unit) {
                     case (sbyte)0:
                     case (sbyte)1:
-                        target = WatchConstants.GattTarget.TideDataStandard;
+                        target = WatchConstants.GattTarget.TideData;
                         break;
                     case (sbyte)2:
-                        target = WatchConstants.GattTarget.TideData2;
+                        target = WatchConstants.GattTarget.TideDataQW3482TideSetting;
                         break;
                     case (sbyte)3:
-                        target = WatchConstants.GattTarget.TideData3;
+                        target = WatchConstants.GattTarget.TideDataQW3482User1;
                         break;
                     case (sbyte)4:
-                        target = WatchConstants.GattTarget.TideData4;
+                        target = WatchConstants.GattTarget.TideDataQW3482User2;
                         break;
                     case (sbyte)5:
-                        target = WatchConstants.GattTarget.TideData5;
+                        target = WatchConstants.GattTarget.TideDataQW3482User3;
                         break;
                     default:
                         Log.Warn("SyraZo", "AndroidConnectingWatch OnReadTideData() unknown unit=" + unit);

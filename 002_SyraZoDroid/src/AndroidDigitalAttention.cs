@@ -1,3 +1,4 @@
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidDigitalAttention))]
 namespace SyraZo.Droid {
     using Native;
     using System.Collections.Generic;
@@ -29,13 +30,13 @@ namespace SyraZo.Droid {
                     var handTypeList = new List<HandType>();
                     // 各針自動運針機能設定値をハンドタイプのリストに変換
                     if ((nativeInfo.AutoHandSetHands & 1) != 0) {
-                        handTypeList.Add(HandType.Hour);
+                        handTypeList.Add(HandType.HomeTimeHour12);
                     }
                     if ((nativeInfo.AutoHandSetHands & 2) != 0) {
-                        handTypeList.Add(HandType.Minute);
+                        handTypeList.Add(HandType.HomeTimeMinute);
                     }
                     if ((nativeInfo.AutoHandSetHands & 4) != 0) {
-                        handTypeList.Add(HandType.Second);
+                        handTypeList.Add(HandType.HomeTimeSecond);
                     }
                     dataList.Add(new DigitalAttentionData {
                         Date = nativeInfo.Date,

@@ -9,8 +9,10 @@ using Java.Lang;
 using Xamarin.Forms;
 using Math = System.Math;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidFindMeManager))]
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     /// <summary>
     /// Manages the phone-finder sound selection, preview playback and volume, and forwards state
     /// changes from the shared FindMeHandler.

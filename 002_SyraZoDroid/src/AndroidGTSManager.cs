@@ -1,3 +1,4 @@
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidGTSManager))]
 namespace SyraZo.Droid {
     using Native;
     using System;
@@ -121,12 +122,12 @@ namespace SyraZo.Droid {
                 Com.Dordario.Syrazo.Ble.Common.OnExtraBleEventListenerChangeTimeZoneType nativeType) {
             if (nativeType ==
                     Com.Dordario.Syrazo.Ble.Common.OnExtraBleEventListenerChangeTimeZoneType.ChangeCity) {
-                return ChangeTimeZoneType.City;
+                return ChangeTimeZoneType.ChangeCity;
             } else if (nativeType ==
                     Com.Dordario.Syrazo.Ble.Common.OnExtraBleEventListenerChangeTimeZoneType.ChangeUnknown) {
-                return ChangeTimeZoneType.Unknown;
+                return ChangeTimeZoneType.ChangeUnknown;
             }
-            return ChangeTimeZoneType.None;
+            return ChangeTimeZoneType.Change;
         }
     }
 }

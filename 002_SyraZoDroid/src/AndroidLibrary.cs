@@ -8,8 +8,10 @@ using Com.Dordario.Syrazo.Ble.Client;
 using Com.Dordario.Syrazo.Util;
 using PrivacySetting = SyraZo.Native.PrivacySetting;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidLibrary))]
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     /// <summary>
     /// Android 側のライブラリ本体
     /// </summary>

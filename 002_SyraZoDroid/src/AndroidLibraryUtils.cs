@@ -2,6 +2,7 @@ using SyraZo.Native;
 using Xamarin.Forms;
 using Com.Dordario.Syrazo.Util;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidLibraryUtils))]
 namespace SyraZo.Droid
 {
     /// <summary>
@@ -16,13 +17,13 @@ namespace SyraZo.Droid
             // a separate code instead of throwing.
             switch (type)
             {
-                case NotifyMessageType.Information:
+                case NotifyMessageType.Application:
                     SyraZoUtil.NotifyMessage(Forms.Context.ApplicationContext, msg, 4);
                     break;
-                case NotifyMessageType.Alert:
+                case NotifyMessageType.ApplicationWithRingtone:
                     SyraZoUtil.NotifyMessage(Forms.Context.ApplicationContext, msg, 100);
                     break;
-                case NotifyMessageType.Error:
+                case NotifyMessageType.Other:
                     SyraZoUtil.NotifyMessage(Forms.Context.ApplicationContext, msg, 101);
                     break;
                 default:

@@ -5,8 +5,10 @@ using Com.Dordario.Syrazo.Util;
 using System;
 using System.Collections.Generic;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidLocationAndHeightManager))]
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     using LocationAndHeightManager = Com.Dordario.Syrazo.Location.LocationAndHeightManager;
     /// <summary>
     /// Bridges the native location and altitude manager to the shared interface: it stores test

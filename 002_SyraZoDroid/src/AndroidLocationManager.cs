@@ -12,8 +12,10 @@ using Com.Dordario.Syrazo.Airdata.Dstinfo;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidLocationManager))]
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     public class AndroidLocationManager : Java.Lang.Object, ILocationManager, LocationSettings.IOnStateChangeListener
     {
         public event EventHandler<LocationManagerStateUpdateEventArgs> OnLocationManagerStateUpdated = delegate { };

@@ -3,6 +3,7 @@ using SyraZo.Native;
 
 using Com.Dordario.Syrazo.Util;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidLog))]
 namespace SyraZo.Droid
 {
     using Log = Com.Dordario.Syrazo.Util.Log;

@@ -90,7 +90,7 @@ namespace SyraZo.Droid
                 return;
             }
 
-            new ConnectingWatchWriter(watch, WatchConstants.GattTarget.GtNotificationManager, (args) =>
+            new ConnectingWatchWriter(watch, WatchConstants.GattTarget.NotificationManager, (args) =>
             {
                 OnWriteNotificationManagerResponse(this, new WriteNotificationManagerResponseEventArgs()
                 {
@@ -119,7 +119,7 @@ namespace SyraZo.Droid
                 return;
             }
 
-            new ConnectingWatchReader(watch, WatchConstants.GattTarget.GtNotificationManager, (args) =>
+            new ConnectingWatchReader(watch, WatchConstants.GattTarget.NotificationManager, (args) =>
             {
                 OnUpdateNotificationManagerResponse(this, new UpdateNotificationManagerResponseEventArgs()
                 {

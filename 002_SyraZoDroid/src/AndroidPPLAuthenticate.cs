@@ -42,11 +42,11 @@ namespace SyraZo.Droid {
         /// </summary>
         private PPLSerialStatus GetSerialStatusFromSerial(string serial) {
             if (serial == null) {
-                return PPLSerialStatus.Unknown;
+                return PPLSerialStatus.Incomplete;
             } else if (serial == "NG") {
-                return PPLSerialStatus.NG;
+                return PPLSerialStatus.Failed;
             }
-            return PPLSerialStatus.OK;
+            return PPLSerialStatus.Success;
         }
 
         public void RequestAuthenticate(string identifier) {
@@ -56,7 +56,7 @@ namespace SyraZo.Droid {
             if (watchInfo == null) {
                 OnAuthenticateFinished(this, new OnAuthenticateFinishedEventArgs {
                     Identifier = identifier,
-                    ResultStatus = PPLSerialStatus.Unknown,
+                    ResultStatus = PPLSerialStatus.Incomplete,
                 });
                 return;
             }

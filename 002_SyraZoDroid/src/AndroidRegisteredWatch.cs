@@ -12,6 +12,7 @@ using Xamarin.Forms;
 
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     /// <summary>
     /// Android 側の WatchInfo のラッパー
     /// </summary>
@@ -56,7 +57,7 @@ namespace SyraZo.Droid
             byte[] dataForDisplay = null;
             // Analytics data comes from WatchInfo directly. The other types are read from the
             // display cache, and any type not listed gives null.
-            if (type == WatchConstants.DisplayDataType.Analytics)
+            if (type == WatchConstants.DisplayDataType.GoogleAnalytics)
             {
                 dataForDisplay = WatchInfo.GetTransGoogleAnalyticsData();
             }
@@ -65,11 +66,11 @@ namespace SyraZo.Droid
                 var remoteValueCache = WatchInfo.RemoteValueCacheForDisplay;
                 switch (type)
                 {
-                    case WatchConstants.DisplayDataType.Version:
+                    case WatchConstants.DisplayDataType.AirDataVersionInformation:
                         dataForDisplay = remoteValueCache.Get(BleConstants.GattUuid.DordarioWatchFeaturesService,
                             BleConstants.GattUuid.DordarioVersionInformation);
                         break;
-                    case WatchConstants.DisplayDataType.ModuleId:
+                    case WatchConstants.DisplayDataType.ModuleID:
                         dataForDisplay = remoteValueCache.Get(BleConstants.GattUuid.DordarioWatchFeaturesService,
                             BleConstants.GattUuid.DordarioModuleId);
                         break;

@@ -16,6 +16,7 @@ using EventInfo = Com.Dordario.Syrazo.Calendar.ScheduleTimerServer.EventInfo;
 
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     /// <summary>
     /// Bridges the watch schedule-timer feature to the Android preferences and the schedule timer
     /// server, turning Java event objects into yyMMddHHmm UTC strings and back.

@@ -6,6 +6,7 @@ using Java.Lang;
 
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     public class AndroidSelfCheck : ISelfCheck
     {
         private readonly ServiceWrapper mServiceWrapper = ServiceWrapper.Instance;

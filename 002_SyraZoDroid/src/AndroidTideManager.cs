@@ -9,6 +9,7 @@ using Com.Dordario.Syrazo.Util;
 
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     /// <summary>
     /// Supplies tide port data from the preloaded port lists, adds time-zone information from the
     /// port's coordinates, and forwards tide settings to the watch.
@@ -162,7 +163,7 @@ namespace SyraZo.Droid
                         Area = port.Area,
                         Latitude = port.Latitude,
                         Longitude = port.Longitude,
-                        ComponentTideType = ComponentTideType.FourComponent,
+                        ComponentTideType = ComponentTideType.ComponentTide4,
                     });
                 }
                 foreach (var port in syraZo.Port60ComponentTideInfoList)
@@ -175,7 +176,7 @@ namespace SyraZo.Droid
                         Area = port.Area,
                         Latitude = port.Latitude,
                         Longitude = port.LongitudeApp,
-                        ComponentTideType = ComponentTideType.HarmonicComponent,
+                        ComponentTideType = ComponentTideType.ComponentTide60,
                     });
                 }
 

@@ -7,8 +7,10 @@ using Com.Dordario.Syrazo.Util;
 using Java.IO;
 using BluetoothDevice = Android.Bluetooth.BluetoothDevice;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyraZo.Droid.AndroidWatchDataManager))]
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     public class AndroidWatchDataManager : global::SyraZo.Native.IWatchDataManager
     {
         private readonly ServiceWrapper mServiceWrapper = ServiceWrapper.Instance;
@@ -67,13 +69,13 @@ namespace SyraZo.Droid
 
         public bool IsEnabledAutoDownload(global::SyraZo.Native.WatchData watchData)
         {
-            return (watchData == global::SyraZo.Native.WatchData.CepMobile)
+            return (watchData == global::SyraZo.Native.WatchData.CEP)
                    && (SyraZoPrefs.IsCEPDataAutoDownloadEnabled(mServiceWrapper.Service));
         }
 
         public void SetEnabledAutoDownload(global::SyraZo.Native.WatchData watchData, bool enable)
         {
-            if (watchData == global::SyraZo.Native.WatchData.CepMobile)
+            if (watchData == global::SyraZo.Native.WatchData.CEP)
             {
                 SyraZoPrefs.SetCEPDataAutoDownloadEnabled(mServiceWrapper.Service, enable);
             }
@@ -88,7 +90,7 @@ namespace SyraZo.Droid
                 // A null device is passed on purpose. The completion event then carries a null
                 // Watch, because there is no connected device to report.
                 NotifyOnWatchDataTransmitCompleted(null, watchData, false,
-                    global::SyraZo.Native.WatchDataCannotTransmitReason.None);
+                    global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown);
                 return;
             }
 
@@ -96,26 +98,26 @@ namespace SyraZo.Droid
             {
                 StartLogAndPointMemoryDataTransmit(connectingWatch.ConnectWatchClient);
             }
-            else if ((watchData == global::SyraZo.Native.WatchData.SplitTime)
-                     || (watchData == global::SyraZo.Native.WatchData.SplitTimeSingle)
-                     || (watchData == global::SyraZo.Native.WatchData.LapTime)
-                     || (watchData == global::SyraZo.Native.WatchData.LapTimeSingle)
-                     || (watchData == global::SyraZo.Native.WatchData.ExerciseQw3475)
+            else if ((watchData == global::SyraZo.Native.WatchData.Split)
+                     || (watchData == global::SyraZo.Native.WatchData.SplitSingle)
+                     || (watchData == global::SyraZo.Native.WatchData.Lap)
+                     || (watchData == global::SyraZo.Native.WatchData.LapSingle)
+                     || (watchData == global::SyraZo.Native.WatchData.ExerciseQW3475)
                      || (watchData == global::SyraZo.Native.WatchData.Dive)
                      || (watchData == global::SyraZo.Native.WatchData.Fish))
             {
                 StartDataTransmitOnConvoyDataReceiveServer(connectingWatch.ConnectWatchClient, watchData);
             }
-            else if ((watchData == global::SyraZo.Native.WatchData.Course) && (group != null))
+            else if ((watchData == global::SyraZo.Native.WatchData.CourseDataAndPOI) && (group != null))
             {
                 StartCourseDataTransmit(connectingWatch.ConnectWatchClient, group);
             }
-            else if (watchData == global::SyraZo.Native.WatchData.CepMobile)
+            else if (watchData == global::SyraZo.Native.WatchData.CEP)
             {
                 StartCEPDataTransmit(connectingWatch.ConnectWatchClient);
             }
-            else if ((watchData == global::SyraZo.Native.WatchData.ActivityLogForQw3475)
-                     || (watchData == global::SyraZo.Native.WatchData.GpsLogForQw3475))
+            else if ((watchData == global::SyraZo.Native.WatchData.ActivityAndGpsLogQW3475)
+                     || (watchData == global::SyraZo.Native.WatchData.ActivityAndGpsLogQW3475))
             {
                 StartActivityAndGpsLogDataTransmit(connectingWatch.ConnectWatchClient);
             }
@@ -124,7 +126,7 @@ namespace SyraZo.Droid
                 // Any data kind not handled above is reported at once as a failed transfer with
                 // reason None. This includes Course with a null group.
                 NotifyOnWatchDataTransmitCompleted(connectingWatch.BluetoothDevice, watchData, false,
-                    global::SyraZo.Native.WatchDataCannotTransmitReason.None);
+                    global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown);
             }
         }
 
@@ -141,7 +143,7 @@ namespace SyraZo.Droid
             if (connectingWatch == null)
             {
                 NotifyOnWatchDataTransmitCompleted(null, watchData, false,
-                    global::SyraZo.Native.WatchDataCannotTransmitReason.None);
+                    global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown);
                 return;
             }
 
@@ -189,7 +191,7 @@ namespace SyraZo.Droid
         {
             // Only CEP data can be downloaded. For every other kind, the downloaded event fires at
             // once with Success false, so callers always get exactly one reply.
-            if (watchData == global::SyraZo.Native.WatchData.CepMobile)
+            if (watchData == global::SyraZo.Native.WatchData.CEP)
             {
                 Com.Dordario.Syrazo.Airdata.Cep.CEPFileUploader.UploadForceAsync(mServiceWrapper.Service,
                     new CEPFileUploadedListener(success =>
@@ -215,7 +217,7 @@ namespace SyraZo.Droid
             // Three storage backends are used. CEP data lives in app files, courses live in
             // per-group files, and everything else lives in the database, keyed by the native data
             // kind.
-            if (watchData == global::SyraZo.Native.WatchData.CepMobile)
+            if (watchData == global::SyraZo.Native.WatchData.CEP)
             {
                 foreach (var fileName in Com.Dordario.Syrazo.Airdata.Cep.CEPData.GetCEPFileNames(
                     mServiceWrapper.Service))
@@ -223,7 +225,7 @@ namespace SyraZo.Droid
                     list.Add(fileName);
                 }
             }
-            else if (watchData == global::SyraZo.Native.WatchData.Course)
+            else if (watchData == global::SyraZo.Native.WatchData.CourseDataAndPOI)
             {
                 foreach (var file in Com.Dordario.Syrazo.Airdata.Course.CourseData.GetCourseAndPOIFiles(group))
                 {
@@ -251,11 +253,11 @@ namespace SyraZo.Droid
         {
             // For CEP data the fileName is ignored and all CEP data is deleted, so deleting a
             // single CEP file is not possible through this path.
-            if (watchData == global::SyraZo.Native.WatchData.CepMobile)
+            if (watchData == global::SyraZo.Native.WatchData.CEP)
             {
                 Com.Dordario.Syrazo.Airdata.Cep.CEPData.DeleteAllData(mServiceWrapper.Service);
             }
-            else if (watchData == global::SyraZo.Native.WatchData.Course)
+            else if (watchData == global::SyraZo.Native.WatchData.CourseDataAndPOI)
             {
                 // The course file is located by name in the shared course directory. The group
                 // argument is not used to build the path.
@@ -273,11 +275,11 @@ namespace SyraZo.Droid
 
         public void DeleteAllTransmittedData(global::SyraZo.Native.WatchData watchData, string group)
         {
-            if (watchData == global::SyraZo.Native.WatchData.CepMobile)
+            if (watchData == global::SyraZo.Native.WatchData.CEP)
             {
                 Com.Dordario.Syrazo.Airdata.Cep.CEPData.DeleteAllData(mServiceWrapper.Service);    
             }
-            else if (watchData == global::SyraZo.Native.WatchData.Course)
+            else if (watchData == global::SyraZo.Native.WatchData.CourseDataAndPOI)
             {
                 Com.Dordario.Syrazo.Airdata.Course.CourseData.DeleteAllData(group);
             }
@@ -336,7 +338,7 @@ namespace SyraZo.Droid
             var list = new List<string>();
 
             // Only courses are grouped. Every other kind returns an empty list.
-            if (watchData == global::SyraZo.Native.WatchData.Course)
+            if (watchData == global::SyraZo.Native.WatchData.CourseDataAndPOI)
             {
                 foreach (var group in Com.Dordario.Syrazo.Airdata.Course.CourseData.GroupList)
                 {
@@ -356,14 +358,14 @@ namespace SyraZo.Droid
                     new global::SyraZo.Native.OnWatchDataDeleteCompletedEventArgs
                     {
                         WatchData = watchData, Success = false,
-                        Reason = global::SyraZo.Native.WatchDataCannotTransmitReason.None,
+                        Reason = global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown,
                     });
                 return;
             }
 
             // Only course data can be deleted on the watch. Any other kind gets an immediate
             // failed delete-completed event.
-            if (watchData == global::SyraZo.Native.WatchData.Course)
+            if (watchData == global::SyraZo.Native.WatchData.CourseDataAndPOI)
             {
                 DeleteCourseData(connectingWatch.ConnectWatchClient);
             }
@@ -373,7 +375,7 @@ namespace SyraZo.Droid
                     new global::SyraZo.Native.OnWatchDataDeleteCompletedEventArgs
                     {
                         WatchData = watchData, Success = false,
-                        Reason = global::SyraZo.Native.WatchDataCannotTransmitReason.None,
+                        Reason = global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown,
                     });
             }
         }
@@ -407,8 +409,8 @@ namespace SyraZo.Droid
             {
                 // Route data is always reported as Course, matching the kind the writer uses for
                 // course transfers.
-                NotifyOnWatchDataTransmitCompleted(null, global::SyraZo.Native.WatchData.Course, false,
-                    global::SyraZo.Native.WatchDataCannotTransmitReason.None);
+                NotifyOnWatchDataTransmitCompleted(null, global::SyraZo.Native.WatchData.CourseDataAndPOI, false,
+                    global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown);
                 return;
             }
 
@@ -449,8 +451,8 @@ namespace SyraZo.Droid
             var list = new List<global::SyraZo.Native.ReceivedWatchData>();
             // Activity and GPS logs for this model are stored in split parts. They are served by
             // GetReceivedActivityAndGpsLogDataList, so they are excluded here.
-            if ((watchData == global::SyraZo.Native.WatchData.ActivityLogForQw3475)
-                || (watchData == global::SyraZo.Native.WatchData.GpsLogForQw3475))
+            if ((watchData == global::SyraZo.Native.WatchData.ActivityAndGpsLogQW3475)
+                || (watchData == global::SyraZo.Native.WatchData.ActivityAndGpsLogQW3475))
             {
                 return list;
             }
@@ -482,8 +484,8 @@ namespace SyraZo.Droid
             var list = new List<global::SyraZo.Native.ReceivedActivityAndGpsLogData>();
             // This is the mirror of the guard in GetReceivedWatchDataList. Only the two split-log
             // kinds are returned here.
-            if ((watchData != global::SyraZo.Native.WatchData.ActivityLogForQw3475)
-                && (watchData != global::SyraZo.Native.WatchData.GpsLogForQw3475))
+            if ((watchData != global::SyraZo.Native.WatchData.ActivityAndGpsLogQW3475)
+                && (watchData != global::SyraZo.Native.WatchData.ActivityAndGpsLogQW3475))
             {
                 return list;
             }
@@ -621,7 +623,7 @@ namespace SyraZo.Droid
             {
                 Log.Warn("SyraZo", "StartDataTransmitOnConvoyDataReceiveServer() not found ConvoyDataReceiveServer.");
                 NotifyOnWatchDataTransmitCompleted(connectWatchClient.Device, watchData, false,
-                    global::SyraZo.Native.WatchDataCannotTransmitReason.None);
+                    global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown);
                 return;
             }
 
@@ -630,19 +632,19 @@ namespace SyraZo.Droid
             Com.Dordario.Syrazo.Ble.Client.ConvoyDataReceiveServer.DataType dataType = null;
             switch (watchData)
             {
-                case global::SyraZo.Native.WatchData.SplitTime:
+                case global::SyraZo.Native.WatchData.Split:
                     dataType = Com.Dordario.Syrazo.Ble.Client.ConvoyDataReceiveServer.DataType.Split;
                     break;
-                case global::SyraZo.Native.WatchData.SplitTimeSingle:
+                case global::SyraZo.Native.WatchData.SplitSingle:
                     dataType = Com.Dordario.Syrazo.Ble.Client.ConvoyDataReceiveServer.DataType.SplitSingle;
                     break;
-                case global::SyraZo.Native.WatchData.LapTime:
+                case global::SyraZo.Native.WatchData.Lap:
                     dataType = Com.Dordario.Syrazo.Ble.Client.ConvoyDataReceiveServer.DataType.Lap;
                     break;
-                case global::SyraZo.Native.WatchData.LapTimeSingle:
+                case global::SyraZo.Native.WatchData.LapSingle:
                     dataType = Com.Dordario.Syrazo.Ble.Client.ConvoyDataReceiveServer.DataType.LapSingle;
                     break;
-                case global::SyraZo.Native.WatchData.ExerciseQw3475:
+                case global::SyraZo.Native.WatchData.ExerciseQW3475:
                     dataType = Com.Dordario.Syrazo.Ble.Client.ConvoyDataReceiveServer.DataType.ExerciseQw3475;
                     break;
                 case global::SyraZo.Native.WatchData.Dive:
@@ -660,7 +662,7 @@ namespace SyraZo.Droid
                 Log.Warn("SyraZo",
                     "StartDataTransmitOnConvoyDataReceiveServer() unsupported WatchData type. type=" + watchData);
                 NotifyOnWatchDataTransmitCompleted(connectWatchClient.Device, watchData, false,
-                    global::SyraZo.Native.WatchDataCannotTransmitReason.None);
+                    global::SyraZo.Native.WatchDataCannotTransmitReason.Unknown);
                 return;
             }
 
@@ -768,7 +770,7 @@ namespace SyraZo.Droid
                     Watch = new Watch(device), WatchData = NativeConverter.GetWatchData(nativeWatchData), Group = null,
                     ProgressState = canceled ? global::SyraZo.Native.WatchDataTransmitProgressState.Canceled :
                         (progress < 100) ? global::SyraZo.Native.WatchDataTransmitProgressState.Transmitting :
-                        global::SyraZo.Native.WatchDataTransmitProgressState.Finished,
+                        global::SyraZo.Native.WatchDataTransmitProgressState.Completed,
                     Progress = (uint) progress
                 });
         }
@@ -874,13 +876,10 @@ namespace SyraZo.Droid
             OnActivityAndGpsLogReceived.Invoke(this,
                 new global::SyraZo.Native.OnActivityAndGpsLogReceivedEventArgs
                 {
-                    // The data kind is chosen from the watch model. A QW3475 is reported as the
-                    // activity log and any other model as the GPS log, even though both payloads
-                    // are always included.
+                    // The shared side has one data kind for the activity and GPS logs, which both
+                    // payloads are reported under.
                     Watch = watch,
-                    WatchData = (watch.WatchModel == WatchConstants.WatchModel.QW3475) ?
-                        global::SyraZo.Native.WatchData.ActivityLogForQw3475 :
-                        global::SyraZo.Native.WatchData.GpsLogForQw3475,
+                    WatchData = global::SyraZo.Native.WatchData.ActivityAndGpsLogQW3475,
                     ACTLogHeaderData = actLogHeaderData, ACTLogData = actLogData, ACTLapData = actLapData,
                     GPSLogHeaderData = gpsLogHeaderData, GPSLogData = gpsLogData,
                 });

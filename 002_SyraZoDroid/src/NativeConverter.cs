@@ -43,20 +43,20 @@ namespace SyraZo.Droid
             WatchModel replaceSrcModel = WatchUtils.GetWatchModelFromModelName(config.MWatchReplaceSrcModel);
             // A set but unknown source name throws rather than being silently ignored, so a typo
             // in the config stops model detection instead of leaving the swap inactive.
-            if (config.MWatchReplaceSrcModel != null && replaceSrcModel == WatchModel.INVALID)
+            if (config.MWatchReplaceSrcModel != null && replaceSrcModel == WatchModel.Unknown)
             {
                 throw new System.Exception("can not replace WatchModel. watch_replace_src_model=" + config.MWatchReplaceSrcModel);
             }
             WatchModel replaceDstModel = WatchUtils.GetWatchModelFromModelName(config.MWatchReplaceDstModel);
             // The same rule applies to the destination. Both names are validated on every call,
             // even when the device's model is not the source model.
-            if (config.MWatchReplaceDstModel != null && replaceDstModel == WatchModel.INVALID)
+            if (config.MWatchReplaceDstModel != null && replaceDstModel == WatchModel.Unknown)
             {
                 throw new System.Exception("can not replace WatchModel. watch_replace_dst_model=" + config.MWatchReplaceDstModel);
             }
             // With only one of source or destination configured, both sides are not valid and no
             // swap happens; no exception is thrown in that case.
-            if (replaceSrcModel != WatchModel.INVALID && replaceDstModel != WatchModel.INVALID 
+            if (replaceSrcModel != WatchModel.Unknown && replaceDstModel != WatchModel.Unknown 
                 && watchModel == replaceSrcModel)
             {
                 // 機種置換を行います。
@@ -74,11 +74,11 @@ namespace SyraZo.Droid
         /// </summary>
         private static WatchModel GetWatchModelNoReplace(SyraZoUtil.DeviceType deviceType)
         {
-            if (deviceType == SyraZoUtil.DeviceType.DordarioEqb700) return WatchModel.DORDARIO_EQB_700;
-            if (deviceType == SyraZoUtil.DeviceType.DordarioEqb501) return WatchModel.DORDARIO_EQB_501;
-            if (deviceType == SyraZoUtil.DeviceType.SheenShb100) return WatchModel.SHEEN_SHB_100;
-            if (deviceType == SyraZoUtil.DeviceType.SheenShb200) return WatchModel.SHEEN_SHB_200;
-            if (deviceType == SyraZoUtil.DeviceType.DordarioStb1000) return WatchModel.DORDARIO_STB_1000;
+            if (deviceType == SyraZoUtil.DeviceType.DordarioEqb700) return WatchModel.EQB_700;
+            if (deviceType == SyraZoUtil.DeviceType.DordarioEqb501) return WatchModel.EQB_501;
+            if (deviceType == SyraZoUtil.DeviceType.SheenShb100) return WatchModel.SHB_100;
+            if (deviceType == SyraZoUtil.DeviceType.SheenShb200) return WatchModel.SHB_200;
+            if (deviceType == SyraZoUtil.DeviceType.DordarioStb1000) return WatchModel.STB_1000;
             if (deviceType == SyraZoUtil.DeviceType.Gpw2000) return WatchModel.GPW_2000;
             if (deviceType == SyraZoUtil.DeviceType.GstB100) return WatchModel.GST_B100;
             if (deviceType == SyraZoUtil.DeviceType.MrgG2000) return WatchModel.MRG_G2000;
@@ -95,7 +95,7 @@ namespace SyraZo.Droid
             if (deviceType == SyraZoUtil.DeviceType.OcwT4000) return WatchModel.OCW_T4000;
             // LiwB1000 pairs with LIW_W510 here, and the reverse mapping uses the same pair. Keep
             // both directions in step when changing it.
-            if (deviceType == SyraZoUtil.DeviceType.LiwB1000) return WatchModel.LIW_W510;
+            if (deviceType == SyraZoUtil.DeviceType.LiwB1000) return WatchModel.LIW_B1000;
             if (deviceType == SyraZoUtil.DeviceType.GprB1000) return WatchModel.GPR_B1000;
             if (deviceType == SyraZoUtil.DeviceType.GmwB5000) return WatchModel.GMW_B5000;
             if (deviceType == SyraZoUtil.DeviceType.GwB5600) return WatchModel.GW_B5600;
@@ -131,7 +131,7 @@ namespace SyraZo.Droid
             if (deviceType == SyraZoUtil.DeviceType.EcbS100) return WatchModel.ECB_S100;
             if (deviceType == SyraZoUtil.DeviceType.MsgB100) return WatchModel.MSG_B100;
 
-            return WatchModel.INVALID;
+            return WatchModel.Unknown;
         }
 
         /// <summary>
@@ -144,18 +144,18 @@ namespace SyraZo.Droid
             // SyraZo設定ファイルの機種置換を行います。
             Com.Dordario.Syrazo.Application.SyraZoConfig config = SyraZoApplication.Instance.Config;
             WatchModel replaceSrcModel = WatchUtils.GetWatchModelFromModelName(config.MWatchReplaceSrcModel);
-            if (config.MWatchReplaceSrcModel != null && replaceSrcModel == WatchModel.INVALID)
+            if (config.MWatchReplaceSrcModel != null && replaceSrcModel == WatchModel.Unknown)
             {
                 throw new System.Exception("can not replace WatchModel. watch_replace_src_model=" + config.MWatchReplaceSrcModel);
             }
             WatchModel replaceDstModel = WatchUtils.GetWatchModelFromModelName(config.MWatchReplaceDstModel);
-            if (config.MWatchReplaceDstModel != null && replaceDstModel == WatchModel.INVALID)
+            if (config.MWatchReplaceDstModel != null && replaceDstModel == WatchModel.Unknown)
             {
                 throw new System.Exception("can not replace WatchModel. watch_replace_dst_model=" + config.MWatchReplaceDstModel);
             }
             // The swap is applied before the native lookup, so the destination model must itself
             // have a case in the switch below. Otherwise the swapped result is null.
-            if (replaceSrcModel != WatchModel.INVALID && replaceDstModel != WatchModel.INVALID
+            if (replaceSrcModel != WatchModel.Unknown && replaceDstModel != WatchModel.Unknown
                 && watchModel == replaceSrcModel)
             {
                 // 機種置換を行います。
@@ -175,17 +175,17 @@ namespace SyraZo.Droid
         {
             switch (watchModel)
             {
-                case WatchModel.DORDARIO_STB_1000:
+                case WatchModel.STB_1000:
                     return SyraZoUtil.DeviceType.DordarioStb1000;
-                case WatchModel.DORDARIO_EQB_501:
+                case WatchModel.EQB_501:
                     return SyraZoUtil.DeviceType.DordarioEqb501;
-                case WatchModel.DORDARIO_EQB_600:
+                case WatchModel.EQB_600:
                     return SyraZoUtil.DeviceType.DordarioEqb600;
-                case WatchModel.DORDARIO_EQB_700:
+                case WatchModel.EQB_700:
                     return SyraZoUtil.DeviceType.DordarioEqb700;
-                case WatchModel.SHEEN_SHB_100:
+                case WatchModel.SHB_100:
                     return SyraZoUtil.DeviceType.SheenShb100;
-                case WatchModel.SHEEN_SHB_200:
+                case WatchModel.SHB_200:
                     return SyraZoUtil.DeviceType.SheenShb200;
                 case WatchModel.GPW_2000:
                     return SyraZoUtil.DeviceType.Gpw2000;
@@ -215,7 +215,7 @@ namespace SyraZo.Droid
                     return SyraZoUtil.DeviceType.OcwT3000;
                 case WatchModel.OCW_T4000:
                     return SyraZoUtil.DeviceType.OcwT4000;
-                case WatchModel.LIW_W510:
+                case WatchModel.LIW_B1000:
                     return SyraZoUtil.DeviceType.LiwB1000;
                 case WatchModel.GPR_B1000:
                     return SyraZoUtil.DeviceType.GprB1000;
@@ -302,15 +302,15 @@ namespace SyraZo.Droid
         {
             if (status == 0)
             {
-                return GattResult.SUCCESS;
+                return GattResult.Success;
             }
             else if (status == 130)
             {
-                return GattResult.NOT_ENABLED;
+                return GattResult.Failed;
             }
             else
             {
-                return GattResult.FAILED;
+                return GattResult.Failed;
             }
         }
 
@@ -322,13 +322,13 @@ namespace SyraZo.Droid
         {
             if (connectionState == ConnectionStatus.Connecting)
             {
-                return Native.ConnectionState.CONNECTING;
+                return Native.ConnectionState.Connecting;
             }
             else if (connectionState == ConnectionStatus.Connected)
             {
-                return Native.ConnectionState.CONNECTED;
+                return Native.ConnectionState.Connected;
             }
-            return Native.ConnectionState.DISCONNECTED;
+            return Native.ConnectionState.Disconnected;
         }
 
         /// <summary>
@@ -344,67 +344,67 @@ namespace SyraZo.Droid
                 || kindsOfConnection == 1
                 || kindsOfConnection == 5)
             {
-                return isNewConnect ? KindOfConnection.NORMAL_NEW : KindOfConnection.NORMAL_RECONNECTION;
+                return isNewConnect ? KindOfConnection.NewConnect : KindOfConnection.Reconnect;
             }
             else if (kindsOfConnection == 9
                      || kindsOfConnection == 10)
             {
-                return isNewConnect ? KindOfConnection.OKTH_NEW : KindOfConnection.OKTH_RECONNECTION;
+                return isNewConnect ? KindOfConnection.Unknown : KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 13)
             {
-                return KindOfConnection.SOC_NEW;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 14)
             {
-                return KindOfConnection.OKTH_OPTION;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 2)
             {
-                return KindOfConnection.UAP_NEW;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 11)
             {
-                return KindOfConnection.UAP_NEW_WAITING;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 3)
             {
-                return KindOfConnection.WPTCH;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 4)
             {
-                return KindOfConnection.UAP_NEGOTIATION_WAITING;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 12)
             {
-                return KindOfConnection.UAP_RECONNECTION;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 6)
             {
-                return KindOfConnection.UNKNOWN_FAILED;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == -2)
             {
-                return KindOfConnection.ALL_DISCONNECTED;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 7)
             {
-                return KindOfConnection.UAP_NEW_WATCHING;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 8)
             {
-                return KindOfConnection.UAP_NEW_WATCHING_WAITING;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == 17)
             {
-                return KindOfConnection.OTHER_TIME_SOUND_SYNC_DEVICE_CONNECTED;
+                return KindOfConnection.Unknown;
             }
             else if (kindsOfConnection == -3)
             {
-                return KindOfConnection.DISCONNECT_BLE_OFF;
+                return KindOfConnection.Unknown;
             }
 
-            return KindOfConnection.NONE;
+            return KindOfConnection.Unknown;
         }
 
         /// <summary>
@@ -416,35 +416,35 @@ namespace SyraZo.Droid
         {
             if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.DstInfo)
             {
-                return Native.AirData.DST_INFO;
+                return Native.AirData.Dst;
             }
             else if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.LeapSecond)
             {
-                return Native.AirData.LEAP_SECOND;
+                return Native.AirData.LeapSecond;
             }
             else if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.WatchSoft)
             {
-                return Native.AirData.WATCH_SOFT;
+                return Native.AirData.WatchSoft;
             }
             else if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.Map)
             {
-                return Native.AirData.MAP;
+                return Native.AirData.Map;
             }
             else if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.SonyFirm)
             {
-                return Native.AirData.SONY_FIRM;
+                return Native.AirData.SonyFirm;
             }
             else if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.DordarioFirm)
             {
-                return Native.AirData.DORDARIO_FIRM;
+                return Native.AirData.DordarioFirm;
             }
             else if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.BleFirm)
             {
-                return Native.AirData.BLE_FIRM;
+                return Native.AirData.BLEFirm;
             }
             else if (nativeAirDataType == Com.Dordario.Syrazo.Airdata.AirData.Type.SotbWatchSoft)
             {
-                return Native.AirData.SOTB_WATCH_SOFT;
+                return Native.AirData.SOTBWatchSoft;
             }
 
             throw new NotImplementedException("unknown AirData type: " + nativeAirDataType);
@@ -456,35 +456,35 @@ namespace SyraZo.Droid
         /// </summary>
         public static Com.Dordario.Syrazo.Airdata.AirData.Type GetNativeAirData(Native.AirData airData)
         {
-            if (airData == Native.AirData.DST_INFO)
+            if (airData == Native.AirData.Dst)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.DstInfo;
             }
-            else if (airData == Native.AirData.LEAP_SECOND)
+            else if (airData == Native.AirData.LeapSecond)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.LeapSecond;
             }
-            else if (airData == Native.AirData.WATCH_SOFT)
+            else if (airData == Native.AirData.WatchSoft)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.WatchSoft;
             }
-            else if (airData == Native.AirData.MAP)
+            else if (airData == Native.AirData.Map)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.Map;
             }
-            else if (airData == Native.AirData.SONY_FIRM)
+            else if (airData == Native.AirData.SonyFirm)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.SonyFirm;
             }
-            else if (airData == Native.AirData.DORDARIO_FIRM)
+            else if (airData == Native.AirData.DordarioFirm)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.DordarioFirm;
             }
-            else if (airData == Native.AirData.BLE_FIRM)
+            else if (airData == Native.AirData.BLEFirm)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.BleFirm;
             }
-            else if (airData == Native.AirData.SOTB_WATCH_SOFT)
+            else if (airData == Native.AirData.SOTBWatchSoft)
             {
                 return Com.Dordario.Syrazo.Airdata.AirData.Type.SotbWatchSoft;
             }
@@ -501,22 +501,22 @@ namespace SyraZo.Droid
         {
             if (reasonOnConvoy == -1)
             {
-                return AirDataCannotUpdatedReason.BATTERY_LOW;
+                return AirDataCannotUpdatedReason.LowBattery;
             }
             else if (reasonOnConvoy == -2)
             {
-                return AirDataCannotUpdatedReason.CONNECTING_TIME_OR_SOUND_SYNCING_DEVICE;
+                return AirDataCannotUpdatedReason.Unknown;
             }
             else if (reasonOnConvoy == 1)
             {
-                return AirDataCannotUpdatedReason.CONNECTING_TIME_AUTO_ADJUST_OTHER_DEVICE;
+                return AirDataCannotUpdatedReason.Unknown;
             }
             else if (reasonOnConvoy == 2)
             {
-                return AirDataCannotUpdatedReason.ANTENNA;
+                return AirDataCannotUpdatedReason.Unknown;
             }
 
-            return AirDataCannotUpdatedReason.UNKNOWN;
+            return AirDataCannotUpdatedReason.Unknown;
         }
 
         /// <summary>
@@ -527,26 +527,26 @@ namespace SyraZo.Droid
         {
             if (reasonOnConvoy == -1)
             {
-                return WatchDataCannotTransmitReason.UNEXPECTED_ERROR;
+                return WatchDataCannotTransmitReason.Unknown;
             }
             else if (reasonOnConvoy == -2)
             {
-                return WatchDataCannotTransmitReason.BATTERY_LOW;
+                return WatchDataCannotTransmitReason.LowBattery;
             }
             else if (reasonOnConvoy == -3)
             {
-                return WatchDataCannotTransmitReason.TIME_OR_SOUND_SYNCING_DEVICE;
+                return WatchDataCannotTransmitReason.Unknown;
             }
             else if (reasonOnConvoy == 1)
             {
-                return WatchDataCannotTransmitReason.OLD_AIR_DATA;
+                return WatchDataCannotTransmitReason.Unknown;
             }
             else if (reasonOnConvoy == 2)
             {
-                return WatchDataCannotTransmitReason.OTHER;
+                return WatchDataCannotTransmitReason.Unknown;
             }
 
-            return WatchDataCannotTransmitReason.UNEXPECTED_ERROR;
+            return WatchDataCannotTransmitReason.Unknown;
         }
 
         /// <summary>
@@ -588,14 +588,14 @@ namespace SyraZo.Droid
         {
             if (nativeDstSetting == Com.Dordario.Syrazo.Application.DSTCityInfo.DSTSetting.DstOn)
             {
-                return CityConstants.DstSetting.DST_ON;
+                return CityConstants.DstSetting.ON;
             }
             else if (nativeDstSetting == Com.Dordario.Syrazo.Application.DSTCityInfo.DSTSetting.DstOff)
             {
-                return CityConstants.DstSetting.DST_OFF;
+                return CityConstants.DstSetting.OFF;
             }
 
-            return CityConstants.DstSetting.DST_AUTO;
+            return CityConstants.DstSetting.Auto;
         }
 
         /// <summary>
@@ -604,11 +604,11 @@ namespace SyraZo.Droid
         /// </summary>
         public static Com.Dordario.Syrazo.Application.DSTCityInfo.DSTSetting GetNativeDstSetting(CityConstants.DstSetting dstSetting)
         {
-            if (dstSetting == CityConstants.DstSetting.DST_ON)
+            if (dstSetting == CityConstants.DstSetting.ON)
             {
                 return Com.Dordario.Syrazo.Application.DSTCityInfo.DSTSetting.DstOn;
             }
-            else if (dstSetting == CityConstants.DstSetting.DST_OFF)
+            else if (dstSetting == CityConstants.DstSetting.OFF)
             {
                 return Com.Dordario.Syrazo.Application.DSTCityInfo.DSTSetting.DstOff;
             }
@@ -624,31 +624,31 @@ namespace SyraZo.Droid
         {
             if (nativeWatchData == WatchDataType.Split)
             {
-                return Native.WatchData.MU101_LAP_SPLIT;
+                return Native.WatchData.Split;
 
             }
             else if (nativeWatchData == WatchDataType.SplitSingle)
             {
-                return Native.WatchData.MU101_LAP_SPLIT_SINGLE;
+                return Native.WatchData.SplitSingle;
 
             }
             else if (nativeWatchData == WatchDataType.Lap)
             {
-                return Native.WatchData.MU101_LAP_LAP;
+                return Native.WatchData.Lap;
 
             }
             else if (nativeWatchData == WatchDataType.LapSingle)
             {
-                return Native.WatchData.MU101_LAP_LAP_SINGLE;
+                return Native.WatchData.LapSingle;
 
             }
             else if (nativeWatchData == WatchDataType.Exercise)
             {
-                return Native.WatchData.EXERCISE;
+                return Native.WatchData.Exercise;
             }
             else if (nativeWatchData == WatchDataType.LogAndPointMemory)
             {
-                return Native.WatchData.LOG_AND_POINT_MEMORY;
+                return Native.WatchData.LogAndPointMemory;
             }
             else if (nativeWatchData == WatchDataType.Cep)
             {
@@ -656,47 +656,47 @@ namespace SyraZo.Droid
             }
             else if (nativeWatchData == WatchDataType.Course)
             {
-                return Native.WatchData.COURSE;
+                return Native.WatchData.CourseDataAndPOI;
             }
             else if (nativeWatchData == WatchDataType.ExerciseQw5594)
             {
-                return Native.WatchData.EXERCISE_QW5594;
+                return Native.WatchData.ExerciseQW5594;
             }
             else if (nativeWatchData == WatchDataType.ExerciseQw3475)
             {
-                return Native.WatchData.EXERCISE_QW3475;
+                return Native.WatchData.ExerciseQW3475;
             }
             else if (nativeWatchData == WatchDataType.ExerciseQw5602)
             {
-                return Native.WatchData.EXERCISE_QW5602;
+                return Native.WatchData.ExerciseQW5602;
             }
             else if (nativeWatchData == WatchDataType.Altitude)
             {
-                return Native.WatchData.ALTITUDE;
+                return Native.WatchData.Altitude;
             }
             else if (nativeWatchData == WatchDataType.ActivityAndGpsLogQw3475)
             {
-                return Native.WatchData.ACTIVITY_GPSLOG_QW3475;
+                return Native.WatchData.ActivityAndGpsLogQW3475;
             }
             else if (nativeWatchData == WatchDataType.ActivityAndGpsLogQw3481)
             {
-                return Native.WatchData.ACTIVITY_GPSLOG_QW3481;
+                return Native.WatchData.ActivityAndGpsLogQW3481;
             }
             else if (nativeWatchData == WatchDataType.Dive)
             {
-                return Native.WatchData.DIVE;
+                return Native.WatchData.Dive;
             }
             else if (nativeWatchData == WatchDataType.Fish)
             {
-                return Native.WatchData.FULL_FISH;
+                return Native.WatchData.Fish;
             }
             else if (nativeWatchData == WatchDataType.LifeLog)
             {
-                return Native.WatchData.LIFE_LOG;
+                return Native.WatchData.LifeLog;
             }
             else if (nativeWatchData == WatchDataType.QrCode)
             {
-                return Native.WatchData.QRCODE_HISTORY;
+                return Native.WatchData.QRCode;
             }
 
             throw new ArgumentException("Unknown argument. nativeWatchData=" + nativeWatchData);
@@ -708,31 +708,31 @@ namespace SyraZo.Droid
         /// </summary>
         public static WatchDataType GetNativeWatchData(Native.WatchData watchData)
         {
-            if (watchData == Native.WatchData.MU101_LAP_SPLIT)
+            if (watchData == Native.WatchData.Split)
             {
                 return WatchDataType.Split;
 
             }
-            else if (watchData == Native.WatchData.MU101_LAP_SPLIT_SINGLE)
+            else if (watchData == Native.WatchData.SplitSingle)
             {
                 return WatchDataType.SplitSingle;
 
             }
-            else if (watchData == Native.WatchData.MU101_LAP_LAP)
+            else if (watchData == Native.WatchData.Lap)
             {
                 return WatchDataType.Lap;
 
             }
-            else if (watchData == Native.WatchData.MU101_LAP_LAP_SINGLE)
+            else if (watchData == Native.WatchData.LapSingle)
             {
                 return WatchDataType.LapSingle;
 
             }
-            else if (watchData == Native.WatchData.EXERCISE)
+            else if (watchData == Native.WatchData.Exercise)
             {
                 return WatchDataType.Exercise;
             }
-            else if (watchData == Native.WatchData.LOG_AND_POINT_MEMORY)
+            else if (watchData == Native.WatchData.LogAndPointMemory)
             {
                 return WatchDataType.LogAndPointMemory;
             }
@@ -740,47 +740,47 @@ namespace SyraZo.Droid
             {
                 return WatchDataType.Cep;
             }
-            else if (watchData == Native.WatchData.COURSE)
+            else if (watchData == Native.WatchData.CourseDataAndPOI)
             {
                 return WatchDataType.Course;
             }
-            else if (watchData == Native.WatchData.EXERCISE_QW5594)
+            else if (watchData == Native.WatchData.ExerciseQW5594)
             {
                 return WatchDataType.ExerciseQw5594;
             }
-            else if (watchData == Native.WatchData.EXERCISE_QW3475)
+            else if (watchData == Native.WatchData.ExerciseQW3475)
             {
                 return WatchDataType.ExerciseQw3475;
             }
-            else if (watchData == Native.WatchData.EXERCISE_QW5602)
+            else if (watchData == Native.WatchData.ExerciseQW5602)
             {
                 return WatchDataType.ExerciseQw5602;
             }
-            else if (watchData == Native.WatchData.ALTITUDE)
+            else if (watchData == Native.WatchData.Altitude)
             {
                 return WatchDataType.Altitude;
             }
-            else if (watchData == Native.WatchData.ACTIVITY_GPSLOG_QW3475)
+            else if (watchData == Native.WatchData.ActivityAndGpsLogQW3475)
             {
                 return WatchDataType.ActivityAndGpsLogQw3475;
             }
-            else if (watchData == Native.WatchData.ACTIVITY_GPSLOG_QW3481)
+            else if (watchData == Native.WatchData.ActivityAndGpsLogQW3481)
             {
                 return WatchDataType.ActivityAndGpsLogQw3481;
             }
-            else if (watchData == Native.WatchData.DIVE)
+            else if (watchData == Native.WatchData.Dive)
             {
                 return WatchDataType.Dive;
             }
-            else if (watchData == Native.WatchData.FULL_FISH)
+            else if (watchData == Native.WatchData.Fish)
             {
                 return WatchDataType.Fish;
             }
-            else if (watchData == Native.WatchData.LIFE_LOG)
+            else if (watchData == Native.WatchData.LifeLog)
             {
                 return WatchDataType.LifeLog;
             }
-            else if (watchData == Native.WatchData.QRCODE_HISTORY)
+            else if (watchData == Native.WatchData.QRCode)
             {
                 return WatchDataType.QrCode;
             }
@@ -796,17 +796,17 @@ namespace SyraZo.Droid
         {
             if (nativeAccuracy == Android.Locations.Accuracy.Coarse)
             {
-                return AccuracyDroid.COARSE;
+                return AccuracyDroid.Coarse;
             }
             else if (nativeAccuracy == Android.Locations.Accuracy.Fine)
             {
-                return AccuracyDroid.FINE;
+                return AccuracyDroid.Fine;
             }
 
-            TelmeTec.Log.Warn("SyraZo", "GetAccuracy no mapped. nativeAccuracy=" +
+            Log.Warn("SyraZo", "GetAccuracy no mapped. nativeAccuracy=" +
                                                   nativeAccuracy.ToString());
 
-            return AccuracyDroid.FINE;
+            return AccuracyDroid.Fine;
         }
 
         /// <summary>
@@ -818,19 +818,19 @@ namespace SyraZo.Droid
             switch (nativeAccuracy)
             {
                 case Android.Locations.Accuracy.High:
-                    return HorizontalAccuracyDroid.HIGH;
+                    return HorizontalAccuracyDroid.High;
                 case Android.Locations.Accuracy.Medium:
-                    return HorizontalAccuracyDroid.MEDIUM;
+                    return HorizontalAccuracyDroid.Medium;
                 case Android.Locations.Accuracy.Low:
-                    return HorizontalAccuracyDroid.LOW;
+                    return HorizontalAccuracyDroid.Low;
                 case Android.Locations.Accuracy.NoRequirement:
-                    return HorizontalAccuracyDroid.NO_REQUIREMENT;
+                    return HorizontalAccuracyDroid.NoRequirement;
             }
 
-            TelmeTec.Log.Warn("SyraZo", "GetHorizontalAccuracy no mapped. nativeAccuracy=" +
+            Log.Warn("SyraZo", "GetHorizontalAccuracy no mapped. nativeAccuracy=" +
                                                   nativeAccuracy.ToString());
 
-            return HorizontalAccuracyDroid.HIGH;
+            return HorizontalAccuracyDroid.High;
         }
 
         /// <summary>
@@ -841,17 +841,17 @@ namespace SyraZo.Droid
         {
             switch (accuracy)
             {
-                case HorizontalAccuracyDroid.HIGH:
+                case HorizontalAccuracyDroid.High:
                     return Android.Locations.Accuracy.High;
-                case HorizontalAccuracyDroid.MEDIUM:
+                case HorizontalAccuracyDroid.Medium:
                     return Android.Locations.Accuracy.Medium;
-                case HorizontalAccuracyDroid.LOW:
+                case HorizontalAccuracyDroid.Low:
                     return Android.Locations.Accuracy.Low;
-                case HorizontalAccuracyDroid.NO_REQUIREMENT:
+                case HorizontalAccuracyDroid.NoRequirement:
                     return Android.Locations.Accuracy.NoRequirement;
             }
 
-            TelmeTec.Log.Warn("SyraZo", "GetNativeAccuracy (Horizontal) no mapped. accuracy=" +
+            Log.Warn("SyraZo", "GetNativeAccuracy (Horizontal) no mapped. accuracy=" +
                                                   accuracy.ToString());
 
             return Android.Locations.Accuracy.High;
@@ -866,36 +866,36 @@ namespace SyraZo.Droid
             switch (nativeAccuracy)
             {
                 case Android.Locations.Accuracy.High:
-                    return VerticalAccuracyDroid.HIGH;
+                    return VerticalAccuracyDroid.High;
                 case Android.Locations.Accuracy.Medium:
-                    return VerticalAccuracyDroid.MEDIUM;
+                    return VerticalAccuracyDroid.Medium;
                 case Android.Locations.Accuracy.Low:
-                    return VerticalAccuracyDroid.LOW;
+                    return VerticalAccuracyDroid.Low;
                 case Android.Locations.Accuracy.NoRequirement:
-                    return VerticalAccuracyDroid.NO_REQUIREMENT;
+                    return VerticalAccuracyDroid.NoRequirement;
             }
 
-            TelmeTec.Log.Warn("SyraZo", "GetVerticalAccuracy no mapped. nativeAccuracy=" +
+            Log.Warn("SyraZo", "GetVerticalAccuracy no mapped. nativeAccuracy=" +
                                                   nativeAccuracy.ToString());
 
-            return VerticalAccuracyDroid.HIGH;
+            return VerticalAccuracyDroid.High;
         }
 
         public static Android.Locations.Accuracy GetNativeAccuracy(VerticalAccuracyDroid accuracy)
         {
             switch (accuracy)
             {
-                case VerticalAccuracyDroid.HIGH:
+                case VerticalAccuracyDroid.High:
                     return Android.Locations.Accuracy.High;
-                case VerticalAccuracyDroid.MEDIUM:
+                case VerticalAccuracyDroid.Medium:
                     return Android.Locations.Accuracy.Medium;
-                case VerticalAccuracyDroid.LOW:
+                case VerticalAccuracyDroid.Low:
                     return Android.Locations.Accuracy.Low;
-                case VerticalAccuracyDroid.NO_REQUIREMENT:
+                case VerticalAccuracyDroid.NoRequirement:
                     return Android.Locations.Accuracy.NoRequirement;
             }
 
-            TelmeTec.Log.Warn("SyraZo", "GetNativeAccuracy (Vertical) no mapped. accuracy=" +
+            Log.Warn("SyraZo", "GetNativeAccuracy (Vertical) no mapped. accuracy=" +
                                                   accuracy.ToString());
 
             return Android.Locations.Accuracy.High;
@@ -910,19 +910,19 @@ namespace SyraZo.Droid
             switch (nativePower)
             {
                 case Android.Locations.Power.Low:
-                    return PowerRequirementDroid.LOW;
+                    return PowerRequirementDroid.Low;
                 case Android.Locations.Power.Medium:
-                    return PowerRequirementDroid.MEDIUM;
+                    return PowerRequirementDroid.Medium;
                 case Android.Locations.Power.High:
-                    return PowerRequirementDroid.HIGH;
+                    return PowerRequirementDroid.High;
                 case Android.Locations.Power.NoRequirement:
-                    return PowerRequirementDroid.NO_REQUIREMENT;
+                    return PowerRequirementDroid.NoRequirement;
             }
 
-            TelmeTec.Log.Warn("SyraZo", "GetPowerRequirement no mapped. nativePower=" +
+            Log.Warn("SyraZo", "GetPowerRequirement no mapped. nativePower=" +
                                                   nativePower.ToString());
 
-            return PowerRequirementDroid.HIGH;
+            return PowerRequirementDroid.High;
         }
 
         /// <summary>
@@ -932,17 +932,17 @@ namespace SyraZo.Droid
         {
             switch (powerRequirement)
             {
-                case PowerRequirementDroid.LOW:
+                case PowerRequirementDroid.Low:
                     return Android.Locations.Power.Low;
-                case PowerRequirementDroid.MEDIUM:
+                case PowerRequirementDroid.Medium:
                     return Android.Locations.Power.Medium;
-                case PowerRequirementDroid.HIGH:
+                case PowerRequirementDroid.High:
                     return Android.Locations.Power.High;
-                case PowerRequirementDroid.NO_REQUIREMENT:
+                case PowerRequirementDroid.NoRequirement:
                     return Android.Locations.Power.NoRequirement;
             }
 
-            TelmeTec.Log.Warn("SyraZo", "GetNativePower no mapped. powerRequirement=" +
+            Log.Warn("SyraZo", "GetNativePower no mapped. powerRequirement=" +
                                                   powerRequirement.ToString());
 
             return Android.Locations.Power.High;
@@ -958,7 +958,7 @@ namespace SyraZo.Droid
             if (nativeCountryCode == Com.Dordario.Syrazo.Location.CountryJudgmentServer.CountryType.Tw) { return CountryCode.TW; }
             if (nativeCountryCode == Com.Dordario.Syrazo.Location.CountryJudgmentServer.CountryType.Kr) { return CountryCode.KR; }
             if (nativeCountryCode == Com.Dordario.Syrazo.Location.CountryJudgmentServer.CountryType.Oth) { return CountryCode.OTH; }
-            return CountryCode.UNKNOWN;
+            return CountryCode.Unknown;
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ using SyraZo.Native;
 
 namespace SyraZo.Droid
 {
+    using SyraZo = Com.Dordario.Syrazo.Application.SyraZo;
     using AirData = Com.Dordario.Syrazo.Airdata.AirData;
     using WatchDataManager = Com.Dordario.Syrazo.Application.WatchDataManager;
     /// <summary>

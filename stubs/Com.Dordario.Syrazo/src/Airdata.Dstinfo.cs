@@ -92,7 +92,7 @@ namespace Com.Dordario.Syrazo.Airdata.Dstinfo
         public int GetDstRule(DstIdData dstIdData) => mDstRule;
 
         public bool IsSummerTime(long timeInMillis, DstIdData dstIdData) =>
-            SyraZo.Instance.AirData.DstInfo.DstRules.IsSummerTime(this, dstIdData, timeInMillis);
+            Application.SyraZo.Instance.AirData.DstInfo.DstRules.IsSummerTime(this, dstIdData, timeInMillis);
 
         /// <summary>Asks the device's own time-zone data, by the city's time-zone ID.</summary>
         public bool InvokeIsSummerTimeOnAndroidTimeZone(long timeInMillis)
@@ -215,7 +215,7 @@ namespace Com.Dordario.Syrazo.Airdata.Dstinfo
         /// <summary>The home city is the listed city in the device's time zone, else UTC.</summary>
         public static CityInfo GetHTCityInfo(Context context)
         {
-            var dstInfo = SyraZo.Instance.AirData.DstInfo;
+            var dstInfo = Application.SyraZo.Instance.AirData.DstInfo;
             foreach (var cityInfo in dstInfo.CityInfoList)
             {
                 if (cityInfo.TimeZoneId == TimeZoneInfo.Local.Id)
@@ -227,7 +227,7 @@ namespace Com.Dordario.Syrazo.Airdata.Dstinfo
         }
 
         public static bool IsEnableDstRule(int cityNo) =>
-            SyraZo.Instance.AirData.DstInfo.DstRules.Rules.ContainsKey(cityNo);
+            Application.SyraZo.Instance.AirData.DstInfo.DstRules.Rules.ContainsKey(cityNo);
     }
 
     public interface IOnRemoteRssiChangedListener

@@ -9,6 +9,7 @@ using Android.Content;
 using Android.Content.Res;
 using Com.Dordario.Syrazo.Airdata.Dstinfo;
 using Com.Dordario.Syrazo.Ble.Client;
+using Com.Dordario.Syrazo.Phonefinder;
 using Com.Dordario.Syrazo.Portdata;
 using Com.Dordario.Syrazo.Util;
 

@@ -151,6 +151,8 @@ namespace Com.Dordario.Syrazo.Ble.Client
             connection.OnServiceConnected(null, new LocalBinder(sService));
         }
 
+        public override IBinder OnBind(Intent intent) => new LocalBinder(this);
+
         public static bool IsBluetoothEnabled(Context context) => SyraZoUtil.GetBluetoothAdapter(context).IsEnabled;
 
         public IList<WatchInfo> AndUpdateWatchInfoList => mWatchInfoList;
@@ -248,7 +250,7 @@ namespace Com.Dordario.Syrazo.Ble.Client
         public void NotifyAirDataUpdateCancelRequest(BluetoothDevice device, AirData.Type type) { }
         public void NotifyWatchDataTransmitAskResult(BluetoothDevice device, WatchDataManager.WatchDataType type, bool transmit) { }
         public void NotifyWatchDataTransmitCancelRequest(BluetoothDevice device, WatchDataManager.WatchDataType type) { }
-        public void NotifySelectLogHeaderAndTransmit(BluetoothDevice device, IList<int> selected) { }
+        public void NotifySelectLogHeaderAndTransmit(BluetoothDevice device, IList<Java.Util.Calendar> selected) { }
         public void NotifyOnSetLiveCheckResult(bool alive)
         {
             foreach (var listener in mConnectionStateChangeListeners.ToArray())

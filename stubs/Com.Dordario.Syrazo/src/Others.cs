@@ -150,7 +150,7 @@ namespace Com.Dordario.Syrazo.Calendar
 
         public class EventInfo : Java.Lang.Object
         {
-            public EventInfo(string title, long startTime, long endTime, int otherSameScheduleCount, string timeZone)
+            public EventInfo(string title, long startTime, long endTime, int otherSameScheduleCount, int timeZone)
             {
                 Title = title;
                 StartTime = startTime;
@@ -163,7 +163,7 @@ namespace Com.Dordario.Syrazo.Calendar
             public long StartTime { get; }
             public long EndTime { get; }
             public int OtherSameScheduleCount { get; }
-            public string TimeZone { get; }
+            public int TimeZone { get; }
         }
 
         public static IList<AccountInfo> GetAccountInfoList(Context context) => new List<AccountInfo>();

@@ -96,7 +96,7 @@ namespace Com.Dordario.Syrazo.Util
         public static int GetLocationAndHeightVerticalAccuracy(Context context) => Get(context, "LocationAndHeightVerticalAccuracy", 0);
         public static int GetLocationAndHeightVerticalAccuracyFilter(Context context) => Get(context, "LocationAndHeightVerticalAccuracyFilter", 0);
         public static int GetNotificationWriteDataInterval(Context context) => Get(context, "NotificationWriteDataInterval", 0);
-        public static string GetPhoneFinderSoundName(Context context) => Get(context, "PhoneFinderSoundName", null);
+        public static string GetPhoneFinderSoundName(Context context) => Get<string>(context, "PhoneFinderSoundName", null);
         public static int GetPhoneFinderVolume(Context context) => Get(context, "PhoneFinderVolume", 0);
         public static int GetScanMode(Context context) => Get(context, "ScanMode", 0);
         public static CountryJudgmentServer.CountryType GetTestCountryCode(Context context) => Get(context, "TestCountryCode", CountryJudgmentServer.CountryType.Unknown);
