@@ -62,6 +62,8 @@ namespace Java.Lang
       return ctor == null ? null : (IJavaObject)ctor.Invoke(new object[] { handle, transfer });
     }
 
+    public static explicit operator float(Object value) => ((Number)value).FloatValue();
+
     public virtual void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
     protected virtual void Dispose(bool disposing) { }

@@ -19,8 +19,10 @@ namespace Android.Bluetooth
   public sealed partial class BluetoothDevice : Java.Lang.Object
   {
     internal BluetoothDevice(string address) { Address = address; }
+    BluetoothDevice(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     public string Address { get; }
+    public string Name => null;
 
     public override string ToString() => Address;
   }

@@ -1,0 +1,7 @@
+// Runtime members 005_Com (the Amap binding) needs beside the runtime stand-in: Java.Lang.IIterable.
+using Android.Runtime;
+
+namespace Java.Lang
+{
+  public partial interface IIterable : IJavaObject, Java.Interop.IJavaPeerable { }
+}
