@@ -64,6 +64,12 @@ namespace Java.Lang
 
     public static explicit operator float(Object value) => ((Number)value).FloatValue();
 
+    public static implicit operator Object(string value) => value == null ? null : new String(value);
+
+    public static explicit operator string(Object value) => value?.ToString();
+
+    public Class Class => Class.FromType(GetType());
+
     public virtual void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
     protected virtual void Dispose(bool disposing) { }

@@ -380,6 +380,8 @@ namespace Android.App
       public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { mDialog.SetButton((int)DialogButtonType.Positive, text, handler); return this; }
       public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { mDialog.SetButton((int)DialogButtonType.Negative, text, handler); return this; }
       public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { mDialog.SetButton((int)DialogButtonType.Neutral, text, handler); return this; }
+      public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(mDialog.Context.GetString(textId), handler);
+      public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(mDialog.Context.GetString(textId), handler);
       public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { mDialog.Items = items; mDialog.mItemsHandler = handler; return this; }
       public AlertDialog Create() => mDialog;
       public AlertDialog Show() { mDialog.Show(); return mDialog; }
@@ -418,6 +420,8 @@ namespace Android.App
       public Builder SetContentText(string text) { mNotification.ContentText = text; return this; }
       public Builder SetContentIntent(PendingIntent intent) { mNotification.ContentIntent = intent; return this; }
       public Builder SetSmallIcon(int icon) => this;
+      public Builder SetTicker(string tickerText) => this;
+      public Builder SetOngoing(bool ongoing) => this;
       public Builder SetAutoCancel(bool autoCancel) => this;
       public Builder SetDefaults([GeneratedEnum] NotificationDefaults defaults) => this;
       public Builder SetStyle(Style style) => this;

@@ -189,7 +189,20 @@ namespace Android.Content
 
   public partial class ClipData : Java.Lang.Object
   {
+    readonly List<Item> mItems = new List<Item>();
+
+    public ClipData(string label, string[] mimeTypes, Item item) { mItems.Add(item); }
     protected ClipData(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+    public int ItemCount => mItems.Count;
+    public Item GetItemAt(int index) => mItems[index];
+    public void AddItem(Item item) => mItems.Add(item);
+
+    public partial class Item : Java.Lang.Object
+    {
+      public Item(Android.Net.Uri uri) { Uri = uri; }
+      public Android.Net.Uri Uri { get; }
+    }
   }
 
   public sealed partial class ComponentName : Java.Lang.Object

@@ -20,6 +20,7 @@ namespace Android.Graphics.Drawables
     public Color? Tint { get; private set; }
     public ColorFilter ColorFilter { get; private set; }
 
+    public virtual Drawable Current => this;
     public virtual Drawable Mutate() => this;
     public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
     public virtual void SetTint(int tintColor) => Tint = new Color(tintColor);
@@ -54,6 +55,7 @@ namespace Android.Graphics.Drawables
 
   public partial class NinePatchDrawable : Drawable
   {
+    public NinePatchDrawable(Bitmap bitmap, byte[] chunk, Rect padding, string srcName) { }
     protected NinePatchDrawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
   }
 

@@ -63,12 +63,14 @@ namespace Android.Graphics
     public bool IsRecycled { get; private set; }
 
     public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
+    public static Bitmap CreateBitmap(int[] colors, int width, int height, Config config) => new Bitmap(width, height, config);
     public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Width, source.Height, source.GetConfig);
     public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => new Bitmap(width, height, source.GetConfig);
     public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(dstWidth, dstHeight, src.GetConfig);
 
     public void GetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height) { }
     public void Recycle() => IsRecycled = true;
+    public byte[] GetNinePatchChunk() => null;
 
     // Writes an empty image of the format (no pixels are kept).
     public bool Compress(CompressFormat format, int quality, Stream stream)

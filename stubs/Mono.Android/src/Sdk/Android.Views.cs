@@ -84,11 +84,14 @@ namespace Android.Views
     public LayerType LayerType { get; private set; }
     public virtual void SetLayerType(LayerType layerType, Paint paint) => LayerType = layerType;
     public virtual bool ClipToOutline { get; set; }
+    public virtual bool VerticalScrollBarEnabled { get; set; } = true;
+    public virtual bool HorizontalScrollBarEnabled { get; set; } = true;
     public virtual ViewOutlineProvider OutlineProvider { get; set; }
     public void InvalidateOutline() { }
     public bool DrawingCacheEnabled { get; set; }
     public Bitmap DrawingCache => DrawingCacheEnabled && Width > 0 && Height > 0 ? Bitmap.CreateBitmap(Width, Height, Bitmap.Config.Argb8888) : null;
     public void BuildDrawingCache() { }
+    public void BuildDrawingCache(bool autoScale) { }
     public void DestroyDrawingCache() { }
     public void RefreshDrawableState() { }
 
@@ -478,6 +481,8 @@ namespace Android.Views
   {
     public WindowManagerLayoutParams(int w, int h, [GeneratedEnum] WindowManagerTypes type, [GeneratedEnum] WindowManagerFlags flags, [GeneratedEnum] Format format)
       : base(w, h) { Type = type; Flags = flags; Format = format; }
+    public WindowManagerLayoutParams(int w, int h, int xpos, int ypos, [GeneratedEnum] WindowManagerTypes type, [GeneratedEnum] WindowManagerFlags flags, [GeneratedEnum] Format format)
+      : this(w, h, type, flags, format) { X = xpos; Y = ypos; }
 
     public WindowManagerTypes Type { get; set; }
     public WindowManagerFlags Flags { get; set; }

@@ -19,6 +19,8 @@ namespace AndroidX.Core.App
       public Builder SetContentText(string text) { mBuilder.SetContentText(text); return this; }
       public Builder SetContentIntent(PendingIntent intent) { mBuilder.SetContentIntent(intent); return this; }
       public Builder SetSmallIcon(int icon) => this;
+      public Builder SetTicker(string tickerText) => this;
+      public Builder SetOngoing(bool ongoing) => this;
       public Builder SetAutoCancel(bool autoCancel) => this;
       public Builder SetPriority(int pri) => this;
       public Builder SetDefaults(int defaults) => this;

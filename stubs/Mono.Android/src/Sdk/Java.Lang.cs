@@ -1,4 +1,5 @@
-// Stand-in for the boxed Java.Lang types of the SDK that the runtime part (src/Runtime/Java.Lang.cs) does not hold.
+// Stand-in for the Java.Lang types of the SDK that the runtime part (src/Runtime/Java.Lang.cs) does not hold: Float,
+// String, and Class.GetDeclaredField with Java.Lang.Reflect.Field over the managed peer's own fields.
 using System;
 using Android.Runtime;
 
@@ -19,5 +20,58 @@ namespace Java.Lang
     public override bool Equals(object obj) => obj is Float f && f.value == value;
     public override int GetHashCode() => value.GetHashCode();
     public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  }
+}
+
+namespace Java.Lang
+{
+  [Register("java/lang/String", DoNotGenerateAcw = true)]
+  public sealed partial class String : Object, ICharSequence
+  {
+    readonly string value;
+    public String(string value) { this.value = value; }
+    public char CharAt(int index) => value[index];
+    public int Length() => value.Length;
+    public ICharSequence SubSequenceFormatted(int start, int end) => new String(value.Substring(start, end - start));
+    public override bool Equals(object obj) => obj is String s && s.value == value;
+    public override int GetHashCode() => value.GetHashCode();
+    public override string ToString() => value;
+  }
+
+  public sealed partial class Class
+  {
+    // A field of the peer's managed class; the Android classes' private fields are not there, so asking for one
+    // throws NoSuchFieldException as a device without that field would.
+    public Reflect.Field GetDeclaredField(string name)
+    {
+      for (Type t = type; t != null; t = t.BaseType)
+      {
+        var field = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static |
+          System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+        if (field != null)
+          return new Reflect.Field(field);
+      }
+      throw new NoSuchFieldException(name);
+    }
+  }
+}
+
+namespace Java.Lang.Reflect
+{
+  public sealed partial class Field : Java.Lang.Object
+  {
+    readonly System.Reflection.FieldInfo mField;
+
+    internal Field(System.Reflection.FieldInfo field) { mField = field; }
+
+    public bool Accessible { get; set; }
+    public string Name => mField.Name;
+
+    public Java.Lang.Object Get(Java.Lang.Object obj)
+    {
+      if (!Accessible && !mField.IsPublic)
+        throw new IllegalAccessException(mField.Name);
+      return mField.GetValue(obj) as Java.Lang.Object;
+    }
   }
 }

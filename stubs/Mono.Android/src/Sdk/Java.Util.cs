@@ -243,6 +243,7 @@ namespace Java.Util
     Locale(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     // The .NET culture name of the locale, e.g. "en-US".
+    public string Script => "";
     internal string Tag => Country == "" ? Language : Language + "-" + Country;
 
     public string Language { get; }
