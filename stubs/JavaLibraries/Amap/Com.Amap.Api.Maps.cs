@@ -66,8 +66,11 @@ namespace Com.Amap.Api.Maps
 			callback?.OnFinish();
 		}
 
-		// Rendering never runs here, so no screenshot is taken.
-		public virtual void GetMapScreenShot(IOnMapScreenShotListener listener) { }
+		// Nothing is drawn here, so the screenshot is a blank bitmap of the screen's size, handed over as complete (status 1).
+		public virtual void GetMapScreenShot(IOnMapScreenShotListener listener)
+		{
+			listener?.OnMapScreenShot(Android.Graphics.Bitmap.CreateBitmap(ScreenWidth, ScreenHeight, Android.Graphics.Bitmap.Config.Argb8888), 1);
+		}
 
 		// What Android does when the map has loaded, is touched or a marker is tapped.
 		public void RaiseMapLoaded() => MapLoaded?.Invoke(this, EventArgs.Empty);
