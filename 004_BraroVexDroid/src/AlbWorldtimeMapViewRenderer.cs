@@ -15,7 +15,6 @@ using Font = Xamarin.Forms.Font;
 using View = Android.Views.View;
 using Point = Xamarin.Forms.Point;
 using CameraUpdate = Com.Amap.Api.Maps.CameraUpdate;
-using Xamarin.Forms.Platform.Android.AppCompat;
 using GestureStatus = Xamarin.Forms.GestureStatus;
 using System.IO;
 using System.ComponentModel;
@@ -1773,7 +1772,7 @@ namespace BraroVex.Droid
             }
         }
 
-        public void OnMapScreenShot2(Android.Graphics.Bitmap bitmap)
+        public void OnMapScreenShot(Android.Graphics.Bitmap bitmap)
         {
             lock (mSaveScreenShotLock)
             {

@@ -11,6 +11,7 @@ using Java.IO;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Debug = System.Diagnostics.Debug;
+using Rect = Android.Graphics.Rect;
 
 namespace BraroVex.Droid
 {

@@ -5,6 +5,7 @@ using Android.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using BraroVex;
+using Rect = Android.Graphics.Rect;
 
 namespace BraroVex.Droid {
     /// <summary>

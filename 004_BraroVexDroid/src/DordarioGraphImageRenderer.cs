@@ -6,6 +6,7 @@ using Android.Graphics;
 using ColorMatrix = Android.Graphics.ColorMatrix;
 using Math = System.Math;
 using Color = Java.Lang.Long;
+using Rect = Android.Graphics.Rect;
 
 namespace BraroVex.Droid
 {

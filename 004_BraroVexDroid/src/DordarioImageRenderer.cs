@@ -263,14 +263,14 @@ namespace BraroVex.Droid
 				}
 				else
 				{
-					// SrcIn is the default, so an unlisted mode tints like Laminate.
+					// SrcIn is the default, so an unlisted mode tints like the SrcIn mode.
 					PorterDuff.Mode pMode = PorterDuff.Mode.SrcIn;
 					switch (aMode)
 					{
-						case DordarioImage.FilterMode.Laminate:
+						case DordarioImage.FilterMode.SrcIn:
 							pMode = PorterDuff.Mode.SrcIn;
 							break;
-						case DordarioImage.FilterMode.OverDrawing:
+						case DordarioImage.FilterMode.SrcAtop:
 							pMode = PorterDuff.Mode.SrcAtop;
 							break;
 					}
@@ -378,7 +378,7 @@ namespace BraroVex.Droid
 		{
 			ImageView image = Control;
 			// This reads element before the null check below, so a null element throws here.
-			if (DordarioImage.MaskAnimationMode.None == element.MaskedAnimationMode)
+			if (DordarioImage.MaskAnimationMode.none == element.MaskedAnimationMode)
 			{
 				return;
 			}

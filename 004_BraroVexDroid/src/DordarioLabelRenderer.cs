@@ -223,12 +223,12 @@ namespace BraroVex.Droid
         }
 
         /// <summary>
-        /// Overload for callers that don't pick a family. It passes SansSerif, which the resolver
+        /// Overload for callers that don't pick a family. It passes Default, which the resolver
         /// below never reads.
         /// </summary>
         internal static Typeface ResolveTypeface(string designFont)
         {
-            return ResolveTypeface(designFont, DordarioLabel.DordarioLabelFontFamily.SansSerif);
+            return ResolveTypeface(designFont, DordarioLabel.DordarioLabelFontFamily.Default);
         }
 
         internal static Typeface ResolveTypeface(string designFont, DordarioLabel.DordarioLabelFontFamily nonJapaneseFontFamily)

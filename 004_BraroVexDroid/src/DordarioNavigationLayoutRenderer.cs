@@ -2,6 +2,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Android.Graphics;
 using BraroVex;
+using Rect = Android.Graphics.Rect;
 
 
 namespace BraroVex.Droid

@@ -27,12 +27,12 @@ namespace BraroVex.Droid
 				// the lookups below throw.
 				switch (cell.State)
 				{
-					case DordarioSectionCellState.WithIcon:
+					case DordarioSectionCellState.noIcon:
 						{
 							view = (context as Android.App.Activity).LayoutInflater.Inflate(Resource.Layout.DordarioSectionCell, null);
 							break;
 						}
-					case DordarioSectionCellState.WithIconAndNewLabel:
+					case DordarioSectionCellState.withNewIcon:
 						{
 							view = (context as Android.App.Activity).LayoutInflater.Inflate(Resource.Layout.DordarioSectionCellWithNewIcon, null);
 							break;

@@ -27,7 +27,7 @@ namespace BraroVex.Droid
 
             switch ( shapeType )
             {
-                case DordarioShapeView.ShapeType.Box:
+                case DordarioShapeView.ShapeType.Rectangle:
                     {
                         var gradientDrawable = new Android.Graphics.Drawables.GradientDrawable();
 
@@ -43,7 +43,7 @@ namespace BraroVex.Droid
                         break;
                     }
 
-                case DordarioShapeView.ShapeType.Rectangle:
+                case DordarioShapeView.ShapeType.Radii:
                     {
                         var density  = Resources.DisplayMetrics.Density;
                         var radiusPx = uiControl.CornerRadius * density;
@@ -67,7 +67,7 @@ namespace BraroVex.Droid
                         break;
                     }
 
-                case DordarioShapeView.ShapeType.Circle:
+                case DordarioShapeView.ShapeType.Oval:
                     {
                         var gradientDrawable = new Android.Graphics.Drawables.GradientDrawable();
 
@@ -79,7 +79,7 @@ namespace BraroVex.Droid
                         break;
                     }
 
-                case DordarioShapeView.ShapeType.DashLine:
+                case DordarioShapeView.ShapeType.DotLine:
                     {
                         // The line is drawn in OnDraw with a DashPathEffect, which needs software
                         // rendering to show its dashes.
@@ -104,7 +104,7 @@ namespace BraroVex.Droid
 
             var uiSeparator = Element as DordarioShapeView;
 
-            if ( ( uiSeparator != null ) && ( uiSeparator.Shape == DordarioShapeView.ShapeType.DashLine ) )
+            if ( ( uiSeparator != null ) && ( uiSeparator.Shape == DordarioShapeView.ShapeType.DotLine ) )
             {
                 using ( var paint = new Paint() )
                 {

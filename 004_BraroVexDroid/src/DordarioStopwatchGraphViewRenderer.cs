@@ -132,8 +132,8 @@ namespace BraroVex.Droid
         {
             switch (displayType)
             {
-                case DordarioStopwatchGraphView.StopwatchGraphDisplayType.TargetTimeOrOff:
-                    // TargetTimeOrOff decides from the data already set, so data has to be applied
+                case DordarioStopwatchGraphView.StopwatchGraphDisplayType.TargetTime:
+                    // TargetTime shows the target time, or Off, as decided from the data already set, so data has to be applied
                     // before the display type, as creation does.
                     if (mNativeStopwatchGraphView.HasTargetTime)
                     {

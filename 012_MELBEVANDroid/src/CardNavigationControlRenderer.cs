@@ -188,7 +188,7 @@ namespace MELBEVAN.Droid
 			if ((absX > absY) && (absX > FlickThreshold)) 
 			{
 				var owner = Owner.Element as CardNavigationControl;
-				owner.OnFlick (velocityX > 0 ? CardNavigationControl.FlickDirection.RIGHT : CardNavigationControl.FlickDirection.LEFT);
+				owner.OnFlick (velocityX > 0 ? CardNavigationControl.FlickDirection.Right : CardNavigationControl.FlickDirection.Left);
 				return true;
 			}
 			return false;

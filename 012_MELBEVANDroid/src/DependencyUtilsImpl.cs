@@ -33,6 +33,7 @@ using AlertDialog = Android.App.AlertDialog;
 using ActivityFlags = Android.Content.ActivityFlags;
 using Color = Android.Graphics.Color;
 using DialogInterface = Android.Content.IDialogInterface;
+using LocationManager = Android.Locations.LocationManager;
 
 using ImageSource = Xamarin.Forms.ImageSource;
 using Layout = Android.Text.Layout;
@@ -52,7 +53,7 @@ namespace MELBEVAN.Droid
 		const string SANS_SERIF_MEDIUM = "sans-serif-medium";
 		const string SANS_SERIF = "sans-serif";
 
-		IDordarioMusicPicker mCallback;
+		ICasioMusicPicker mCallback;
 
 		/// <summary>
 		/// DordarioLabelの幅を取得します
@@ -359,7 +360,7 @@ namespace MELBEVAN.Droid
 		/// </summary>
 		private void UpdateMultilineEllipsize(DordarioLabel aLabel, TextView aTextView, double aWidth)
 		{
-			if (DordarioLabel.DordarioLabelTruncate.END == aLabel.Ellipsize)
+			if (DordarioLabel.DordarioLabelTruncate.End == aLabel.Ellipsize)
 			{
 				TextUtils.TruncateAt ellipsize = TextUtils.TruncateAt.End;
 				if (aWidth <= 0)
@@ -962,11 +963,11 @@ namespace MELBEVAN.Droid
 
 		public void ShowStepTrackerCalendarAtDateQXVN8(string watchIdentifier, System.DateTime date)
 		{
-			MelbeVan.Instance.ShowStepTrackerCalendarAtDate(watchIdentifier, date, WatchName.MELBEVAN);
+			MelbeVan.Instance.ShowStepTrackerCalendarAtDate(watchIdentifier, date, WatchName.PRT_B50);
 		}
 		public void ShowStepTrackerTodayDetailQXVN8(string watchIdentifier)
 		{
-			MelbeVan.Instance.ShowStepTrackerTodayDetail(watchIdentifier, WatchName.MELBEVAN);
+			MelbeVan.Instance.ShowStepTrackerTodayDetail(watchIdentifier, WatchName.PRT_B50);
 		}
 
 		public void ShowActivityListQXVN8(string watchIdentifier)
@@ -981,7 +982,7 @@ namespace MELBEVAN.Droid
 
 		public void ShowLocationPointQXVN8(LocationPointData locationPoint, string watchIdentifier)
 		{
-			MelbeVan.Instance.ShowLocationPoint(locationPoint, watchIdentifier, WatchName.MELBEVAN);
+			MelbeVan.Instance.ShowLocationPoint(locationPoint, watchIdentifier, WatchName.PRT_B50);
 		}
 
 		public void ShowLocationIndicatorDialogQXVN8(string watchIdentifier)
@@ -1021,7 +1022,7 @@ namespace MELBEVAN.Droid
 		/// <param name="date"></param>
 		public void ShowStepTrackerCalendarAtDateQXVN9(string watchIdentifier, System.DateTime date)
 		{
-			MelbeVan.Instance.ShowStepTrackerCalendarAtDate(watchIdentifier, date, WatchName.FISH);
+			MelbeVan.Instance.ShowStepTrackerCalendarAtDate(watchIdentifier, date, WatchName.PRT_B70);
 		}
 
 		/// <summary>
@@ -1030,7 +1031,7 @@ namespace MELBEVAN.Droid
 		/// <param name="watchIdentifier"></param>
 		public void ShowStepTrackerTodayDetailQXVN9(string watchIdentifier)
 		{
-			MelbeVan.Instance.ShowStepTrackerTodayDetail(watchIdentifier, WatchName.FISH);
+			MelbeVan.Instance.ShowStepTrackerTodayDetail(watchIdentifier, WatchName.PRT_B70);
 		}
 
 		public void ShowActivityListQXVN9(string watchIdentifier)
@@ -1045,7 +1046,7 @@ namespace MELBEVAN.Droid
 
 		public void ShowLocationPointQXVN9(LocationPointData locationPoint, string watchIdentifier)
 		{
-			MelbeVan.Instance.ShowLocationPoint(locationPoint, watchIdentifier, WatchName.FISH);
+			MelbeVan.Instance.ShowLocationPoint(locationPoint, watchIdentifier, WatchName.PRT_B70);
 		}
 
 		public void ShowLocationIndicatorDialogQXVN9(string watchIdentifier)
@@ -1207,7 +1208,7 @@ namespace MELBEVAN.Droid
 		/// Only one pending picker callback is kept. A second launch before the result replaces the
 		/// first callback.
 		/// </summary>
-		public void LunchMusicPicker(IDordarioMusicPicker aCallback)
+		public void LunchMusicPicker(ICasioMusicPicker aCallback)
 		{
 			var activity = Xamarin.Forms.Forms.Context as MainActivity;
 

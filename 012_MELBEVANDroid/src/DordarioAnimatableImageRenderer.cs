@@ -12,11 +12,12 @@ using AView = Android.Views.View;
 using Color = Xamarin.Forms.Color;
 using Region = Android.Graphics.Region;
 using View = Xamarin.Forms.View;
+using Rect = Android.Graphics.Rect;
 
 namespace MELBEVAN.Droid
 {
     /// <summary>
-    /// Renders a DordarioAnimatableImage by drawing a scaled bitmap into a custom view, optionally
+    /// Renders a CasioAnimatableImage by drawing a scaled bitmap into a custom view, optionally
     /// clipped to a rectangle or a circle.
     /// </summary>
     public class DordarioAnimatableImageRenderer : ViewRenderer
@@ -59,15 +60,15 @@ namespace MELBEVAN.Droid
         {
             base.OnElementPropertyChanged(sender, e);
 
-            if (e.PropertyName.Equals(DordarioAnimatableImage.SourceProperty.PropertyName))
+            if (e.PropertyName.Equals(CasioAnimatableImage.SourceProperty.PropertyName))
             {
                 ReloadImage();
             }
-            else if (e.PropertyName.Equals(DordarioAnimatableImage.ClippingRectProperty.PropertyName))
+            else if (e.PropertyName.Equals(CasioAnimatableImage.ClippingRectProperty.PropertyName))
             {
                 UpdateClippingRect();
             }
-            else if (e.PropertyName.Equals(DordarioAnimatableImage.ClippingRadiusProperty.PropertyName))
+            else if (e.PropertyName.Equals(CasioAnimatableImage.ClippingRadiusProperty.PropertyName))
             {
                 UpdateClippingRadius();
             }
@@ -84,7 +85,7 @@ namespace MELBEVAN.Droid
             // it holds when it is entered.
             mNativeView.SetClippingMode(DordarioAnimatableImageView.ClippingModes.None);
 
-            var element = Element as DordarioAnimatableImage;
+            var element = Element as CasioAnimatableImage;
             var name = element.Source;
             if (!string.IsNullOrEmpty(name))
             {
@@ -200,7 +201,7 @@ namespace MELBEVAN.Droid
             if (mNativeView != null && !mNativeView.IsDisposed)
             {
                 mNativeView.SetClippingMode(DordarioAnimatableImageView.ClippingModes.ClipRect);
-                var rect = (Element as DordarioAnimatableImage).ClippingRect;
+                var rect = (Element as CasioAnimatableImage).ClippingRect;
                 // ClippingRect is in units and is converted to pixels, e.g. Left 10 at density 2
                 // gives 20.
                 mNativeView.ClippingRect = new RectF((float)(rect.Left * mDensity), (float)(rect.Top * mDensity),
@@ -214,7 +215,7 @@ namespace MELBEVAN.Droid
             if (mNativeView != null && !mNativeView.IsDisposed)
             {
                 mNativeView.SetClippingMode(DordarioAnimatableImageView.ClippingModes.ClipRadius);
-                var element = Element as DordarioAnimatableImage;
+                var element = Element as CasioAnimatableImage;
                 // The circle is always centred on the view; only the radius comes from the
                 // element, e.g. 40 x 40 units at density 2 gives centre (40, 40).
                 mNativeView.SetClippingRadius((float)(element.DisplayingWidth * mDensity / 2),

@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -18,7 +17,7 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.RecyclerView;
 using Android.Graphics;
 
-[assembly: ExportRenderer(typeof(DordarioEditableListView), typeof(DordarioEditableListViewRenderer))]
+[assembly: ExportRenderer(typeof(MELBEVAN.DordarioEditableListView), typeof(DordarioEditableListViewRenderer))]
 namespace MELBEVAN.Droid
 {
 	/// <summary>
@@ -278,6 +277,31 @@ namespace MELBEVAN.Droid
                 return PclListView.ItemSource.IndexOf(cellData);
             }
                 
+            /// <summary>
+            /// Builds a row: the rank badge (tv_rank), the cell's own view from CellImpl (none while
+            /// CellImpl is unset) and the move button (btn_move) holding the thumb (iv_move) that
+            /// starts a drag through the thumb touch listener.
+            /// </summary>
+			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+			{
+                var rootView = new LinearLayout(Context) { Orientation = Orientation.Horizontal };
+                rootView.AddView(new TextView(Context) { Id = Droid.Resource.Id.tv_rank });
+
+                View contentView = ListRenderer.CellImpl?.CreateView(Context, parent, PclListView, null);
+                if (contentView != null)
+                    rootView.AddView(contentView);
+
+                var moveButton = new FrameLayout(Context) { Id = Droid.Resource.Id.btn_move };
+                var thumb = new ImageView(Context) { Id = Droid.Resource.Id.iv_move };
+                if (ListRenderer.mThumbResId > 0)
+                    thumb.SetImageResource(ListRenderer.mThumbResId);
+                thumb.SetOnTouchListener(ListRenderer.mThumbTouchListener);
+                moveButton.AddView(thumb);
+                rootView.AddView(moveButton);
+
+                return new ListViewCellHolder(rootView, contentView, ListRenderer.CellImpl);
+			}
+
 			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 			{
                 // Rows stay blank until CellImpl has been set.

@@ -15,20 +15,17 @@ using AndroidX.Core.App;
 using AndroidX.Core.Content;
 
 using SyraZo;
-using SyraZo.ConcreteWatch;
 using BraroVex;
 using BraroVex.Droid;
 
 using Google.Android.Vending.Expansion.Downloader;
 
 using MELBEVAN.Resx;
-using MELBEVAN.Utils;
 
 using Xamarin.Forms.Platform.Android;
 
 using Java.Interop;
 using System.Globalization;
-using SyraZo.Connection;
 
 namespace MELBEVAN.Droid
 {

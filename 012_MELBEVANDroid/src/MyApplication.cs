@@ -28,6 +28,7 @@ using PT_EXTRA_Lib.MelbeVan.Native;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Log = SyraZo.Log;
+using Activity = Android.App.Activity;
 
 [assembly: Xamarin.Forms.Dependency(typeof(MELBEVAN.Droid.NotificationsManagerImpl))]
 namespace MELBEVAN.Droid
@@ -255,7 +256,7 @@ namespace MELBEVAN.Droid
         private static void HandleExceptions(object sender, UnhandledExceptionEventArgs e)
         {
             Exception exception = e.ExceptionObject as Exception;
-            Analytics.Instance.SendEventTracker("Exception", exception.GetType().Name, exception.Message + "|ST: " + exception.StackTrace);
+            Analytics.Instance.SendEventTracker("Exception", exception.GetType().Name, exception.Message + "|ST: " + exception.StackTrace, 0);
 
             Log.Debug("MyApplication", $"HandleExceptions() Name={exception.GetType().Name}");
         }
@@ -264,10 +265,10 @@ namespace MELBEVAN.Droid
         {
             switch (cmd)
             {
-                case NativeAppCommand.StartDemo:
+                case NativeAppCommand.StartDemoEscapeButton:
                     StartDemoEscapeButton();
                     break;
-                case NativeAppCommand.StopDemo:
+                case NativeAppCommand.StopDemoEscapeButton:
                     StopDemoEscapeButton();
                     break;
                 default:
@@ -368,7 +369,7 @@ namespace MELBEVAN.Droid
         {
             if (AppEventHandler != null)
             {
-                AppEventHandler(NativeAppEvent.EscapeDemoMode, null);
+                AppEventHandler(NativeAppEvent.DemoEscapeButtonClick, null);
             }
         }
 
@@ -479,7 +480,7 @@ namespace MELBEVAN.Droid
         {
             mLog.Debug("MyApplication", $"OnActivityPaused() activity={activity.ComponentName.ClassName}");
             mPaused++;
-            if (!(activity is SplashActivity))
+            if (!(activity is ObbDownloadActivity))
             {
                 // Waits 1 second so a following activity can resume before deciding the app went
                 // to the background. Returning false makes the timer fire only once.
@@ -551,7 +552,7 @@ namespace MELBEVAN.Droid
 
         private bool IsFlightLogActivity(Activity activity)
         {
-            return !(activity is SplashActivity) && !(activity is MainActivity);
+            return !(activity is ObbDownloadActivity) && !(activity is MainActivity);
         }
 
         [Conditional("DEBUG")]
@@ -593,7 +594,7 @@ namespace MELBEVAN.Droid
         {
             // Reports only for this connection kind and only when stamps arrived. It also requires
             // GPS or network location to be enabled.
-            if (e.KindOfConnection == KindOfConnection.ConnectType_EWV_FriendlyRemoteWakeup
+            if (e.KindOfConnection == KindOfConnection.AutoTimeConnect
                 && e.StampList.Count != 0)
             {
                 var locationManager = (Android.Locations.LocationManager)ApplicationContext.GetSystemService(Context.LocationService);
@@ -615,7 +616,7 @@ namespace MELBEVAN.Droid
             var message = new StringBuilder(AppResources.the_watch_time_has_been_adjusted);
             message.AppendLine();
 
-            NotificationsManager.NotifyMessage(message.ToString(), NotificationsManager.NotifyType.Ring);
+            NotificationsManager.NotifyMessage(message.ToString(), NotificationsManager.NotifyType.MissionStump);
         }
 
         #endregion
@@ -657,9 +658,9 @@ namespace MELBEVAN.Droid
     {
         public void Notify(int id, string text, bool isBigText, bool isPlaySound)
         {
-            // Sound on maps to ring plus vibrate; sound off maps to neither. The id and isBigText
+            // Sound on maps to the app notification with ringtone; sound off to the plain one. The id and isBigText
             // arguments are not used.
-            var notifyMode = isPlaySound ? SyraZo.Native.NotifyMessageType.RingStartVibrateStart : SyraZo.Native.NotifyMessageType.RingNoneVibrateNone;
+            var notifyMode = isPlaySound ? SyraZo.Native.NotifyMessageType.ApplicationWithRingtone : SyraZo.Native.NotifyMessageType.Application;
             LibraryUtils.Instance.NotifyMessage(text, notifyMode);
         }
 

@@ -20,10 +20,10 @@ using Exception = System.Exception;
 namespace MELBEVAN.Droid
 {
 	/// <summary>
-	/// Blocks startup until the expansion files are present. It then opens MainActivity, and
+	/// The launcher (the splash screen). Blocks startup until the expansion files are present. It then opens MainActivity, and
 	/// NoHistory keeps this screen out of the back stack.
 	/// </summary>
-	[Activity(Label = "ObbDownloadActivity", Theme = "@style/SplashTheme", ScreenOrientation = ScreenOrientation.Portrait, NoHistory = true)]
+	[Activity(Label = "ObbDownloadActivity", Theme = "@style/SplashTheme", ScreenOrientation = ScreenOrientation.Portrait, NoHistory = true, MainLauncher = true)]
     public class ObbDownloadActivity : 
         Activity,
         IDownloaderClient,

@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.Graphics;
 using MELBEVAN.Droid;
-using MELBEVAN.Interface;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using MELBEVAN;
@@ -141,7 +140,7 @@ namespace MELBEVAN.Droid
 
 				switch (PclView.Type)
 				{
-					case StepProgressViewQXVN8.ProgressType.A:
+					case StepProgressViewQXVN8.ProgressType.ProgressTypeA:
 					{
 						if (mLargeTextPaint == null)
 						{
@@ -165,7 +164,7 @@ namespace MELBEVAN.Droid
 						break;
 					}
 
-					case StepProgressViewQXVN8.ProgressType.B:
+					case StepProgressViewQXVN8.ProgressType.ProgressTypeB:
 					{
 						if (mLargeTextPaint == null)
 						{

@@ -208,7 +208,7 @@ namespace MELBEVAN.Droid
 				// Text paints are built lazily on the first draw of a type and then reused, so a
 				// later change of Type keeps the first type's fonts and sizes.
 				switch (this.PclView.Type) {
-				case StepProgressViewQXVN9.ProgressType.TypeA:
+				case StepProgressViewQXVN9.ProgressType.ProgressTypeA:
 					if (this.mLargeTextPaint == null)
 					{
 						// The font name comes without an extension; the file is loaded from assets
@@ -231,7 +231,7 @@ namespace MELBEVAN.Droid
 					}
 					this.DrawProgressTypeA(canvas);
 					break;
-				case StepProgressViewQXVN9.ProgressType.TypeB:
+				case StepProgressViewQXVN9.ProgressType.ProgressTypeB:
 					if (this.mLargeTextPaint == null)
 					{
 						var typefase = Typeface.CreateFromAsset(this.Context.Assets, StepProgressViewQXVN9.ProgressTypeBParams.DateTextFont + ".ttf");

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using MELBEVAN.Droid;
-[assembly: ExportRenderer(typeof(TabBarScrollView), typeof(TabBarScrollViewRenderer))]
+[assembly: ExportRenderer(typeof(MELBEVAN.TabBarScrollView), typeof(TabBarScrollViewRenderer))]
 
 namespace MELBEVAN.Droid
 {

@@ -12,6 +12,7 @@ using SyraZo;
 using SyraZo.Droid;
 using MELBEVAN.Resx;
 using AndroidX.Core.App;
+using Log = SyraZo.Log;
 
 #endregion
 

@@ -189,6 +189,17 @@ namespace Com.Amap.Api.Maps
 		public bool CompassEnabled { get; private set; }
 
 		public AMapOptions InvokeCompassEnabled(bool enabled) { CompassEnabled = enabled; return this; }
+		public bool RotateGesturesEnabled { get; private set; }
+		public bool TiltGesturesEnabled { get; private set; }
+		public bool ZoomControlsEnabled { get; private set; }
+		public bool ScrollGesturesEnabled { get; private set; }
+		public bool ZoomGesturesEnabled { get; private set; }
+
+		public AMapOptions InvokeRotateGesturesEnabled(bool enabled) { RotateGesturesEnabled = enabled; return this; }
+		public AMapOptions InvokeTiltGesturesEnabled(bool enabled) { TiltGesturesEnabled = enabled; return this; }
+		public AMapOptions InvokeZoomControlsEnabled(bool enabled) { ZoomControlsEnabled = enabled; return this; }
+		public AMapOptions InvokeScrollGesturesEnabled(bool enabled) { ScrollGesturesEnabled = enabled; return this; }
+		public AMapOptions InvokeZoomGesturesEnabled(bool enabled) { ZoomGesturesEnabled = enabled; return this; }
 	}
 
 	public partial class AMapUtils : Java.Lang.Object

@@ -340,6 +340,11 @@ namespace Xamarin.Forms.Platform.Android
     }
   }
 
+  public static class ViewExtensions
+  {
+    public static void RemoveFromParent(this AView view) => (view.Parent as ViewGroup)?.RemoveView(view);
+  }
+
   public static class ColorExtensions
   {
     public static global::Android.Graphics.Color ToAndroid(this Color self)
