@@ -11,7 +11,10 @@ namespace MELBEVAN.Tests.BraroVex
 	{
 		public static Task Run(Action action)
 		{
-			Forms.Init(null, null);
+			if (!Forms.IsInitialized)
+			{
+				Forms.Init(null, null);
+			}
 			return Device.InvokeOnMainThreadAsync(action);
 		}
 
