@@ -76,13 +76,21 @@ namespace Xamarin.Forms
   {
     readonly MainThreadDispatcher mMain;
     Timer mTimer;
+    int mFramePending;
 
     public AndroidTicker(MainThreadDispatcher main) { mMain = main; }
 
+    /// <summary>
+    /// A busy main thread gets one frame when it is free again, not one for every 16 ms it was busy.
+    /// </summary>
     protected override void EnableTimer()
     {
       mTimer?.Dispose();
-      mTimer = new Timer(_ => mMain.Post(() => SendSignals()), null, 16, 16);
+      mTimer = new Timer(_ =>
+      {
+        if (Interlocked.Exchange(ref mFramePending, 1) == 0)
+          mMain.Post(() => { mFramePending = 0; SendSignals(); });
+      }, null, 16, 16);
     }
 
     protected override void DisableTimer()
