@@ -112,7 +112,7 @@ namespace MELBEVAN.Droid
             mLog.Debug("MyApplication", " isIgnoringBatteryOptimizations=" + isIgnoringBatteryOptimizations);
             if ((int)Build.VERSION.SdkInt >= 28)
             {
-                ActivityManager am = GetSystemService(ActivityManager.Service) as ActivityManager;
+                ActivityManager am = GetSystemService(Context.ActivityService) as ActivityManager;
                 mLog.Debug("MyApplication", " IsBackgroundRestricted=" + am.IsBackgroundRestricted);
                 if (am.IsBackgroundRestricted)
                     bIgnore = false;
@@ -133,7 +133,7 @@ namespace MELBEVAN.Droid
                 bool isIgnoringBatteryOptimizations = PowerManager.FromContext(this).IsIgnoringBatteryOptimizations(this.PackageName);
                 if ((int)Build.VERSION.SdkInt >= 28)
                 {
-                    ActivityManager am = GetSystemService(ActivityManager.Service) as ActivityManager;
+                    ActivityManager am = GetSystemService(Context.ActivityService) as ActivityManager;
                     // Below API 28 this check is skipped and Init always runs.
                     if (am.IsBackgroundRestricted)
                         throw new InvalidOperationException("isIgnoringBatteryOptimizations == false && am.IsBackgroundRestricted");
