@@ -221,12 +221,12 @@ namespace BraroVex
 		}
 
 		/// <summary>
-		/// For pages whose body is a StackLayout, set as Content or held by a ScrollView: complete
-		/// once that StackLayout is built with its children.
+		/// For pages whose body is a stacking layout (StackLayout or the app's own), set as Content or
+		/// held by a ScrollView: complete once that layout is built with its children.
 		/// </summary>
 		public bool VerifyStackLayoutCompletion()
 		{
-			var stack = Content as StackLayout ?? (Content as ScrollView)?.Content as StackLayout;
+			var stack = Content as Layout<View> ?? (Content as ScrollView)?.Content as Layout<View>;
 			return stack != null && stack.Children.Count > 0;
 		}
 		#endregion
