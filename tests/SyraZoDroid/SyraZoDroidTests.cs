@@ -62,7 +62,6 @@ namespace MELBEVAN.Tests.SyraZoDroid
             var dstInfo = Library.Instance.AirData.DstInfo;
             var tokyo = new CityInfo(1, "TOKYO", "JAPAN", "TOKYO", CityInfo.CityType.WtApp, 3, 35.7, 139.7, 540, 60, 1, "Asia/Tokyo", "jp.png", null);
             dstInfo.CityInfoList.Add(tokyo);
-            dstInfo.CityInfoList.Add(new CityInfo(65532, "UTC", "", "UTC", null, 0, 0, 0, 0, 0, 0, "UTC", null, null));
             dstInfo.DstRules.Rules[1] = new[] { 1711846800000L, 1729994400000L };
             try
             {
@@ -78,7 +77,7 @@ namespace MELBEVAN.Tests.SyraZoDroid
             }
             finally
             {
-                dstInfo.CityInfoList.Clear();
+                dstInfo.CityInfoList.Remove(tokyo);
                 dstInfo.DstRules.Rules.Clear();
             }
         }

@@ -113,13 +113,16 @@ namespace Com.Dordario.Syrazo.Airdata.Dstinfo
             DstIdData dstIdData) => null;
     }
 
-    /// <summary>The library's DST information: the city list and its DST rules.</summary>
+    /// <summary>The library's DST information: the city list and its DST rules. With no downloaded city table,
+    /// the list holds only the UTC city (number 65532).</summary>
     public class DstInfo : Java.Lang.Object
     {
+        public DstInfo() => CityInfoList.Add(UtcCityInfo);
+
         public IList<CityInfo> CityInfoList { get; } = new List<CityInfo>();
         public IAirDataVersion DstVersion { get; set; }
         public DstRules DstRules { get; } = new DstRules();
-        public CityInfo UtcCityInfo { get; set; }
+        public CityInfo UtcCityInfo { get; } = new CityInfo(65532, "UTC", "", "UTC", null, 0, 0d, 0d, 0, 0, 0, "UTC", null, null);
     }
 
     /// <summary>DST periods by city number: [start, end] in UTC milliseconds, as put in.</summary>

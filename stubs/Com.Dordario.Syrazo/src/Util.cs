@@ -327,7 +327,7 @@ namespace Com.Dordario.Syrazo.Util
         public static bool IsNeedLocationSettingsForScan => true;
 
         public static string GetApplicationVersionName(Context context) =>
-            typeof(SyraZoUtil).Assembly.GetName().Version?.ToString() ?? "";
+            System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version?.ToString() ?? "";
 
         public static BluetoothAdapter GetBluetoothAdapter(Context context) => BluetoothAdapter.DefaultAdapter;
 
