@@ -17,45 +17,22 @@ namespace MELBEVAN.Tests.SyraZoCore
     /// </summary>
     static class SyraZoHost
     {
-        static readonly object sMainThread = new object();
+        static readonly object sLock = new object();
         static bool sStarted;
 
         public static void Start()
         {
-            lock (sMainThread)
+            lock (sLock)
             {
                 if (sStarted) return;
                 sStarted = true;
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory("syrazo").FullName);
-                try { _ = Device.PlatformServices; }
-                catch (InvalidOperationException) { Device.PlatformServices = DispatchProxy.Create<IPlatformServices, MainThread>(); }
+                Forms.Init(null, null);
                 DependencyService.Register<ILog, HostLog>();
                 DependencyService.Register<ILibrary, HostLibrary>();
                 DependencyService.Register<ICityData, HostCityData>();
                 DependencyService.Register<IBLEManager, BLEManagerForAutoTest>();
             }
-        }
-
-        public class MainThread : DispatchProxy
-        {
-            protected override object Invoke(MethodInfo method, object[] args)
-            {
-                switch (method.Name)
-                {
-                    case "BeginInvokeOnMainThread":
-                        lock (sMainThread) ((Action)args[0])();
-                        return null;
-                    case "StartTimer":
-                        var callback = (Func<bool>)args[1];
-                        Task.Run(async () => { do await Task.Delay((TimeSpan)args[0]); while (Tick(callback)); });
-                        return null;
-                    case "GetAssemblies":
-                        return AppDomain.CurrentDomain.GetAssemblies();
-                }
-                return method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
-            }
-
-            static bool Tick(Func<bool> callback) { lock (sMainThread) return callback(); }
         }
 
         public class HostLog : ILog

@@ -80,6 +80,8 @@ namespace MELBEVAN.Tests.SyraZoCore
             await Write(watch, GattTarget.HTCityDstSetting, () => watch.WriteHTCityDstSetting(CityConstants.DstSetting.ON));
             Assert.Equal(CityConstants.DstSetting.ON, watch.HTCity.DstSetting);
 
+            // The history is kept across runs (other tests send cities too): start with no favourites.
+            foreach (var h in watch.WTCityHistories.Where(h => h.Favorite).ToList()) watch.UpdateWTCityHistoriesOnFavorite(h.CityNo, false);
             watch.UpdateWTCityHistoriesOnWrite(160);
             watch.UpdateWTCityHistoriesOnFavorite(220, true);
             watch.UpdateWTCityHistoriesOnWrite(9001);
@@ -88,8 +90,8 @@ namespace MELBEVAN.Tests.SyraZoCore
             // Stored in the Realm file SyraZo.db: a new watch object reads it back through a new Realm instance.
             var again = StartDemoWatch();
             Assert.NotSame(watch, again);
-            Assert.Equal(new[] { "220*", "135", "160", "202", "122", "281" },
-                again.WTCityHistories.Select(h => h.CityNo + (h.Favorite ? "*" : "")));
+            Assert.Equal(new[] { "220*", "135", "160" }, again.WTCityHistories.Where(h => new uint[] { 220, 135, 160, 9001 }.Contains(h.CityNo))
+                .Select(h => h.CityNo + (h.Favorite ? "*" : "")));
         }
 
         [Fact]
