@@ -37,8 +37,8 @@ namespace SyraZo.Droid {
         }
 
         /// <summary>
-        /// Null means no serial is known and gives Unknown; the literal "NG" is a rejected serial;
-        /// any other string, including an empty one, counts as OK.
+        /// Null means no serial is known and gives Incomplete; the literal "NG" is a rejected serial;
+        /// any other string, including an empty one, counts as Success.
         /// </summary>
         private PPLSerialStatus GetSerialStatusFromSerial(string serial) {
             if (serial == null) {

@@ -765,8 +765,8 @@ namespace SyraZo.Droid
                 new global::SyraZo.Native.OnWatchDataTransmitProgressUpdatedEventArgs
                 {
                     // Canceled takes priority over the progress value. Without cancellation, any
-                    // value below 100 counts as Transmitting, and 100 or more counts as Finished.
-                    // For example, 99 gives Transmitting and 100 gives Finished.
+                    // value below 100 counts as Transmitting, and 100 or more counts as Completed.
+                    // For example, 99 gives Transmitting and 100 gives Completed.
                     Watch = new Watch(device), WatchData = NativeConverter.GetWatchData(nativeWatchData), Group = null,
                     ProgressState = canceled ? global::SyraZo.Native.WatchDataTransmitProgressState.Canceled :
                         (progress < 100) ? global::SyraZo.Native.WatchDataTransmitProgressState.Transmitting :

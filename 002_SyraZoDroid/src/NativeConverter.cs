@@ -38,7 +38,7 @@ namespace SyraZo.Droid
 
             // SyraZo設定ファイルの機種置換を行います。
             Com.Dordario.Syrazo.Application.SyraZoConfig config = SyraZoApplication.Instance.Config;
-            // A name that cannot be resolved is turned into INVALID here. The check below
+            // A name that cannot be resolved is turned into Unknown here. The check below
             // separates "not configured" (null) from "configured but wrong".
             WatchModel replaceSrcModel = WatchUtils.GetWatchModelFromModelName(config.MWatchReplaceSrcModel);
             // A set but unknown source name throws rather than being silently ignored, so a typo
@@ -63,14 +63,14 @@ namespace SyraZo.Droid
                 return replaceDstModel;
             }
 
-            // The result can still be INVALID when the device type has no entry in the mapping
+            // The result can still be Unknown when the device type has no entry in the mapping
             // below.
             return watchModel;
         }
 
         /// <summary>
         /// Maps a device type straight to a model, ignoring the config swap. An unmatched device
-        /// type gives INVALID rather than throwing, so callers must check for it.
+        /// type gives Unknown rather than throwing, so callers must check for it.
         /// </summary>
         private static WatchModel GetWatchModelNoReplace(SyraZoUtil.DeviceType deviceType)
         {
@@ -162,7 +162,7 @@ namespace SyraZo.Droid
                 return GetNativeDeviceTypeNoReplace(replaceDstModel);
             }
 
-            // The result is null for a model with no case, including INVALID, so callers must
+            // The result is null for a model with no case, including Unknown, so callers must
             // handle null.
             return GetNativeDeviceTypeNoReplace(watchModel);
         }
@@ -334,12 +334,12 @@ namespace SyraZo.Droid
         /// <summary>
         /// The integer codes come from the native side. Several codes share one result, and
         /// isNewConnect only matters for the NORMAL and OKTH groups. Any code not listed gives
-        /// NONE, so an added native code is silently dropped until it is mapped here.
+        /// Unknown, so an added native code is silently dropped until it is mapped here.
         /// </summary>
         public static KindOfConnection GetKindOfConnection(int kindsOfConnection, bool isNewConnect)
         {
             // Codes 0, 1 and 5 all fall into the normal group. With isNewConnect true they give
-            // NORMAL_NEW, otherwise NORMAL_RECONNECTION.
+            // NewConnect, otherwise Reconnect.
             if (kindsOfConnection == 0
                 || kindsOfConnection == 1
                 || kindsOfConnection == 5)
@@ -582,7 +582,7 @@ namespace SyraZo.Droid
 
         /// <summary>
         /// Only DstOn and DstOff are matched explicitly. Any other native setting, null included,
-        /// is treated as DST_AUTO.
+        /// is treated as Auto.
         /// </summary>
         public static CityConstants.DstSetting GetDstSetting(Com.Dordario.Syrazo.Application.DSTCityInfo.DSTSetting nativeDstSetting)
         {
@@ -599,7 +599,7 @@ namespace SyraZo.Droid
         }
 
         /// <summary>
-        /// The inverse mapping follows the same rule: anything other than DST_ON or DST_OFF becomes
+        /// The inverse mapping follows the same rule: anything other than ON or OFF becomes
         /// the native Auto value.
         /// </summary>
         public static Com.Dordario.Syrazo.Application.DSTCityInfo.DSTSetting GetNativeDstSetting(CityConstants.DstSetting dstSetting)
