@@ -47,7 +47,7 @@ namespace Com.Dordario.Syrazo.Application
     /// <summary>Services the application offers the library.</summary>
     public abstract class SyraZoApplicationApi : Java.Lang.Object
     {
-        public static SyraZoApplicationApi Current { get; private set; }
+        internal static SyraZoApplicationApi Current { get; private set; }
 
         public static void SetApplicationApi(SyraZoApplicationApi api) => Current = api;
 
@@ -124,15 +124,14 @@ namespace Com.Dordario.Syrazo.Application
         public IList<string> AutoConnectHistory { get; } = new List<string>();
         public RemoteValueCache RemoteValueCache { get; } = new RemoteValueCache();
         public RemoteValueCache RemoteValueCacheForDisplay { get; } = new RemoteValueCache();
-        public DSTCityInfo HTCity { get; set; }
-        public IDictionary<int, DSTCityInfo> WTCities { get; } = new Dictionary<int, DSTCityInfo>();
+        internal DSTCityInfo HTCity { get; set; }
+        internal IDictionary<int, DSTCityInfo> WTCities { get; } = new Dictionary<int, DSTCityInfo>();
 
         private readonly List<byte> mBatteryLogHistory = new List<byte>();
         private readonly List<string> mConnectionHistory = new List<string>();
         private byte[] mTransGoogleAnalyticsData;
 
         public long GetTime(TimeDataType type) => mTimes.TryGetValue(type, out var time) ? time : 0L;
-        public void SetTime(TimeDataType type, long time) => mTimes[type] = time;
         public byte[] GetBatteryLogHistory() => mBatteryLogHistory.ToArray();
         public IList<string> GetConnectionHistory() => mConnectionHistory;
         public byte[] GetTransGoogleAnalyticsData() => mTransGoogleAnalyticsData;
@@ -205,7 +204,7 @@ namespace Com.Dordario.Syrazo.Application
 
         private readonly List<IOnStateChangeListener> mListeners = new List<IOnStateChangeListener>();
 
-        public bool IsEnabled { get; set; } = true;
+        public bool IsEnabled => true;
         public void AddListener(IOnStateChangeListener listener) => mListeners.Add(listener);
         public void RemoveListener(IOnStateChangeListener listener) => mListeners.Remove(listener);
     }
@@ -359,7 +358,7 @@ namespace Com.Dordario.Syrazo.Phonefinder
 
         public PhoneFinderSoundPlayer(Context context, AssetManager assets) { }
 
-        public bool IsPlaying { get; private set; }
+        private bool mPlaying;
 
         public static IList<string> GetSoundList() => new List<string>(PresetSounds);
 
@@ -394,8 +393,8 @@ namespace Com.Dordario.Syrazo.Phonefinder
             return false;
         }
 
-        public void PlaySound(Context context, string url, long durationMillis) => IsPlaying = true;
-        public void Reset(Context context) => IsPlaying = false;
-        public void Release() => IsPlaying = false;
+        public void PlaySound(Context context, string url, long durationMillis) => mPlaying = true;
+        public void Reset(Context context) => mPlaying = false;
+        public void Release() => mPlaying = false;
     }
 }

@@ -295,8 +295,7 @@ namespace Com.Dordario.Syrazo.Ble.Client
 
         public class ConnectionProcessToken : Java.Lang.Object
         {
-            public bool Released { get; private set; }
-            public void ReleaseToken() => Released = true;
+            public void ReleaseToken() { }
         }
 
         public abstract class ConnectionProcessTokenTask : Java.Lang.Object
@@ -318,14 +317,14 @@ namespace Com.Dordario.Syrazo.Ble.Client
         public SyraZoUtil.DeviceType DeviceType { get; }
         public RemoteValueCache RemoteValueCache { get; } = new RemoteValueCache();
         public ConnectionProcessToken ConnectionProcessTokenFromAppSetting { get; } = new ConnectionProcessToken();
-        public RemoteDordarioWatchFeaturesService DordarioWatchFeaturesService { get; set; }
-        public RemoteImmediateAlertService ImmediateAlertService { get; set; }
-        public ExtendConnectingServer ExtendConnectingServer { get; set; }
-        public ConvoyDataReceiveServer ConvoyDataReceiveServer { get; set; }
-        public LocationAndHeightServer LocationAndHeightServer { get; set; }
-        public RunModeLocationServer RunModeLocationServer { get; set; }
-        public ScheduleTimerServer ScheduleTimerServer { get; set; }
-        public TimeAdjustmentServerForAlwaysConnect TimeAdjustmentServerForAlwaysConnect { get; set; }
+        public RemoteDordarioWatchFeaturesService DordarioWatchFeaturesService { get; }
+        public RemoteImmediateAlertService ImmediateAlertService { get; }
+        public ExtendConnectingServer ExtendConnectingServer { get; }
+        public ConvoyDataReceiveServer ConvoyDataReceiveServer { get; }
+        public LocationAndHeightServer LocationAndHeightServer { get; }
+        public RunModeLocationServer RunModeLocationServer { get; }
+        public ScheduleTimerServer ScheduleTimerServer { get; }
+        public TimeAdjustmentServerForAlwaysConnect TimeAdjustmentServerForAlwaysConnect { get; }
 
         public ConnectionState GetConnectionState() => mConnectionState;
 

@@ -8,8 +8,6 @@ namespace Com.Dordario.Syrazo
 
         protected SyraZoEnum(string name) { mName = name; }
 
-        public string Name() => mName;
-
         public override string ToString() => mName;
     }
 }

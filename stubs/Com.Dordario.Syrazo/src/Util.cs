@@ -399,7 +399,7 @@ namespace Com.Dordario.Syrazo.Util
             public IList<IList<byte>> MParts { get; set; }
         }
 
-        public class WatchStatusRecord : Java.Lang.Object
+        internal class WatchStatusRecord : Java.Lang.Object
         {
             public string MDeviceAddress { get; set; }
             public WatchInfo.StatusInfo MStatus { get; set; }
@@ -408,12 +408,12 @@ namespace Com.Dordario.Syrazo.Util
         public IList<AccurateTimeCollectLogInfo> AccurateTimeCollectLogList { get; } = new List<AccurateTimeCollectLogInfo>();
         public IList<WatchConnectionCollectLogInfo> WatchConnectionCollectLogList { get; } = new List<WatchConnectionCollectLogInfo>();
         public IList<SoundListInfo> MusicList { get; private set; } = new List<SoundListInfo>();
-        public IList<LocationAndHeightManager.LocationResultInfo> LocationResultInfoList { get; } = new List<LocationAndHeightManager.LocationResultInfo>();
-        public IList<WatchStatusRecord> WatchStatusList { get; } = new List<WatchStatusRecord>();
-        public IList<WatchDataInfo> WatchDataInfoList { get; } = new List<WatchDataInfo>();
-        public IList<ReceivedWatchDataInfo> ReceivedWatchDataInfoList { get; } = new List<ReceivedWatchDataInfo>();
-        public IDictionary<string, ScheduleTimerSendLog> ScheduleTimerSendLogs { get; } = new Dictionary<string, ScheduleTimerSendLog>();
-        public IDictionary<int, IList<string>> LogLists { get; } = new Dictionary<int, IList<string>>();
+        internal IList<LocationAndHeightManager.LocationResultInfo> LocationResultInfoList { get; } = new List<LocationAndHeightManager.LocationResultInfo>();
+        internal IList<WatchStatusRecord> WatchStatusList { get; } = new List<WatchStatusRecord>();
+        internal IList<WatchDataInfo> WatchDataInfoList { get; } = new List<WatchDataInfo>();
+        internal IList<ReceivedWatchDataInfo> ReceivedWatchDataInfoList { get; } = new List<ReceivedWatchDataInfo>();
+        internal IDictionary<string, ScheduleTimerSendLog> ScheduleTimerSendLogs { get; } = new Dictionary<string, ScheduleTimerSendLog>();
+        internal IDictionary<int, IList<string>> LogLists { get; } = new Dictionary<int, IList<string>>();
 
         public void SaveMusicList(IList<SoundListInfo> list) => MusicList = new List<SoundListInfo>(list);
 
