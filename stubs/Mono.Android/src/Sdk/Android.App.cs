@@ -98,7 +98,14 @@ namespace Android.App
     public virtual void OnWindowFocusChanged(bool hasFocus) { }
 
     public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));
-    public virtual void SetContentView(Android.Views.View view) { mContent = view; Window.DecorView = view; }
+    // As on Android, the view goes into the window's content frame (android.R.id.content).
+    public virtual void SetContentView(Android.Views.View view)
+    {
+      var content = new Android.Widget.FrameLayout(this) { Id = Android.Resource.Id.Content };
+      content.AddView(view);
+      mContent = content;
+      Window.DecorView = content;
+    }
 
     public virtual Android.Views.View FindViewById(int id) => mContent?.FindViewById(id);
     public T FindViewById<T>(int id) where T : Android.Views.View => (T)FindViewById(id);

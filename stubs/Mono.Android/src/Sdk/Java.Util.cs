@@ -258,7 +258,9 @@ namespace Java.Util
     {
       get
       {
-        string[] parts = CultureInfo.CurrentCulture.Name.Split('-');
+        // A device always has a language: the invariant culture of a bare process reads as en-US.
+        string name = CultureInfo.CurrentCulture.Name;
+        string[] parts = (name == "" ? "en-US" : name).Split('-');
         return new Locale(parts[0], parts.Length > 1 ? parts[parts.Length - 1] : "");
       }
     }
