@@ -1,29 +1,42 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using Android.Content;
+using BraroVex.Droid;
 using Com.Dordario.Casiostopwatchgraph;
-using Com.Dordario.Gshockplus2.Ext.Fish.Xamarin;
+using Xamarin.Forms;
 using Xunit;
+using GraphElement = BraroVex.DordarioStopwatchGraphView;
+using BoundGraphView = Com.Dordario.Casiostopwatchgraph.DordarioStopwatchGraphView;
 
 namespace MELBEVAN.Tests.Bindings
 {
   public class BindingTests
   {
-    // The home Fish card asks the Fish library for its top fish point (014 AndroidFish.SendHomeMenuData):
-    // the binding reaches the library's one instance and hands back a point to read.
+    // The stopwatch page's graph as 004's renderer builds it: the bound stopwatch-graph library gets the element's
+    // data, and the display type follows the target time (none shows Off, one shows TargetTime).
     [Fact]
-    public void FishLibraryAnswersHomeMenuDataThroughTheBinding()
+    public async Task StopwatchGraphRendererHandsTheDataToTheBoundGraph()
     {
-      var context = new Context();
-      Assert.Same(WatchIFReceptor.Instance, WatchIFReceptor.Instance);
+      DordarioStopwatchGraphViewRenderer renderer = null;
+      GraphElement element = null;
+      await MELBEVAN.Tests.BraroVex.MainThread.Run(() =>
+      {
+        Forms.Init(Android.App.Application.Context, null);
+        renderer = new DordarioStopwatchGraphViewRenderer();
+        element = new GraphElement { Data = new GraphElement.StopwatchGraphData { Distance = 400, SplitTimeList = new List<long> { 61000, 125000 } } };
+        renderer.SetElement(element);
+      });
+      var graph = Assert.IsType<DordarioStopwatchGraphLayout>(renderer.Control);
+      Assert.Equal(new long[] { 61000, 125000 }, graph.StopwatchData.SplitTimes);
+      Assert.Equal(400, graph.StopwatchData.Distance);
+      Assert.Same(DordarioStopwatchGraphData.DisplayType.Off, graph.DisplayType);
 
-      WatchIFReceptor.Instance.ShowTideSetting(context, "DEMO_DEVICE_ID");
-      WatchIFReceptor.TopFishPoint point = WatchIFReceptor.Instance.SendHomeMenuData(context, "DEMO_DEVICE_ID");
-
-      Assert.Null(point.PortName);
-      Assert.Null(point.Date);
+      await MELBEVAN.Tests.BraroVex.MainThread.Run(() => element.Data = new GraphElement.StopwatchGraphData { TargetTime = 90000, SplitTimeList = new List<long>() });
+      Assert.Same(DordarioStopwatchGraphData.DisplayType.TargetTime, graph.DisplayType);
     }
 
-    class RecordingGraphView : DordarioStopwatchGraphView
+    class RecordingGraphView : BoundGraphView
     {
       public RecordingGraphView(Context context) : base(context) { }
       public int Sets;
@@ -39,7 +52,7 @@ namespace MELBEVAN.Tests.Bindings
       var view = new RecordingGraphView(new Context());
       object sender = null;
       float scrolled = 0;
-      EventHandler<DordarioStopwatchGraphView.ScrollEventArgs> onScroll = (s, e) => { sender = s; scrolled = e.P0; };
+      EventHandler<BoundGraphView.ScrollEventArgs> onScroll = (s, e) => { sender = s; scrolled = e.P0; };
       EventHandler onUpdate = (s, e) => { };
 
       view.Scroll += onScroll;
