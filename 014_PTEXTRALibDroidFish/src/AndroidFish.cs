@@ -6,6 +6,8 @@ using PT_EXTRA_Lib.Fish.Native;
 using PT_EXTRA_Lib.MelbeVan.Native;
 using DateTime = System.DateTime;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PT_EXTRA_Lib.Droid.Fish.AndroidFish))]
+
 namespace PT_EXTRA_Lib.Droid.Fish
 {
 	/// <inheritdoc />

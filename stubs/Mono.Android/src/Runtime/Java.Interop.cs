@@ -43,6 +43,8 @@ namespace Java.Interop
     public JniArgumentValue(IntPtr value) : this() { l = value; }
     public JniArgumentValue(JniObjectReference value) : this() { l = value.Handle; }
     public JniArgumentValue(IJavaPeerable value) : this() { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
+
+    internal IntPtr ObjectHandle => l;
   }
 
   public interface IJavaPeerable : IDisposable
@@ -97,7 +99,7 @@ namespace Java.Interop
       public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
       public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
 
-      public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+      public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
       public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
       public sbyte InvokeVirtualSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public char InvokeVirtualCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
@@ -108,7 +110,7 @@ namespace Java.Interop
       public double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
-      public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+      public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
       public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
       public sbyte InvokeAbstractSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public char InvokeAbstractCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
@@ -119,7 +121,7 @@ namespace Java.Interop
       public double InvokeAbstractDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
-      public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+      public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
       public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
       public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
@@ -132,7 +134,7 @@ namespace Java.Interop
     {
       internal JniStaticMethods(JniPeerMembers members) { }
 
-      public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { }
+      public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, null, parameters);
       public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
       public sbyte InvokeSByteMethod(string encodedMember, JniArgumentValue* parameters) => 0;
       public char InvokeCharMethod(string encodedMember, JniArgumentValue* parameters) => '\0';
@@ -192,6 +194,52 @@ namespace Java.Interop
       public void SetValue(string encodedMember, float value) { }
       public void SetValue(string encodedMember, double value) { }
       public void SetValue(string encodedMember, JniObjectReference value) { }
+    }
+  }
+
+  // Stand-in hook: the Java side of the bindings. No Java runs here, so the void calls that the bindings make into Java
+  // are kept (newest last, at most 100) with the peers of their object arguments; a host or a test can then act as
+  // the Java library does: take the observers that it was handed and call them back.
+  public static unsafe class JavaSide
+  {
+    public sealed class Call
+    {
+      internal Call(string member, IJavaPeerable self, Android.Runtime.IJavaObject[] arguments) { Member = member; Self = self; Arguments = arguments; }
+
+      // The encoded member, e.g. "libraryInitialize.(Landroid/content/Context;L...;)V".
+      public string Member { get; }
+      public IJavaPeerable Self { get; }
+      // One entry per Java parameter: the managed peer of an object argument, else null.
+      public Android.Runtime.IJavaObject[] Arguments { get; }
+    }
+
+    static readonly System.Collections.Generic.List<Call> sCalls = new System.Collections.Generic.List<Call>();
+
+    // The last call of the Java method of that name.
+    public static Call Last(string javaMethodName)
+    {
+      lock (sCalls)
+        return sCalls.FindLast(c => c.Member.StartsWith(javaMethodName + ".", StringComparison.Ordinal));
+    }
+
+    internal static void Record(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+    {
+      var arguments = new System.Collections.Generic.List<Android.Runtime.IJavaObject>();
+      int at = encodedMember.IndexOf('(') + 1;
+      while (at > 0 && at < encodedMember.Length && encodedMember[at] != ')')
+      {
+        bool isObject = encodedMember[at] == 'L' || encodedMember[at] == '[';
+        while (encodedMember[at] == '[')
+          at++;
+        at = encodedMember[at] == 'L' ? encodedMember.IndexOf(';', at) + 1 : at + 1;
+        arguments.Add(isObject && parameters != null ? Java.Lang.Object.PeekPeer(parameters[arguments.Count].ObjectHandle) : null);
+      }
+      lock (sCalls)
+      {
+        sCalls.Add(new Call(encodedMember, self, arguments.ToArray()));
+        if (sCalls.Count > 100)
+          sCalls.RemoveAt(0);
+      }
     }
   }
 

@@ -16,7 +16,11 @@ namespace Java.Lang
     // Peers that were given a real (non-zero) handle, so that GetObject finds the same peer again.
     static readonly Dictionary<IntPtr, WeakReference> peers = new Dictionary<IntPtr, WeakReference>();
 
-    public Object() { }
+    // A peer made in C# stands for a new Java object, as on a device: it gets a handle of its own (no Java object is
+    // behind it), so that the JNI calls that pass it, and GetObject, find this same peer again.
+    static long lastManagedHandle;
+
+    public Object() { SetHandle(new IntPtr(System.Threading.Interlocked.Decrement(ref lastManagedHandle)), JniHandleOwnership.DoNotTransfer); }
 
     public Object(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
 
@@ -69,6 +73,13 @@ namespace Java.Lang
     public static explicit operator string(Object value) => value?.ToString();
 
     public Class Class => Class.FromType(GetType());
+
+    // The peer registered for a handle, or null.
+    internal static IJavaObject PeekPeer(IntPtr handle)
+    {
+      lock (peers)
+        return handle != IntPtr.Zero && peers.TryGetValue(handle, out var w) ? w.Target as IJavaObject : null;
+    }
 
     public virtual void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 

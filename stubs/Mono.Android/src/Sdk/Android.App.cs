@@ -303,6 +303,10 @@ namespace Android.App
 
     public Context Context { get; }
     public bool IsShowing { get; private set; }
+
+    // The dialogs on the screen, the top one last (what the host shows and taps: examples/AndroidHost).
+    static readonly List<Dialog> sShowing = new List<Dialog>();
+    public static IReadOnlyList<Dialog> Showing => sShowing;
     public Window Window { get; } = new Window();
 
     public event EventHandler ShowEvent;
@@ -319,6 +323,7 @@ namespace Android.App
       if (IsShowing)
         return;
       IsShowing = true;
+      sShowing.Add(this);
       mOnShowListener?.OnShow(this);
       ShowEvent?.Invoke(this, EventArgs.Empty);
     }
@@ -334,6 +339,7 @@ namespace Android.App
       if (!IsShowing)
         return;
       IsShowing = false;
+      sShowing.Remove(this);
       DismissEvent?.Invoke(this, EventArgs.Empty);
     }
   }

@@ -508,8 +508,8 @@ namespace Android.Views
   {
   }
 
-  // The window manager of the stand-in: it keeps the views that the app adds (e.g. overlays).
-  internal sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager
+  // The window manager of the stand-in: it keeps the views that the app adds (e.g. overlays), which the host shows.
+  public sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager
   {
     public List<View> Views { get; } = new List<View>();
     public Display DefaultDisplay { get; } = new Display();

@@ -13,6 +13,23 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
     public partial class WatchIFReceptor : global::Java.Lang.Object
     {
         static readonly JniPeerMembers _members = new XAPeerMembers ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor", typeof (WatchIFReceptor));
+        static WatchIFReceptor sInstance;
+
+        protected WatchIFReceptor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+        {
+        }
+
+        // The library's single instance (getInstance), which 014's AndroidMelbeVan calls. Where no Java object comes
+        // back (no VM behind the JNI calls), one managed peer stands for it.
+        public static unsafe global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor Instance {
+            [Register ("getInstance", "()Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor;", "")]
+            get {
+                const string __id = "getInstance.()Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor;";
+                var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
+                return global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
+                    ?? (sInstance ??= new WatchIFReceptor (IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+            }
+        }
 
         static Delegate cb_sendNowMissionLogStatus_Ljava_lang_String_Landroid_content_Context_;
         static Delegate cb_sendNowUnitSetting_Ljava_lang_String_Landroid_content_Context_;

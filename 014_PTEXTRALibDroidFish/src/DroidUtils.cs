@@ -1,0 +1,24 @@
+using System;
+using System.Globalization;
+
+namespace PT_EXTRA_Lib.Droid.Fish
+{
+	/// <summary>
+	/// Conversions between .NET values and the forms the bound extension libraries take.
+	/// </summary>
+	internal static class DroidUtils
+	{
+		/// <summary>
+		/// The date as the libraries write it, "yyyyMMddHHmmss"; DateTime.MinValue (no date) gives an empty string.
+		/// </summary>
+		public static string StringFromDateTime(DateTime date)
+		{
+			if (date.Equals(DateTime.MinValue))
+			{
+				return "";
+			}
+
+			return date.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
+		}
+	}
+}
