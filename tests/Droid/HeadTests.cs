@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+using Android.Content;
+using MELBEVAN.Droid;
+using Xamarin.Forms;
+using Xunit;
+
+namespace MELBEVAN.Tests.Droid
+{
+	/// <summary>The Android head's receivers and platform utilities.</summary>
+	[Collection("SyraZo singletons")]
+	public class HeadTests
+	{
+		/// <summary>Records the activities a receiver starts (Android starts them once the receiver returns).</summary>
+		sealed class Recorder : ContextWrapper
+		{
+			public readonly List<Intent> Started = new List<Intent>();
+			public Recorder() : base(Android.App.Application.Context) { }
+			public override void StartActivity(Intent intent) => Started.Add(intent);
+		}
+
+		[Fact]
+		public void FishMemoNotificationTapOpensMainActivityInANewTask()
+		{
+			var context = new Recorder();
+			new FishMemoNotificationBroadcastReceiver().OnReceive(context, new Intent("FishMemoNotificationBroadcastReceiver"));
+
+			var intent = Assert.Single(context.Started);
+			Assert.Equal(typeof(MainActivity), intent.ComponentType);
+			Assert.True(intent.Flags.HasFlag(ActivityFlags.NewTask));
+		}
+
+		[Fact]
+		public async Task DependencyUtilsPicksThePrivacyNoticeOfTheCultureAndMeasuresTextInDp()
+		{
+			string assets = Directory.CreateTempSubdirectory("assets").FullName;
+			Directory.CreateDirectory(Path.Combine(assets, "html"));
+			foreach (string name in new[] { "pt-BR", "zh", "en", "ja" })
+				File.WriteAllText(Path.Combine(assets, "html", "privacy_notice_" + name + ".html"), name);
+			string saved = Android.Content.Res.AssetManager.Folder;
+			Android.Content.Res.AssetManager.Folder = assets;
+			try
+			{
+				IDependencyUtils utils = null;
+				await BraroVex.MainThread.Run(() =>
+				{
+					Forms.Init(Android.App.Application.Context, null);
+					utils = DependencyService.Get<IDependencyUtils>();
+				});
+				Assert.Equal("pt-BR", utils.GetPrivacyNoticeHtml("pt-PT"));
+				Assert.Equal("zh", utils.GetPrivacyNoticeHtml("zh-CN"));
+				Assert.Equal("en", utils.GetPrivacyNoticeHtml("zh-TW"));
+				Assert.Equal("en", utils.GetPrivacyNoticeHtml(null));
+
+				// Sizes go in and come back in dp whatever the screen density: the stand-in's paint measures half the pixel text size per character.
+				Assert.Equal(4 * 14 * 0.5, utils.GetMeasureText("abcd", global::BraroVex.DordarioLabel.ROBOTO_REGULAR, 14), 3);
+			}
+			finally
+			{
+				Android.Content.Res.AssetManager.Folder = saved;
+			}
+		}
+	}
+}
