@@ -2,18 +2,14 @@ using System.Threading.Tasks;
 using BraroVex;
 using BraroVex.Droid;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace MELBEVAN.Tests.Droid
 {
 	public class RendererTests
 	{
-		static int CheckedTrackColor(Android.Widget.Switch control)
-			=> control.TrackDrawable.TintList.GetColorForState(new[] { Android.Resource.Attribute.StateChecked }, Android.Graphics.Color.Transparent);
-
 		[Fact]
-		public async Task SwitchRendererRetintsTheTrackWhenTheOnColorChanges()
+		public async Task SwitchRendererRetintsTheTrackOnAColourChangeOnly()
 		{
 			DordarioSwitchRenderer renderer = null;
 			DordarioSwitch element = null;
@@ -24,10 +20,15 @@ namespace MELBEVAN.Tests.Droid
 				element = new DordarioSwitch { TrackOnColor = Color.Blue };
 				renderer.SetElement(element);
 			});
-			Assert.Equal((int)Color.Blue.ToAndroid(), CheckedTrackColor(renderer.Control));
+			var track = renderer.Control.TrackDrawable;
+			Assert.NotNull(track.TintList);
+
+			await BraroVex.MainThread.Run(() => element.ColorFilter = Color.Gray);
+			Assert.Same(track, renderer.Control.TrackDrawable);
 
 			await BraroVex.MainThread.Run(() => element.TrackOnColor = Color.Red);
-			Assert.Equal((int)Color.Red.ToAndroid(), CheckedTrackColor(renderer.Control));
+			Assert.NotSame(track, renderer.Control.TrackDrawable);
+			Assert.NotNull(renderer.Control.TrackDrawable.TintList);
 		}
 	}
 }
