@@ -38,7 +38,6 @@ namespace Android.App
     public ComponentName ComponentName => new ComponentName(this, GetType());
     public bool IsFinishing { get; private set; }
     public bool IsDestroyed { get; private set; }
-    public Android.Views.View CurrentFocus => null;
 
     internal static Activity Launch(Context from, Intent intent, int requestCode)
     {
@@ -95,7 +94,6 @@ namespace Android.App
     public virtual void OnBackPressed() => Finish();
     public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
     public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
-    public virtual void OnWindowFocusChanged(bool hasFocus) { }
 
     public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));
     // As on Android, the view goes into the window's content frame (android.R.id.content).
@@ -120,10 +118,6 @@ namespace Android.App
       => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray());
 
     public void RunOnUiThread(Action action) => action();
-
-    public virtual void OverridePendingTransition(int enterAnim, int exitAnim) { }
-
-    public virtual bool MoveTaskToBack(bool nonRoot) => true;
 
     public virtual void Finish()
     {
@@ -238,9 +232,6 @@ namespace Android.App
         OnDestroy();
       }
     }
-
-    public void StartForeground(int id, Notification notification) { }
-    public void StopForeground(bool removeNotification) { }
   }
 
   [Flags]
@@ -276,11 +267,6 @@ namespace Android.App
   [AttributeUsage(AttributeTargets.Class)]
   public sealed partial class ApplicationAttribute : Attribute
   {
-    public string Label { get; set; }
-    public string Icon { get; set; }
-    public string Theme { get; set; }
-    public bool AllowBackup { get; set; }
-    public bool Debuggable { get; set; }
   }
 
   [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -459,16 +445,6 @@ namespace Android.App
   [Flags]
   public enum NotificationDefaults { All = -1, Sound = 1, Vibrate = 2, Lights = 4 }
 
-  public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
-
-  public partial class NotificationChannel : Java.Lang.Object
-  {
-    public NotificationChannel(string id, string name, [GeneratedEnum] NotificationImportance importance) { Id = id; Name = name; }
-    public string Id { get; }
-    public string Name { get; }
-    public string Description { get; set; }
-  }
-
   // Keeps the notifications that are posted, by id.
   public partial class NotificationManager : Java.Lang.Object
   {
@@ -479,7 +455,6 @@ namespace Android.App
 
     public void Notify(int id, Notification notification) => Posted[id] = notification;
     public void Cancel(int id) => Posted.Remove(id);
-    public void CreateNotificationChannel(NotificationChannel channel) { }
   }
 
   // An intent to be sent later on the app's behalf: Send() does what Android does with it.

@@ -21,15 +21,11 @@ namespace Android.Content.Res
     public int GetIdentifier(string name, string defType, string defPackage)
       => Android.Views.LayoutInflater.ResourceValue(char.ToUpperInvariant(defType[0]) + defType.Substring(1), name) ?? 0;
 
-    public string GetResourceEntryName(int resid)
-      => Android.Views.LayoutInflater.ResourceName("Id", resid) ?? throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
-
     // The strings of res/values are not read here: a string resource answers with its name.
     public string GetString(int id)
       => Android.Views.LayoutInflater.ResourceName("String", id) ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
 
     public int GetDimensionPixelSize(int id) => 0;
-    public float GetDimension(int id) => 0;
     public Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.Black;
     public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.ColorDrawable();
 
@@ -48,7 +44,6 @@ namespace Android.Content.Res
   {
     public Configuration() { }
     public Java.Util.Locale Locale { get; set; } = Java.Util.Locale.Default;
-    public float FontScale { get; set; } = 1;
     public Orientation Orientation { get; set; } = Orientation.Portrait;
   }
 
@@ -69,12 +64,6 @@ namespace Android.Content.Res
       if (!File.Exists(path))
         throw new Java.IO.FileNotFoundException(fileName);
       return File.OpenRead(path);
-    }
-
-    public string[] List(string path)
-    {
-      string dir = Path.Combine(Folder, path);
-      return Directory.Exists(dir) ? Array.ConvertAll(Directory.GetFileSystemEntries(dir), Path.GetFileName) : new string[0];
     }
   }
 

@@ -174,17 +174,12 @@ namespace Android.Content
     public Intent PutExtra(string name, int value) { Store.PutInt(name, value); return this; }
     public Intent PutExtra(string name, long value) { Store.PutLong(name, value); return this; }
     public Intent PutExtra(string name, bool value) { Store.PutBoolean(name, value); return this; }
-    public Intent PutExtra(string name, double value) { Store.PutDouble(name, value); return this; }
-    public Intent PutExtra(string name, Bundle value) { Store.PutBundle(name, value); return this; }
-    public Intent PutExtras(Bundle extras) { Store.PutAll(extras); return this; }
 
     public bool HasExtra(string name) => Extras != null && Extras.ContainsKey(name);
     public string GetStringExtra(string name) => Extras?.GetString(name);
     public int GetIntExtra(string name, int defaultValue) => Extras == null ? defaultValue : Extras.GetInt(name, defaultValue);
     public long GetLongExtra(string name, long defaultValue) => Extras == null ? defaultValue : Extras.GetLong(name, defaultValue);
     public bool GetBooleanExtra(string name, bool defaultValue) => Extras == null ? defaultValue : Extras.GetBoolean(name, defaultValue);
-    public double GetDoubleExtra(string name, double defaultValue) => Extras == null ? defaultValue : Extras.GetDouble(name, defaultValue);
-    public Bundle GetBundleExtra(string name) => Extras?.GetBundle(name);
   }
 
   public partial class ClipData : Java.Lang.Object

@@ -13,8 +13,6 @@ namespace Android.Graphics.Drawables
     protected Drawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     public Rect Bounds { get; private set; } = new Rect();
-    public virtual int IntrinsicWidth => -1;
-    public virtual int IntrinsicHeight => -1;
     public virtual int Alpha { get; set; } = 255;
     public ColorStateList TintList { get; private set; }
     public Color? Tint { get; private set; }
@@ -45,8 +43,6 @@ namespace Android.Graphics.Drawables
     public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
 
     public Bitmap Bitmap { get; }
-    public override int IntrinsicWidth => Bitmap?.Width ?? -1;
-    public override int IntrinsicHeight => Bitmap?.Height ?? -1;
 
     public void SetTargetDensity(int density) { }
     public void SetTargetDensity(Android.Util.DisplayMetrics metrics) { }
@@ -119,18 +115,14 @@ namespace Android.Graphics.Drawables
     public void SetLayerHeight(int index, int h) { }
   }
 
-  // Frames are kept; Start/Stop only say whether it runs.
+  // Start/Stop only say whether it runs.
   public partial class AnimationDrawable : Drawable
   {
-    readonly List<Drawable> mFrames = new List<Drawable>();
-
     public AnimationDrawable() { }
 
     public bool OneShot { get; set; }
     public bool IsRunning { get; private set; }
-    public int NumberOfFrames => mFrames.Count;
 
-    public void AddFrame(Drawable frame, int duration) => mFrames.Add(frame);
     public void Start() => IsRunning = true;
     public void Stop() => IsRunning = false;
   }

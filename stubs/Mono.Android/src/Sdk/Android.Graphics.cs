@@ -146,7 +146,6 @@ namespace Android.Graphics
     public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint) { }
     public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) { }
     public void DrawOval(RectF oval, Paint paint) { }
-    public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
     public void DrawPath(Path path, Paint paint) { }
     public void DrawRect(Rect r, Paint paint) { }
     public void DrawRect(RectF rect, Paint paint) { }
@@ -154,7 +153,6 @@ namespace Android.Graphics
     public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint) { }
     public void DrawText(string text, float x, float y, Paint paint) { }
     public void DrawText(string text, int start, int end, float x, float y, Paint paint) { }
-    public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
   }
 
   public partial class Paint : Java.Lang.Object
@@ -188,7 +186,6 @@ namespace Android.Graphics
     public Xfermode SetXfermode(Xfermode xfermode) => xfermode;
     public PathEffect SetPathEffect(PathEffect effect) => effect;
     public ColorFilter SetColorFilter(ColorFilter filter) => ColorFilter = filter;
-    public void SetShadowLayer(float radius, float dx, float dy, Color shadowColor) { }
 
     // Text is measured as if each character were half as wide as the text is high; there is no font here.
     public float MeasureText(string text) => text == null ? 0 : text.Length * TextSize * 0.5f;
@@ -196,7 +193,6 @@ namespace Android.Graphics
     public float Descent() => TextSize * 0.2f;
 
     public FontMetrics GetFontMetrics() => new FontMetrics { Top = -TextSize * 0.9f, Ascent = Ascent(), Descent = Descent(), Bottom = TextSize * 0.25f };
-    public void GetTextBounds(string text, int start, int end, Rect bounds) => bounds.Set(0, (int)Ascent(), (int)MeasureText(text.Substring(start, end - start)), (int)Descent());
 
     public sealed partial class Style : Java.Lang.Object
     {
@@ -324,13 +320,7 @@ namespace Android.Graphics
     public void Reset() => IsEmpty = true;
     public void MoveTo(float x, float y) => IsEmpty = false;
     public void LineTo(float x, float y) => IsEmpty = false;
-    public void QuadTo(float x1, float y1, float x2, float y2) => IsEmpty = false;
-    public void CubicTo(float x1, float y1, float x2, float y2, float x3, float y3) => IsEmpty = false;
-    public void ArcTo(RectF oval, float startAngle, float sweepAngle) => IsEmpty = false;
     public void AddCircle(float x, float y, float radius, Direction dir) => IsEmpty = false;
-    public void AddRect(RectF rect, Direction dir) => IsEmpty = false;
-    public void AddRoundRect(RectF rect, float[] radii, Direction dir) => IsEmpty = false;
-    public void AddRoundRect(RectF rect, float rx, float ry, Direction dir) => IsEmpty = false;
     public void Close() { }
 
     public sealed partial class Direction : Java.Lang.Object
@@ -408,12 +398,6 @@ namespace Android.Graphics
     public ColorMatrix() { }
     public ColorMatrix(float[] src) { }
     public void SetSaturation(float sat) { }
-  }
-
-  public partial class ColorMatrixColorFilter : ColorFilter
-  {
-    public ColorMatrixColorFilter(ColorMatrix matrix) { }
-    public ColorMatrixColorFilter(float[] array) { }
   }
 
   public partial class PathEffect : Java.Lang.Object { }

@@ -13,32 +13,20 @@ namespace Android.OS
     public Bundle() { }
     public Bundle(Bundle b) { PutAll(b); }
 
-    public int Size() => mValues.Count;
-    public bool IsEmpty => mValues.Count == 0;
-    public ICollection<string> KeySet() => mValues.Keys;
     public bool ContainsKey(string key) => mValues.ContainsKey(key);
-    public void Remove(string key) => mValues.Remove(key);
-    public void Clear() => mValues.Clear();
     public void PutAll(Bundle bundle) { foreach (var pair in bundle.mValues) mValues[pair.Key] = pair.Value; }
 
     public void PutString(string key, string value) => mValues[key] = value;
     public void PutInt(string key, int value) => mValues[key] = value;
     public void PutLong(string key, long value) => mValues[key] = value;
     public void PutBoolean(string key, bool value) => mValues[key] = value;
-    public void PutDouble(string key, double value) => mValues[key] = value;
-    public void PutFloat(string key, float value) => mValues[key] = value;
-    public void PutBundle(string key, Bundle value) => mValues[key] = value;
 
     T Get<T>(string key, T defaultValue) => mValues.TryGetValue(key, out var value) && value is T t ? t : defaultValue;
 
     public string GetString(string key) => Get<string>(key, null);
-    public string GetString(string key, string defaultValue) => Get(key, defaultValue);
     public int GetInt(string key, int defaultValue = 0) => Get(key, defaultValue);
     public long GetLong(string key, long defaultValue = 0) => Get(key, defaultValue);
     public bool GetBoolean(string key, bool defaultValue = false) => Get(key, defaultValue);
-    public double GetDouble(string key, double defaultValue = 0) => Get(key, defaultValue);
-    public float GetFloat(string key, float defaultValue = 0) => Get(key, defaultValue);
-    public Bundle GetBundle(string key) => Get<Bundle>(key, null);
   }
 
   public partial class Parcel : Java.Lang.Object
@@ -59,7 +47,6 @@ namespace Android.OS
     readonly HashSet<object> mRemoved = new HashSet<object>();
 
     public Handler() { }
-    public Handler(Looper looper) { }
     protected Handler(System.IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     public bool Post(Action action) => PostDelayed(action, 0);
@@ -69,7 +56,6 @@ namespace Android.OS
 
     public void RemoveCallbacks(Action action) { lock (mRemoved) mRemoved.Add(action); }
     public void RemoveCallbacks(Java.Lang.IRunnable r) { lock (mRemoved) mRemoved.Add(r); }
-    public void RemoveCallbacksAndMessages(Java.Lang.Object token) { lock (mRemoved) mRemoved.Add(this); }
 
     bool Schedule(object key, Action run, long delayMillis)
     {
@@ -78,7 +64,7 @@ namespace Android.OS
       Action once = () =>
       {
         lock (mRemoved)
-          if (mRemoved.Contains(key) || mRemoved.Contains(this))
+          if (mRemoved.Contains(key))
             return;
         run();
       };
@@ -88,13 +74,6 @@ namespace Android.OS
         Xamarin.Forms.Device.StartTimer(TimeSpan.FromMilliseconds(delayMillis), () => { once(); return false; });
       return true;
     }
-  }
-
-  public sealed partial class Looper : Java.Lang.Object
-  {
-    Looper() { }
-    public static Looper MainLooper { get; } = new Looper();
-    public static Looper MyLooper() => MainLooper;
   }
 
   public static partial class Build
@@ -132,7 +111,6 @@ namespace Android.OS
   {
     public PowerManager() { }
 
-    public bool IsInteractive => true;
     public bool IsIgnoringBatteryOptimizations(string packageName) => true;
 
     public static PowerManager FromContext(Android.Content.Context context) => (PowerManager)context.GetSystemService(Android.Content.Context.PowerService);

@@ -20,7 +20,6 @@ namespace Android.Widget
     protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     public virtual string Text { get; set; } = "";
-    public virtual string Hint { get; set; }
     public virtual float TextSize { get; set; } = 14 * DisplayMetrics.Phone.ScaledDensity;
     public Color CurrentTextColor { get; private set; } = Color.Black;
     public ColorStateList TextColors { get; private set; }
@@ -59,27 +58,13 @@ namespace Android.Widget
     public void SetTypeface(Typeface tf) { Typeface = tf; Paint.SetTypeface(tf); }
     public virtual void SetTypeface(Typeface tf, [GeneratedEnum] TypefaceStyle style) => SetTypeface(Typeface.Create(tf, style));
     public virtual void SetMaxLines(int maxLines) => MaxLines = maxLines;
-    public virtual void SetLines(int lines) => MaxLines = lines;
     public virtual void SetSingleLine(bool singleLine) { SingleLine = singleLine; if (singleLine) MaxLines = 1; }
     public virtual void SetHorizontallyScrolling(bool whether) { }
     public virtual void SetIncludeFontPadding(bool includepad) => IncludeFontPadding = includepad;
     public virtual void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
     public virtual void SetAllCaps(bool allCaps) => AllCaps = allCaps;
-    public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
-
-    public event EventHandler<TextChangedEventArgs> TextChanged;
-    public event EventHandler<TextChangedEventArgs> AfterTextChanged;
 
     public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
-  }
-
-  public partial class TextChangedEventArgs : EventArgs
-  {
-    public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
-    public IEnumerable<char> Text { get; }
-    public int Start { get; }
-    public int BeforeCount { get; }
-    public int AfterCount { get; }
   }
 
   public partial class Button : TextView
@@ -93,9 +78,6 @@ namespace Android.Widget
     public EditText(Context context) : base(context) { }
     public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
     protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-    public void SetSelection(int index) { }
-    public void SelectAll() { }
   }
 
   public partial class AutoCompleteTextView : EditText
@@ -169,9 +151,6 @@ namespace Android.Widget
     public Drawable Drawable { get; private set; }
     public int ImageResource { get; private set; }
     public ColorFilter ColorFilter { get; private set; }
-    public virtual ScaleType GetScaleType() => mScaleType;
-    public virtual void SetScaleType(ScaleType scaleType) => mScaleType = scaleType;
-    ScaleType mScaleType;
 
     public void SetImageBitmap(Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable(Resources, bm);
     public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
@@ -179,15 +158,6 @@ namespace Android.Widget
     public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color, mode);
     public void SetColorFilter(ColorFilter cf) => ColorFilter = cf;
     public void ClearColorFilter() => ColorFilter = null;
-
-    public sealed partial class ScaleType : Java.Lang.Object
-    {
-      ScaleType() { }
-      public static ScaleType FitXy { get; } = new ScaleType();
-      public static ScaleType FitCenter { get; } = new ScaleType();
-      public static ScaleType CenterCrop { get; } = new ScaleType();
-      public static ScaleType CenterInside { get; } = new ScaleType();
-    }
   }
 
   public enum Orientation { Horizontal = 0, Vertical = 1 }
@@ -353,7 +323,6 @@ namespace Android.Widget
       set => mAdapter = value != null && mHeaders.Count > 0 ? new HeaderViewListAdapter(value) : value;
     }
 
-    public int HeaderViewsCount => mHeaders.Count;
     public void AddHeaderView(View v) => mHeaders.Add(v);
     public virtual Drawable Divider { get; set; }
     public virtual int DividerHeight { get; set; }
@@ -463,13 +432,4 @@ namespace Android.Widget
       void OnTimeChanged(TimePicker view, int hourOfDay, int minute);
     }
   }
-
-  public partial class Toast : Java.Lang.Object
-  {
-    Toast() { }
-    public static Toast MakeText(Context context, string text, [GeneratedEnum] ToastLength duration) => new Toast();
-    public void Show() { }
-  }
-
-  public enum ToastLength { Short = 0, Long = 1 }
 }

@@ -35,7 +35,6 @@ namespace Java.Util
 
     public string GetProperty(string key) => mValues.TryGetValue(key, out var value) ? value : null;
     public string GetProperty(string key, string defaultValue) => GetProperty(key) ?? defaultValue;
-    public Java.Lang.Object SetProperty(string key, string value) { mValues[key] = value; return null; }
   }
 
   public enum CalendarField
@@ -56,7 +55,7 @@ namespace Java.Util
     protected Calendar(TimeZone zone, Locale locale) { mZone = zone; TimeInMillis = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); }
     protected Calendar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { mZone = TimeZone.Default; }
 
-    public static Calendar GetInstance(TimeZone zone, Locale aLocale) => new GregorianCalendar(zone, aLocale);
+    public static Calendar GetInstance(TimeZone zone, Locale aLocale) => new Calendar(zone, aLocale);
     public static Calendar GetInstance(TimeZone zone) => GetInstance(zone, Locale.Default);
     public static Calendar GetInstance(Locale aLocale) => GetInstance(TimeZone.Default, aLocale);
     public static Calendar Instance => GetInstance(TimeZone.Default, Locale.Default);
@@ -130,14 +129,6 @@ namespace Java.Util
       TimeInMillis = mZone.ToUtcMillis(wall);
     }
 
-    public void Clear()
-    {
-      Array.Clear(mFields, 0, FieldCount);
-      mFields[(int)CalendarField.Year] = 1970;
-      mFields[(int)CalendarField.DayOfMonth] = 1;
-      mTimeValid = false;
-    }
-
     DateTime Wall()
     {
       Complete();
@@ -185,12 +176,6 @@ namespace Java.Util
     public override string ToString() => GetType().Name + "[time=" + TimeInMillis + ",zone=" + mZone.ID + "]";
   }
 
-  public partial class GregorianCalendar : Calendar
-  {
-    public GregorianCalendar() : base(TimeZone.Default, Locale.Default) { }
-    public GregorianCalendar(TimeZone zone, Locale aLocale) : base(zone, aLocale) { }
-  }
-
   public partial class TimeZone : Java.Lang.Object
   {
     TimeZone(string id, TimeZoneInfo info) { ID = id; Info = info; }
@@ -203,7 +188,6 @@ namespace Java.Util
     // Offsets in milliseconds.
     public int RawOffset => (int)Info.BaseUtcOffset.TotalMilliseconds;
     public int GetOffset(long date) => (int)Info.GetUtcOffset(DateTimeOffset.FromUnixTimeMilliseconds(date)).TotalMilliseconds;
-    public bool InDaylightTime(Date date) => Info.IsDaylightSavingTime(DateTimeOffset.FromUnixTimeMilliseconds(date.Time));
 
     // "UTC", "GMT", "GMT+hh:mm" or a system zone; an ID that names no zone gives GMT, as in Java.
     public static TimeZone GetTimeZone(string id)
