@@ -4,6 +4,7 @@ using Android.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioCompoundControl), typeof(BraroVex.Droid.DordarioCompoundControlRenderer))]
 namespace BraroVex.Droid
 {
     public class DordarioCompoundControlRenderer : ViewRenderer<DordarioCompoundControl, ViewGroup>, Android.Views.View.IOnTouchListener

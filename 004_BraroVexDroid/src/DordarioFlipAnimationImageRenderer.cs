@@ -7,6 +7,7 @@ using Java.Lang;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioFlipAnimationImage), typeof(BraroVex.Droid.DordarioFlipAnimationImageRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

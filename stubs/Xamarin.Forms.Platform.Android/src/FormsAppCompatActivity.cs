@@ -1,5 +1,6 @@
 // Stand-in for Xamarin.Forms.Platform.Android.FormsAppCompatActivity: LoadApplication makes the app current,
-// starts it and shows its MainPage (the page's renderer tree becomes the content view; nothing is drawn).
+// starts it and shows its MainPage (the page's renderer tree becomes the content view, laid out at the screen size,
+// and the page gets Appearing; nothing is drawn).
 // The activity's pause/resume reach the app's OnSleep/OnResume, and Back goes to the page first.
 using System;
 using System.ComponentModel;
@@ -45,6 +46,10 @@ namespace Xamarin.Forms.Platform.Android
       mPageRenderer?.Dispose();
       mPageRenderer = Platform.CreateRendererWithContext(page, this);
       SetContentView(mPageRenderer.View);
+      // The page fills the screen (in dp) and appears once its view is attached, after the activity's start.
+      var metrics = Resources.DisplayMetrics;
+      page.Layout(new Rectangle(0, 0, metrics.WidthPixels / metrics.Density, metrics.HeightPixels / metrics.Density));
+      Device.BeginInvokeOnMainThread(() => ((IPageController)page).SendAppearing());
     }
 
     public override void OnBackPressed()

@@ -37,7 +37,8 @@ namespace Xamarin.Forms.Platform.Android
   {
     VisualElementPackager mPackager;
 
-    protected VisualElementRenderer(Context context) : base(context) { }
+    // As on Android, the renderer hears the touches on its view (renderers that handle touch override OnTouch).
+    protected VisualElementRenderer(Context context) : base(context) { SetOnTouchListener(this); }
 
     [Obsolete("Use the constructor that takes a Context")]
     protected VisualElementRenderer() : this(Forms.Context) { }

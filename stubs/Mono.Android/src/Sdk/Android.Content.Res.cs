@@ -27,7 +27,20 @@ namespace Android.Content.Res
 
     public int GetDimensionPixelSize(int id) => 0;
     public Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.Black;
-    public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.ColorDrawable();
+    // A drawable of the app's res/drawable: an <animation-list> gives an AnimationDrawable (its frames' images are
+    // not here); anything else a plain drawable.
+    public Android.Graphics.Drawables.Drawable GetDrawable(int id)
+    {
+      string name = Android.Views.LayoutInflater.ResourceName("Drawable", id);
+      string file = Path.Combine(AppContext.BaseDirectory, "res", "drawable", name + ".xml");
+      if (name == null || !File.Exists(file))
+        return new Android.Graphics.Drawables.ColorDrawable();
+      var root = global::System.Xml.Linq.XDocument.Load(file).Root;
+      global::System.Xml.Linq.XNamespace android = "http://schemas.android.com/apk/res/android";
+      return root.Name.LocalName == "animation-list"
+        ? new Android.Graphics.Drawables.AnimationDrawable { OneShot = (bool?)root.Attribute(android + "oneshot") ?? false }
+        : new Android.Graphics.Drawables.ColorDrawable();
+    }
 
     public sealed partial class Theme : Java.Lang.Object
     {
