@@ -29,7 +29,8 @@ namespace Android.Content
     protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     public virtual Context ApplicationContext => (Context)Application.Current ?? this;
-    public virtual string PackageName => "com.dordario.melbevan";
+    // The package of the app's AndroidManifest.xml.
+    public virtual string PackageName => "com.dordario.melbevanconnected";
     public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.System;
     public virtual Android.Content.Res.AssetManager Assets => Android.Content.Res.AssetManager.Instance;
     public virtual ContentResolver ContentResolver { get; } = new ContentResolver();

@@ -25,7 +25,7 @@ namespace Android.Widget
     public ColorStateList TextColors { get; private set; }
     public Color CurrentHintTextColor { get; private set; }
     public virtual GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
-    public new virtual TextAlignment TextAlignment { get; set; }
+    public virtual TextAlignment TextAlignment { get; set; }
     public virtual Typeface Typeface { get; set; } = Typeface.Default;
     public virtual TextUtils.TruncateAt Ellipsize { get; set; }
     public virtual InputTypes InputType { get; set; }
