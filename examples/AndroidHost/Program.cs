@@ -1,0 +1,88 @@
+// Android's part, and no more: what the system does to start the app from its manifest, then the user's taps.
+// 1. Installs the app afresh, loads the package's assemblies, creates the <application> class of AndroidManifest.xml and runs its OnCreate.
+// 2. On the main thread (the Forms stand-in's dispatcher, which also runs the timers), starts the activity whose
+//    intent filter is MAIN/LAUNCHER; the app opens the rest itself.
+// 3. Prints what is on the screen, then runs each step of the command line and prints the screen again:
+//      wait:SECONDS   let the main thread and its timers run
+//      tap:TEXT       touch the element that shows TEXT (a text, or an image's file name)
+//      type:TEXT      type TEXT into the first entry on the screen
+//      scroll         scroll the first web view or scroll view down by a screen
+//      back           press the Back key
+// Exits 0, or 1 when a step can't be done (nothing shows its text).
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
+using System.Threading;
+using System.Xml.Linq;
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Google.Android.Vending.Expansion.Downloader;
+using Xamarin.Forms;
+
+namespace AndroidHost
+{
+  public static class Program
+  {
+    static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
+
+    public static int Main(string[] args)
+    {
+      Launch();
+      try
+      {
+        foreach (var step in args)
+        {
+          Screen.Do(step);
+          Console.WriteLine(Screen.Describe(step));
+        }
+      }
+      catch (ArgumentException e)
+      {
+        Console.WriteLine(e.Message);
+        return 1;
+      }
+      return 0;
+    }
+
+    /// <summary>Starts the app as Android does from its launcher icon and prints the first screen.</summary>
+    public static void Launch()
+    {
+      var manifest = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root.Element("application");
+      foreach (var dll in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+        try { AssemblyLoadContext.Default.LoadFromAssemblyPath(dll); } catch (BadImageFormatException) { } catch (FileLoadException) { }
+
+      // A fresh install: new private storage (the stand-in's app folder; Realm's files under local app data), and
+      // the package's main expansion file in the OBB folder, where the store puts it. The repository holds no
+      // expansion images, so the file is an empty archive: images the app would load from it are not there.
+      string data = Path.Combine(Path.GetTempPath(), "AndroidHost", Guid.NewGuid().ToString("N"));
+      Context.DataDirectory = data;
+      Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(data, "files"));
+      var system = Android.App.Application.Context;
+      string obb = "main." + (string)manifest.Parent.Attribute(AndroidNs + "versionCode") + "." + system.PackageName + ".obb";
+      ZipFile.Open(Path.Combine(Helpers.GetSaveFilePath(system), obb), ZipArchiveMode.Create).Dispose();
+
+      var app = (Android.App.Application)Activator.CreateInstance(JavaType((string)manifest.Attribute(AndroidNs + "name")),
+        IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+      app.OnCreate();
+
+      var launcher = manifest.Elements("activity").First(a => a.Elements("intent-filter").Any(f =>
+        f.Elements("action").Any(x => (string)x.Attribute(AndroidNs + "name") == Intent.ActionMain) &&
+        f.Elements("category").Any(x => (string)x.Attribute(AndroidNs + "name") == "android.intent.category.LAUNCHER")));
+      var intent = new Intent(Intent.ActionMain).SetClass(app, JavaType((string)launcher.Attribute(AndroidNs + "name")))
+        .AddFlags(ActivityFlags.NewTask);
+      Screen.OnMain(() => app.StartActivity(intent));
+      Screen.Settle(1);
+      Console.WriteLine(Screen.Describe("start"));
+    }
+
+    /// <summary>The class a manifest names: by its [Activity(Name)], else by lowercase namespace and class name.</summary>
+    static Type JavaType(string javaName) => AppDomain.CurrentDomain.GetAssemblies()
+      .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
+      .First(t => t.GetCustomAttribute<ActivityAttribute>()?.Name == javaName ||
+                  (t.Namespace ?? "").ToLowerInvariant() + "." + t.Name == javaName);
+  }
+}

@@ -1,0 +1,203 @@
+// What is on the screen, and the user's input to it, as Android hands them to the app: the top activity's views
+// (for a Forms activity, the elements its renderers show), the views the app added to the window (overlays) and
+// the dialogs. A touch goes to the native view of the element under the finger and up its parents until one takes
+// it; where no native view takes it, the touch is handled as Xamarin.Forms.Platform.Android handles one
+// (a Button's click, a TapGestureRecognizer), which its stand-in leaves out.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using BraroVex;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using AView = Android.Views.View;
+using FView = Xamarin.Forms.View;
+
+namespace AndroidHost
+{
+  public static class Screen
+  {
+    public static void OnMain(Action action) => Device.InvokeOnMainThreadAsync(action).Wait();
+
+    public static T OnMain<T>(Func<T> func) => Device.InvokeOnMainThreadAsync(func).Result;
+
+    /// <summary>Lets the main thread and its timers run for the given time, then waits for its queue to empty.</summary>
+    public static void Settle(double seconds)
+    {
+      Thread.Sleep(TimeSpan.FromSeconds(seconds));
+      OnMain(() => { });
+    }
+
+    public static Activity TopActivity => Activity.Running.LastOrDefault();
+
+    /// <summary>The page the user sees: the top page of the app's navigation page, else the main page.</summary>
+    public static Page Page => Xamarin.Forms.Application.Current?.MainPage is DordarioNavigationPage nav && nav.CountPages > 0
+      ? nav.PageAt(nav.CountPages - 1) : Xamarin.Forms.Application.Current?.MainPage;
+
+    /// <summary>The texts on the screen: the elements of a Forms activity, else its views; overlays; dialogs.</summary>
+    public static IEnumerable<string> Texts() => OnMain(() =>
+    {
+      var texts = new List<string>();
+      if (TopActivity is FormsAppCompatActivity && Xamarin.Forms.Application.Current?.MainPage != null)
+        texts.AddRange(Shown(Xamarin.Forms.Application.Current.MainPage).Select(TextOf).Where(t => !string.IsNullOrEmpty(t)));
+      else if (TopActivity != null)
+        texts.AddRange(Native(TopActivity.Window.DecorView).Select(NativeText).Where(t => !string.IsNullOrEmpty(t)));
+      texts.AddRange(Overlays().SelectMany(Native).Select(NativeText).Where(t => !string.IsNullOrEmpty(t)));
+      foreach (var dialog in Dialog.Showing.OfType<AlertDialog>())
+        texts.AddRange(new[] { dialog.Title, dialog.Message }.Concat(dialog.Items ?? new string[0]).Concat(Buttons(dialog).Select(b => b.Text))
+          .Where(t => !string.IsNullOrEmpty(t)).Select(t => "[dialog] " + t));
+      return texts;
+    });
+
+    public static string Describe(string step)
+    {
+      var text = new StringBuilder();
+      OnMain(() => text.AppendLine($"== after {step}: {TopActivity?.GetType().Name} / {Page?.GetType().FullName}"));
+      foreach (var t in Texts())
+        text.AppendLine("   " + t.Replace("\n", " "));
+      return text.ToString().TrimEnd();
+    }
+
+    public static void Do(string step)
+    {
+      int colon = step.IndexOf(':');
+      string verb = colon < 0 ? step : step.Substring(0, colon), arg = colon < 0 ? "" : step.Substring(colon + 1).Trim('"');
+      switch (verb)
+      {
+        case "wait": Settle(double.Parse(arg, CultureInfo.InvariantCulture)); return;
+        case "tap": OnMain(() => Tap(arg)); break;
+        case "type": OnMain(() => Type(arg)); break;
+        case "scroll": OnMain(Scroll); break;
+        case "back": OnMain(() => TopActivity.OnBackPressed()); break;
+        default: throw new ArgumentException("unknown step: " + step);
+      }
+      Settle(1);
+    }
+
+    static void Tap(string text)
+    {
+      var dialog = Dialog.Showing.OfType<AlertDialog>().LastOrDefault();
+      if (dialog != null)
+      {
+        // A dialog is modal: the touch goes to it.
+        var button = Buttons(dialog).FirstOrDefault(b => b.Text == text);
+        int item = Array.IndexOf(dialog.Items ?? new string[0], text);
+        if (button != null)
+          button.PerformClick();
+        else if (item >= 0)
+          dialog.ClickItem(item);
+        else
+          throw new ArgumentException("the dialog shows no " + text);
+        return;
+      }
+      var view = Overlays().SelectMany(Native).FirstOrDefault(v => NativeText(v) == text)
+        ?? (TopActivity is FormsAppCompatActivity ? null : Native(TopActivity.Window.DecorView).FirstOrDefault(v => NativeText(v) == text));
+      if (view != null)
+      {
+        for (; view != null; view = view.Parent as AView)
+          if (view.PerformClick())
+            return;
+        throw new ArgumentException("nothing takes a touch on " + text);
+      }
+      var element = Shown(Xamarin.Forms.Application.Current.MainPage).LastOrDefault(e => TextOf(e) == text || TextOf(e) == "image " + text)
+        ?? throw new ArgumentException("nothing on the screen shows " + text);
+      for (var e = element; e != null; e = e.Parent)
+        if (e is VisualElement visual && Platform.GetRenderer(visual) is IVisualElementRenderer renderer && Touch(renderer.View))
+          return;
+      for (var e = element; e != null; e = e.Parent)
+      {
+        if (e is Button button)
+        {
+          ((IButtonController)button).SendClicked();
+          return;
+        }
+        var taps = (e as FView)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
+        if (taps?.Count > 0)
+        {
+          taps.ForEach(g => g.SendTapped((FView)e));
+          return;
+        }
+      }
+      throw new ArgumentException("nothing takes a touch on " + text);
+    }
+
+    static bool Touch(AView view)
+    {
+      long now = Environment.TickCount64;
+      if (!view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 1, 1, 0)))
+        return false;
+      view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 80, MotionEventActions.Up, 1, 1, 0));
+      return true;
+    }
+
+    static void Type(string text)
+    {
+      var entry = Shown(Xamarin.Forms.Application.Current.MainPage).OfType<Entry>().FirstOrDefault()
+        ?? throw new ArgumentException("no entry on the screen");
+      var edit = Native(Platform.GetRenderer(entry).View).OfType<Android.Widget.EditText>().FirstOrDefault();
+      if (edit != null)
+        edit.Text = text;
+      if (entry.Text != text)
+        entry.Text = text;
+    }
+
+    static void Scroll()
+    {
+      var element = Shown(Xamarin.Forms.Application.Current.MainPage).FirstOrDefault(e => e is WebView || e is ScrollView)
+        ?? throw new ArgumentException("nothing to scroll on the screen");
+      var view = Native(Platform.GetRenderer((VisualElement)element).View)
+        .FirstOrDefault(v => v is Android.Webkit.WebView || v is Android.Widget.ScrollView || v is AndroidX.Core.Widget.NestedScrollView);
+      view.ScrollBy(0, view.Resources.DisplayMetrics.HeightPixels);
+    }
+
+    // The visible elements, in drawing order; an element that shows a text stands for its children.
+    static IEnumerable<Element> Shown(Element element)
+    {
+      if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity <= 0))
+        yield break;
+      yield return element;
+      if (!string.IsNullOrEmpty(TextOf(element)) && !(element is Page))
+        yield break;
+      foreach (var child in ((IElementController)element).LogicalChildren)
+        foreach (var shown in Shown(child))
+          yield return shown;
+    }
+
+    static string TextOf(Element element)
+    {
+      var text = element.GetType().GetProperty("Text", typeof(string))?.GetValue(element) as string;
+      if (string.IsNullOrEmpty(text) && element is Label label)
+        text = label.FormattedText?.ToString();
+      if (string.IsNullOrEmpty(text) && element is Entry entry)
+        text = entry.Placeholder;
+      if (string.IsNullOrEmpty(text) && element is Image image && image.Source is FileImageSource file && !string.IsNullOrEmpty(file.File))
+        text = "image " + file.File;
+      return text;
+    }
+
+    static IEnumerable<AView> Overlays() =>
+      (Android.App.Application.Context.GetSystemService(Context.WindowService) as WindowManagerImpl)?.Views.ToList() ?? new List<AView>();
+
+    static IEnumerable<AView> Native(AView view)
+    {
+      if (view == null || view.Visibility != ViewStates.Visible)
+        yield break;
+      yield return view;
+      if (view is ViewGroup group)
+        for (int i = 0; i < group.ChildCount; i++)
+          foreach (var child in Native(group.GetChildAt(i)))
+            yield return child;
+    }
+
+    static string NativeText(AView view) => (view as Android.Widget.TextView)?.Text;
+
+    static IEnumerable<Android.Widget.Button> Buttons(AlertDialog dialog) =>
+      new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }
+        .Select(b => dialog.GetButton((int)b)).Where(b => b != null);
+  }
+}
