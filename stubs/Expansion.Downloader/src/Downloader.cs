@@ -1,6 +1,6 @@
 // Stand-in for Google.Android.Vending.Expansion.Downloader (the APK expansion-file downloader, an app-store
-// service). The expansion files count as present when a main expansion file of the app (main.<version>.<package>.obb)
-// is in the app's OBB folder. Nothing is downloaded: with no store to ask, a started download ends unlicensed.
+// service). The expansion files count as present when a main expansion file (main.<version>.<package>.obb) is in the
+// app's OBB folder. Nothing is downloaded: with no store to ask, a started download ends unlicensed.
 using System;
 using System.IO;
 using System.Linq;
@@ -87,18 +87,14 @@ namespace Google.Android.Vending.Expansion.Downloader
     /// <summary>The folder the expansion files are kept in: the app's OBB folder.</summary>
     public static string GetSaveFilePath(Context context) => context.ObbDir.AbsolutePath;
 
-    public static string GetExpansionApkFileName(Context context, bool mainFile, int versionCode)
-      => (mainFile ? "main." : "patch.") + versionCode + "." + context.PackageName + ".obb";
-
-    public static string GenerateSaveFileName(Context context, string fileName) => Path.Combine(GetSaveFilePath(context), fileName);
-
     /// <summary>The main expansion file of the app on disk (the newest version), or null.</summary>
     public static string FindMainExpansionFile(Context context)
     {
       string folder = GetSaveFilePath(context);
       if (!Directory.Exists(folder))
         return null;
-      return Directory.GetFiles(folder, "main.*." + context.PackageName + ".obb").OrderByDescending(f => f, StringComparer.Ordinal).FirstOrDefault();
+      // The folder is the app's own, so any main.<version>.<package>.obb in it is the app's.
+      return Directory.GetFiles(folder, "main.*.obb").OrderByDescending(f => f, StringComparer.Ordinal).FirstOrDefault();
     }
   }
 

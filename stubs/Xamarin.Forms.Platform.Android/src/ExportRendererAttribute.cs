@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Forms.ExportRendererAttribute and ExportCellAttribute (Xamarin.Forms.Platform.Android):
+// Stand-in for Xamarin.Forms.ExportRendererAttribute (Xamarin.Forms.Platform.Android):
 // [assembly: ExportRenderer(typeof(Element), typeof(Renderer))] registers a renderer with the Forms registrar.
 using System;
 
@@ -8,20 +8,6 @@ namespace Xamarin.Forms
   public sealed class ExportRendererAttribute : HandlerAttribute
   {
     public ExportRendererAttribute(Type handler, Type target) : base(handler, target) { }
-
-    public ExportRendererAttribute(Type handler, Type target, Type[] supportedVisuals) : base(handler, target, supportedVisuals) { }
-  }
-
-  [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
-  public sealed class ExportCellAttribute : HandlerAttribute
-  {
-    public ExportCellAttribute(Type handler, Type target) : base(handler, target) { }
-  }
-
-  [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
-  public sealed class ExportImageSourceHandlerAttribute : HandlerAttribute
-  {
-    public ExportImageSourceHandlerAttribute(Type handler, Type target) : base(handler, target) { }
   }
 }
 

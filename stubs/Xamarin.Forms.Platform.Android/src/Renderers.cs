@@ -279,19 +279,12 @@ namespace Xamarin.Forms.Platform.Android
 
     public event EventHandler<VisualElementChangedEventArgs> ElementChanged;
 
-    public event EventHandler<PropertyChangedEventArgs> ElementPropertyChanged;
-
     public void SetElement(VisualElement element)
     {
       ScrollView oldElement = Element;
-      if (oldElement != null)
-        oldElement.PropertyChanged -= HandlePropertyChanged;
       Element = (ScrollView)element;
       if (Element != null)
-      {
-        Element.PropertyChanged += HandlePropertyChanged;
         Platform.SetRenderer(Element, this);
-      }
       OnElementChanged(new VisualElementChangedEventArgs(oldElement, Element));
       if (Element != null)
       {
@@ -302,15 +295,10 @@ namespace Xamarin.Forms.Platform.Android
 
     protected virtual void OnElementChanged(VisualElementChangedEventArgs e) => ElementChanged?.Invoke(this, e);
 
-    void HandlePropertyChanged(object sender, PropertyChangedEventArgs e) => ElementPropertyChanged?.Invoke(this, e);
-
     protected override void Dispose(bool disposing)
     {
-      if (disposing && Element != null)
-      {
+      if (disposing)
         mPackager?.Dispose();
-        Element.PropertyChanged -= HandlePropertyChanged;
-      }
       base.Dispose(disposing);
     }
   }

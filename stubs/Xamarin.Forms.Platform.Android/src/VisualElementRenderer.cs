@@ -21,8 +21,6 @@ namespace Xamarin.Forms.Platform.Android
 
     event EventHandler<VisualElementChangedEventArgs> ElementChanged;
 
-    event EventHandler<PropertyChangedEventArgs> ElementPropertyChanged;
-
     void SetElement(VisualElement element);
   }
 
@@ -52,8 +50,6 @@ namespace Xamarin.Forms.Platform.Android
     public AView View => this;
 
     public event EventHandler<ElementChangedEventArgs<TElement>> ElementChanged;
-
-    public event EventHandler<PropertyChangedEventArgs> ElementPropertyChanged;
 
     event EventHandler<VisualElementChangedEventArgs> mVisualElementChanged;
 
@@ -96,7 +92,6 @@ namespace Xamarin.Forms.Platform.Android
 
     protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-      ElementPropertyChanged?.Invoke(this, e);
     }
 
     void HandlePropertyChanged(object sender, PropertyChangedEventArgs e) => OnElementPropertyChanged(sender, e);
@@ -262,9 +257,9 @@ namespace Xamarin.Forms.Platform.Android
     {
       if (!sRegistered)
       {
-        // As Forms.Init does on Android: the renderers, cells, image handlers (and effects) the assemblies export.
+        // As Forms.Init does on Android: the renderers (and effects) the assemblies export.
         sRegistered = true;
-        Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportCellAttribute), typeof(ExportImageSourceHandlerAttribute) });
+        Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
       }
       IVisualElementRenderer renderer = Internals.Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context)
         ?? new DefaultRenderer(context);
