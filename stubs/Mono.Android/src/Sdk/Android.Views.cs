@@ -604,11 +604,24 @@ namespace Android.Views
     internal static int? ResourceValue(string kind, string name)
       => ResourceFields(kind).FirstOrDefault(f => f.Name == name)?.GetValue(null) as int?;
 
+    // The fields of every loaded Resource.<kind> class, found again only when more assemblies have been loaded.
+    static readonly Dictionary<string, (int Assemblies, FieldInfo[] Fields)> sResourceFields = new Dictionary<string, (int, FieldInfo[])>();
+
     static IEnumerable<FieldInfo> ResourceFields(string kind)
-      => Assemblies.Where(a => a.GetName().Name != "Mono.Android")
-        .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-        .Where(t => t.Name == kind && t.DeclaringType?.Name == "Resource")
-        .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)));
+    {
+      int loaded = AppDomain.CurrentDomain.GetAssemblies().Length;
+      lock (sResourceFields)
+      {
+        if (sResourceFields.TryGetValue(kind, out var cached) && cached.Assemblies == loaded)
+          return cached.Fields;
+        FieldInfo[] fields = Assemblies.Where(a => a.GetName().Name != "Mono.Android")
+          .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+          .Where(t => t.Name == kind && t.DeclaringType?.Name == "Resource")
+          .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int))).ToArray();
+        sResourceFields[kind] = (loaded, fields);
+        return fields;
+      }
+    }
   }
 
   public sealed partial class Choreographer : Java.Lang.Object
