@@ -1,0 +1,42 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace MELBEVAN.Tests.Start
+{
+    /// <summary>
+    /// The start as Android makes it, through examples/AndroidHost (run as its own process: a fresh install, with the
+    /// app's process-wide singletons to itself).
+    /// </summary>
+    public class StartTests
+    {
+        static string Host(params string[] steps)
+        {
+            var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+            {
+                RedirectStandardOutput = true,
+                UseShellExecute = false,
+            };
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll"));
+            foreach (var step in steps)
+                start.ArgumentList.Add(step);
+            using var process = Process.Start(start);
+            string output = process.StandardOutput.ReadToEnd();
+            Assert.True(process.WaitForExit(120000));
+            Assert.True(process.ExitCode == 0, output);
+            return output;
+        }
+
+        [Fact]
+        public void FirstRunGoesFromSplashThroughTermsAndConsentToModelSelect()
+        {
+            string output = Host("wait:3", "scroll", "tap:Agree to all and continue", "scroll", "tap:Agree and continue");
+
+            Assert.Contains("== after start: MainActivity / MELBEVAN.SplashPage", output);
+            Assert.Contains("== after wait:3: MainActivity / MELBEVAN.PrivacyPolicyPage", output);
+            Assert.Contains("== after tap:Agree to all and continue: MainActivity / MELBEVAN.PrivacyNoticeAgreementPage", output);
+            Assert.Contains("== after tap:Agree and continue: MainActivity / MELBEVAN.ModelSelectPage", output);
+        }
+    }
+}
