@@ -35,12 +35,12 @@ namespace MELBEVAN.Tests.Droid
 		[Fact]
 		public async Task DependencyUtilsPicksThePrivacyNoticeOfTheCultureAndMeasuresTextInDp()
 		{
-			string assets = Directory.CreateTempSubdirectory("assets").FullName;
-			Directory.CreateDirectory(Path.Combine(assets, "html"));
-			foreach (string name in new[] { "pt-BR", "zh", "en", "ja" })
-				File.WriteAllText(Path.Combine(assets, "html", "privacy_notice_" + name + ".html"), name);
-			string saved = Android.Content.Res.AssetManager.Folder;
-			Android.Content.Res.AssetManager.Folder = assets;
+			// The app's text assets (not shipped here): one file per document, under the assets folder.
+			string html = Path.Combine(Android.Content.Res.AssetManager.Folder, "html");
+			Directory.CreateDirectory(html);
+			var names = new[] { "pt-BR", "zh", "en", "ja" };
+			foreach (string name in names)
+				File.WriteAllText(Path.Combine(html, "privacy_notice_" + name + ".html"), name);
 			try
 			{
 				IDependencyUtils utils = null;
@@ -59,7 +59,8 @@ namespace MELBEVAN.Tests.Droid
 			}
 			finally
 			{
-				Android.Content.Res.AssetManager.Folder = saved;
+				foreach (string name in names)
+					File.Delete(Path.Combine(html, "privacy_notice_" + name + ".html"));
 			}
 		}
 	}
