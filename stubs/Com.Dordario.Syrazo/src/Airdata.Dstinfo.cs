@@ -1,6 +1,7 @@
 // Stand-in for com.dordario.syrazo.airdata.dstinfo of the bound SyraZo library: cities and DST data, the watch's
 // GATT constants and the remote watch-features service. Only the members 002_SyraZoDroid calls. The city list
-// holds what is put in it; no DST, TZ-library or history data is downloaded here, so those loads give nothing.
+// holds a small made-up preset (see DstInfo) and what is put in it; no DST, TZ-library or history data is
+// downloaded here, so those loads give nothing.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -114,10 +115,57 @@ namespace Com.Dordario.Syrazo.Airdata.Dstinfo
     }
 
     /// <summary>The library's DST information: the city list and its DST rules. With no downloaded city table,
-    /// the list holds only the UTC city (number 65532).</summary>
+    /// the list holds the UTC city (number 65532) and a small preset of world-time cities (number 0 is UTC), one
+    /// per time zone; times and summer time come from the device's time-zone data by each city's zone ID.</summary>
     public class DstInfo : Java.Lang.Object
     {
-        public DstInfo() => CityInfoList.Add(UtcCityInfo);
+        public DstInfo()
+        {
+            CityInfoList.Add(UtcCityInfo);
+            foreach (var (no, city, country, display, group, lat, lon, tz, dst, id) in Preset)
+                CityInfoList.Add(new CityInfo(no, city, country, display, CityInfo.CityType.WtApp, group, lat, lon, tz, dst, 0, id, null, null));
+        }
+
+        static readonly (int, string, string, string, int, double, double, int, int, string)[] Preset =
+        {
+            (0, "UTC", "", "UTC", 0, 0d, 0d, 0, 0, "UTC"),
+            (101, "Honolulu", "United States", "HNL", 1, 21.31, -157.86, -600, 0, "Pacific/Honolulu"),
+            (105, "Anchorage", "United States", "ANC", 1, 61.22, -149.90, -540, 60, "America/Anchorage"),
+            (110, "Los Angeles", "United States", "LAX", 0, 34.05, -118.24, -480, 60, "America/Los_Angeles"),
+            (115, "Denver", "United States", "DEN", 1, 39.74, -104.99, -420, 60, "America/Denver"),
+            (120, "Chicago", "United States", "CHI", 0, 41.88, -87.63, -360, 60, "America/Chicago"),
+            (122, "Mexico City", "Mexico", "MEX", 1, 19.43, -99.13, -360, 0, "America/Mexico_City"),
+            (125, "New York", "United States", "NYC", 0, 40.71, -74.01, -300, 60, "America/New_York"),
+            (130, "Santiago", "Chile", "SCL", 1, -33.45, -70.67, -240, 60, "America/Santiago"),
+            (135, "Rio de Janeiro", "Brazil", "RIO", 0, -22.91, -43.17, -180, 0, "America/Sao_Paulo"),
+            (140, "Fernando de Noronha", "Brazil", "FEN", 1, -3.85, -32.42, -120, 0, "America/Noronha"),
+            (145, "Praia", "Cabo Verde", "RAI", 1, 14.93, -23.51, -60, 0, "Atlantic/Cape_Verde"),
+            (150, "London", "United Kingdom", "LON", 0, 51.51, -0.13, 0, 60, "Europe/London"),
+            (155, "Paris", "France", "PAR", 0, 48.86, 2.35, 60, 60, "Europe/Paris"),
+            (160, "Berlin", "Germany", "BER", 1, 52.52, 13.40, 60, 60, "Europe/Berlin"),
+            (170, "Athens", "Greece", "ATH", 1, 37.98, 23.73, 120, 60, "Europe/Athens"),
+            (175, "Cairo", "Egypt", "CAI", 0, 30.04, 31.24, 120, 60, "Africa/Cairo"),
+            (180, "Jeddah", "Saudi Arabia", "JED", 1, 21.49, 39.19, 180, 0, "Asia/Riyadh"),
+            (185, "Tehran", "Iran", "THR", 1, 35.69, 51.39, 210, 0, "Asia/Tehran"),
+            (190, "Dubai", "United Arab Emirates", "DXB", 0, 25.20, 55.27, 240, 0, "Asia/Dubai"),
+            (195, "Kabul", "Afghanistan", "KBL", 1, 34.56, 69.21, 270, 0, "Asia/Kabul"),
+            (200, "Karachi", "Pakistan", "KHI", 1, 24.86, 67.01, 300, 0, "Asia/Karachi"),
+            (202, "Delhi", "India", "DEL", 0, 28.61, 77.21, 330, 0, "Asia/Kolkata"),
+            (205, "Kathmandu", "Nepal", "KTM", 1, 27.72, 85.32, 345, 0, "Asia/Kathmandu"),
+            (210, "Dhaka", "Bangladesh", "DAC", 1, 23.81, 90.41, 360, 0, "Asia/Dhaka"),
+            (215, "Yangon", "Myanmar", "RGN", 1, 16.87, 96.20, 390, 0, "Asia/Yangon"),
+            (220, "Bangkok", "Thailand", "BKK", 0, 13.76, 100.50, 420, 0, "Asia/Bangkok"),
+            (225, "Hong Kong", "China", "HKG", 0, 22.32, 114.17, 480, 0, "Asia/Hong_Kong"),
+            (230, "Beijing", "China", "BJS", 1, 39.90, 116.41, 480, 0, "Asia/Shanghai"),
+            (240, "Tokyo", "Japan", "TYO", 0, 35.68, 139.77, 540, 0, "Asia/Tokyo"),
+            (241, "Seoul", "Korea", "SEL", 1, 37.57, 126.98, 540, 0, "Asia/Seoul"),
+            (245, "Adelaide", "Australia", "ADL", 1, -34.93, 138.60, 570, 60, "Australia/Adelaide"),
+            (250, "Sydney", "Australia", "SYD", 0, -33.87, 151.21, 600, 60, "Australia/Sydney"),
+            (260, "Noumea", "New Caledonia", "NOU", 1, -22.28, 166.46, 660, 0, "Pacific/Noumea"),
+            (271, "Wellington", "New Zealand", "WLG", 0, -41.29, 174.78, 720, 60, "Pacific/Auckland"),
+            (281, "Nuku'alofa", "Tonga", "TBU", 1, -21.14, -175.20, 780, 0, "Pacific/Tongatapu"),
+            (290, "Kiritimati", "Kiribati", "CXI", 1, 1.87, -157.43, 840, 0, "Pacific/Kiritimati"),
+        };
 
         public IList<CityInfo> CityInfoList { get; } = new List<CityInfo>();
         public IAirDataVersion DstVersion { get; set; }
