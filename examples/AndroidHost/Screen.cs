@@ -22,9 +22,9 @@ namespace AndroidHost
 {
   public static class Screen
   {
-    public static void OnMain(Action action) => Device.InvokeOnMainThreadAsync(action).Wait();
+    public static void OnMain(Action action) => Device.InvokeOnMainThreadAsync(action).GetAwaiter().GetResult();
 
-    public static T OnMain<T>(Func<T> func) => Device.InvokeOnMainThreadAsync(func).Result;
+    public static T OnMain<T>(Func<T> func) => Device.InvokeOnMainThreadAsync(func).GetAwaiter().GetResult();
 
     /// <summary>Lets the main thread and its timers run for the given time, then waits for its queue to empty.</summary>
     public static void Settle(double seconds)
@@ -74,6 +74,7 @@ namespace AndroidHost
         case "type": OnMain(() => Type(arg)); break;
         case "scroll": OnMain(Scroll); break;
         case "back": OnMain(() => TopActivity.OnBackPressed()); break;
+        case "call": OnMain(() => Call(arg)); break;
         default: throw new ArgumentException("unknown step: " + step);
       }
       Settle(1);
@@ -104,26 +105,67 @@ namespace AndroidHost
             return;
         throw new ArgumentException("nothing takes a touch on " + text);
       }
-      var element = Shown(Xamarin.Forms.Application.Current.MainPage).LastOrDefault(e => TextOf(e) == text || TextOf(e) == "image " + text)
+      var page = Xamarin.Forms.Application.Current.MainPage;
+      Layout(page);
+      var element = Shown(page).LastOrDefault(e => TextOf(e) == text || TextOf(e) == "image " + text)
         ?? throw new ArgumentException("nothing on the screen shows " + text);
-      for (var e = element; e != null; e = e.Parent)
-        if (e is VisualElement visual && Platform.GetRenderer(visual) is IVisualElementRenderer renderer && Touch(renderer.View))
-          return;
-      for (var e = element; e != null; e = e.Parent)
+      // The finger lands on the middle of the element; the touch goes to what is on top there. An element the
+      // layout has not placed is touched directly.
+      var chain = new List<VisualElement>();
+      for (var e = element; e != null && e != page; e = e.Parent)
+        if (e is VisualElement visual)
+          chain.Add(visual);
+      bool placed = chain.All(v => v.Width > 0 && v.Height > 0);
+      double x = chain.Sum(v => v.X + v.TranslationX - ((v.Parent as ScrollView)?.ScrollX ?? 0)) + ((VisualElement)element).Width / 2;
+      double y = chain.Sum(v => v.Y + v.TranslationY - ((v.Parent as ScrollView)?.ScrollY ?? 0)) + ((VisualElement)element).Height / 2;
+      if (placed ? !Dispatch(page, x, y) : !chain.Any(Handle))
+        throw new ArgumentException("nothing takes a touch on " + text);
+    }
+
+    // The layout pass of a frame, which places the elements the user sees before a touch can reach them.
+    static void Layout(Element element)
+    {
+      if (element is VisualElement visual && !visual.IsVisible)
+        return;
+      (element as Layout)?.ForceLayout();
+      foreach (var child in ((IElementController)element).LogicalChildren)
+        Layout(child);
+    }
+
+    // As Android hands a touch down the views: to the topmost child under the point first, then to the view itself.
+    static bool Dispatch(Element element, double x, double y)
+    {
+      if (element is VisualElement visual && !(element is Page))
       {
-        if (e is Button button)
-        {
-          ((IButtonController)button).SendClicked();
-          return;
-        }
-        var taps = (e as FView)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
-        if (taps?.Count > 0)
-        {
-          taps.ForEach(g => g.SendTapped((FView)e));
-          return;
-        }
+        if (!visual.IsVisible || visual.InputTransparent)
+          return false;
+        x -= visual.X + visual.TranslationX;
+        y -= visual.Y + visual.TranslationY;
+        if (x < 0 || y < 0 || x > visual.Width || y > visual.Height)
+          return false;
       }
-      throw new ArgumentException("nothing takes a touch on " + text);
+      if (element is ScrollView scroll)
+      {
+        x += scroll.ScrollX;
+        y += scroll.ScrollY;
+      }
+      return ((IElementController)element).LogicalChildren.Reverse().Any(child => Dispatch(child, x, y))
+        || (element is VisualElement target && Handle(target));
+    }
+
+    // The element's native view takes the touch; else the platform's own handling (a Button's click, a tap gesture).
+    static bool Handle(VisualElement element)
+    {
+      if (Platform.GetRenderer(element) is IVisualElementRenderer renderer && Touch(renderer.View))
+        return true;
+      if (element is Button button)
+      {
+        ((IButtonController)button).SendClicked();
+        return true;
+      }
+      var taps = (element as FView)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
+      taps?.ForEach(g => g.SendTapped((FView)element));
+      return taps?.Count > 0;
     }
 
     static bool Touch(AView view)
@@ -133,6 +175,16 @@ namespace AndroidHost
         return false;
       view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 80, MotionEventActions.Up, 1, 1, 0));
       return true;
+    }
+
+    // call:NAME[:ARG...]: as instrumentation invokes a method the app exports to Java ([Export(NAME)]) on the running activity.
+    static void Call(string call)
+    {
+      var parts = call.Split(':');
+      var method = TopActivity.GetType().GetMethods().FirstOrDefault(m => m.GetCustomAttributes(typeof(Java.Interop.ExportAttribute), false)
+        .Any(a => ((Java.Interop.ExportAttribute)a).Name == parts[0])) ?? throw new ArgumentException("the activity exports no " + parts[0]);
+      var values = method.GetParameters().Select((p, i) => Convert.ChangeType(parts.ElementAtOrDefault(i + 1), p.ParameterType, CultureInfo.InvariantCulture));
+      Console.WriteLine("   " + parts[0] + " returned: " + method.Invoke(TopActivity, values.ToArray()));
     }
 
     static void Type(string text)

@@ -26,6 +26,7 @@ namespace Xamarin.Forms
           return;
 
         Device.PlatformServices = new AndroidPlatformServices();
+        Device.Info = new AndroidDeviceInfo(global::Android.Content.Res.Resources.System.DisplayMetrics);
         Device.SetIdiom(TargetIdiom.Phone);
         DependencyService.Register<ISystemResourcesProvider, AndroidSystemResourcesProvider>();
         IsInitialized = true;

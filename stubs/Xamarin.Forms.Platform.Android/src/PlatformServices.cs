@@ -295,6 +295,22 @@ namespace Xamarin.Forms
   }
 
   /// <summary>
+  /// The screen, in pixels and in dp, from the display's metrics; portrait.
+  /// </summary>
+  sealed class AndroidDeviceInfo : DeviceInfo
+  {
+    readonly global::Android.Util.DisplayMetrics mMetrics;
+
+    public AndroidDeviceInfo(global::Android.Util.DisplayMetrics metrics) { mMetrics = metrics; }
+
+    public override Size PixelScreenSize => new Size(mMetrics.WidthPixels, mMetrics.HeightPixels);
+
+    public override Size ScaledScreenSize => new Size(mMetrics.WidthPixels / mMetrics.Density, mMetrics.HeightPixels / mMetrics.Density);
+
+    public override double ScalingFactor => mMetrics.Density;
+  }
+
+  /// <summary>
   /// The system resources of the app's Application: none are looked up by the app.
   /// </summary>
   sealed class AndroidSystemResourcesProvider : ISystemResourcesProvider

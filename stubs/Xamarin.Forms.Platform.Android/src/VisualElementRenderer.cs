@@ -248,7 +248,12 @@ namespace Xamarin.Forms.Platform.Android
 
     public static IVisualElementRenderer GetRenderer(VisualElement bindable) => (IVisualElementRenderer)bindable.GetValue(RendererProperty);
 
-    public static void SetRenderer(VisualElement bindable, IVisualElementRenderer value) => bindable.SetValue(RendererProperty, value);
+    // An element with a renderer is on the platform: the Forms core then lays its children out.
+    public static void SetRenderer(VisualElement bindable, IVisualElementRenderer value)
+    {
+      bindable.SetValue(RendererProperty, value);
+      bindable.IsPlatformEnabled = value != null;
+    }
 
     static bool sRegistered;
 
