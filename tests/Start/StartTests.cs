@@ -38,5 +38,19 @@ namespace MELBEVAN.Tests.Start
             Assert.Contains("== after tap:Agree to all and continue: MainActivity / MELBEVAN.PrivacyNoticeAgreementPage", output);
             Assert.Contains("== after tap:Agree and continue: MainActivity / MELBEVAN.ModelSelectPage", output);
         }
+
+        [Fact]
+        public void DemoModeShowsTheHomeOfEachModelAndUnsetLeavesIt()
+        {
+            string output = Host("wait:3", "scroll", "tap:Agree to all and continue", "scroll", "tap:Agree and continue",
+                "tap:cmn_barbutton_setting", "tap:Demo mode", "tap:PRT-B50", "tap:Unset", "tap:PRT-B70", "tap:Unset");
+
+            Assert.Contains("== after tap:PRT-B50: MainActivity / MELBEVAN.HomePageQXVN8", output);
+            Assert.Contains("== after tap:PRT-B70: MainActivity / MELBEVAN.HomePageQXVN9", output);
+            // Unset leaves demo mode: back on the demo-mode page, with the Unset button gone.
+            string last = output.Substring(output.LastIndexOf("== after tap:Unset: ", StringComparison.Ordinal));
+            Assert.StartsWith("== after tap:Unset: MainActivity / MELBEVAN.SettingsDemoModePage", last);
+            Assert.DoesNotContain("Unset", last.Substring(20));
+        }
     }
 }
