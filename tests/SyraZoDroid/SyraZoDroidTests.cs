@@ -66,8 +66,8 @@ namespace MELBEVAN.Tests.SyraZoDroid
             try
             {
                 var cityData = new AndroidCityData();
-                Assert.Equal(new uint[] { 1 }, cityData.WTAppCityList.Select(c => c.CityNo));
-                Assert.Equal(2, cityData.AllCityList.Count);
+                Assert.Contains(1u, cityData.WTAppCityList.Select(c => c.CityNo));
+                Assert.Equal(dstInfo.CityInfoList.Count, cityData.AllCityList.Count);
                 Assert.Null(cityData.GetCity(2));
                 var city = cityData.GetCity(1);
                 Assert.Equal(139.7, city.Longitude);

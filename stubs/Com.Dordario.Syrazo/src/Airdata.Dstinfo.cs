@@ -173,13 +173,37 @@ namespace Com.Dordario.Syrazo.Airdata.Dstinfo
         public CityInfo UtcCityInfo { get; } = new CityInfo(65532, "UTC", "", "UTC", null, 0, 0d, 0d, 0, 0, 0, "UTC", null, null);
     }
 
-    /// <summary>DST periods by city number: [start, end] in UTC milliseconds, as put in.</summary>
+    /// <summary>DST periods by city number: [start, end] in UTC milliseconds, as put in; for a city with a DST
+    /// difference and none put in, this year's start and end from the device's data for its time-zone ID.</summary>
     public class DstRules : Java.Lang.Object
     {
         public IDictionary<int, long[]> Rules { get; } = new Dictionary<int, long[]>();
 
         public long[] GetDstRule(CityInfo cityInfo, DstIdData dstIdData) =>
-            Rules.TryGetValue(cityInfo.CityNo, out var rule) ? rule : null;
+            Rules.TryGetValue(cityInfo.CityNo, out var rule) ? rule : cityInfo.GetDstDiff(dstIdData) != 0 ? FromTimeZone(cityInfo.TimeZoneId) : null;
+
+        // The first change into and out of summer time this year: day by day, then to the hour.
+        static long[] FromTimeZone(string timeZoneId)
+        {
+            TimeZoneInfo zone;
+            try { zone = TimeZoneInfo.FindSystemTimeZoneById(timeZoneId); }
+            catch (TimeZoneNotFoundException) { return null; }
+            var rule = new long[2];
+            var t = new DateTimeOffset(DateTime.UtcNow.Year, 1, 1, 0, 0, 0, TimeSpan.Zero);
+            bool dst = zone.IsDaylightSavingTime(t), start = false, end = false;
+            for (var day = t.AddDays(1); day.Year == t.Year && !(start && end); day = day.AddDays(1))
+            {
+                if (zone.IsDaylightSavingTime(day) == dst)
+                    continue;
+                var hour = day.AddDays(-1);
+                while (zone.IsDaylightSavingTime(hour) == dst)
+                    hour = hour.AddHours(1);
+                dst = !dst;
+                if (dst && !start) { rule[0] = hour.ToUnixTimeMilliseconds(); start = true; }
+                if (!dst && !end) { rule[1] = hour.ToUnixTimeMilliseconds(); end = true; }
+            }
+            return start && end ? rule : null;
+        }
 
         public bool IsSummerTime(CityInfo cityInfo, DstIdData dstIdData, long timeInMillis)
         {
