@@ -30,6 +30,10 @@ namespace Android.App
 
     public static IReadOnlyList<Activity> Running => sRunning;
 
+    // The intents that the phone's other apps (settings, browser) have opened.
+    static readonly List<Intent> sOpenedElsewhere = new List<Intent>();
+    public static IReadOnlyList<Intent> OpenedElsewhere => sOpenedElsewhere;
+
     public Intent Intent { get; set; }
     public Application Application => Application.Current;
     public Window Window { get; } = new Window();
@@ -43,6 +47,13 @@ namespace Android.App
     {
       Activity caller = from as Activity;
       Type type = intent.ComponentType;
+      // The phone's own apps take the system settings screens and web pages: they come to the front over the app.
+      if (type == null && ((intent.Action ?? "").StartsWith("android.settings.") ||
+          intent.Action == Intent.ActionView && intent.Data?.ToString().StartsWith("http") == true))
+      {
+        sOpenedElsewhere.Add(intent);
+        return null;
+      }
       if (type == null)
         throw new ActivityNotFoundException("No Activity found to handle " + intent.Action);
       var attribute = (ActivityAttribute)Attribute.GetCustomAttribute(type, typeof(ActivityAttribute));
