@@ -326,8 +326,13 @@ namespace Com.Dordario.Syrazo.Util
 
         public static bool IsNeedLocationSettingsForScan => true;
 
-        public static string GetApplicationVersionName(Context context) =>
-            System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version?.ToString() ?? "";
+        /// <summary>The package's versionName: the one in the AndroidManifest.xml installed beside the app.</summary>
+        public static string GetApplicationVersionName(Context context)
+        {
+            string manifest = System.IO.Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml");
+            return System.IO.File.Exists(manifest) ? (string)System.Xml.Linq.XDocument.Load(manifest).Root
+                .Attribute(System.Xml.Linq.XName.Get("versionName", "http://schemas.android.com/apk/res/android")) ?? "" : "";
+        }
 
         public static BluetoothAdapter GetBluetoothAdapter(Context context) => BluetoothAdapter.DefaultAdapter;
 
