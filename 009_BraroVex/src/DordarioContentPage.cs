@@ -204,6 +204,8 @@ namespace BraroVex
 			AbsoluteLayout.SetLayoutBounds(PageContent, contentRect);
 			NavigationBar.Content.Layout(barRect);
 			PageContent.Layout(contentRect);
+			// The page itself gets the whole area too, so a page's OnSizeAllocated runs before the push.
+			Layout(new Rectangle(0, 0, aWidth, aHeight));
 
 			OnSizeChanged();
 		}
