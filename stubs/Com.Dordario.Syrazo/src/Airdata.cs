@@ -105,9 +105,9 @@ namespace Com.Dordario.Syrazo.Airdata
             void OnFileUploaded(Result result, bool updateDstRule);
         }
 
-        /// <summary>No air-data server is reachable here: the download fails.</summary>
+        /// <summary>No air-data server is reachable here: the download fails, reported later on the main thread (the callers listen after starting it).</summary>
         public static void UploadForceAsync(Context context, ICollection<AirData.Type> types, IOnFileUploadedListener listener) =>
-            listener.OnFileUploaded(Result.Failure, false);
+            new Android.OS.Handler().Post(() => listener.OnFileUploaded(Result.Failure, false));
 
         public static void DeleteDownloadData(Context context, AirData.Type type, SyraZoUtil.DeviceType deviceType) { }
     }

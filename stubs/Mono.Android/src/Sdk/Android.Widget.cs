@@ -64,6 +64,26 @@ namespace Android.Widget
     public virtual void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
     public virtual void SetAllCaps(bool allCaps) => AllCaps = allCaps;
 
+    // As Android measures a text view: the exact width it is given, else its widest line; the height of its lines
+    // (at most MaxLines) with their spacing, plus padding.
+    protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+    {
+      int padX = PaddingLeft + PaddingRight, width = MeasureSpec.GetSize(widthMeasureSpec);
+      var layout = new StaticLayout(Text ?? "", Paint, 0, Layout.Alignment.AlignNormal, LineSpacingMultiplier, LineSpacingExtra, IncludeFontPadding);
+      if (MeasureSpec.GetMode(widthMeasureSpec) != MeasureSpecMode.Exactly)
+      {
+        float widest = 0;
+        for (int i = 0; i < layout.LineCount; i++)
+          widest = Math.Max(widest, layout.GetLineMax(i));
+        width = (int)Math.Ceiling(widest) + padX;
+      }
+      else
+        layout = new StaticLayout(Text ?? "", Paint, Math.Max(0, width - padX), Layout.Alignment.AlignNormal, LineSpacingMultiplier, LineSpacingExtra, IncludeFontPadding);
+      int lines = Math.Min(layout.LineCount, MaxLines);
+      float lineHeight = Paint.Descent() - Paint.Ascent();
+      SetMeasuredDimension(width, (int)Math.Ceiling(lines * lineHeight * LineSpacingMultiplier + Math.Max(0, lines - 1) * LineSpacingExtra) + PaddingTop + PaddingBottom);
+    }
+
     public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
   }
 
