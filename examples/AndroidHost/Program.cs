@@ -8,6 +8,8 @@
 //      type:TEXT      type TEXT into the first entry on the screen
 //      scroll         scroll the first web view or scroll view down by a screen
 //      back           press the Back key
+//      call:NAME[:ARG...]  invoke the method the app exports to Java as NAME on the top activity, as instrumentation
+//                     does (the AutoTest_* hooks of MainActivity), and print what it returns
 // Exits 0, or 1 when a step can't be done (nothing shows its text).
 using System;
 using System.IO;

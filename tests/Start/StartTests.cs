@@ -11,7 +11,7 @@ namespace MELBEVAN.Tests.Start
     /// </summary>
     public class StartTests
     {
-        static string Host(params string[] steps)
+        internal static string Host(params string[] steps)
         {
             var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
             {
