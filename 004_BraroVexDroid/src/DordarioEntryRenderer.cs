@@ -9,6 +9,7 @@ using Android.Views;
 using Android.Content.Res;
 using View = Android.Views.View;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioEntry), typeof(BraroVex.Droid.DordarioEntryRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

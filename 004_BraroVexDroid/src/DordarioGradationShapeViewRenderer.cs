@@ -7,6 +7,7 @@ using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioGradationShapeView), typeof(BraroVex.Droid.DordarioGradationShapeViewRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

@@ -7,6 +7,7 @@ using Xamarin.Forms.Platform.Android;
 using BraroVex;
 using Rect = Android.Graphics.Rect;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioGradientView), typeof(BraroVex.Droid.DordarioGradientViewRenderer))]
 namespace BraroVex.Droid {
     /// <summary>
     /// Draws a linear gradient, optionally multiplied with a drawable image, over the whole view

@@ -8,6 +8,7 @@ using Math = System.Math;
 using Color = Java.Lang.Long;
 using Rect = Android.Graphics.Rect;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioGraphImage), typeof(BraroVex.Droid.DordarioGraphImageRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

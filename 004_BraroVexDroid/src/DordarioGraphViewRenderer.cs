@@ -11,6 +11,7 @@ using Android.Views;
 using Android.Content;
 using Android.Runtime;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioGraphView), typeof(BraroVex.Droid.DordarioGraphViewRenderer))]
 namespace BraroVex.Droid
 {
 	/// <summary>

@@ -4,6 +4,7 @@ using Android.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioHintBase), typeof(BraroVex.Droid.DordarioHintBaseRenderer))]
 namespace BraroVex.Droid
 {
     public class DordarioHintBaseRenderer : ViewRenderer<DordarioHintBase, ViewGroup>, Android.Views.View.IOnTouchListener

@@ -6,6 +6,7 @@ using ColorMatrix = Android.Graphics.ColorMatrix;
 using Math = System.Math;
 using Color = Java.Lang.Long;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioHomeStatusGraphImage), typeof(BraroVex.Droid.DordarioHomeStatusGraphImageRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

@@ -6,6 +6,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using System;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioImageCell), typeof(BraroVex.Droid.DordarioImageCellRenderer))]
 namespace BraroVex.Droid
 {
 	/// <summary>

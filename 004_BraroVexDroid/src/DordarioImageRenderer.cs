@@ -11,6 +11,7 @@ using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 using Android.Runtime;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BraroVex.DordarioImage), typeof(BraroVex.Droid.DordarioImageRenderer))]
 namespace BraroVex.Droid
 {
 	public class DordarioImageRenderer : ImageRenderer

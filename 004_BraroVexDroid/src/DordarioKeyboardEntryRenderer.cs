@@ -9,6 +9,7 @@ using Android.Widget;
 using BraroVex;
 using Com.Dordario.Casiokeyboard_droid;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioKeyboardEntry), typeof(BraroVex.Droid.DordarioKeyboardEntryRenderer))]
 namespace BraroVex.Droid {
 	/// <summary>
 	/// Entryにキーボードを紐づける

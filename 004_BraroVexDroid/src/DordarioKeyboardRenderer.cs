@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Widget;
 using BraroVex;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioKeyboardView), typeof(BraroVex.Droid.DordarioKeyboardRenderer))]
 namespace BraroVex.Droid {
     /// <summary>
     /// 固有キーボード

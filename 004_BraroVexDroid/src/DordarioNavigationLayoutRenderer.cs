@@ -5,6 +5,7 @@ using BraroVex;
 using Rect = Android.Graphics.Rect;
 
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioNavigationLayout), typeof(BraroVex.Droid.DordarioNavigationLayoutRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

@@ -5,6 +5,7 @@ using Android.App;
 using Android.OS;
 using Android.Content.PM;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioNavigationPage), typeof(BraroVex.Droid.DordarioNavigationPageRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

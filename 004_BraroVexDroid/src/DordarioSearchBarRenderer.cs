@@ -16,6 +16,7 @@ using BraroVex.Droid;
 using BraroVex;
 using Android.Support.V4.Content.Res;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioSearchBar), typeof(BraroVex.Droid.DordarioSearchBarRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

@@ -6,6 +6,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using System;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioSectionCell), typeof(BraroVex.Droid.DordarioSectionCellRenderer))]
 namespace BraroVex.Droid
 {
 	/// <summary>

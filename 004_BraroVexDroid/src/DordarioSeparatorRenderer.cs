@@ -6,6 +6,7 @@ using Xamarin.Forms.Platform.Android;
 using BraroVex.Droid;
 using BraroVex;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioSeparator), typeof(BraroVex.Droid.DordarioSeparatorRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

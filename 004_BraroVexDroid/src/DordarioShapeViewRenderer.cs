@@ -7,6 +7,7 @@ using Xamarin.Forms.Platform.Android;
 using BraroVex.Droid;
 using BraroVex;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioShapeView), typeof(BraroVex.Droid.DordarioShapeViewRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

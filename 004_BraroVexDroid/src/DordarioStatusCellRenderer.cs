@@ -5,6 +5,7 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioStatusCell), typeof(BraroVex.Droid.DordarioStatusCellRenderer))]
 namespace BraroVex.Droid
 {
 	/// <summary>

@@ -6,6 +6,7 @@ using Com.Dordario.Casiostopwatchgraph;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioStopwatchGraphView), typeof(BraroVex.Droid.DordarioStopwatchGraphViewRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

@@ -15,6 +15,7 @@ using System.ComponentModel;
 using BraroVex;
 using System.Diagnostics;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioSwitchCompat), typeof(BraroVex.Droid.DordarioSwitchCompatRenderer))]
 namespace BraroVex.Droid {
 
     /// <summary>

@@ -11,6 +11,7 @@ using Specifics = Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using BraroVex;
 using BraroVex.Droid;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioTimePickerView2), typeof(BraroVex.Droid.DordarioTimePickerView2Renderer))]
 namespace BraroVex.Droid
 {   
     /// <summary>

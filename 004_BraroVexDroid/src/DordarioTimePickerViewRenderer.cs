@@ -8,6 +8,7 @@ using Java.Lang;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioTimePickerView), typeof(BraroVex.Droid.DordarioTimePickerViewRenderer))]
 namespace BraroVex.Droid
 {
     /// <summary>

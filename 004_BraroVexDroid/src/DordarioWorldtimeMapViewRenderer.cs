@@ -15,6 +15,7 @@ using Math = System.Math;
 
 #pragma warning disable 1998
 
+[assembly: ExportRenderer(typeof(BraroVex.DordarioWorldtimeMapView), typeof(BraroVex.Droid.DordarioWorldtimeMapViewRenderer))]
 namespace BraroVex.Droid
 {
 	/// <summary>

@@ -14,6 +14,7 @@ using Region = Android.Graphics.Region;
 using View = Xamarin.Forms.View;
 using Rect = Android.Graphics.Rect;
 
+[assembly: ExportRenderer(typeof(MELBEVAN.CasioAnimatableImage), typeof(MELBEVAN.Droid.DordarioAnimatableImageRenderer))]
 namespace MELBEVAN.Droid
 {
     /// <summary>

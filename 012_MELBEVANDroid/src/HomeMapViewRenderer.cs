@@ -6,6 +6,7 @@ using AView = Android.Views.View;
 using Color = Android.Graphics.Color;
 using XForms = Xamarin.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(MELBEVAN.HomeMapView), typeof(MELBEVAN.Droid.HomeMapViewRenderer))]
 namespace MELBEVAN.Droid
 {
     /// <summary>
