@@ -118,7 +118,7 @@ namespace AndroidHost
       bool placed = chain.All(v => v.Width > 0 && v.Height > 0);
       double x = chain.Sum(v => v.X + v.TranslationX - ((v.Parent as ScrollView)?.ScrollX ?? 0)) + ((VisualElement)element).Width / 2;
       double y = chain.Sum(v => v.Y + v.TranslationY - ((v.Parent as ScrollView)?.ScrollY ?? 0)) + ((VisualElement)element).Height / 2;
-      if (placed ? !Dispatch(page, x, y) : !chain.Any(Handle))
+      if (placed ? !Dispatch(page, x, y) : !chain.Any(e => Handle(e)))
         throw new ArgumentException("nothing takes a touch on " + text);
     }
 
@@ -150,13 +150,14 @@ namespace AndroidHost
         y += scroll.ScrollY;
       }
       return ((IElementController)element).LogicalChildren.Reverse().Any(child => Dispatch(child, x, y))
-        || (element is VisualElement target && Handle(target));
+        || (element is VisualElement target && Handle(target, x, y));
     }
 
     // The element's native view takes the touch; else the platform's own handling (a Button's click, a tap gesture).
-    static bool Handle(VisualElement element)
+    static bool Handle(VisualElement element, double x = 1, double y = 1)
     {
-      if (Platform.GetRenderer(element) is IVisualElementRenderer renderer && Touch(renderer.View))
+      if (Platform.GetRenderer(element) is IVisualElementRenderer renderer && (Touch(renderer.View, x, y)
+          || Control(renderer) is AView control && Touch(control, x, y)))
         return true;
       if (element is Button button)
       {
@@ -168,12 +169,14 @@ namespace AndroidHost
       return taps?.Count > 0;
     }
 
-    static bool Touch(AView view)
+    // x, y: where the finger lands in the element, in Forms units (the view gets pixels).
+    static bool Touch(AView view, double x, double y)
     {
       long now = Environment.TickCount64;
-      if (!view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 1, 1, 0)))
+      float px = (float)(x * view.Resources.DisplayMetrics.Density), py = (float)(y * view.Resources.DisplayMetrics.Density);
+      if (!view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, px, py, 0)))
         return false;
-      view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 80, MotionEventActions.Up, 1, 1, 0));
+      view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 80, MotionEventActions.Up, px, py, 0));
       return true;
     }
 
@@ -189,8 +192,17 @@ namespace AndroidHost
 
     static void Type(string text)
     {
-      var entry = Shown(Xamarin.Forms.Application.Current.MainPage).OfType<Entry>().FirstOrDefault()
-        ?? throw new ArgumentException("no entry on the screen");
+      var shown = Shown(Xamarin.Forms.Application.Current.MainPage).ToList();
+      var entry = shown.OfType<Entry>().FirstOrDefault();
+      // No entry: a time picker's wheels are turned to the time typed (H:MM).
+      if (entry == null && shown.OfType<VisualElement>().Select(e => Control(Platform.GetRenderer(e))).OfType<Android.Widget.TimePicker>().FirstOrDefault() is Android.Widget.TimePicker picker)
+      {
+        var time = TimeSpan.Parse(text, CultureInfo.InvariantCulture);
+        picker.CurrentHour = Java.Lang.Integer.ValueOf(time.Hours);
+        picker.CurrentMinute = Java.Lang.Integer.ValueOf(time.Minutes);
+        return;
+      }
+      entry = entry ?? throw new ArgumentException("no entry on the screen");
       var edit = Native(Platform.GetRenderer(entry).View).OfType<Android.Widget.EditText>().FirstOrDefault();
       if (edit != null)
         edit.Text = text;
@@ -227,10 +239,15 @@ namespace AndroidHost
         text = label.FormattedText?.ToString();
       if (string.IsNullOrEmpty(text) && element is Entry entry)
         text = entry.Placeholder;
+      if (element is Switch toggle) // as its native switch shows it
+        text = ((Control(Platform.GetRenderer(toggle)) as Android.Widget.CompoundButton)?.Checked ?? toggle.IsToggled) ? "switch on" : "switch off";
       if (string.IsNullOrEmpty(text) && element is Image image && image.Source is FileImageSource file && !string.IsNullOrEmpty(file.File))
         text = "image " + file.File;
       return text;
     }
+
+    // A view renderer's native control (it covers the whole renderer).
+    static AView Control(IVisualElementRenderer renderer) => renderer?.GetType().GetProperty("Control")?.GetValue(renderer) as AView;
 
     static IEnumerable<AView> Overlays() =>
       (Android.App.Application.Context.GetSystemService(Context.WindowService) as WindowManagerImpl)?.Views.ToList() ?? new List<AView>();

@@ -89,7 +89,8 @@ namespace Android.Widget
 
   public partial class Button : TextView
   {
-    public Button(Context context) : base(context) { }
+    // Clickable, as the platform's button style makes it.
+    public Button(Context context) : base(context) { Clickable = true; }
     protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
   }
 
@@ -350,7 +351,24 @@ namespace Android.Widget
 
   public partial class SearchView : LinearLayout
   {
-    public SearchView(Context context) : base(context) { }
+    // The inner views of the platform's search-view layout, under their framework ids: the edit frame holds the
+    // magnifier icon and the plate, the plate the query text and the close button.
+    public SearchView(Context context) : base(context)
+    {
+      var frame = Inner(this, new LinearLayout(context), "search_edit_frame");
+      Inner(frame, new ImageView(context), "search_mag_icon");
+      var plate = Inner(frame, new LinearLayout(context), "search_plate");
+      Inner(plate, new AutoCompleteTextView(context), "search_src_text");
+      Inner(plate, new ImageView(context), "search_close_btn");
+    }
+
+    static T Inner<T>(ViewGroup parent, T view, string id) where T : View
+    {
+      view.Id = view.Resources.GetIdentifier(id, "id", "android");
+      parent.AddView(view, new LinearLayout.LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent));
+      return view;
+    }
+
     protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     public string Query { get; private set; } = "";
