@@ -1,0 +1,45 @@
+using System.Threading.Tasks;
+using BraroVex;
+using BraroVex.Droid;
+using Xamarin.Forms;
+using Xunit;
+
+namespace MELBEVAN.Tests.Droid
+{
+	/// <summary>Rules of renderers that the settings and world-time jobs rest on.</summary>
+	public class RegisteredRendererTests
+	{
+		[Fact]
+		public async Task SwitchCompatRendererHandsTheUsersToggleToTheElement()
+		{
+			bool? toggled = null;
+			await BraroVex.MainThread.Run(() =>
+			{
+				Forms.Init(Android.App.Application.Context, null);
+				var element = new DordarioSwitchCompat();
+				element.Toggled += (s, e) => toggled = e.Value;
+				var renderer = new DordarioSwitchCompatRenderer();
+				renderer.SetElement(element);
+				renderer.Control.PerformClick();
+			});
+			Assert.True(toggled);
+		}
+
+		// The world-time map's read-only search bar opens the free-word search on a touch of its query text.
+		[Fact]
+		public async Task SearchBarRendererReportsATouchOnItsQueryText()
+		{
+			bool touched = false;
+			await BraroVex.MainThread.Run(() =>
+			{
+				Forms.Init(Android.App.Application.Context, null);
+				var element = new DordarioSearchBar { Editable = false };
+				element.OnTouched += (s, e) => touched = true;
+				var renderer = new DordarioSearchBarRenderer();
+				renderer.SetElement(element);
+				renderer.FindViewById(renderer.Resources.GetIdentifier("search_src_text", "id", "android")).PerformClick();
+			});
+			Assert.True(touched);
+		}
+	}
+}
