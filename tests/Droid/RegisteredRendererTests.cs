@@ -25,6 +25,22 @@ namespace MELBEVAN.Tests.Droid
 			Assert.True(toggled);
 		}
 
+		// The alarm page reads the time the user turns the wheels to from the element, seconds dropped.
+		[Fact]
+		public async Task TimePickerRendererHandsTheWheelsTimeToTheElement()
+		{
+			var element = new DordarioTimePickerView { Time = new System.TimeSpan(7, 45, 30) };
+			await BraroVex.MainThread.Run(() =>
+			{
+				Forms.Init(Android.App.Application.Context, null);
+				var renderer = new DordarioTimePickerViewRenderer();
+				renderer.SetElement(element);
+				Assert.Equal(new System.TimeSpan(7, 45, 30), element.Time);
+				((Android.Widget.TimePicker)renderer.Control).CurrentMinute = Java.Lang.Integer.ValueOf(50);
+			});
+			Assert.Equal(new System.TimeSpan(7, 50, 0), element.Time);
+		}
+
 		// The world-time map's read-only search bar opens the free-word search on a touch of its query text.
 		[Fact]
 		public async Task SearchBarRendererReportsATouchOnItsQueryText()
