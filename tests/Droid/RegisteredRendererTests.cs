@@ -41,6 +41,23 @@ namespace MELBEVAN.Tests.Droid
 			Assert.Equal(new System.TimeSpan(7, 50, 0), element.Time);
 		}
 
+		// The timer page's hour/minute/second wheels: the seconds wheel (Id 3) keeps the turned value too.
+		[Fact]
+		public async Task TimePicker2RendererHandsEachWheelsValueToTheElement()
+		{
+			var element = new DordarioTimePickerView2 { Time = new System.TimeSpan(1, 2, 3) };
+			await BraroVex.MainThread.Run(() =>
+			{
+				Forms.Init(Android.App.Application.Context, null);
+				var renderer = new DordarioTimePickerView2Renderer();
+				renderer.SetElement(element);
+				var wheels = (Android.Views.ViewGroup)renderer.Control;
+				((Android.Widget.NumberPicker)wheels.GetChildAt(2)).ChangeValue(40);
+				((Android.Widget.NumberPicker)wheels.GetChildAt(4)).ChangeValue(50);
+			});
+			Assert.Equal(new System.TimeSpan(1, 40, 50), element.Time);
+		}
+
 		// The world-time map's read-only search bar opens the free-word search on a touch of its query text.
 		[Fact]
 		public async Task SearchBarRendererReportsATouchOnItsQueryText()
