@@ -214,6 +214,14 @@ namespace Java.Interop
     }
 
     static readonly System.Collections.Generic.List<Call> sCalls = new System.Collections.Generic.List<Call>();
+    static readonly System.Collections.Generic.Dictionary<string, Action<Call>> sAnswers = new System.Collections.Generic.Dictionary<string, Action<Call>>();
+
+    // What a Java library's stand-in does when its Java method of that name is called (e.g. calls back a listener).
+    public static void Answer(string javaMethodName, Action<Call> answer)
+    {
+      lock (sAnswers)
+        sAnswers[javaMethodName] = answer;
+    }
 
     // The last call of the Java method of that name.
     public static Call Last(string javaMethodName)
@@ -234,12 +242,17 @@ namespace Java.Interop
         at = encodedMember[at] == 'L' ? encodedMember.IndexOf(';', at) + 1 : at + 1;
         arguments.Add(isObject && parameters != null ? Java.Lang.Object.PeekPeer(parameters[arguments.Count].ObjectHandle) : null);
       }
+      var call = new Call(encodedMember, self, arguments.ToArray());
       lock (sCalls)
       {
-        sCalls.Add(new Call(encodedMember, self, arguments.ToArray()));
+        sCalls.Add(call);
         if (sCalls.Count > 100)
           sCalls.RemoveAt(0);
       }
+      Action<Call> answer;
+      lock (sAnswers)
+        sAnswers.TryGetValue(encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.'))), out answer);
+      answer?.Invoke(call);
     }
   }
 
