@@ -66,7 +66,7 @@ namespace MELBEVAN
 		{
 			// Subscribe before reading, so a response that arrives quickly is not missed.
 			Watch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			Watch.ReadCharacteristic(WatchConstants.GattTarget.AlarmSetting);
+			Watch.ReadCharacteristic(WatchConstants.GattTarget.ModeCustomizeSetting);
 		}
 		
 		private void UpdateModeCustomizeAlarm()
@@ -82,7 +82,7 @@ namespace MELBEVAN
 		{
 			// The event is shared by all reads, so responses for other targets are ignored and the
 			// handler stays attached.
-			if(e.Target != WatchConstants.GattTarget.AlarmSetting) {
+			if(e.Target != WatchConstants.GattTarget.ModeCustomizeSetting) {
 				return;
 			}
 			// Detach after the first matching response, so later reads of the same target do not
