@@ -228,13 +228,13 @@ namespace MELBEVAN
             mLoadingOverlay = new LoadingOverlay();
             Navigation.ShowOverlay(mLoadingOverlay);
             mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-            mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting, -1);
+            mWatch.ReadCharacteristic(WatchConstants.GattTarget.BLESetting, -1);
         }
 
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             // The watch events are shared, so results for other GATT targets are ignored.
-            if (e.Target != WatchConstants.GattTarget.BasicSetting)
+            if (e.Target != WatchConstants.GattTarget.BLESetting)
             {
                 return;
             }
@@ -316,7 +316,7 @@ namespace MELBEVAN
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // Results for targets other than SETTING are ignored.
-            if (e.Target != WatchConstants.GattTarget.BasicSetting)
+            if (e.Target != WatchConstants.GattTarget.BLESetting)
             {
                 return;
             }
