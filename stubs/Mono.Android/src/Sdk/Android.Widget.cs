@@ -396,7 +396,9 @@ namespace Android.Widget
 
   public partial class SeekBar : AbsSeekBar
   {
-    public SeekBar(Context context) : base(context) { }
+    // The platform's progress drawable: background, secondary progress and progress layers.
+    public SeekBar(Context context) : base(context) =>
+      ProgressDrawable = new LayerDrawable(new Drawable[] { new ColorDrawable(Color.Gray), new ColorDrawable(Color.Gray), new ColorDrawable(Color.Gray) });
     protected SeekBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
   }
 
