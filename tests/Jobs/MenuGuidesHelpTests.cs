@@ -28,25 +28,26 @@ namespace MELBEVAN.Tests.Jobs
         [Fact]
         public void LogoOpensMaintenanceMenuWithLogsAirDataAndBluetoothApiSettings()
         {
-            var (pages, output) = Run(ToSettings.Concat(Menu).Concat(new[] { "tap:Logs", "tap:Automatic time correction log", "back",
+            var (pages, output) = Run(ToSettings.Concat(Menu).Concat(new[] { "tap:switch off", "tap:Logs", "tap:Automatic time correction log", "back",
                 "tap:Watch time correction log", "back", "back", "tap:Air Data", "tap:cmn_cell_icon_reload", "tap:Ok", "tap:DORDARIO PRT-B50", "tap:Dst",
                 "tap:Delete download data", "back", "back", "back", "tap:Bluetooth API Settings", "tap:Connect API", "tap:Connect (Auto)", "back",
                 "tap:Bluetooth API Settings", "tap:Restore default settings" }).ToArray());
 
-            Assert.Equal(new[] { "DordarioMenuTopPage", "DordarioMenuLogsTopPage", "DordarioMenuGlobalTimeSyncLogsPage",
+            Assert.Equal(new[] { "DordarioMenuTopPage", "DordarioMenuTopPage", "DordarioMenuLogsTopPage", "DordarioMenuGlobalTimeSyncLogsPage",
                 "DordarioMenuLogsTopPage", "DordarioMenuTimeAdjustmentLogsPage", "DordarioMenuLogsTopPage", "DordarioMenuTopPage",
                 "DordarioMenuSoftwareDataPage", "DordarioMenuSoftwareDataPage", "DordarioMenuSoftwareDataPage", "CasioMenuSoftwareDataSelectPage",
                 "CasioMenuSoftwareDataSettingPage", "CasioMenuSoftwareDataSettingPage", "CasioMenuSoftwareDataSelectPage", "DordarioMenuSoftwareDataPage",
                 "DordarioMenuTopPage", "CasioMenuBluetoothApiSettingsPage", "CasioMenuBluetoothApiSettingsPage", "CasioMenuBluetoothApiSettingsPage",
-                "DordarioMenuTopPage", "CasioMenuBluetoothApiSettingsPage", "CasioMenuBluetoothApiSettingsPage" }, pages.TakeLast(22));
-            Assert.Contains("Accurate Time System", output);
+                "DordarioMenuTopPage", "CasioMenuBluetoothApiSettingsPage", "CasioMenuBluetoothApiSettingsPage" }, pages.TakeLast(23));
+            // The GTS switch is stored: the menu, built anew on return from Logs, shows it on.
+            string[] screens = output.Split("== after ");
+            Assert.Contains("switch on", screens[ToSettings.Length + Menu.Length + 8]);
             Assert.Contains("--- Accurate Time Logs --- Enabled=", output);
             // The download's reply comes after StartUpdate returns, to the page's own handler.
             Assert.Contains("[dialog] Cannot update the watch software", output);
             Assert.DoesNotContain("OnCityDataUpdated", output);
             Assert.Contains("DORDARIO PRT-B50 - Dst", output);
             // The choice is stored: the page shows it again when opened anew, and restoring puts the default back.
-            string[] screens = output.Split("== after ");
             Assert.Contains("Connect (Auto)", screens[screens.Length - 2]);
             Assert.Contains("Connect (from Scan)", screens[screens.Length - 1]);
         }
