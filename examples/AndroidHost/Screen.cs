@@ -118,6 +118,10 @@ namespace AndroidHost
       bool placed = chain.All(v => v.Width > 0 && v.Height > 0);
       double x = chain.Sum(v => v.X + v.TranslationX - ((v.Parent as ScrollView)?.ScrollX ?? 0)) + ((VisualElement)element).Width / 2;
       double y = chain.Sum(v => v.Y + v.TranslationY - ((v.Parent as ScrollView)?.ScrollY ?? 0)) + ((VisualElement)element).Height / 2;
+      // Of an element partly off the screen, the finger lands on the middle of the part on the screen.
+      double w = ((VisualElement)element).Width, h = ((VisualElement)element).Height;
+      x = (Math.Max(0, x - w / 2) + Math.Min(page.Width, x + w / 2)) / 2;
+      y = (Math.Max(0, y - h / 2) + Math.Min(page.Height, y + h / 2)) / 2;
       if (placed ? !Dispatch(page, x, y) : !chain.Any(e => Handle(e)))
         throw new ArgumentException("nothing takes a touch on " + text);
     }
@@ -216,7 +220,10 @@ namespace AndroidHost
         ?? throw new ArgumentException("nothing to scroll on the screen");
       var view = Native(Platform.GetRenderer((VisualElement)element).View)
         .FirstOrDefault(v => v is Android.Webkit.WebView || v is Android.Widget.ScrollView || v is AndroidX.Core.Widget.NestedScrollView);
-      view.ScrollBy(0, view.Resources.DisplayMetrics.HeightPixels);
+      if (view == null && element is ScrollView scroll) // no native scroll view: the position a renderer reports back
+        ((IScrollViewController)scroll).SetScrolledPosition(0, Math.Min(scroll.ScrollY + scroll.Height, Math.Max(0, scroll.ContentSize.Height - scroll.Height)));
+      else
+        view.ScrollBy(0, view.Resources.DisplayMetrics.HeightPixels);
     }
 
     // The visible elements, in drawing order; an element that shows a text stands for its children.
@@ -239,6 +246,8 @@ namespace AndroidHost
         text = label.FormattedText?.ToString();
       if (string.IsNullOrEmpty(text) && element is Entry entry)
         text = entry.Placeholder;
+      if (string.IsNullOrEmpty(text) && element is SearchBar searchBar)
+        text = searchBar.Placeholder;
       if (element is Switch toggle) // as its native switch shows it
         text = ((Control(Platform.GetRenderer(toggle)) as Android.Widget.CompoundButton)?.Checked ?? toggle.IsToggled) ? "switch on" : "switch off";
       if (string.IsNullOrEmpty(text) && element is Image image && image.Source is FileImageSource file && !string.IsNullOrEmpty(file.File))

@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using MELBEVAN.Resx;
+using MELBEVAN.Tests.Start;
+using Xunit;
+
+namespace MELBEVAN.Tests.Jobs
+{
+    /// <summary>
+    /// Home's cards in demo mode for both models (jobs 11-16) and world/home time (jobs 17-22), run from the start
+    /// through examples/AndroidHost. Cards are changed by tapping their tabs, one card per tap as the app moves them.
+    /// </summary>
+    public class HomeAndWorldTimeTests
+    {
+        static string[] Demo(string model) => new[] { "wait:3", "scroll", "tap:Agree to all and continue", "scroll",
+            "tap:Agree and continue", "tap:cmn_barbutton_setting", "tap:Demo mode", "tap:" + model };
+
+        static readonly string[] ToWorldTimeCard = { "tap:STEP TRACKER", "tap:WORLD TIME" };
+
+        static string Run(string model, params string[] steps) => StartTests.Host(Demo(model).Concat(steps).ToArray());
+
+        /// <summary>What the screen shows after the given step (the first such step at or after the nth).</summary>
+        static string After(string output, string step, int nth = 1)
+        {
+            int start = -1;
+            for (int i = 0; i < nth; i++)
+                start = output.IndexOf("== after " + step + ":", start + 1, StringComparison.Ordinal);
+            Assert.True(start >= 0, output);
+            int end = output.IndexOf("== after ", start + 1, StringComparison.Ordinal);
+            return end < 0 ? output.Substring(start) : output.Substring(start, end - start);
+        }
+
+        [Fact]
+        public void Qxvn8HomeMovesFromTheMissionLogOverTheStepTrackerToWorldTimeWhichSwapsAndToUtility()
+        {
+            string output = Run("PRT-B50", ToWorldTimeCard.Concat(new[] { "tap:cmn_button_exchange_time", "wait:7",
+                "tap:Send setting to watch", "wait:4", "tap:Utility", "wait:1" }).ToArray());
+
+            string home = After(output, "tap:PRT-B50");
+            Assert.Contains("MainActivity / MELBEVAN.HomePageQXVN8", home);
+            Assert.Contains("Location Point", home);
+            Assert.Contains("START", home);
+            // The step tracker waits for the Ext library's log, which its stand-in never sends: its figures stay hidden.
+            Assert.DoesNotContain("START", After(output, "tap:STEP TRACKER"));
+            Assert.Contains("HOME TIME\n   UTC", After(output, "tap:WORLD TIME").Replace("\r", ""));
+            Assert.Contains("Switch between main time and world time", After(output, "tap:cmn_button_exchange_time"));
+            string swapped = After(output, "wait:4").Replace("\r", "");
+            Assert.Contains("HOME TIME\n   Delhi", swapped);
+            Assert.Contains("WORLD TIME\n   UTC", swapped);
+            string utility = After(output, "wait:1");
+            Assert.Contains("ALARM 1", utility);
+            Assert.Contains("Signal", utility);
+        }
+
+        [Fact]
+        public void Qxvn9HomeShowsTheFishLogAndItsGuideCardOpensBothGuides()
+        {
+            string output = Run("PRT-B70", "tap:" + AppResources.guide_a, "tap:View by Objective", "back", "tap:VIEW GUIDE");
+
+            string home = After(output, "tap:PRT-B70");
+            Assert.Contains("MainActivity / MELBEVAN.HomePageQXVN9", home);
+            Assert.Contains("FISH MEMO", home);
+            Assert.Contains("FISH POINT", home);
+            Assert.Contains("View by Objective", After(output, "tap:" + AppResources.guide_a));
+            Assert.Contains("MainActivity / MELBEVAN.GuidePurposePageQXVN9", After(output, "tap:View by Objective"));
+            Assert.Contains("MainActivity / MELBEVAN.GuideCategoryPageQXVN9", After(output, "tap:VIEW GUIDE"));
+        }
+
+        [Fact]
+        public void WorldTimeMapPicksAHistoryCitySetsItsDstAndSendsItThenListsCities()
+        {
+            string output = Run("PRT-B50", ToWorldTimeCard.Concat(new[] { "tap:Delhi", "wait:2", "tap:Berlin", "tap:AUTO",
+                "tap:ON", "tap:Set this city to the watch", "wait:10", "tap:cmn_barbutton_list" }).ToArray());
+
+            string map = After(output, "wait:2");
+            Assert.Contains("MainActivity / MELBEVAN.WorldtimePage", map);
+            Assert.Contains("UTC+5:30", map);
+            Assert.Contains("SUMMER TIME (DST)", After(output, "tap:Berlin"));
+            string sheet = After(output, "tap:AUTO");
+            Assert.Contains("[dialog] ON", sheet);
+            Assert.Contains("[dialog] OFF", sheet);
+            Assert.Contains("UTC+2", After(output, "tap:ON"));
+            Assert.Contains("World time was set", After(output, "wait:10"));
+            Assert.Contains("MainActivity / MELBEVAN.WorldTimeCityListPage", After(output, "tap:cmn_barbutton_list"));
+        }
+
+        [Fact]
+        public void HomeTimeDstOfAPhoneInLondonIsSetOnAndSent()
+        {
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Europe/London");
+            try
+            {
+                string output = Run("PRT-B50", "tap:cmn_barbutton_setting", "tap:DORDARIO PRT-B50", "scroll",
+                    "tap:" + AppResources.summer_time_setting_for_home_time, "tap:AUTO", "tap:ON", "tap:Send setting to watch", "wait:6");
+
+                string page = After(output, "tap:" + AppResources.summer_time_setting_for_home_time);
+                Assert.Contains("MainActivity / MELBEVAN.SettingsHomeTimePage", page);
+                Assert.Contains("London", page);
+                Assert.Contains("[dialog] ON", After(output, "tap:AUTO"));
+                Assert.Contains("UTC+1", After(output, "tap:ON"));
+                Assert.Contains("[dialog] " + AppResources.setting_completed, After(output, "wait:6"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+            }
+        }
+    }
+}
