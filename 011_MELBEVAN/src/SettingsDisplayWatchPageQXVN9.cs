@@ -82,7 +82,7 @@ namespace MELBEVAN
                 // The read is chained: the world-time response starts the sensor-setting read, and
                 // only the sensor-setting response completes loading. Reading WORLD_TIME first
                 // keeps the 24-hour flag ready before the sensor flags arrive.
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.WTCity);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicSetting);
             }
             else
             {
@@ -115,7 +115,7 @@ namespace MELBEVAN
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             if (e.Result == WatchConstants.GattResult.Success) {
-                if (e.Target == WatchConstants.GattTarget.WTCity) {
+                if (e.Target == WatchConstants.GattTarget.BasicSetting) {
                     // The parsed object is built only from the first response. Later reads reuse
                     // it, so edits already applied to it by the send button are kept rather than
                     // replaced by the new bytes.
@@ -194,7 +194,7 @@ namespace MELBEVAN
         {
             bool sendResult = false;
             if(e.Result == WatchConstants.GattResult.Success) {
-                if (e.Target == WatchConstants.GattTarget.WTCity) {
+                if (e.Target == WatchConstants.GattTarget.BasicSetting) {
                     HideSettingButtonAnimation(mSendWatchButton);
                     mSettingButtonVisible = false;
                     mAnimFlag = true;
