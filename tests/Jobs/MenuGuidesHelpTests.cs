@@ -78,6 +78,7 @@ namespace MELBEVAN.Tests.Jobs
                 "tap:qx_vn8_guide_image02", "back", "tap:qx_vn8_guide_image03", "back", "tap:cmn_btn_close_white", "back", "tap:PRT-B70", "tap:VIEW GUIDE",
                 // A balloon is tapped through the clear control laid over it, sized from the balloon's measured text.
                 "tap:Short press\nThis function show the heading of the stored point on the lcd.", "back",
+                "tap:Short press\nWho lives in the study. By measuring the air pressure on a regular basis, we are aware of air pressure change due to changes in the weather and we rest assured.", "back",
                 "tap:<Time Adjustment> allows you to set the watch time from your smartphone.\nConnection: press and hold the button on the watch to connect it to the phone.\nThis function flashes a light.\nThe duration is configurable from 5 seconds to 1 hour.",
                 "back", "tap:See detailed guide for detail. go to FAQ site.", "tap:Ok", "tap:cmn_btn_close_white", "tap:View by Objective",
                 "tap:qx_vn9_guide_image01", "back", "tap:qx_vn9_guide_image02", "back", "tap:qx_vn9_guide_image03", "back", "tap:qx_vn9_guide_image04" }).ToArray());
@@ -85,7 +86,7 @@ namespace MELBEVAN.Tests.Jobs
             Assert.Equal(new[] { "BtOnGuidancePageQXVN8", "GuideCategoryPageQXVN8", "GuideToLogQXVN8", "GuideCategoryPageQXVN8",
                 "GuideReturnRecordPlaceQXVN8", "GuideCategoryPageQXVN8", "GuideCustomizeClockSettingsQXVN8", "GuideCategoryPageQXVN8",
                 "BtOnGuidancePageQXVN8", "ModelSelectPage", "BtOnGuidancePageQXVN9", "GuideCategoryPageQXVN9", "GuideAzimuthMeasurementPageQXVN9",
-                "GuideCategoryPageQXVN9", "GuideBLEConnectionPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9",
+                "GuideCategoryPageQXVN9", "GuideAirPressureMeasurementPageQXVN9", "GuideCategoryPageQXVN9", "GuideBLEConnectionPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9",
                 "BtOnGuidancePageQXVN9", "GuidePurposePageQXVN9", "GuideKnowWhenToCatchPageQXVN9", "GuidePurposePageQXVN9", "GuideReturnRecordPlaceQXVN9",
                 "GuidePurposePageQXVN9", "GuideKnowLocationAndFishInfoQXVN9", "GuidePurposePageQXVN9", "GuideCustomizeClockSettingsQXVN9" }, pages.Skip(5));
             Assert.Contains("OpenUri: https://support.example/wat/app/MELBEVAN/?lang=en&module=5602&modelname=PRT-B70", output);
