@@ -93,6 +93,15 @@ namespace MELBEVAN.Tests.Jobs
         }
 
         [Fact]
+        public void GuideOfTheConnectedWatchLeadsToModeCustomization()
+        {
+            var (pages, _) = Run(ToSettings.Concat(new[] { "tap:Demo mode", "tap:PRT-B50", "tap:" + Resx.AppResources.guide_a, "tap:VIEW GUIDE",
+                "tap:qx_vn8_guide_image03", "tap:" + Resx.AppResources.guide_to_mode_customization_screen }).ToArray());
+
+            Assert.Equal(new[] { "GuideCustomizeClockSettingsQXVN8", "SettingsModeCustomizePage" }, pages.TakeLast(2));
+        }
+
+        [Fact]
         public void HelpRowOpensTheSupportSite()
         {
             var (pages, output) = Run(ToSettings.Append("tap:Help").ToArray());
