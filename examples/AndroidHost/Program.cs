@@ -10,6 +10,8 @@
 //      back           press the Back key
 //      call:NAME[:ARG...]  invoke the method the app exports to Java as NAME on the top activity, as instrumentation
 //                     does (the AutoTest_* hooks of MainActivity), and print what it returns
+//      broadcast:ACTION  deliver an intent for ACTION to the receiver the manifest registers for it, as the system
+//                     does when the user taps a notification that carries it
 // Exits 0, or 1 when a step can't be done (nothing shows its text).
 using System;
 using System.IO;
@@ -81,10 +83,20 @@ namespace AndroidHost
       Console.WriteLine(Screen.Describe("start"));
     }
 
-    /// <summary>The class a manifest names: by its [Activity(Name)], else by lowercase namespace and class name.</summary>
+    /// <summary>As the system delivers an intent for the action (a tapped notification's, say) to the receiver the manifest registers for it.</summary>
+    public static void Broadcast(string action)
+    {
+      var manifest = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root.Element("application");
+      var receiver = manifest.Elements("receiver").FirstOrDefault(r => r.Elements("intent-filter").Any(f =>
+        f.Elements("action").Any(x => (string)x.Attribute(AndroidNs + "name") == action))) ?? throw new ArgumentException("no receiver for " + action);
+      var app = Android.App.Application.Context;
+      app.SendBroadcast(new Intent(action).SetClass(app, JavaType((string)receiver.Attribute(AndroidNs + "name"))));
+    }
+
+    /// <summary>The class a manifest names: by its [Activity(Name)] or [BroadcastReceiver(Name)], else by lowercase namespace and class name.</summary>
     static Type JavaType(string javaName) => AppDomain.CurrentDomain.GetAssemblies()
       .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
-      .First(t => t.GetCustomAttribute<ActivityAttribute>()?.Name == javaName ||
+      .First(t => t.GetCustomAttribute<ActivityAttribute>()?.Name == javaName || t.GetCustomAttribute<BroadcastReceiverAttribute>()?.Name == javaName ||
                   (t.Namespace ?? "").ToLowerInvariant() + "." + t.Name == javaName);
   }
 }

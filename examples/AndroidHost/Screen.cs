@@ -75,6 +75,7 @@ namespace AndroidHost
         case "scroll": OnMain(Scroll); break;
         case "back": OnMain(() => TopActivity.OnBackPressed()); break;
         case "call": OnMain(() => Call(arg)); break;
+        case "broadcast": OnMain(() => Program.Broadcast(arg)); break;
         default: throw new ArgumentException("unknown step: " + step);
       }
       Settle(1);

@@ -106,6 +106,15 @@ namespace MELBEVAN.Tests.Jobs
         }
 
         [Fact]
+        public void TappingTheTimeAdjustmentNotificationOpensTheWatchSettingsAndItsTimeAdjustmentCheck()
+        {
+            string output = StartTests.Host(Demo("PRT-B50", "broadcast:NotificationBroadcast", "back"));
+
+            Assert.Contains("MELBEVAN.SettingsAutoTimeAdjustmentTimePage", After(output, "broadcast:NotificationBroadcast"));
+            Assert.Contains("MELBEVAN.SettingsConnectedWatchPageQXVN8", After(output, "back"));
+        }
+
+        [Fact]
         public void AboutShowsVersionAndPoliciesReloadFailsOfflineAndTheLogoOpensTheMaintenanceMenu()
         {
             // The About row is the last disclosure indicator of the settings page.
