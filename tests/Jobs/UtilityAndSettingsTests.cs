@@ -117,11 +117,15 @@ namespace MELBEVAN.Tests.Jobs
         [Fact]
         public void AboutShowsVersionAndPoliciesReloadFailsOfflineAndTheLogoOpensTheMaintenanceMenu()
         {
-            // The About row is the last disclosure indicator of the settings page.
-            string output = StartTests.Host(ToSettings.Concat(new[] { "tap:cmn_cell_disclosure_indicator", "tap:cmn_cell_icon_reload", "wait:1",
+            // Help and the watch website open in the browser; the About row is the last disclosure indicator.
+            string output = StartTests.Host(ToSettings.Concat(new[] { "tap:Help", "tap:Go to <Dordario WATCH+> application.", "tap:Ok",
+                "tap:cmn_cell_disclosure_indicator", "tap:cmn_cell_icon_reload", "wait:1",
                 "tap:Ok", "tap:User Licence Agreement", "back", "tap:Licenses", "back", "tap:Change agreement to Privacy notice",
                 "tap:Change of agreement concerning analysis of app operation status", "scroll", "tap:Agree and continue" })
-                .Concat(Enumerable.Repeat("tap:cmn_logo_casio", 5)).ToArray());
+                .Concat(Enumerable.Repeat("tap:1.0", 5)).Concat(Enumerable.Repeat("tap:cmn_logo_casio", 5)).ToArray());
+
+            Assert.Contains("OpenUri: https://support.watchmaker.example/en/", output);
+            Assert.Contains("OpenUri: http://www.watchmaker-watches.example/", output);
 
             string about = After(output, "tap:cmn_cell_disclosure_indicator");
             Assert.Contains("MELBEVAN.SettingsAboutPage", about);
@@ -130,6 +134,8 @@ namespace MELBEVAN.Tests.Jobs
             Assert.Contains("MELBEVAN.SettingsPolicyPage", After(output, "tap:User Licence Agreement"));
             Assert.Contains("MELBEVAN.SettingsLicencePage", After(output, "tap:Licenses"));
             Assert.Contains("MELBEVAN.SettingsAboutPage", After(output, "tap:Agree and continue", 2));
+            // Five taps on the version open the watch software data only for a registered air-data watch: none here.
+            Assert.Contains("MELBEVAN.SettingsAboutPage", After(output, "tap:1.0", 5));
             Assert.Contains("MELBEVAN.DordarioMenuTopPage", After(output, "tap:cmn_logo_casio", 5));
         }
 
