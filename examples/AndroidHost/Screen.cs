@@ -207,6 +207,12 @@ namespace AndroidHost
         picker.CurrentMinute = Java.Lang.Integer.ValueOf(time.Minutes);
         return;
       }
+      // No entry: a search bar's query text takes the typing, which its renderer hands to the bar.
+      if (entry == null && shown.OfType<SearchBar>().FirstOrDefault() is SearchBar searchBar)
+      {
+        searchBar.Text = text;
+        return;
+      }
       entry = entry ?? throw new ArgumentException("no entry on the screen");
       var edit = Native(Platform.GetRenderer(entry).View).OfType<Android.Widget.EditText>().FirstOrDefault();
       if (edit != null)

@@ -67,10 +67,10 @@ namespace MELBEVAN.Tests.Jobs
         }
 
         [Fact]
-        public void WorldTimeMapPicksAHistoryCitySetsItsDstAndSendsItThenListsCities()
+        public void WorldTimeMapPicksAHistoryCitySetsItsDstAndSendsItThenListsAndSearchesCities()
         {
-            string output = Run("PRT-B50", ToWorldTimeCard.Concat(new[] { "tap:Delhi", "wait:2", "tap:Berlin", "tap:AUTO",
-                "tap:ON", "tap:Set this city to the watch", "wait:10", "tap:cmn_barbutton_list" }).ToArray());
+            string output = Run("PRT-B50", ToWorldTimeCard.Concat(new[] { "tap:Delhi", "wait:2", "tap:Search city", "type:Ban", "back",
+                "tap:cmn_barbutton_list", "back", "tap:Berlin", "tap:AUTO", "tap:ON", "tap:Set this city to the watch", "wait:10" }).ToArray());
 
             string map = After(output, "wait:2");
             Assert.Contains("MainActivity / MELBEVAN.WorldtimePage", map);
@@ -82,6 +82,9 @@ namespace MELBEVAN.Tests.Jobs
             Assert.Contains("UTC+2", After(output, "tap:ON"));
             Assert.Contains("World time was set", After(output, "wait:10"));
             Assert.Contains("MainActivity / MELBEVAN.WorldTimeCityListPage", After(output, "tap:cmn_barbutton_list"));
+            // The free-word page filters as the query changes; its list's rows are native and not shown here.
+            Assert.Contains("MainActivity / MELBEVAN.WorldTimeFreeWordPage", After(output, "tap:Search city"));
+            Assert.Contains("Ban", After(output, "type:Ban"));
         }
 
         [Fact]

@@ -371,6 +371,10 @@ namespace Android.Widget
 
     protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+    // Nothing is laid out here: a touch on the bar goes to the query text, which fills it on a phone.
+    public override bool DispatchTouchEvent(MotionEvent e)
+      => base.DispatchTouchEvent(e) || FindViewById(Resources.GetIdentifier("search_src_text", "id", "android")).DispatchTouchEvent(e);
+
     public string Query { get; private set; } = "";
     public string QueryHint { get; set; }
     public void SetQuery(string query, bool submit) => Query = query;
