@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using MELBEVAN.Tests.Start;
+using static MELBEVAN.Tests.Start.StartTests;
 using Xunit;
 
 namespace MELBEVAN.Tests.Jobs
@@ -12,22 +13,11 @@ namespace MELBEVAN.Tests.Jobs
     /// </summary>
     public class ConnectionAndBackgroundTests
     {
-        static readonly string[] ToModelSelect = { "wait:3", "scroll", "tap:Agree to all and continue", "scroll", "tap:Agree and continue" };
-
         // Model select, the watch found, "register", the connection made: Home of the new watch.
         static readonly string[] Connect = ToModelSelect.Concat(new[] { "tap:PRT-B50", "call:AutoTest_SetRunningMode:PRT_B50",
             "call:AutoTest_OnNewWatchFound:PRT_B50:W1", "tap:Register the watch to the app", "call:AutoTest_ConnectedWatch:PRT_B50:W1", "wait:6" }).ToArray();
 
         static string Run(params string[] steps) => StartTests.Host(Connect.Concat(steps).ToArray());
-
-        /// <summary>What the screen shows after the given step (the page line and its texts).</summary>
-        static string After(string output, string step)
-        {
-            int start = output.IndexOf("== after " + step + ":", StringComparison.Ordinal);
-            Assert.True(start >= 0, output);
-            int end = output.IndexOf("== after ", start + 1, StringComparison.Ordinal);
-            return end < 0 ? output.Substring(start) : output.Substring(start, end - start);
-        }
 
         [Fact]
         public void ModelSelectGuidesPairingAndTheFoundWatchConnectsToItsHome()

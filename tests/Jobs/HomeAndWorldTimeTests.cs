@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using MELBEVAN.Resx;
 using MELBEVAN.Tests.Start;
+using static MELBEVAN.Tests.Start.StartTests;
 using Xunit;
 
 namespace MELBEVAN.Tests.Jobs
@@ -12,23 +13,11 @@ namespace MELBEVAN.Tests.Jobs
     /// </summary>
     public class HomeAndWorldTimeTests
     {
-        static string[] Demo(string model) => new[] { "wait:3", "scroll", "tap:Agree to all and continue", "scroll",
-            "tap:Agree and continue", "tap:cmn_barbutton_setting", "tap:Demo mode", "tap:" + model };
+        static string[] Demo(string model) => ToModelSelect.Concat(new[] { "tap:cmn_barbutton_setting", "tap:Demo mode", "tap:" + model }).ToArray();
 
         static readonly string[] ToWorldTimeCard = { "tap:STEP TRACKER", "tap:WORLD TIME" };
 
         static string Run(string model, params string[] steps) => StartTests.Host(Demo(model).Concat(steps).ToArray());
-
-        /// <summary>What the screen shows after the given step (the first such step at or after the nth).</summary>
-        static string After(string output, string step, int nth = 1)
-        {
-            int start = -1;
-            for (int i = 0; i < nth; i++)
-                start = output.IndexOf("== after " + step + ":", start + 1, StringComparison.Ordinal);
-            Assert.True(start >= 0, output);
-            int end = output.IndexOf("== after ", start + 1, StringComparison.Ordinal);
-            return end < 0 ? output.Substring(start) : output.Substring(start, end - start);
-        }
 
         [Fact]
         public void Qxvn8HomeMovesFromTheMissionLogOverTheStepTrackerToWorldTimeWhichSwapsAndToUtility()

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using MELBEVAN.Tests.Start;
+using static MELBEVAN.Tests.Start.StartTests;
 using Xunit;
 
 namespace MELBEVAN.Tests.Jobs
@@ -11,7 +12,7 @@ namespace MELBEVAN.Tests.Jobs
     /// </summary>
     public class MenuGuidesHelpTests
     {
-        static readonly string[] ToSettings = { "wait:3", "scroll", "tap:Agree to all and continue", "scroll", "tap:Agree and continue", "tap:cmn_barbutton_setting" };
+        static readonly string[] ToSettings = ToModelSelect.Concat(new[] { "tap:cmn_barbutton_setting" }).ToArray();
 
         // About (the last row's arrow), then the logo five times.
         static readonly string[] Menu = { "tap:cmn_cell_disclosure_indicator", "tap:cmn_logo_casio", "tap:cmn_logo_casio", "tap:cmn_logo_casio", "tap:cmn_logo_casio", "tap:cmn_logo_casio" };

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using MELBEVAN.Tests.Start;
+using static MELBEVAN.Tests.Start.StartTests;
 using Xunit;
 
 namespace MELBEVAN.Tests.Jobs
@@ -11,8 +12,7 @@ namespace MELBEVAN.Tests.Jobs
     /// </summary>
     public class UtilityAndSettingsTests
     {
-        static readonly string[] ToSettings = { "wait:3", "scroll", "tap:Agree to all and continue", "scroll",
-            "tap:Agree and continue", "tap:cmn_barbutton_setting" };
+        static readonly string[] ToSettings = ToModelSelect.Concat(new[] { "tap:cmn_barbutton_setting" }).ToArray();
 
         static string[] Demo(string model, params string[] steps) =>
             ToSettings.Concat(new[] { "tap:Demo mode", "tap:" + model }).Concat(steps).ToArray();
@@ -22,17 +22,6 @@ namespace MELBEVAN.Tests.Jobs
         // Send, wait for the write answer's alert, close it.
         const string Answer = "wait:3.5";
         static readonly string[] Send = { "tap:Send setting to watch", Answer, "tap:OK" };
-
-        /// <summary>What the screen shows after the nth step of that name.</summary>
-        static string After(string output, string step, int nth = 1)
-        {
-            int start = -1;
-            for (int i = 0; i < nth; i++)
-                start = output.IndexOf("== after " + step + ":", start + 1, StringComparison.Ordinal);
-            Assert.True(start >= 0, output);
-            int end = output.IndexOf("== after ", start + 1, StringComparison.Ordinal);
-            return end < 0 ? output.Substring(start) : output.Substring(start, end - start);
-        }
 
         const string Done = "[dialog] Setting completed hands";
 

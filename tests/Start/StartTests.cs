@@ -11,6 +11,20 @@ namespace MELBEVAN.Tests.Start
     /// </summary>
     public class StartTests
     {
+        /// <summary>A first run up to model select: the terms and the consent accepted.</summary>
+        internal static readonly string[] ToModelSelect = { "wait:3", "scroll", "tap:Agree to all and continue", "scroll", "tap:Agree and continue" };
+
+        /// <summary>What the screen shows after the given step (the first such step at or after the nth).</summary>
+        internal static string After(string output, string step, int nth = 1)
+        {
+            int start = -1;
+            for (int i = 0; i < nth; i++)
+                start = output.IndexOf("== after " + step + ":", start + 1, StringComparison.Ordinal);
+            Assert.True(start >= 0, output);
+            int end = output.IndexOf("== after ", start + 1, StringComparison.Ordinal);
+            return end < 0 ? output.Substring(start) : output.Substring(start, end - start);
+        }
+
         internal static string Host(params string[] steps)
         {
             var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
@@ -31,7 +45,7 @@ namespace MELBEVAN.Tests.Start
         [Fact]
         public void FirstRunGoesFromSplashThroughTermsAndConsentToModelSelect()
         {
-            string output = Host("wait:3", "scroll", "tap:Agree to all and continue", "scroll", "tap:Agree and continue");
+            string output = Host(ToModelSelect);
 
             Assert.Contains("== after start: MainActivity / MELBEVAN.SplashPage", output);
             Assert.Contains("== after wait:3: MainActivity / MELBEVAN.PrivacyPolicyPage", output);
