@@ -37,6 +37,7 @@ internal delegate void _JniMarshal_PPLLZZ_V (System.IntPtr jnienv, System.IntPtr
 internal delegate System.IntPtr _JniMarshal_PPLL_L (System.IntPtr jnienv, System.IntPtr klass, System.IntPtr p0, System.IntPtr p1);
 internal delegate void _JniMarshal_PPLL_V (System.IntPtr jnienv, System.IntPtr klass, System.IntPtr p0, System.IntPtr p1);
 internal delegate bool _JniMarshal_PPLL_Z (System.IntPtr jnienv, System.IntPtr klass, System.IntPtr p0, System.IntPtr p1);
+internal delegate void _JniMarshal_PPLZZZL_V (System.IntPtr jnienv, System.IntPtr klass, System.IntPtr p0, bool p1, bool p2, bool p3, System.IntPtr p4);
 internal delegate System.IntPtr _JniMarshal_PPLZ_L (System.IntPtr jnienv, System.IntPtr klass, System.IntPtr p0, bool p1);
 internal delegate int _JniMarshal_PPL_I (System.IntPtr jnienv, System.IntPtr klass, System.IntPtr p0);
 internal delegate System.IntPtr _JniMarshal_PPL_L (System.IntPtr jnienv, System.IntPtr klass, System.IntPtr p0);

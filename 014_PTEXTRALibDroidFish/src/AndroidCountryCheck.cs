@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Com.Dordario.Gshockplus2.Ext.Common.Xamarin;
+using Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin;
 using PT_EXTRA_Lib.Common.Native;
 
 [assembly: Xamarin.Forms.Dependency(typeof(PT_EXTRA_Lib.Droid.Fish.AndroidCountryCheck))]
@@ -29,6 +30,15 @@ namespace PT_EXTRA_Lib.Droid.Fish
 		/// The native listeners waiting for the answer of an asynchronous request; SetCountryCode answers them all.
 		/// </summary>
 		private readonly List<IEXTCountryCodeListener> mPendingListeners = new List<IEXTCountryCodeListener>();
+
+		/// <summary>
+		/// Made when the app first asks for the country check (CountryCheckController, as the extension libraries are
+		/// initialised); the native library takes it as its country-code observer.
+		/// </summary>
+		public AndroidCountryCheck()
+		{
+			WatchIFReceptor.Instance.SetRequestCountryCodeObserver(this);
+		}
 
 		/// <inheritdoc />
 		public void SetCountryCode(CountryCode countryCode)

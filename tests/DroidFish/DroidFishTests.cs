@@ -108,14 +108,19 @@ namespace MELBEVAN.Tests.DroidFish
 		}
 
 		[Fact]
-		public void GdprConsentReachesAndroidPrivacyAndItsResultComesBack()
+		public void GdprConsentGoesToTheLibraryWhoseObserverBringsItsResult()
 		{
-			OnSendGdprConsentResultsEventArgs result = null;
-			Privacy.Instance.OnSendGdprConsentResults += (s, e) => result = e;
+			bool failed = false;
+			EventHandler<OnSendGdprConsentResultsEventArgs> seen = (s, e) => failed |= !e.Results;
+			Privacy.Instance.OnSendGdprConsentResults += seen;
 
 			Privacy.Instance.SendGdprConsent(new GdprConsentData { GdprConsent = true, SendGoogleAnalytics = true });
+			// The library reports a failed send through the observer sent with the consent.
+			var observer = (MudmasterReceptor.IEXTMudMasterGdprConsentObserver)JavaSide.Last("sendGdprConsent").Arguments[4];
+			observer.OnSendGdprConsentResults(false);
+			Privacy.Instance.OnSendGdprConsentResults -= seen;
 
-			Assert.True(result.Results);
+			Assert.True(failed);
 		}
 
 		class JavaCountryCodeListener : Java.Lang.Object, IEXTCountryCodeListener
@@ -136,8 +141,8 @@ namespace MELBEVAN.Tests.DroidFish
 			countryCheck.OnRequestCountryCode += answer;
 			var listener = new JavaCountryCodeListener();
 
-			// The library holds the registered ICountryCheck as its country-code observer.
-			((IEXTRequestCountryCodeObserver)DependencyService.Get<ICountryCheck>()).GetCountryCode(25.03, 121.56, listener);
+			// The library asks the country-code observer that it was handed.
+			((IEXTRequestCountryCodeObserver)JavaSide.Last("setRequestCountryCodeObserver").Arguments[0]).GetCountryCode(25.03, 121.56, listener);
 			countryCheck.OnRequestCountryCode -= answer;
 
 			Assert.Equal("TW", listener.Code);

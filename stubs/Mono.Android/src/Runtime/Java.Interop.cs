@@ -99,7 +99,7 @@ namespace Java.Interop
       public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
       public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
 
-      public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
+      public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters, DeclaringType.ManagedPeerType);
       public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
       public sbyte InvokeVirtualSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public char InvokeVirtualCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
@@ -110,7 +110,7 @@ namespace Java.Interop
       public double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
-      public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
+      public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters, DeclaringType.ManagedPeerType);
       public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
       public sbyte InvokeAbstractSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public char InvokeAbstractCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
@@ -121,7 +121,7 @@ namespace Java.Interop
       public double InvokeAbstractDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
-      public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
+      public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters, DeclaringType.ManagedPeerType);
       public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
       public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
@@ -230,8 +230,22 @@ namespace Java.Interop
         return sCalls.FindLast(c => c.Member.StartsWith(javaMethodName + ".", StringComparison.Ordinal));
     }
 
-    internal static void Record(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+    static readonly System.Collections.Generic.HashSet<System.Reflection.Assembly> sBindings = new System.Collections.Generic.HashSet<System.Reflection.Assembly>();
+
+    // The stand-ins of a binding's Java library are among the assemblies that the binding references; their answers
+    // are registered by module initializers, which are run on the binding's first call, before it is answered.
+    static void RegisterStandIns(Type binding)
     {
+      lock (sBindings)
+        if (binding == null || !sBindings.Add(binding.Assembly))
+          return;
+      foreach (var name in binding.Assembly.GetReferencedAssemblies())
+        System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(System.Reflection.Assembly.Load(name).ManifestModule.ModuleHandle);
+    }
+
+    internal static void Record(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters, Type binding = null)
+    {
+      RegisterStandIns(binding);
       var arguments = new System.Collections.Generic.List<Android.Runtime.IJavaObject>();
       int at = encodedMember.IndexOf('(') + 1;
       while (at > 0 && at < encodedMember.Length && encodedMember[at] != ')')
