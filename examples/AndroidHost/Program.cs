@@ -12,6 +12,9 @@
 //                     does (the AutoTest_* hooks of MainActivity), and print what it returns
 //      broadcast:ACTION  deliver an intent for ACTION to the receiver the manifest registers for it, as the system
 //                     does when the user taps a notification that carries it
+//      alarm          fire the alarms the app set (AlarmManager), as the system does when their time comes
+//      timezone:ZONE  set the phone's time zone (an IANA id) and broadcast the change, as the system does
+//      location:on|off  switch the phone's location setting and broadcast the change, as the system does
 // Exits 0, or 1 when a step can't be done (nothing shows its text).
 using System;
 using System.IO;
@@ -92,6 +95,27 @@ namespace AndroidHost
       var app = Android.App.Application.Context;
       app.SendBroadcast(new Intent(action).SetClass(app, JavaType((string)receiver.Attribute(AndroidNs + "name"))));
     }
+
+    /// <summary>As the system fires the alarms the app set with AlarmManager when their time comes.</summary>
+    public static void Alarm()
+    {
+      var alarms = ((AlarmManager)Android.App.Application.Context.GetSystemService(Context.AlarmService)).Alarms.ToList();
+      if (alarms.Count == 0)
+        throw new ArgumentException("no alarm is set");
+      alarms.ForEach(a => a.Send());
+    }
+
+    /// <summary>As the system does when the user sets the phone's time zone: the zone changes and TIMEZONE_CHANGED is broadcast.</summary>
+    public static void SetTimeZone(string zone)
+    {
+      Environment.SetEnvironmentVariable("TZ", zone);
+      TimeZoneInfo.ClearCachedData();
+      Android.App.Application.Context.SendBroadcast(new Intent(Intent.ActionTimezoneChanged).PutExtra(Intent.ExtraTimezone, zone));
+    }
+
+    /// <summary>As the system does when the user switches location on or off: MODE_CHANGED is broadcast with the new state.</summary>
+    public static void SetLocation(string state) => Android.App.Application.Context.SendBroadcast(
+      new Intent(Android.Locations.LocationManager.ModeChangedAction).PutExtra(Android.Locations.LocationManager.ExtraLocationEnabled, state == "on"));
 
     /// <summary>The class a manifest names: by its [Activity(Name)] or [BroadcastReceiver(Name)], else by lowercase namespace and class name.</summary>
     static Type JavaType(string javaName) => AppDomain.CurrentDomain.GetAssemblies()

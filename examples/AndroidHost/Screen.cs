@@ -76,6 +76,9 @@ namespace AndroidHost
         case "back": OnMain(() => TopActivity.OnBackPressed()); break;
         case "call": OnMain(() => Call(arg)); break;
         case "broadcast": OnMain(() => Program.Broadcast(arg)); break;
+        case "alarm": OnMain(Program.Alarm); break;
+        case "timezone": OnMain(() => Program.SetTimeZone(arg)); break;
+        case "location": OnMain(() => Program.SetLocation(arg)); break;
         default: throw new ArgumentException("unknown step: " + step);
       }
       Settle(1);

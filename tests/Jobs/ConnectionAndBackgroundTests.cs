@@ -7,9 +7,9 @@ using Xunit;
 namespace MELBEVAN.Tests.Jobs
 {
     /// <summary>
-    /// Pairing, connection and the watch's own events (jobs 5-10, 44, 47), run from the start through
-    /// examples/AndroidHost. With no watch here, the watch's side comes from MainActivity's AutoTest_* hooks, which the
-    /// host calls as Android instrumentation does.
+    /// Pairing, connection and the watch's own events (jobs 5-10, 44, 47), and what the system delivers in the
+    /// background (jobs 10, 40, 42), run from the start through examples/AndroidHost. With no watch here, the watch's
+    /// side comes from MainActivity's AutoTest_* hooks, which the host calls as Android instrumentation does.
     /// </summary>
     public class ConnectionAndBackgroundTests
     {
@@ -63,6 +63,16 @@ namespace MELBEVAN.Tests.Jobs
             string after = After(output, "tap:Ok");
             Assert.DoesNotContain("[dialog]", after);
             Assert.Contains("image cmn_cell_icon_exchange_watch", after);
+        }
+
+        [Fact]
+        public void TheDailyAlarmRunsItsCheckAndAChangedTimeZoneAndLocationSwitchedOffAreShown()
+        {
+            string output = StartTests.Host(ToModelSelect.Concat(new[] { "alarm", "timezone:Europe/Berlin", "tap:Ok", "location:off" }).ToArray());
+
+            Assert.DoesNotContain("[dialog]", After(output, "alarm"));
+            Assert.Contains("[dialog] The time zone was changed", After(output, "timezone:Europe/Berlin"));
+            Assert.Contains("[dialog] Activate Location for the device", After(output, "location:off"));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using MELBEVAN.Resx;
 using MELBEVAN.Tests.Start;
@@ -20,10 +21,10 @@ namespace MELBEVAN.Tests.Jobs
         static string Run(string model, params string[] steps) => StartTests.Host(Demo(model).Concat(steps).ToArray());
 
         [Fact]
-        public void Qxvn8HomeMovesFromTheMissionLogOverTheStepTrackerToWorldTimeWhichSwapsAndToUtility()
+        public void Qxvn8HomeMovesFromTheMissionLogOverTheStepTrackerToWorldTimeWhichSwapsAndCancelsASwapAndToUtility()
         {
             string output = Run("PRT-B50", ToWorldTimeCard.Concat(new[] { "tap:cmn_button_exchange_time", "wait:7",
-                "tap:Send setting to watch", "wait:4", "tap:Utility", "wait:1" }).ToArray());
+                "tap:Send setting to watch", "wait:4", "tap:cmn_button_exchange_time", "tap:Cancel", "wait:2", "tap:Utility", "wait:1" }).ToArray());
 
             string home = After(output, "tap:PRT-B50");
             Assert.Contains("MainActivity / MELBEVAN.HomePageQXVN8", home);
@@ -36,6 +37,10 @@ namespace MELBEVAN.Tests.Jobs
             string swapped = After(output, "wait:4").Replace("\r", "");
             Assert.Contains("HOME TIME\n   Delhi", swapped);
             Assert.Contains("WORLD TIME\n   UTC", swapped);
+            // Cancel lays a capture of the window over the card while it turns back: the window's drawing cache, saved.
+            string capture = After(output, "tap:Cancel").Split('\n').Select(l => l.Trim()).Single(l => l.EndsWith("worldtime_cencel.png"));
+            Assert.True(File.Exists(capture.Substring("image ".Length)), capture);
+            Assert.Contains("HOME TIME\n   Delhi", After(output, "wait:2").Replace("\r", ""));
             string utility = After(output, "wait:1");
             Assert.Contains("ALARM 1", utility);
             Assert.Contains("Signal", utility);

@@ -194,7 +194,7 @@ namespace Com.Dordario.Syrazo.Application
         public void RequestCorrectAltimeter(IOnCorrectAltimeterListener listener, int altitude) => listener.OnFinishCorrectAltimeter(false);
     }
 
-    /// <summary>The device's location setting (on here) and its listeners.</summary>
+    /// <summary>The device's location setting (on until the system says it changed) and its listeners, who hear each change.</summary>
     public class LocationSettings : Java.Lang.Object
     {
         public interface IOnStateChangeListener
@@ -204,9 +204,28 @@ namespace Com.Dordario.Syrazo.Application
 
         private readonly List<IOnStateChangeListener> mListeners = new List<IOnStateChangeListener>();
 
-        public bool IsEnabled => true;
+        public LocationSettings() =>
+            Android.App.Application.Context.RegisterReceiver(new ModeChangedReceiver(this), new IntentFilter(Android.Locations.LocationManager.ModeChangedAction));
+
+        public bool IsEnabled { get; private set; } = true;
         public void AddListener(IOnStateChangeListener listener) => mListeners.Add(listener);
         public void RemoveListener(IOnStateChangeListener listener) => mListeners.Remove(listener);
+
+        private class ModeChangedReceiver : BroadcastReceiver
+        {
+            private readonly LocationSettings mSettings;
+
+            public ModeChangedReceiver(LocationSettings settings) => mSettings = settings;
+
+            public override void OnReceive(Context context, Intent intent)
+            {
+                mSettings.IsEnabled = intent.GetBooleanExtra(Android.Locations.LocationManager.ExtraLocationEnabled, mSettings.IsEnabled);
+                foreach (var listener in mSettings.mListeners.ToArray())
+                {
+                    listener.OnSettingsStateChange(mSettings.IsEnabled);
+                }
+            }
+        }
     }
 
     /// <summary>A sound the user picked from the phone's music, kept in the DB helper's music list.</summary>

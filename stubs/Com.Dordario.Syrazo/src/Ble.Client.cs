@@ -2,7 +2,7 @@
 // that scans for and connects watches (GattClientService), the per-watch client and its servers. Only the members
 // 002_SyraZoDroid calls. Binding the service hands back one in-process service. No watch is found by scanning and
 // connection attempts never succeed, so the client list stays empty; listeners are kept and removed as asked,
-// and the watches the app registers (SaveWatchInfo) are kept.
+// and the watches the app registers (SaveWatchInfo) are kept. The phone's time-zone changes reach the GTS listeners.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -151,7 +151,27 @@ namespace Com.Dordario.Syrazo.Ble.Client
             connection.OnServiceConnected(null, new LocalBinder(sService));
         }
 
+        public GattClientService() => Android.App.Application.Context.RegisterReceiver(new TimeZoneChangedReceiver(this), new IntentFilter(Intent.ActionTimezoneChanged));
+
         public override IBinder OnBind(Intent intent) => new LocalBinder(this);
+
+        /// <summary>The phone's time zone changed: the GTS listeners hear the listed city of the new zone, or that it is unknown.</summary>
+        private class TimeZoneChangedReceiver : BroadcastReceiver
+        {
+            private readonly GattClientService mService;
+
+            public TimeZoneChangedReceiver(GattClientService service) => mService = service;
+
+            public override void OnReceive(Context context, Intent intent)
+            {
+                var cityInfo = DstWatchStateValuesCreator.GetHTCityInfo(context);
+                var type = cityInfo.TimeZoneId == TimeZoneInfo.Local.Id ? OnExtraBleEventListenerChangeTimeZoneType.ChangeCity : OnExtraBleEventListenerChangeTimeZoneType.ChangeUnknown;
+                foreach (var listener in mService.mExtraBleEventListeners.ToArray())
+                {
+                    listener.OnAppTimeZoneChanged(type, cityInfo);
+                }
+            }
+        }
 
         public static bool IsBluetoothEnabled(Context context) => SyraZoUtil.GetBluetoothAdapter(context).IsEnabled;
 

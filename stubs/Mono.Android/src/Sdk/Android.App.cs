@@ -114,6 +114,8 @@ namespace Android.App
       content.AddView(view);
       mContent = content;
       Window.DecorView = content;
+      // The window lays its content out at the display's size.
+      content.Layout(0, 0, Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
     }
 
     public virtual Android.Views.View FindViewById(int id) => mContent?.FindViewById(id);

@@ -1,6 +1,7 @@
 // Stand-in for Android.Content (Mono.Android): the Context family keeps the state the app sets and reads back.
 // Files live under Context.DataDirectory (a temp folder unless the host names another); starting an activity or a
-// service by Intent creates it and runs its lifecycle as Android does; no Java runs.
+// service by Intent creates it and runs its lifecycle as Android does; a broadcast goes to the receiver it names, or to
+// the receivers registered for its action; no Java runs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -95,11 +96,32 @@ namespace Android.Content
 
     public virtual void UnbindService(IServiceConnection conn) { }
 
-    // Delivers the intent to the receiver class it names.
+    // The receivers registered at run time, with their filters (system-wide, as the system keeps them).
+    static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> sReceivers = new List<(BroadcastReceiver, IntentFilter)>();
+
+    public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
+    {
+      lock (sReceivers)
+        sReceivers.Add((receiver, filter));
+      return null;
+    }
+
+    public virtual void UnregisterReceiver(BroadcastReceiver receiver)
+    {
+      lock (sReceivers)
+        sReceivers.RemoveAll(r => r.Receiver == receiver);
+    }
+
+    // Delivers the intent to the receiver class it names, else to the registered receivers whose filter has its action.
     public virtual void SendBroadcast(Intent intent)
     {
       if (intent.ComponentType != null && Activator.CreateInstance(intent.ComponentType) is BroadcastReceiver receiver)
         receiver.OnReceive(this, intent);
+      else if (intent.ComponentType == null)
+        lock (sReceivers)
+          foreach (var registered in sReceivers.ToArray())
+            if (registered.Filter.HasAction(intent.Action))
+              registered.Receiver.OnReceive(this, intent);
     }
   }
 
@@ -133,6 +155,8 @@ namespace Android.Content
     public const string ActionMain = "android.intent.action.MAIN";
     public const string ActionView = "android.intent.action.VIEW";
     public const string ActionPick = "android.intent.action.PICK";
+    public const string ActionTimezoneChanged = "android.intent.action.TIMEZONE_CHANGED";
+    public const string ExtraTimezone = "time-zone";
 
     public Intent() { }
     public Intent(string action) { Action = action; }
@@ -215,6 +239,18 @@ namespace Android.Content
   {
     public ContentResolver() { }
     protected ContentResolver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+  }
+
+  // The actions a receiver registered at run time takes.
+  public partial class IntentFilter : Java.Lang.Object
+  {
+    readonly List<string> mActions = new List<string>();
+
+    public IntentFilter() { }
+    public IntentFilter(string action) => AddAction(action);
+
+    public void AddAction(string action) => mActions.Add(action);
+    public bool HasAction(string action) => mActions.Contains(action);
   }
 
   public abstract partial class BroadcastReceiver : Java.Lang.Object

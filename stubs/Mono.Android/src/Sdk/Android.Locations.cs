@@ -20,6 +20,8 @@ namespace Android.Locations
   {
     public const string GpsProvider = "gps";
     public const string NetworkProvider = "network";
+    public const string ModeChangedAction = "android.location.MODE_CHANGED";
+    public const string ExtraLocationEnabled = "android.location.extra.LOCATION_ENABLED";
 
     public LocationManager() { }
     protected LocationManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
