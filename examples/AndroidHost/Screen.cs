@@ -1,6 +1,7 @@
 // What is on the screen, and the user's input to it, as Android hands them to the app: the top activity's views
-// (for a Forms activity, the elements its renderers show), the views the app added to the window (overlays) and
-// the dialogs. A touch goes to the native view of the element under the finger and up its parents until one takes
+// (for a Forms activity, the elements its renderers show and the rows of its lists), the views the app added to the
+// window (overlays) and the dialogs. A touch on a list's row goes to the list, which hands it to its item-click
+// listener. Another touch goes to the native view of the element under the finger and up its parents until one takes
 // it; where no native view takes it, the touch is handled as Xamarin.Forms.Platform.Android handles one
 // (a Button's click, a TapGestureRecognizer), which its stand-in leaves out.
 using System;
@@ -44,7 +45,8 @@ namespace AndroidHost
     {
       var texts = new List<string>();
       if (TopActivity is FormsAppCompatActivity && Xamarin.Forms.Application.Current?.MainPage != null)
-        texts.AddRange(Shown(Xamarin.Forms.Application.Current.MainPage).Select(TextOf).Where(t => !string.IsNullOrEmpty(t)));
+        texts.AddRange(Shown(Xamarin.Forms.Application.Current.MainPage)
+          .SelectMany(e => Rows(e).SelectMany(Native).Select(NativeText).Prepend(TextOf(e))).Where(t => !string.IsNullOrEmpty(t)));
       else if (TopActivity != null)
         texts.AddRange(Native(TopActivity.Window.DecorView).Select(NativeText).Where(t => !string.IsNullOrEmpty(t)));
       texts.AddRange(Overlays().SelectMany(Native).Select(NativeText).Where(t => !string.IsNullOrEmpty(t)));
@@ -107,6 +109,14 @@ namespace AndroidHost
         throw new ArgumentException("nothing takes a touch on " + text);
       }
       var page = Xamarin.Forms.Application.Current.MainPage;
+      // A touch on a row of a list: the list hands it to its item-click listener.
+      var row = Shown(page).SelectMany(Rows).FirstOrDefault(r => Native(r).Any(v => NativeText(v) == text));
+      if (row?.Parent is Android.Widget.ListView list)
+      {
+        int position = list.IndexOfChild(row);
+        list.PerformItemClick(row, position, list.Adapter.GetItemId(position - list.HeaderViewsCount));
+        return;
+      }
       Layout(page);
       var element = Shown(page).LastOrDefault(e => TextOf(e) == text || TextOf(e) == "image " + text)
         ?? throw new ArgumentException("nothing on the screen shows " + text);
@@ -261,6 +271,11 @@ namespace AndroidHost
         text = "image " + file.File;
       return text;
     }
+
+    // The rows a shown ListView's native list has made through its adapter.
+    static IEnumerable<AView> Rows(Element element) =>
+      element is ListView && Control(Platform.GetRenderer((VisualElement)element)) is Android.Widget.ListView list
+        ? Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt) : Enumerable.Empty<AView>();
 
     // A view renderer's native control (it covers the whole renderer).
     static AView Control(IVisualElementRenderer renderer) => renderer?.GetType().GetProperty("Control")?.GetValue(renderer) as AView;

@@ -56,24 +56,36 @@ namespace MELBEVAN.Tests.Jobs
         }
 
         [Fact]
-        public void WorldTimeMapPicksAHistoryCitySetsItsDstAndSendsItThenListsAndSearchesCities()
+        public void WorldTimeMapPicksAHistoryCityThenASearchResultThenAListedCityWhoseDstItSetsAndSends()
         {
-            string output = Run("PRT-B50", ToWorldTimeCard.Concat(new[] { "tap:Delhi", "wait:2", "tap:Search city", "type:Ban", "back",
-                "tap:cmn_barbutton_list", "back", "tap:Berlin", "tap:AUTO", "tap:ON", "tap:Set this city to the watch", "wait:10" }).ToArray());
+            string output = Run("PRT-B50", ToWorldTimeCard.Concat(new[] { "tap:Delhi", "wait:2", "tap:Search city", "type:Ban", "tap:Bangkok",
+                "tap:cmn_barbutton_list", "tap:Berlin", "tap:AUTO", "tap:ON", "tap:Set this city to the watch", "wait:10" }).ToArray());
 
             string map = After(output, "wait:2");
             Assert.Contains("MainActivity / MELBEVAN.WorldtimePage", map);
             Assert.Contains("UTC+5:30", map);
-            Assert.Contains("SUMMER TIME (DST)", After(output, "tap:Berlin"));
+            // The free-word page lists the cities the query matches (city or country); a picked row becomes the page's city.
+            Assert.Contains("MainActivity / MELBEVAN.WorldTimeFreeWordPage", After(output, "tap:Search city"));
+            string found = After(output, "type:Ban").Replace("\r", "");
+            Assert.Contains("Bangkok\n   Thailand\n   Dhaka\n   Bangladesh", found);
+            Assert.DoesNotContain("Berlin", found);
+            string searched = After(output, "tap:Bangkok");
+            Assert.Contains("MainActivity / MELBEVAN.WorldtimePage", searched);
+            Assert.Contains("Bangkok", searched);
+            Assert.Contains("UTC+7", searched);
+            // The city list groups the cities by their first letter.
+            string list = After(output, "tap:cmn_barbutton_list").Replace("\r", "");
+            Assert.Contains("MainActivity / MELBEVAN.WorldTimeCityListPage", list);
+            Assert.Contains("B\n   Bangkok\n   Thailand\n   Beijing\n   China\n   Berlin\n   Germany\n   C\n", list);
+            string listed = After(output, "tap:Berlin");
+            Assert.Contains("MainActivity / MELBEVAN.WorldtimePage", listed);
+            Assert.Contains("Berlin", listed);
+            Assert.Contains("SUMMER TIME (DST)", listed);
             string sheet = After(output, "tap:AUTO");
             Assert.Contains("[dialog] ON", sheet);
             Assert.Contains("[dialog] OFF", sheet);
             Assert.Contains("UTC+2", After(output, "tap:ON"));
             Assert.Contains("World time was set", After(output, "wait:10"));
-            Assert.Contains("MainActivity / MELBEVAN.WorldTimeCityListPage", After(output, "tap:cmn_barbutton_list"));
-            // The free-word page filters as the query changes; its list's rows are native and not shown here.
-            Assert.Contains("MainActivity / MELBEVAN.WorldTimeFreeWordPage", After(output, "tap:Search city"));
-            Assert.Contains("Ban", After(output, "type:Ban"));
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 // Stand-in for the stock renderers of Xamarin.Forms.Platform.Android that the parts derive from (Label, Image,
 // ListView, WebView, SearchBar, Entry, Switch, Slider, Page, Box, ScrollView, cells): each makes its native
-// control and keeps the control's state in step with the element's main properties. Nothing is drawn.
+// control and keeps the control's state in step with the element's main properties; a ListView's native list gets
+// the adapter of its cells' rows. Nothing is drawn.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using Android.Content;
 using Android.Views;
@@ -79,11 +81,84 @@ namespace Xamarin.Forms.Platform.Android
       base.OnElementChanged(e);
       if (Control == null)
         SetNativeControl(CreateNativeControl());
+      if (e.NewElement != null)
+        Control.Adapter = new ListViewAdapter(Context, e.NewElement, Control);
     }
 
     protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) => base.OnElementPropertyChanged(sender, e);
 
     protected override void OnDetachedFromWindow() => base.OnDetachedFromWindow();
+  }
+
+  // The native list's adapter: a row for each cell of the ListView's templated items (with grouping, each group's
+  // header cell before its items' cells), its view made by the cell's renderer; a click on an item's row is told to
+  // the ListView (NotifyRowTapped), which raises ItemTapped.
+  sealed class ListViewAdapter : BaseAdapter, AdapterView.IOnItemClickListener
+  {
+    readonly Context mContext;
+    readonly ListView mListView;
+    readonly AListView mRealListView;
+    readonly List<(int Group, int Index, Cell Cell)> mRows = new List<(int, int, Cell)>();
+
+    public ListViewAdapter(Context context, ListView listView, AListView realListView)
+    {
+      mContext = context;
+      mListView = listView;
+      mRealListView = realListView;
+      realListView.OnItemClickListener = this;
+      Items.CollectionChanged += (sender, e) => Update();
+      Items.GroupedCollectionChanged += (sender, e) => Update();
+      Update();
+    }
+
+    ITemplatedItemsList<Cell> Items => ((ITemplatedItemsView<Cell>)mListView).TemplatedItems;
+
+    void Update()
+    {
+      mRows.Clear();
+      var items = Items;
+      for (int i = 0; i < items.Count; i++)
+      {
+        if (!mListView.IsGroupingEnabled)
+        {
+          mRows.Add((0, i, items[i]));
+          continue;
+        }
+        var group = items.GetGroup(i);
+        mRows.Add((i, -1, group.HeaderContent));
+        for (int j = 0; j < group.Count; j++)
+          mRows.Add((i, j, group[j]));
+      }
+      NotifyDataSetChanged();
+    }
+
+    public override int Count => mRows.Count;
+
+    public override Java.Lang.Object GetItem(int position) => null;
+
+    public override long GetItemId(int position) => position;
+
+    public override bool IsEnabled(int position) => mRows[position].Index >= 0;
+
+    public override AView GetView(int position, AView convertView, ViewGroup parent)
+    {
+      Cell cell = mRows[position].Cell;
+      CellRenderer renderer = Internals.Registrar.Registered.GetHandlerForObject<CellRenderer>(cell)
+        ?? (cell is ViewCell ? new ViewCellRenderer() : new CellRenderer());
+      return renderer.GetCell(cell, convertView, parent, mContext);
+    }
+
+    void AdapterView.IOnItemClickListener.OnItemClick(AdapterView parent, AView view, int position, long id)
+    {
+      position -= mRealListView.HeaderViewsCount;
+      if (position < 0 || !IsEnabled(position))
+        return;
+      var row = mRows[position];
+      if (mListView.IsGroupingEnabled)
+        mListView.NotifyRowTapped(row.Group, row.Index, row.Cell);
+      else
+        mListView.NotifyRowTapped(row.Index, row.Cell);
+    }
   }
 
   public class WebViewRenderer : ViewRenderer<WebView, AWebView>

@@ -1,6 +1,7 @@
 // Stand-in for Android.Views (Mono.Android): views keep the state the code sets (properties, children, visibility,
 // layout parameters, listeners); Layout/Measure set their sizes; nothing is drawn. LayoutInflater builds the views of
-// a res/layout/*.xml file (found by the name that the app's Resource.Layout field of that id has), with their ids.
+// a res/layout/*.xml file (found by the name that the app's Resource.Layout field of that id has), with their ids
+// (those of the Resource class beside that field).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -547,12 +548,13 @@ namespace Android.Views
 
     public View Inflate(int resource, ViewGroup root, bool attachToRoot)
     {
-      string name = ResourceName("Layout", resource)
+      FieldInfo layout = ResourceFields("Layout").FirstOrDefault(f => f.GetValue(null) is int v && v == resource);
+      string name = layout?.Name
         ?? throw new Android.Content.Res.Resources.NotFoundException("Resource ID #0x" + resource.ToString("x"));
       string file = LayoutFolders.Append(System.IO.Path.Combine(AppContext.BaseDirectory, "res", "layout"))
         .Select(folder => System.IO.Path.Combine(folder, name + ".xml")).FirstOrDefault(File.Exists)
         ?? throw new Android.Content.Res.Resources.NotFoundException("Layout " + name);
-      View view = Build(XDocument.Load(file).Root);
+      View view = Build(XDocument.Load(file).Root, layout.DeclaringType.Assembly);
       if (root != null && attachToRoot)
       {
         root.AddView(view);
@@ -563,7 +565,9 @@ namespace Android.Views
 
     static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
 
-    View Build(XElement element)
+    // A layout's ids are those of the Resource class beside the one that names the layout (on a device the app's ids
+    // are copied into each library's Resource class, so a library finds its views under its own ids).
+    View Build(XElement element, Assembly owner)
     {
       string typeName = element.Name.LocalName;
       typeName = typeName.Substring(typeName.LastIndexOf('.') + 1);
@@ -574,7 +578,7 @@ namespace Android.Views
         : (View)Activator.CreateInstance(type, mContext, null);
       string id = (string)element.Attribute(AndroidNs + "id");
       if (id != null && id.Contains("/"))
-        view.Id = ResourceValue("Id", id.Substring(id.IndexOf('/') + 1)) ?? View.NoId;
+        view.Id = ResourceValue("Id", id.Substring(id.IndexOf('/') + 1), owner) ?? View.NoId;
       string text = (string)element.Attribute(AndroidNs + "text");
       if (text != null && !text.StartsWith("@") && view is Android.Widget.TextView textView)
         textView.Text = text;
@@ -582,7 +586,7 @@ namespace Android.Views
         Size((string)element.Attribute(AndroidNs + "layout_height")));
       if (view is ViewGroup group)
         foreach (XElement child in element.Elements())
-          group.AddView(Build(child));
+          group.AddView(Build(child, owner));
       return view;
     }
 
@@ -601,8 +605,8 @@ namespace Android.Views
     internal static string ResourceName(string kind, int value)
       => ResourceFields(kind).FirstOrDefault(f => f.GetValue(null) is int v && v == value)?.Name;
 
-    internal static int? ResourceValue(string kind, string name)
-      => ResourceFields(kind).FirstOrDefault(f => f.Name == name)?.GetValue(null) as int?;
+    internal static int? ResourceValue(string kind, string name, Assembly owner = null)
+      => ResourceFields(kind).Where(f => f.Name == name).OrderBy(f => f.DeclaringType.Assembly != owner).FirstOrDefault()?.GetValue(null) as int?;
 
     // The fields of every loaded Resource.<kind> class, found again only when more assemblies have been loaded.
     static readonly Dictionary<string, (int Assemblies, FieldInfo[] Fields)> sResourceFields = new Dictionary<string, (int, FieldInfo[])>();

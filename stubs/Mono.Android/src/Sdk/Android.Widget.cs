@@ -1,5 +1,6 @@
 // Stand-in for Android.Widget (Mono.Android): the widgets keep what the code sets (text, colours, values, checked
-// state, adapters, children) and raise their events when the value changes; nothing is drawn.
+// state, adapters, children) and raise their events when the value changes; a list makes its rows through its
+// adapter; nothing is drawn.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -307,7 +308,29 @@ namespace Android.Widget
 
   public enum ScrollState { Idle = 0, TouchScroll = 1, Fling = 2 }
 
-  public abstract partial class AbsListView : ViewGroup
+  public abstract partial class AdapterView : ViewGroup
+  {
+    protected AdapterView(Context context) : base(context) { }
+    protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+    public IOnItemClickListener OnItemClickListener { get; set; }
+
+    // Where a touch on a row ends: the item-click listener hears it.
+    public virtual bool PerformItemClick(View view, int position, long id)
+    {
+      if (OnItemClickListener == null)
+        return false;
+      OnItemClickListener.OnItemClick(this, view, position, id);
+      return true;
+    }
+
+    public partial interface IOnItemClickListener : IJavaObject
+    {
+      void OnItemClick(AdapterView parent, View view, int position, long id);
+    }
+  }
+
+  public abstract partial class AbsListView : AdapterView
   {
     IOnScrollListener mScrollListener;
 
@@ -337,14 +360,38 @@ namespace Android.Widget
     public ListView(Context context, IAttributeSet attrs) : base(context) { }
     protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-    // With header views the adapter is wrapped, as Android does.
+    // With header views the adapter is wrapped, as Android does. The list's children are its rows: the header
+    // views, then a view for each of the adapter's items, made again when the adapter's data change.
     public IListAdapter Adapter
     {
       get => mAdapter;
-      set => mAdapter = value != null && mHeaders.Count > 0 ? new HeaderViewListAdapter(value) : value;
+      set
+      {
+        if (Observed is BaseAdapter old)
+          old.DataSetChanged -= OnDataSetChanged;
+        mAdapter = value != null && mHeaders.Count > 0 ? new HeaderViewListAdapter(value) : value;
+        if (Observed is BaseAdapter now)
+          now.DataSetChanged += OnDataSetChanged;
+        MakeRows();
+      }
+    }
+
+    // A header view list adapter hands its observers on to the adapter it wraps.
+    IListAdapter Observed => (mAdapter as HeaderViewListAdapter)?.WrappedAdapter ?? mAdapter;
+
+    void OnDataSetChanged(object sender, EventArgs e) => MakeRows();
+
+    void MakeRows()
+    {
+      RemoveAllViews();
+      foreach (View header in mHeaders)
+        AddView(header);
+      for (int i = 0; i < (mAdapter?.Count ?? 0); i++)
+        AddView(mAdapter.GetView(i, null, this));
     }
 
     public void AddHeaderView(View v) => mHeaders.Add(v);
+    public int HeaderViewsCount => mHeaders.Count;
     public virtual Drawable Divider { get; set; }
     public virtual int DividerHeight { get; set; }
   }
