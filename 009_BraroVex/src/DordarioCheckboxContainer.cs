@@ -6,8 +6,8 @@ namespace BraroVex
 {
 	/// <summary>
 	/// A compound control that keeps a check state and shows CheckedSource or UncheckedSource in
-	/// CheckboxImage. A click toggles it as a checkbox; as a member of a radio group it only checks,
-	/// and the group unchecks the others.
+	/// CheckboxImage. A click toggles it as a checkbox; as a member of a radio group it hands itself
+	/// to the group, which checks it and unchecks the others.
 	/// </summary>
 	public class DordarioCheckboxContainer : DordarioCompoundControl, IRadioGroupProperty
 	{
@@ -22,11 +22,7 @@ namespace BraroVex
 			{
 				if (mStateMode == CheckBoxMode.Radio)
 				{
-					if (!IsChecked)
-					{
-						IsChecked = true;
-						mRadioGroup?.OnChangeButtonState(this);
-					}
+					OnChangeButtonState();
 				}
 				else
 				{
@@ -62,13 +58,19 @@ namespace BraroVex
 		}
 
 		/// <summary>
-		/// Called on every IsChecked set. Subclasses restyle themselves here.
+		/// Called on every IsChecked set and on a radio member's click. Subclasses restyle
+		/// themselves here. A radio member then hands itself to its group; the group ignores the
+		/// calls that its own IsChecked sets bring back.
 		/// </summary>
 		protected virtual void OnChangeButtonState()
 		{
 			if (CheckboxImage != null)
 			{
 				CheckboxImage.Source = mIsChecked ? CheckedSource : UncheckedSource;
+			}
+			if (mStateMode == CheckBoxMode.Radio)
+			{
+				mRadioGroup?.OnChangeButtonState(this);
 			}
 		}
 	}

@@ -64,7 +64,9 @@ namespace MELBEVAN.Tests.Jobs
             string map = After(output, "wait:2");
             Assert.Contains("MainActivity / MELBEVAN.WorldtimePage", map);
             Assert.Contains("UTC+5:30", map);
-            Assert.Contains("SUMMER TIME (DST)", After(output, "tap:Berlin"));
+            string berlin = After(output, "tap:Berlin");
+            Assert.Contains("SUMMER TIME (DST)", berlin);
+            Assert.Matches(@"\d{4}\.03\.\d\d ～ \d{4}\.10\.\d\d", berlin);
             string sheet = After(output, "tap:AUTO");
             Assert.Contains("[dialog] ON", sheet);
             Assert.Contains("[dialog] OFF", sheet);

@@ -65,7 +65,7 @@ namespace MELBEVAN.Tests.Jobs
         public void SettingsRowsOfTheConnectedWatchOpenTheirPagesAndWriteBack()
         {
             string output = StartTests.Host(Demo("PRT-B50", "tap:cmn_barbutton_setting", "tap:DORDARIO PRT-B50",
-                "tap:Phone finder settings", "tap:Sound list", "back", "back", "tap:Operating check of Auto time adjustment function", "back",
+                "tap:Phone finder settings", "tap:Sound list", "tap:findme_sound_03", "back", "tap:Sound list", "back", "back", "tap:Operating check of Auto time adjustment function", "back",
                 "tap:Mode Customization", "wait:2", "back", "tap:Watch display settings", "wait:2", "tap:12h", "tap:24h", "tap:Send setting to watch",
                 Answer, "tap:OK", "back", "scroll", "tap:Time adjustment", "wait:2", "tap:switch on", "tap:Send setting to watch", Answer, "tap:OK",
                 "back", "tap:Light settings", "wait:2", "tap:3 s", "tap:Send setting to watch", Answer, "tap:OK", "back",
@@ -75,6 +75,8 @@ namespace MELBEVAN.Tests.Jobs
             Assert.Contains("Connect to a different watch", settings);
             Assert.Contains("MELBEVAN.SettingsConnectedWatchPageQXVN8", After(output, "tap:DORDARIO PRT-B50"));
             Assert.Contains("MELBEVAN.SettingsSelectSoundPage", After(output, "tap:Sound list"));
+            // The sound tapped is checked and kept: the list opened again checks it.
+            Assert.Contains("findme_sound_03\n   image cmn_cell_check", After(output, "tap:Sound list", 2).Replace("\r", ""));
             Assert.Contains("Notify once a week", After(output, "tap:Operating check of Auto time adjustment function"));
             Assert.Contains("MELBEVAN.SettingsModeCustomizePage", After(output, "tap:Mode Customization"));
             Assert.Contains(Done, After(output, Answer, 1));

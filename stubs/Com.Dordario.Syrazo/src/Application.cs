@@ -376,12 +376,12 @@ namespace Com.Dordario.Syrazo.Phonefinder
             return checkExists && !IsValidMusicUri(context, url) ? null : url.Substring(url.LastIndexOf('/') + 1);
         }
 
-        /// <summary>Only music the user picked (kept in the DB helper's music list) is valid.</summary>
+        /// <summary>A preset is valid; of music, only what the user picked (kept in the DB helper's music list).</summary>
         public static bool IsValidMusicUri(Context context, string url)
         {
             if (!Util.SyraZoUtil.IsUri(url))
             {
-                return false;
+                return System.Array.IndexOf(PresetSounds, url) >= 0;
             }
             foreach (var sound in Application.SyraZo.Instance.DBHelper.MusicList)
             {
