@@ -86,6 +86,7 @@ namespace MELBEVAN.Tests.Jobs
             Assert.Contains("MainActivity / MELBEVAN.WorldtimePage", listed);
             Assert.Contains("Berlin", listed);
             Assert.Contains("SUMMER TIME (DST)", listed);
+            Assert.Matches(@"\d{4}\.03\.\d\d ～ \d{4}\.10\.\d\d", listed);
             string sheet = After(output, "tap:AUTO");
             Assert.Contains("[dialog] ON", sheet);
             Assert.Contains("[dialog] OFF", sheet);
