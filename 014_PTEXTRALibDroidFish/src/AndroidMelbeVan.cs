@@ -143,7 +143,7 @@ namespace PT_EXTRA_Lib.Droid.Fish
 		}
 
 		/// <summary>
-		/// The bound native unit setting carries no readable fields, so the units are passed on as their defaults.
+		/// Converts the native unit setting (each unit as its number) before passing it on.
 		/// </summary>
 		private class NativeEXTMudMasterUnitSettingObserver : Java.Lang.Object, WatchIFReceptor.IEXTMudMasterUnitSettingObserver
 		{
@@ -158,9 +158,68 @@ namespace PT_EXTRA_Lib.Droid.Fish
 
 			public void ShouldSendUnitSettingToWatch(WatchIFReceptor.UnitSetting unitSetting, string watchIdentifier)
 			{
-				UnitSetting convertedSetting = new UnitSetting();
+				UnitSetting convertedSetting = ConvertUnitSetting(unitSetting);
 				mObserver?.ShouldSendUnitSettingToWatch(convertedSetting, watchIdentifier);
 				mAction?.Invoke(convertedSetting, watchIdentifier);
+			}
+		}
+
+		private class NativeEXTMudMasterWatchCountObserver : Java.Lang.Object, WatchIFReceptor.IEXTMudMasterWatchCountObserver
+		{
+			private readonly EXTMelbeVanWatchCountObserver mObserver;
+			private readonly Action mAction;
+
+			public NativeEXTMudMasterWatchCountObserver(EXTMelbeVanWatchCountObserver observer, Action action)
+			{
+				mObserver = observer;
+				mAction = action;
+			}
+
+			public void ShouldUpdateRegisteredWatchCountInLibrary()
+			{
+				mObserver?.ShouldUpdateRegisteredWatchCountInLibrary();
+				mAction?.Invoke();
+			}
+		}
+
+		/// <summary>
+		/// Converts the native step tracker log (the day's data, the week's days, the last update and the goal) before
+		/// passing it on; the dates come as the library writes them ("yyyyMMddHHmmss", empty for none).
+		/// </summary>
+		private class NativeEXTMudMasterStepTrackerTopObserver : Java.Lang.Object, WatchIFReceptor.IEXTMudMasterStepTrackerTopObserver
+		{
+			private readonly EXTMelbeVanStepTrackerTopObserver mObserver;
+			private readonly Action<StepTrackerDailyData, List<StepTrackerWeekData>, DateTime, long> mAction;
+
+			public NativeEXTMudMasterStepTrackerTopObserver(EXTMelbeVanStepTrackerTopObserver observer,
+				Action<StepTrackerDailyData, List<StepTrackerWeekData>, DateTime, long> action)
+			{
+				mObserver = observer;
+				mAction = action;
+			}
+
+			public void DidFindStepTrackerLog(WatchIFReceptor.StepTrackerDailyData stepTrackerData, IList<WatchIFReceptor.StepTrackerWeekData> weekDataList,
+				string lastUpdate, long goalStep)
+			{
+				StepTrackerDailyData convertedData = new StepTrackerDailyData
+				{
+					Day = DroidUtils.DateTimeFromString(stepTrackerData.Date),
+					StepCount = stepTrackerData.StepCount,
+					Calorie = stepTrackerData.Calorie
+				};
+				List<StepTrackerWeekData> convertedList = new List<StepTrackerWeekData>();
+				foreach (var weekData in weekDataList)
+				{
+					convertedList.Add(new StepTrackerWeekData
+					{
+						Day = DroidUtils.DateTimeFromString(weekData.Date),
+						StepCount = weekData.StepCount,
+						Calorie = weekData.Calorie,
+						Enable = weekData.Enable
+					});
+				}
+				mObserver?.DidFindStepTrackerLog(convertedData, convertedList, lastUpdate, goalStep);
+				mAction?.Invoke(convertedData, convertedList, DroidUtils.DateTimeFromString(lastUpdate), goalStep);
 			}
 		}
 
@@ -227,9 +286,22 @@ namespace PT_EXTRA_Lib.Droid.Fish
 		/// <inheritdoc />
 		public UnitSetting SendNowUnitSetting(string watchIdentifier)
 		{
-			// The bound native unit setting carries no readable fields, so the units come back as their defaults.
-			WatchIFReceptor.Instance.SendNowUnitSetting(ConvertNativeWatchIdentifier(watchIdentifier), Xamarin.Forms.Forms.Context);
-			return new UnitSetting();
+			// Where the library gives back no setting, the units are their defaults.
+			WatchIFReceptor.UnitSetting unitSetting =
+				WatchIFReceptor.Instance.SendNowUnitSetting(ConvertNativeWatchIdentifier(watchIdentifier), Xamarin.Forms.Forms.Context);
+			return unitSetting == null ? new UnitSetting() : ConvertUnitSetting(unitSetting);
+		}
+
+		private static UnitSetting ConvertUnitSetting(WatchIFReceptor.UnitSetting unitSetting)
+		{
+			return new UnitSetting
+			{
+				Distance = (DistanceUnit)unitSetting.Distance,
+				Barometer = (BarometerUnit)unitSetting.Barometer,
+				Temperature = (TemperatureUnit)unitSetting.Temperature,
+				HeightUnit = (HeightUnit)unitSetting.HeightUnit,
+				WeightUnit = (WeightUnit)unitSetting.WeightUnit
+			};
 		}
 
 		/// <inheritdoc />
@@ -288,8 +360,13 @@ namespace PT_EXTRA_Lib.Droid.Fish
 		/// <inheritdoc />
 		public object ShowLocationPoint(LocationPointData locationPoint, string watchIdentifier, PT_EXTRA_Lib.CommonConstants.WatchName watchName)
 		{
-			// The bound native location point can't be made from C# (it has no constructor or fields), so none is sent.
-			WatchIFReceptor.Instance.ShowLocationPoint(Xamarin.Forms.Forms.Context, null, ConvertNativeWatchIdentifier(watchIdentifier),
+			WatchIFReceptor.LocationPointData nativeLocationPoint = new WatchIFReceptor.LocationPointData
+			{
+				Date = DroidUtils.StringFromDateTime(locationPoint.Date),
+				Latitude = locationPoint.Latitude,
+				Longitude = locationPoint.Longitude
+			};
+			WatchIFReceptor.Instance.ShowLocationPoint(Xamarin.Forms.Forms.Context, nativeLocationPoint, ConvertNativeWatchIdentifier(watchIdentifier),
 				watchName.ToString());
 			return null;
 		}
@@ -301,67 +378,119 @@ namespace PT_EXTRA_Lib.Droid.Fish
 			return null;
 		}
 
-		// The bound native library (010) has no entry for the calls below, so they are logged and go no further.
-
 		/// <inheritdoc />
 		public object InitService(EXTMelbeVanWatchCountObserver observer)
 		{
-			Log("InitService()");
-			return null;
+			// The library takes the watch count observer; its receptor is what the app then registers.
+			WatchIFReceptor.Instance.InitService(Xamarin.Forms.Forms.Context.ApplicationContext,
+				new NativeEXTMudMasterWatchCountObserver(observer, () => UpdateWatchCountRequest(this, new UpdateWatchCountRequestEventArgs())));
+			return WatchIFReceptor.Instance;
 		}
 
 		/// <inheritdoc />
 		public void SendAppDate(DateTime date, int timeZoneMinute)
 		{
-			Log("SendAppDate() [in] date=" + DroidUtils.StringFromDateTime(date) + " timeZoneMinute=" + timeZoneMinute);
+			WatchIFReceptor.Instance.SendAppDate(DroidUtils.StringFromDateTime(date), timeZoneMinute);
 		}
 
 		/// <inheritdoc />
 		public void AppendStepTrackerHourDataLog(List<ExerciseHourLog> exerciseHourLog, List<ExerciseDailyLog> exerciseDailyLog, string watchIdentifier)
 		{
-			Log("AppendStepTrackerHourDataLog() [in] watchIdentifier=" + watchIdentifier);
+			List<WatchIFReceptor.ExerciseHourLog> hourList = new List<WatchIFReceptor.ExerciseHourLog>();
+			foreach (var hourLog in exerciseHourLog)
+			{
+				hourList.Add(new WatchIFReceptor.ExerciseHourLog { Step = hourLog.Step, Exercise = hourLog.Exercise });
+			}
+
+			List<WatchIFReceptor.ExerciseDailyLog> dailyList = new List<WatchIFReceptor.ExerciseDailyLog>();
+			foreach (var dailyLog in exerciseDailyLog)
+			{
+				dailyList.Add(new WatchIFReceptor.ExerciseDailyLog { StepDaily = dailyLog.StepDaily, ExerciseDaily = dailyLog.ExerciseDaily });
+			}
+
+			WatchIFReceptor.Instance.AppendStepTrackerHourDataLog(hourList, dailyList, ConvertNativeWatchIdentifier(watchIdentifier));
 		}
 
 		/// <inheritdoc />
 		public void AppendAltitudeLog(AltPointHeadData headData, string watchIdentifier)
 		{
-			Log("AppendAltitudeLog() [in] watchIdentifier=" + watchIdentifier);
+			List<WatchIFReceptor.AltitudeHourLog> altitudeList = new List<WatchIFReceptor.AltitudeHourLog>();
+			foreach (var altitudeHourLog in headData.AltitudeHourList)
+			{
+				altitudeList.Add(new WatchIFReceptor.AltitudeHourLog { Altitude = altitudeHourLog.Altitude });
+			}
+
+			List<WatchIFReceptor.PointMemory> pointMemoryList = new List<WatchIFReceptor.PointMemory>();
+			foreach (var pointMemoryData in headData.PointMemoryList)
+			{
+				pointMemoryList.Add(new WatchIFReceptor.PointMemory
+				{
+					MemoDate = DroidUtils.StringFromDateTime(pointMemoryData.MemoDate),
+					MemoAlt = pointMemoryData.MemoAlt,
+					DstDiff = pointMemoryData.DstDiff,
+					Tzone = pointMemoryData.Tzone
+				});
+			}
+
+			WatchIFReceptor.AltPointHeadData nativeHeadData = new WatchIFReceptor.AltPointHeadData
+			{
+				StartDate = DroidUtils.StringFromDateTime(headData.StartDate),
+				Count = headData.Count,
+				AltitudeHourList = altitudeList,
+				PointMemoryList = pointMemoryList
+			};
+			WatchIFReceptor.Instance.AppendAltitudeLog(nativeHeadData, ConvertNativeWatchIdentifier(watchIdentifier));
 		}
 
 		/// <inheritdoc />
 		public void UpdateMissionLogStatus(MissionLogData missionLogData, string watchIdentifier)
 		{
-			Log("UpdateMissionLogStatus() [in] watchIdentifier=" + watchIdentifier);
+			WatchIFReceptor.MissionLogData nativeMissionLogData = new WatchIFReceptor.MissionLogData
+			{
+				Status = (int)missionLogData.Status,
+				Date = DroidUtils.StringFromDateTime(missionLogData.Date)
+			};
+			WatchIFReceptor.Instance.UpdateMissionLogStatus(nativeMissionLogData, ConvertNativeWatchIdentifier(watchIdentifier));
 		}
 
 		/// <inheritdoc />
 		public void FindStepTrackerLogAtDate(string watchIdentifier, EXTMelbeVanStepTrackerTopObserver observer, DateTime date)
 		{
-			Log("FindStepTrackerLogAtDate() [in] watchIdentifier=" + watchIdentifier + " date=" + DroidUtils.StringFromDateTime(date));
+			var nativeObserver = new NativeEXTMudMasterStepTrackerTopObserver(observer, (dailyData, weekDataList, lastUpdate, goalStep) =>
+				OnFindStepTrackerLog(this, new OnFindStepTrackerLogEventArgs
+				{
+					DailyData = dailyData,
+					WeekDataList = weekDataList,
+					LastUpdate = lastUpdate,
+					GoalStep = goalStep
+				}));
+			WatchIFReceptor.Instance.FindStepTrackerLogAtDate(ConvertNativeWatchIdentifier(watchIdentifier), nativeObserver,
+				DroidUtils.StringFromDateTime(date));
 		}
 
 		/// <inheritdoc />
 		public void UpdateRegisterdWatchCount(int count)
 		{
-			Log("UpdateRegisterdWatchCount() [in] count=" + count);
+			WatchIFReceptor.Instance.UpdateRegisterdWatchCount(count);
 		}
 
 		/// <inheritdoc />
 		public void UpdateWatchStatus(ConnectionStatus results, string watchIdentifier)
 		{
-			Log("UpdateWatchStatus() [in] results=" + results + " watchIdentifier=" + watchIdentifier);
+			// Native status codes are 0 for disconnected, 1 for connecting and 2 for connected, as for the fish library.
+			WatchIFReceptor.Instance.UpdateWatchStatus((int)results, ConvertNativeWatchIdentifier(watchIdentifier));
 		}
 
 		/// <inheritdoc />
 		public void DidSendProfileSettingToWatchWithSuccess(bool isSuccess, string watchIdentifier)
 		{
-			Log("DidSendProfileSettingToWatchWithSuccess() [in] isSuccess=" + isSuccess + " watchIdentifier=" + watchIdentifier);
+			WatchIFReceptor.Instance.DidSendProfileSettingToWatchWithSuccess(isSuccess, ConvertNativeWatchIdentifier(watchIdentifier));
 		}
 
 		/// <inheritdoc />
 		public void DidSendUnitSettingToWatchWithSuccess(bool isSuccess, string watchIdentifier)
 		{
-			Log("DidSendUnitSettingToWatchWithSuccess() [in] isSuccess=" + isSuccess + " watchIdentifier=" + watchIdentifier);
+			WatchIFReceptor.Instance.DidSendUnitSettingToWatchWithSuccess(isSuccess, ConvertNativeWatchIdentifier(watchIdentifier));
 		}
 
 		/// <summary>

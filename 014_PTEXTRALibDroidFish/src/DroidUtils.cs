@@ -20,5 +20,18 @@ namespace PT_EXTRA_Lib.Droid.Fish
 
 			return date.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
 		}
+
+		/// <summary>
+		/// The date a library wrote as "yyyyMMddHHmmss"; an empty or null string (no date) gives DateTime.MinValue.
+		/// </summary>
+		public static DateTime DateTimeFromString(string date)
+		{
+			if (string.IsNullOrEmpty(date))
+			{
+				return DateTime.MinValue;
+			}
+
+			return DateTime.ParseExact(date, "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
+		}
 	}
 }

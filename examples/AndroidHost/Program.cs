@@ -56,8 +56,11 @@ namespace AndroidHost
     public static void Launch()
     {
       var manifest = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root.Element("application");
+      // Each assembly's module initializer runs too: the Java libraries' stand-ins register there, as a device's Java
+      // side is there before the app calls it.
       foreach (var dll in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
-        try { AssemblyLoadContext.Default.LoadFromAssemblyPath(dll); } catch (BadImageFormatException) { } catch (FileLoadException) { }
+        try { System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(AssemblyLoadContext.Default.LoadFromAssemblyPath(dll).ManifestModule.ModuleHandle); }
+        catch (BadImageFormatException) { } catch (FileLoadException) { }
 
       // A fresh install: new private storage (the stand-in's app folder; Realm's files under local app data), and
       // the package's main expansion file in the OBB folder, where the store puts it. The repository holds no

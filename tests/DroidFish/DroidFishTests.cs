@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using Com.Dordario.Gshockplus2.Ext.Common.Xamarin;
 using Java.Interop;
 using PT_EXTRA_Lib.Common;
@@ -17,7 +19,8 @@ namespace MELBEVAN.Tests.DroidFish
 {
 	/// <summary>
 	/// 014's Android implementations of 013's interfaces, reached through 013 as the app reaches them. The test acts
-	/// as the bound Java library: it takes the observers that were handed to it (JavaSide) and calls them back.
+	/// as the bound Java library: it takes the observers that were handed to it (JavaSide) and calls them back; or the
+	/// library's stand-in (stubs/JavaLibraries) answers, as on a device.
 	/// </summary>
 	[Collection("SyraZo library")]
 	public class DroidFishTests
@@ -29,6 +32,9 @@ namespace MELBEVAN.Tests.DroidFish
 			{
 				Forms.Init(new Android.Content.ContextWrapper(null), null);
 			}
+			// The Java libraries' stand-ins are there before the app calls them, as the Java side is on a device.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(
+				typeof(Com.Dordario.Gshockplus2.Ext.Mudmaster.Data.Util.MDWDateFormat).Module.ModuleHandle);
 			MethodInfo register = typeof(DependencyService).GetMethods().Single(m => m.Name == "Register" && m.GetGenericArguments().Length == 1 && m.GetParameters().Length == 0);
 			foreach (var attribute in typeof(AndroidFish).Assembly.GetCustomAttributesData().Where(a => a.AttributeType == typeof(DependencyAttribute)))
 			{
@@ -105,6 +111,30 @@ namespace MELBEVAN.Tests.DroidFish
 			Assert.Equal(172, request.Setting.Height);
 			Assert.Equal(65, request.Setting.Weight);
 			Assert.Equal(8000, request.Setting.GoalStep);
+		}
+
+		[Fact]
+		public void StepTrackerLogFoundForADayIsTheSumOfTheHourLogsAppendedForThatWatch()
+		{
+			var melbeVan = PT_EXTRA_Lib.MelbeVan.MelbeVan.Instance;
+			// 03:00 UTC is noon in a home time of UTC+9, whose day the hour logs are.
+			var appDate = new DateTime(2021, 6, 1, 3, 0, 0, DateTimeKind.Utc);
+			melbeVan.SendAppDate(appDate, 540);
+			var hourLogs = Enumerable.Range(0, 24).Select(hour => new ExerciseHourLog { Step = hour == 8 ? 1200 : hour == 9 ? 800 : 0, Exercise = hour == 8 ? 40 : 0 }).ToList();
+			melbeVan.AppendStepTrackerHourDataLog(hourLogs, new List<ExerciseDailyLog>(), "AB:CD");
+			var found = new TaskCompletionSource<OnFindStepTrackerLogEventArgs>();
+			EventHandler<OnFindStepTrackerLogEventArgs> answer = (s, e) => found.TrySetResult(e);
+			melbeVan.OnFindStepTrackerLog += answer;
+
+			melbeVan.FindStepTrackerLogAtDate("AB:CD", null, appDate.AddHours(5));
+			bool answered = found.Task.Wait(5000);
+			melbeVan.OnFindStepTrackerLog -= answer;
+
+			Assert.True(answered);
+			Assert.Equal(2000, found.Task.Result.DailyData.StepCount);
+			Assert.Equal(40f, found.Task.Result.DailyData.Calorie);
+			Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 2000 }, found.Task.Result.WeekDataList.Select(d => d.StepCount));
+			Assert.Equal(appDate, found.Task.Result.LastUpdate);
 		}
 
 		[Fact]

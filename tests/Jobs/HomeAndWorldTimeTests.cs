@@ -29,8 +29,11 @@ namespace MELBEVAN.Tests.Jobs
             Assert.Contains("MainActivity / MELBEVAN.HomePageQXVN8", home);
             Assert.Contains("Location Point", home);
             Assert.Contains("START", home);
-            // The step tracker waits for the Ext library's log, which its stand-in never sends: its figures stay hidden.
-            Assert.DoesNotContain("START", After(output, "tap:STEP TRACKER"));
+            // The step tracker shows its controls once the Ext library answers with the demo watch's log.
+            string stepTracker = After(output, "tap:STEP TRACKER");
+            Assert.DoesNotContain("START", stepTracker);
+            Assert.Contains("Today", stepTracker);
+            Assert.Contains("Calendar", stepTracker);
             Assert.Contains("HOME TIME\n   UTC", After(output, "tap:WORLD TIME").Replace("\r", ""));
             Assert.Contains("Switch between main time and world time", After(output, "tap:cmn_button_exchange_time"));
             string swapped = After(output, "wait:4").Replace("\r", "");

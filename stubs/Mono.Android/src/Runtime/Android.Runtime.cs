@@ -1,6 +1,8 @@
 // Stand-in for Android.Runtime (Mono.Android): the JNI entry points (JNIEnv), delegate wrapping, type registration
 // and the collection wrappers that the generated bindings call. No Java VM runs here: JNI calls do nothing and
-// return defaults (IntPtr.Zero handles, null strings/arrays/lists, 0, false), so binding code runs without throwing.
+// return defaults (IntPtr.Zero handles, null arrays, 0, false), so binding code runs without throwing. A string or
+// list handed to Java is a Java object of its own (a handle that JavaSide and the getters resolve), held while a
+// local reference holds it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -70,13 +72,29 @@ namespace Android.Runtime
 
     public static IntPtr NewGlobalRef(IntPtr jobject) => jobject;
     public static IntPtr NewLocalRef(IntPtr jobject) => jobject;
-    public static void DeleteLocalRef(IntPtr jobject) { }
+    public static void DeleteLocalRef(IntPtr jobject) { lock (sLocals) sLocals.Remove(jobject); }
     public static void DeleteGlobalRef(IntPtr jobject) { }
     public static void DeleteWeakGlobalRef(IntPtr jobject) { }
 
-    public static IntPtr NewString(string text) => IntPtr.Zero;
-    public static IntPtr NewString(Java.Lang.ICharSequence text) => IntPtr.Zero;
-    public static string GetString(IntPtr value, JniHandleOwnership transfer) => null;
+    // Java objects made for a call (strings, lists) that only a local reference holds, until it is deleted.
+    static readonly Dictionary<IntPtr, object> sLocals = new Dictionary<IntPtr, object>();
+
+    internal static IntPtr NewLocalRef(Java.Lang.Object value)
+    {
+      lock (sLocals)
+        sLocals[value.Handle] = value;
+      return value.Handle;
+    }
+
+    public static IntPtr NewString(string text) => text == null ? IntPtr.Zero : NewLocalRef(new Java.Lang.String(text));
+    public static IntPtr NewString(Java.Lang.ICharSequence text) => NewString(text?.ToString());
+    public static string GetString(IntPtr value, JniHandleOwnership transfer)
+    {
+      string text = (Java.Lang.Object.PeekPeer(value) as Java.Lang.String)?.ToString();
+      if (transfer == JniHandleOwnership.TransferLocalRef)
+        DeleteLocalRef(value);
+      return text;
+    }
     public static Java.Lang.ICharSequence GetCharSequence(IntPtr jobject, JniHandleOwnership transfer) => null;
 
     public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
@@ -275,18 +293,26 @@ namespace Android.Runtime
     public XAPeerMembers(string jniPeerTypeName, Type managedPeerType, bool isInterface) : base(jniPeerTypeName, managedPeerType, isInterface) { }
   }
 
-  // Java collections seen from C#. A Java list/array/map arrives as a JNI handle; with no Java here every handle is
-  // zero, so FromJniHandle gives null and ToLocalJniHandle gives a zero handle.
-  public class JavaList : Java.Lang.Object
+  // Java collections seen from C#. A Java list/array/map arrives as a JNI handle. A list handed to Java is a JavaList
+  // holding its items, found again by its handle; other handles are zero, so FromJniHandle gives null and
+  // ToLocalJniHandle gives a zero handle.
+  public class JavaList : Java.Lang.Object, IEnumerable
   {
-    public static IList FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
-    public static IntPtr ToLocalJniHandle(IList items) => IntPtr.Zero;
+    readonly ArrayList items;
+
+    public JavaList(IEnumerable items = null) { this.items = items == null ? new ArrayList() : new ArrayList(new List<object>(System.Linq.Enumerable.Cast<object>(items))); }
+
+    public IEnumerator GetEnumerator() => items.GetEnumerator();
+
+    public static IList FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (Java.Lang.Object.PeekPeer(handle) as JavaList)?.items;
+    public static IntPtr ToLocalJniHandle(IList items) => items == null ? IntPtr.Zero : JNIEnv.NewLocalRef(new JavaList(items));
   }
 
   public class JavaList<T> : JavaList
   {
-    public static new IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
-    public static IntPtr ToLocalJniHandle(IList<T> items) => IntPtr.Zero;
+    public static new IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) =>
+      Java.Lang.Object.PeekPeer(handle) is JavaList list ? new List<T>(System.Linq.Enumerable.Cast<T>(list)) : null;
+    public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : JNIEnv.NewLocalRef(new JavaList(items));
   }
 
   public class JavaArray<T> : Java.Lang.Object

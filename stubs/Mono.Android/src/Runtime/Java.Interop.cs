@@ -1,6 +1,7 @@
 // Stand-in for Java.Interop (the JNI layer under Mono.Android): peer-member tables, object references, argument
-// values and the event helper the generated bindings call. No Java VM runs here: every method and field access
-// reaches nothing and returns the default value (null / 0 / false / an invalid reference).
+// values and the event helper the generated bindings call. No Java VM runs here: a method or field access reaches
+// nothing and returns the default value (null / 0 / false / an invalid reference), except that a Java object keeps
+// what its setters were given ("setX"), which its getters ("getX"/"isX") give back (JavaSide).
 using System;
 using System.Runtime.InteropServices;
 
@@ -45,6 +46,9 @@ namespace Java.Interop
     public JniArgumentValue(IJavaPeerable value) : this() { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
 
     internal IntPtr ObjectHandle => l;
+
+    // The value of a slot of the JNI type given by its descriptor letter.
+    internal object Of(char type) => type switch { 'Z' => z, 'B' => b, 'C' => c, 'S' => s, 'I' => i, 'J' => j, 'F' => f, 'D' => d, _ => l };
   }
 
   public interface IJavaPeerable : IDisposable
@@ -96,19 +100,19 @@ namespace Java.Interop
       internal JniInstanceMethods(JniPeerMembers members) { DeclaringType = members; }
       public JniPeerMembers DeclaringType { get; }
 
-      public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
+      public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => new JniObjectReference(Java.Lang.Object.NewHandle());
       public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
 
       public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
-      public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+      public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<bool>(encodedMember, self);
       public sbyte InvokeVirtualSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
       public char InvokeVirtualCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
       public short InvokeVirtualInt16Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public float InvokeVirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+      public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<int>(encodedMember, self);
+      public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<long>(encodedMember, self);
+      public float InvokeVirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<float>(encodedMember, self);
+      public double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<double>(encodedMember, self);
+      public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<JniObjectReference>(encodedMember, self);
 
       public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
       public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
@@ -122,12 +126,12 @@ namespace Java.Interop
       public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
       public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Record(encodedMember, self, parameters);
-      public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-      public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public double InvokeNonvirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-      public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+      public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<bool>(encodedMember, self);
+      public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<int>(encodedMember, self);
+      public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<long>(encodedMember, self);
+      public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<float>(encodedMember, self);
+      public double InvokeNonvirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<double>(encodedMember, self);
+      public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaSide.Get<JniObjectReference>(encodedMember, self);
     }
 
     public sealed unsafe class JniStaticMethods
@@ -198,22 +202,48 @@ namespace Java.Interop
   }
 
   // Stand-in hook: the Java side of the bindings. No Java runs here, so the void calls that the bindings make into Java
-  // are kept (newest last, at most 100) with the peers of their object arguments; a host or a test can then act as
-  // the Java library does: take the observers that it was handed and call them back.
+  // are kept (newest last, at most 100) with the peers of their object arguments and their values; a host, a test or
+  // a Java library's stand-in (Answer) can then act as the Java library does: take the observers that it was handed
+  // and call them back. A Java object keeps what its setters were given, for its getters.
   public static unsafe class JavaSide
   {
     public sealed class Call
     {
-      internal Call(string member, IJavaPeerable self, Android.Runtime.IJavaObject[] arguments) { Member = member; Self = self; Arguments = arguments; }
+      internal Call(string member, IJavaPeerable self, Android.Runtime.IJavaObject[] arguments, object[] values) { Member = member; Self = self; Arguments = arguments; Values = values; }
 
       // The encoded member, e.g. "libraryInitialize.(Landroid/content/Context;L...;)V".
       public string Member { get; }
       public IJavaPeerable Self { get; }
       // One entry per Java parameter: the managed peer of an object argument, else null.
       public Android.Runtime.IJavaObject[] Arguments { get; }
+      // One entry per Java parameter as Java got it: a string's text, an object's peer, a primitive's value.
+      public object[] Values { get; }
     }
 
     static readonly System.Collections.Generic.List<Call> sCalls = new System.Collections.Generic.List<Call>();
+    // What each Java object's setters were given, by property name.
+    static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IJavaPeerable, System.Collections.Generic.Dictionary<string, object>> sFields =
+      new System.Runtime.CompilerServices.ConditionalWeakTable<IJavaPeerable, System.Collections.Generic.Dictionary<string, object>>();
+
+    // The property a bean accessor ("setX", "getX", "isX") stands for, else null.
+    static string Property(string name, string prefix) =>
+      name.StartsWith(prefix, StringComparison.Ordinal) && name.Length > prefix.Length && char.IsUpper(name[prefix.Length]) ? name.Substring(prefix.Length) : null;
+
+    // What a getter without parameters reads: the value its setter last stored on that object, else the default.
+    internal static T Get<T>(string encodedMember, IJavaPeerable self)
+    {
+      string name = encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.')));
+      string property = Property(name, "get") ?? Property(name, "is");
+      object value = null;
+      if (self == null || property == null || !encodedMember.Contains(".()"))
+        return default;
+      lock (sFields)
+        if (!sFields.TryGetValue(self, out var fields) || !fields.TryGetValue(property, out value))
+          return default;
+      if (typeof(T) == typeof(JniObjectReference))
+        return (T)(object)new JniObjectReference(value is string text ? Android.Runtime.JNIEnv.NewString(text) : (value as Android.Runtime.IJavaObject)?.Handle ?? IntPtr.Zero);
+      return value is T t ? t : default;
+    }
     static readonly System.Collections.Generic.Dictionary<string, Action<Call>> sAnswers = new System.Collections.Generic.Dictionary<string, Action<Call>>();
 
     // What a Java library's stand-in does when its Java method of that name is called (e.g. calls back a listener).
@@ -233,22 +263,30 @@ namespace Java.Interop
     internal static void Record(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
     {
       var arguments = new System.Collections.Generic.List<Android.Runtime.IJavaObject>();
+      var values = new System.Collections.Generic.List<object>();
       int at = encodedMember.IndexOf('(') + 1;
       while (at > 0 && at < encodedMember.Length && encodedMember[at] != ')')
       {
-        bool isObject = encodedMember[at] == 'L' || encodedMember[at] == '[';
+        char type = encodedMember[at];
+        bool isObject = type == 'L' || type == '[';
         while (encodedMember[at] == '[')
           at++;
         at = encodedMember[at] == 'L' ? encodedMember.IndexOf(';', at) + 1 : at + 1;
-        arguments.Add(isObject && parameters != null ? Java.Lang.Object.PeekPeer(parameters[arguments.Count].ObjectHandle) : null);
+        var peer = isObject && parameters != null ? Java.Lang.Object.PeekPeer(parameters[arguments.Count].ObjectHandle) : null;
+        values.Add(isObject ? peer is Java.Lang.String ? peer.ToString() : peer : parameters != null ? parameters[arguments.Count].Of(type) : null);
+        arguments.Add(peer);
       }
-      var call = new Call(encodedMember, self, arguments.ToArray());
+      var call = new Call(encodedMember, self, arguments.ToArray(), values.ToArray());
       lock (sCalls)
       {
         sCalls.Add(call);
         if (sCalls.Count > 100)
           sCalls.RemoveAt(0);
       }
+      string setter = Property(encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.'))), "set");
+      if (self != null && setter != null && values.Count == 1)
+        lock (sFields)
+          sFields.GetOrCreateValue(self)[setter] = values[0];
       Action<Call> answer;
       lock (sAnswers)
         sAnswers.TryGetValue(encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.'))), out answer);

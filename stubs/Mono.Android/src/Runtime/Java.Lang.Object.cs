@@ -20,7 +20,10 @@ namespace Java.Lang
     // behind it), so that the JNI calls that pass it, and GetObject, find this same peer again.
     static long lastManagedHandle;
 
-    public Object() { SetHandle(new IntPtr(System.Threading.Interlocked.Decrement(ref lastManagedHandle)), JniHandleOwnership.DoNotTransfer); }
+    public Object() { SetHandle(NewHandle(), JniHandleOwnership.DoNotTransfer); }
+
+    // A handle of a new Java object made from C# (also through a bound class's constructor).
+    internal static IntPtr NewHandle() => new IntPtr(System.Threading.Interlocked.Decrement(ref lastManagedHandle));
 
     public Object(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
 

@@ -130,24 +130,9 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
             void ShouldSendAnalyticsWithScreenName (string p0);
         }
 
-        // The nested Java types below are named by the members above; only their peers are bound.
+        // The nested Java type below is named by the members above; only its peer is bound.
         [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$EXTMudMasterClearLocationPointObserver", "", "Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor/IEXTMudMasterClearLocationPointObserverInvoker")]
         public interface IEXTMudMasterClearLocationPointObserver : IJavaObject, IDisposable, IJavaPeerable {
-        }
-
-        [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$StepTrackerWeekData", DoNotGenerateAcw=true)]
-        public class StepTrackerWeekData : Java.Lang.Object {
-            protected StepTrackerWeekData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-        }
-
-        [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$UnitSetting", DoNotGenerateAcw=true)]
-        public class UnitSetting : Java.Lang.Object {
-            protected UnitSetting (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-        }
-
-        [Register ("com/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$LocationPointData", DoNotGenerateAcw=true)]
-        public class LocationPointData : Java.Lang.Object {
-            protected LocationPointData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
         }
     }
 }

@@ -613,5 +613,389 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
             return cb_showWalkThrough_Landroid_content_Context_Ljava_lang_String_ZZ;
         }
 #pragma warning restore 0169
+
+        static Delegate cb_initService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='initService' and count(parameter)=2]"
+        [global::Android.Runtime.Register("initService", "(Landroid/content/Context;Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$EXTMudMasterWatchCountObserver;)V", "GetInitService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_Handler")]
+        public unsafe virtual void InitService(global::Android.Content.Context? p0, global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.IEXTMudMasterWatchCountObserver? p1)
+        {
+            const string __id = "initService.(Landroid/content/Context;Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$EXTMudMasterWatchCountObserver;)V";
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue((p0 == null) ? System.IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                __args[1] = new JniArgumentValue((p1 == null) ? System.IntPtr.Zero : ((global::Java.Lang.Object)p1).Handle);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                global::System.GC.KeepAlive(p0);
+                global::System.GC.KeepAlive(p1);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetInitService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_Handler()
+        {
+            if (cb_initService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_ is null)
+                cb_initService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPLL_V)n_InitService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_);
+            return cb_initService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_;
+        }
+
+        static void n_InitService_Landroid_content_Context_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterWatchCountObserver_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
+            var __p1 = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.IEXTMudMasterWatchCountObserver>(native_p1, JniHandleOwnership.DoNotTransfer);
+            __this.InitService(__p0, __p1);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_sendAppDate_Ljava_lang_String_I;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='sendAppDate' and count(parameter)=2]"
+        [global::Android.Runtime.Register("sendAppDate", "(Ljava/lang/String;I)V", "GetSendAppDate_Ljava_lang_String_IHandler")]
+        public unsafe virtual void SendAppDate(string? p0, int p1)
+        {
+            const string __id = "sendAppDate.(Ljava/lang/String;I)V";
+            IntPtr native_p0 = JNIEnv.NewString(p0);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue(native_p0);
+                __args[1] = new JniArgumentValue(p1);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_p0);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetSendAppDate_Ljava_lang_String_IHandler()
+        {
+            if (cb_sendAppDate_Ljava_lang_String_I is null)
+                cb_sendAppDate_Ljava_lang_String_I = JNINativeWrapper.CreateDelegate((_JniMarshal_PPLI_V)n_SendAppDate_Ljava_lang_String_I);
+            return cb_sendAppDate_Ljava_lang_String_I;
+        }
+
+        static void n_SendAppDate_Ljava_lang_String_I(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p0 = JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
+            __this.SendAppDate(__p0, p1);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_appendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='appendStepTrackerHourDataLog' and count(parameter)=3]"
+        [global::Android.Runtime.Register("appendStepTrackerHourDataLog", "(Ljava/util/List;Ljava/util/List;Ljava/lang/String;)V", "GetAppendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_Handler")]
+        public unsafe virtual void AppendStepTrackerHourDataLog(global::System.Collections.Generic.IList<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.ExerciseHourLog>? p0, global::System.Collections.Generic.IList<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.ExerciseDailyLog>? p1, string? p2)
+        {
+            const string __id = "appendStepTrackerHourDataLog.(Ljava/util/List;Ljava/util/List;Ljava/lang/String;)V";
+            IntPtr native_p0 = global::Android.Runtime.JavaList<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.ExerciseHourLog>.ToLocalJniHandle(p0);
+            IntPtr native_p1 = global::Android.Runtime.JavaList<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.ExerciseDailyLog>.ToLocalJniHandle(p1);
+            IntPtr native_p2 = JNIEnv.NewString(p2);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[3];
+                __args[0] = new JniArgumentValue(native_p0);
+                __args[1] = new JniArgumentValue(native_p1);
+                __args[2] = new JniArgumentValue(native_p2);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_p0);
+                JNIEnv.DeleteLocalRef(native_p1);
+                JNIEnv.DeleteLocalRef(native_p2);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetAppendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_Handler()
+        {
+            if (cb_appendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_ is null)
+                cb_appendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPLLL_V)n_AppendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_);
+            return cb_appendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_;
+        }
+
+        static void n_AppendStepTrackerHourDataLog_Ljava_util_List_Ljava_util_List_Ljava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p0 = global::Android.Runtime.JavaList<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.ExerciseHourLog>.FromJniHandle(native_p0, JniHandleOwnership.DoNotTransfer);
+            var __p1 = global::Android.Runtime.JavaList<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.ExerciseDailyLog>.FromJniHandle(native_p1, JniHandleOwnership.DoNotTransfer);
+            var __p2 = JNIEnv.GetString(native_p2, JniHandleOwnership.DoNotTransfer);
+            __this.AppendStepTrackerHourDataLog(__p0, __p1, __p2);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_appendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='appendAltitudeLog' and count(parameter)=2]"
+        [global::Android.Runtime.Register("appendAltitudeLog", "(Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$AltPointHeadData;Ljava/lang/String;)V", "GetAppendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_Handler")]
+        public unsafe virtual void AppendAltitudeLog(global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.AltPointHeadData? p0, string? p1)
+        {
+            const string __id = "appendAltitudeLog.(Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$AltPointHeadData;Ljava/lang/String;)V";
+            IntPtr native_p1 = JNIEnv.NewString(p1);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue((p0 == null) ? System.IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                __args[1] = new JniArgumentValue(native_p1);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                global::System.GC.KeepAlive(p0);
+                JNIEnv.DeleteLocalRef(native_p1);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetAppendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_Handler()
+        {
+            if (cb_appendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_ is null)
+                cb_appendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPLL_V)n_AppendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_);
+            return cb_appendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_;
+        }
+
+        static void n_AppendAltitudeLog_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_AltPointHeadData_Ljava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p0 = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.AltPointHeadData>(native_p0, JniHandleOwnership.DoNotTransfer);
+            var __p1 = JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            __this.AppendAltitudeLog(__p0, __p1);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_updateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='updateMissionLogStatus' and count(parameter)=2]"
+        [global::Android.Runtime.Register("updateMissionLogStatus", "(Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$MissionLogData;Ljava/lang/String;)V", "GetUpdateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_Handler")]
+        public unsafe virtual void UpdateMissionLogStatus(global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.MissionLogData? p0, string? p1)
+        {
+            const string __id = "updateMissionLogStatus.(Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$MissionLogData;Ljava/lang/String;)V";
+            IntPtr native_p1 = JNIEnv.NewString(p1);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue((p0 == null) ? System.IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                __args[1] = new JniArgumentValue(native_p1);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                global::System.GC.KeepAlive(p0);
+                JNIEnv.DeleteLocalRef(native_p1);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetUpdateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_Handler()
+        {
+            if (cb_updateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_ is null)
+                cb_updateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPLL_V)n_UpdateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_);
+            return cb_updateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_;
+        }
+
+        static void n_UpdateMissionLogStatus_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_MissionLogData_Ljava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p0 = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.MissionLogData>(native_p0, JniHandleOwnership.DoNotTransfer);
+            var __p1 = JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            __this.UpdateMissionLogStatus(__p0, __p1);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_findStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='findStepTrackerLogAtDate' and count(parameter)=3]"
+        [global::Android.Runtime.Register("findStepTrackerLogAtDate", "(Ljava/lang/String;Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$EXTMudMasterStepTrackerTopObserver;Ljava/lang/String;)V", "GetFindStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_Handler")]
+        public unsafe virtual void FindStepTrackerLogAtDate(string? p0, global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.IEXTMudMasterStepTrackerTopObserver? p1, string? p2)
+        {
+            const string __id = "findStepTrackerLogAtDate.(Ljava/lang/String;Lcom/dordario/gshockplus2/ext/mudmaster/xamarin/WatchIFReceptor$EXTMudMasterStepTrackerTopObserver;Ljava/lang/String;)V";
+            IntPtr native_p0 = JNIEnv.NewString(p0);
+            IntPtr native_p2 = JNIEnv.NewString(p2);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[3];
+                __args[0] = new JniArgumentValue(native_p0);
+                __args[1] = new JniArgumentValue((p1 == null) ? System.IntPtr.Zero : ((global::Java.Lang.Object)p1).Handle);
+                __args[2] = new JniArgumentValue(native_p2);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                global::System.GC.KeepAlive(p1);
+                JNIEnv.DeleteLocalRef(native_p0);
+                JNIEnv.DeleteLocalRef(native_p2);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetFindStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_Handler()
+        {
+            if (cb_findStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_ is null)
+                cb_findStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPLLL_V)n_FindStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_);
+            return cb_findStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_;
+        }
+
+        static void n_FindStepTrackerLogAtDate_Ljava_lang_String_Lcom_dordario_gshockplus2_ext_mudmaster_xamarin_WatchIFReceptor_EXTMudMasterStepTrackerTopObserver_Ljava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p0 = JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
+            var __p1 = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor.IEXTMudMasterStepTrackerTopObserver>(native_p1, JniHandleOwnership.DoNotTransfer);
+            var __p2 = JNIEnv.GetString(native_p2, JniHandleOwnership.DoNotTransfer);
+            __this.FindStepTrackerLogAtDate(__p0, __p1, __p2);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_updateRegisterdWatchCount_I;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='updateRegisterdWatchCount' and count(parameter)=1]"
+        [global::Android.Runtime.Register("updateRegisterdWatchCount", "(I)V", "GetUpdateRegisterdWatchCount_IHandler")]
+        public unsafe virtual void UpdateRegisterdWatchCount(int p0)
+        {
+            const string __id = "updateRegisterdWatchCount.(I)V";
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[1];
+                __args[0] = new JniArgumentValue(p0);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetUpdateRegisterdWatchCount_IHandler()
+        {
+            if (cb_updateRegisterdWatchCount_I is null)
+                cb_updateRegisterdWatchCount_I = JNINativeWrapper.CreateDelegate((_JniMarshal_PPI_V)n_UpdateRegisterdWatchCount_I);
+            return cb_updateRegisterdWatchCount_I;
+        }
+
+        static void n_UpdateRegisterdWatchCount_I(IntPtr jnienv, IntPtr native__this, int p0)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            __this.UpdateRegisterdWatchCount(p0);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_updateWatchStatus_ILjava_lang_String_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='updateWatchStatus' and count(parameter)=2]"
+        [global::Android.Runtime.Register("updateWatchStatus", "(ILjava/lang/String;)V", "GetUpdateWatchStatus_ILjava_lang_String_Handler")]
+        public unsafe virtual void UpdateWatchStatus(int p0, string? p1)
+        {
+            const string __id = "updateWatchStatus.(ILjava/lang/String;)V";
+            IntPtr native_p1 = JNIEnv.NewString(p1);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue(p0);
+                __args[1] = new JniArgumentValue(native_p1);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_p1);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetUpdateWatchStatus_ILjava_lang_String_Handler()
+        {
+            if (cb_updateWatchStatus_ILjava_lang_String_ is null)
+                cb_updateWatchStatus_ILjava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPIL_V)n_UpdateWatchStatus_ILjava_lang_String_);
+            return cb_updateWatchStatus_ILjava_lang_String_;
+        }
+
+        static void n_UpdateWatchStatus_ILjava_lang_String_(IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p1 = JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            __this.UpdateWatchStatus(p0, __p1);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_didSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='didSendProfileSettingToWatchWithSuccess' and count(parameter)=2]"
+        [global::Android.Runtime.Register("didSendProfileSettingToWatchWithSuccess", "(ZLjava/lang/String;)V", "GetDidSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_Handler")]
+        public unsafe virtual void DidSendProfileSettingToWatchWithSuccess(bool p0, string? p1)
+        {
+            const string __id = "didSendProfileSettingToWatchWithSuccess.(ZLjava/lang/String;)V";
+            IntPtr native_p1 = JNIEnv.NewString(p1);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue(p0);
+                __args[1] = new JniArgumentValue(native_p1);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_p1);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetDidSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_Handler()
+        {
+            if (cb_didSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_ is null)
+                cb_didSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPZL_V)n_DidSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_);
+            return cb_didSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_;
+        }
+
+        static void n_DidSendProfileSettingToWatchWithSuccess_ZLjava_lang_String_(IntPtr jnienv, IntPtr native__this, bool p0, IntPtr native_p1)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p1 = JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            __this.DidSendProfileSettingToWatchWithSuccess(p0, __p1);
+        }
+#pragma warning restore 0169
+
+        static Delegate cb_didSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_;
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.gshockplus2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor']/method[@name='didSendUnitSettingToWatchWithSuccess' and count(parameter)=2]"
+        [global::Android.Runtime.Register("didSendUnitSettingToWatchWithSuccess", "(ZLjava/lang/String;)V", "GetDidSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_Handler")]
+        public unsafe virtual void DidSendUnitSettingToWatchWithSuccess(bool p0, string? p1)
+        {
+            const string __id = "didSendUnitSettingToWatchWithSuccess.(ZLjava/lang/String;)V";
+            IntPtr native_p1 = JNIEnv.NewString(p1);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue(p0);
+                __args[1] = new JniArgumentValue(native_p1);
+                _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_p1);
+            }
+        }
+
+#pragma warning disable 0169
+        static Delegate GetDidSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_Handler()
+        {
+            if (cb_didSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_ is null)
+                cb_didSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPZL_V)n_DidSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_);
+            return cb_didSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_;
+        }
+
+        static void n_DidSendUnitSettingToWatchWithSuccess_ZLjava_lang_String_(IntPtr jnienv, IntPtr native__this, bool p0, IntPtr native_p1)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIFReceptor>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var __p1 = JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            __this.DidSendUnitSettingToWatchWithSuccess(p0, __p1);
+        }
+#pragma warning restore 0169
     }
 }
