@@ -57,6 +57,11 @@ namespace BraroVex.Droid
             {
                 ApplyColorSet();
             }
+            // DordarioSwitch's own Toggled is raised only from here.
+            else if (e.PropertyName == Xamarin.Forms.Switch.IsToggledProperty.PropertyName)
+            {
+                targetView.InvokeToggleEvent(targetView.IsToggled);
+            }
         }
 
         private void ApplyColorSet()

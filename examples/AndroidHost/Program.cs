@@ -4,9 +4,11 @@
 //    intent filter is MAIN/LAUNCHER; the app opens the rest itself.
 // 3. Prints what is on the screen, then runs each step of the command line and prints the screen again:
 //      wait:SECONDS   let the main thread and its timers run
-//      tap:TEXT       touch the element that shows TEXT (a text, an image's file name, or "switch on"/"switch off")
+//      tap:TEXT       touch the element that shows TEXT (a text, an image's file name, or "switch on"/"switch off");
+//                     the finger rests for a short touch (the main thread runs) before it lifts
 //      type:TEXT      type TEXT into the first entry on the screen (with no entry: set the first time picker to H:MM)
 //      scroll         scroll the first web view or scroll view down by a screen
+//      scroll:right   scroll the first sideways scroll view right by its width
 //      back           press the Back key
 //      call:NAME[:ARG...]  invoke the method the app exports to Java as NAME on the top activity, as instrumentation
 //                     does (the AutoTest_* hooks of MainActivity), and print what it returns

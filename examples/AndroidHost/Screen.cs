@@ -70,9 +70,9 @@ namespace AndroidHost
       switch (verb)
       {
         case "wait": Settle(double.Parse(arg, CultureInfo.InvariantCulture)); return;
-        case "tap": OnMain(() => Tap(arg)); break;
+        case "tap": OnMain(() => Tap(arg)); Lift(); break;
         case "type": OnMain(() => Type(arg)); break;
-        case "scroll": OnMain(Scroll); break;
+        case "scroll": OnMain(arg == "right" ? ScrollRight : Scroll); break;
         case "back": OnMain(() => TopActivity.OnBackPressed()); break;
         case "call": OnMain(() => Call(arg)); break;
         case "broadcast": OnMain(() => Program.Broadcast(arg)); break;
@@ -181,8 +181,22 @@ namespace AndroidHost
       float px = (float)(x * view.Resources.DisplayMetrics.Density), py = (float)(y * view.Resources.DisplayMetrics.Density);
       if (!view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, px, py, 0)))
         return false;
-      view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 80, MotionEventActions.Up, px, py, 0));
+      sLift = () => view.DispatchTouchEvent(MotionEvent.Obtain(now, now + TouchMillis, MotionEventActions.Up, px, py, 0));
       return true;
+    }
+
+    // A finger rests on the screen for a short touch: the main thread and its timers run between Down and Up.
+    const int TouchMillis = 80;
+    static Action sLift;
+
+    static void Lift()
+    {
+      var lift = sLift;
+      sLift = null;
+      if (lift == null)
+        return;
+      Thread.Sleep(TouchMillis);
+      OnMain(lift);
     }
 
     // call:NAME[:ARG...]: as instrumentation invokes a method the app exports to Java ([Export(NAME)]) on the running activity.
@@ -233,6 +247,19 @@ namespace AndroidHost
         view.ScrollBy(0, view.Resources.DisplayMetrics.HeightPixels);
     }
 
+    // scroll:right: the first sideways scroll view moves its content left by its width (to the end at most), natively
+    // where it has a native scroll view, else as a renderer reports the position back.
+    static void ScrollRight()
+    {
+      var scroll = Shown(Xamarin.Forms.Application.Current.MainPage).OfType<ScrollView>().FirstOrDefault(s => s.Orientation != ScrollOrientation.Vertical)
+        ?? throw new ArgumentException("nothing to scroll sideways on the screen");
+      double x = Math.Min(scroll.ScrollX + scroll.Width, Math.Max(0, scroll.ContentSize.Width - scroll.Width));
+      if (Platform.GetRenderer(scroll).View is AndroidX.Core.Widget.NestedScrollView view)
+        view.ScrollTo((int)(x * view.Resources.DisplayMetrics.Density), view.ScrollY);
+      else
+        ((IScrollViewController)scroll).SetScrolledPosition(x, scroll.ScrollY);
+    }
+
     // The visible elements, in drawing order; an element that shows a text stands for its children.
     static IEnumerable<Element> Shown(Element element)
     {
@@ -255,6 +282,8 @@ namespace AndroidHost
         text = entry.Placeholder;
       if (string.IsNullOrEmpty(text) && element is SearchBar searchBar)
         text = searchBar.Placeholder;
+      if (string.IsNullOrEmpty(text) && element is Picker picker) // as its native field shows it
+        text = (Control(Platform.GetRenderer(picker)) as Android.Widget.TextView)?.Text;
       if (element is Switch toggle) // as its native switch shows it
         text = ((Control(Platform.GetRenderer(toggle)) as Android.Widget.CompoundButton)?.Checked ?? toggle.IsToggled) ? "switch on" : "switch off";
       if (string.IsNullOrEmpty(text) && element is Image image && image.Source is FileImageSource file && !string.IsNullOrEmpty(file.File))

@@ -60,16 +60,20 @@ namespace MELBEVAN.Tests.Jobs
                 "call:AutoTest_SetRunningMode:PRT_B50", "call:AutoTest_OnNewWatchFound:PRT_B50:W1", "tap:Register the watch to the app",
                 "call:AutoTest_ConnectedWatch:PRT_B50:W1", "wait:6", "tap:cmn_barbutton_setting" }.Concat(Menu).Concat(new[] { "tap:Watch Data",
                 "tap:DORDARIO PRT-B50", "back", "back", "tap:Logs", "tap:Watch battery logs", "back", "tap:Connection logs", "tap:DORDARIO PRT-B50",
-                "back", "back", "back", "tap:China Support" }).ToArray());
+                "back", "back", "back", "tap:China Support", "tap:switch off", "tap:Unknown", "tap:KR" }).ToArray());
 
             Assert.Equal(new[] { "DordarioMenuWatchDataPage", "DordarioMenuWatchDataDetailsPage", "DordarioMenuWatchDataPage", "DordarioMenuTopPage",
                 "DordarioMenuLogsTopPage", "DordarioMenuWatchBatteryLogsPage", "DordarioMenuLogsTopPage", "DordarioMenuConnectionLogsPage",
                 "DordarioMenuConnectionLogsDetailsPage", "DordarioMenuConnectionLogsPage", "DordarioMenuLogsTopPage", "DordarioMenuTopPage",
-                "DordarioMenuChinaSupportPage" }, pages.TakeLast(13));
+                "DordarioMenuChinaSupportPage" }, pages.SkipLast(3).TakeLast(13));
             Assert.Contains("Module ID", output);
             Assert.Contains("DORDARIO PRT-B50 New 18 Data 18", output);
             Assert.Contains("No Connection Histories.", output);
             Assert.Contains("Current Country Code", output);
+            // The test code in use, the picker's item chosen from its dialog becomes the current country code.
+            Assert.Contains("[dialog] KR", After(output, "tap:Unknown"));
+            Assert.DoesNotContain("Unknown", After(output, "tap:KR"));
+            Assert.Contains("   KR", After(output, "tap:KR"));
         }
 
         [Fact]
@@ -81,16 +85,19 @@ namespace MELBEVAN.Tests.Jobs
                 "tap:Short press\nThis function show the heading of the stored point on the lcd.", "back",
                 "tap:Short press\nWho lives in the study. By measuring the air pressure on a regular basis, we are aware of air pressure change due to changes in the weather and we rest assured.", "back",
                 "tap:<Time Adjustment> allows you to set the watch time from your smartphone.\nConnection: press and hold the button on the watch to connect it to the phone.\nThis function flashes a light.\nThe duration is configurable from 5 seconds to 1 hour.",
-                "back", "tap:See detailed guide for detail. go to FAQ site.", "tap:Ok", "tap:cmn_btn_close_white", "tap:View by Objective",
+                "back", "tap:See detailed guide for detail. go to FAQ site.", "tap:Ok", "scroll:right", "tap:This function is used to measure times.",
+                "tap:cmn_btn_close_white", "tap:View by Objective",
                 "tap:qx_vn9_guide_image01", "back", "tap:qx_vn9_guide_image02", "back", "tap:qx_vn9_guide_image03", "back", "tap:qx_vn9_guide_image04" }).ToArray());
 
             Assert.Equal(new[] { "BtOnGuidancePageQXVN8", "GuideCategoryPageQXVN8", "GuideToLogQXVN8", "GuideCategoryPageQXVN8",
                 "GuideReturnRecordPlaceQXVN8", "GuideCategoryPageQXVN8", "GuideCustomizeClockSettingsQXVN8", "GuideCategoryPageQXVN8",
                 "BtOnGuidancePageQXVN8", "ModelSelectPage", "BtOnGuidancePageQXVN9", "GuideCategoryPageQXVN9", "GuideAzimuthMeasurementPageQXVN9",
-                "GuideCategoryPageQXVN9", "GuideAirPressureMeasurementPageQXVN9", "GuideCategoryPageQXVN9", "GuideBLEConnectionPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9",
+                "GuideCategoryPageQXVN9", "GuideAirPressureMeasurementPageQXVN9", "GuideCategoryPageQXVN9", "GuideBLEConnectionPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9", "GuideCategoryPageQXVN9",
                 "BtOnGuidancePageQXVN9", "GuidePurposePageQXVN9", "GuideKnowWhenToCatchPageQXVN9", "GuidePurposePageQXVN9", "GuideReturnRecordPlaceQXVN9",
                 "GuidePurposePageQXVN9", "GuideKnowLocationAndFishInfoQXVN9", "GuidePurposePageQXVN9", "GuideCustomizeClockSettingsQXVN9" }, pages.Skip(5));
             Assert.Contains("OpenUri: https://support.example/wat/app/MELBEVAN/?lang=en&module=5602&modelname=PRT-B70", output);
+            // The third tab, past the screen's edge until the tab bar is scrolled sideways, shows the stopwatch's guide.
+            Assert.Contains("image qx_vn9_guide_sw", After(output, "tap:This function is used to measure times."));
         }
 
         [Fact]

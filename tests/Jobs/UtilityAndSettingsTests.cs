@@ -65,23 +65,29 @@ namespace MELBEVAN.Tests.Jobs
         public void SettingsRowsOfTheConnectedWatchOpenTheirPagesAndWriteBack()
         {
             string output = StartTests.Host(Demo("PRT-B50", "tap:cmn_barbutton_setting", "tap:DORDARIO PRT-B50",
-                "tap:Phone finder settings", "tap:Sound list", "back", "back", "tap:Operating check of Auto time adjustment function", "back",
+                "tap:Phone finder settings", "tap:Sound list", "back", "back", "tap:Operating check of Auto time adjustment function", "tap:switch on", "back",
+                "tap:Operating check of Auto time adjustment function", "back",
                 "tap:Mode Customization", "wait:2", "back", "tap:Watch display settings", "wait:2", "tap:12h", "tap:24h", "tap:Send setting to watch",
                 Answer, "tap:OK", "back", "scroll", "tap:Time adjustment", "wait:2", "tap:switch on", "tap:Send setting to watch", Answer, "tap:OK",
                 "back", "tap:Light settings", "wait:2", "tap:3 s", "tap:Send setting to watch", Answer, "tap:OK", "back",
-                "tap:Adjusting the home positions", "wait:2", "tap:cmn_zure_btn1", "wait:6"));
+                "tap:Adjusting the home positions", "wait:2", "tap:cmn_zure_btn1", "wait:6", "tap:cmn_button_forward_1"));
 
             string settings = After(output, "tap:cmn_barbutton_setting", 2);
             Assert.Contains("Connect to a different watch", settings);
             Assert.Contains("MELBEVAN.SettingsConnectedWatchPageQXVN8", After(output, "tap:DORDARIO PRT-B50"));
             Assert.Contains("MELBEVAN.SettingsSelectSoundPage", After(output, "tap:Sound list"));
             Assert.Contains("Notify once a week", After(output, "tap:Operating check of Auto time adjustment function"));
+            // The weekly check's switch is stored: the page, opened again, shows it off.
+            Assert.Contains("switch off", After(output, "tap:Operating check of Auto time adjustment function", 2));
             Assert.Contains("MELBEVAN.SettingsModeCustomizePage", After(output, "tap:Mode Customization"));
             Assert.Contains(Done, After(output, Answer, 1));
             Assert.Contains("MELBEVAN.SettingsSynchroTimePage", After(output, "tap:Time adjustment"));
             Assert.Contains(Done, After(output, Answer, 2));
             Assert.Contains(Done, After(output, Answer, 3));
             Assert.Contains("After using the button, operate the watch", After(output, "wait:6"));
+            // A tap on forward moves the hand off its home position, so sending it is offered.
+            Assert.DoesNotContain("Send setting to watch", After(output, "wait:6"));
+            Assert.Contains("Send setting to watch", After(output, "tap:cmn_button_forward_1"));
         }
 
         [Fact]

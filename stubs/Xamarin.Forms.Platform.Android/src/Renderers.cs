@@ -1,8 +1,9 @@
 // Stand-in for the stock renderers of Xamarin.Forms.Platform.Android that the parts derive from (Label, Image,
-// ListView, WebView, SearchBar, Entry, Switch, Slider, Page, Box, ScrollView, cells): each makes its native
+// ListView, WebView, SearchBar, Entry, Switch, Picker, Slider, Page, Box, ScrollView, cells): each makes its native
 // control and keeps the control's state in step with the element's main properties. Nothing is drawn.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
@@ -11,6 +12,8 @@ using AView = Android.Views.View;
 using AListView = Android.Widget.ListView;
 using ASwitch = Android.Widget.Switch;
 using AWebView = Android.Webkit.WebView;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Picker), typeof(Xamarin.Forms.Platform.Android.PickerRenderer))]
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -178,7 +181,7 @@ namespace Xamarin.Forms.Platform.Android
     }
   }
 
-  public class SwitchRenderer : ViewRenderer<Switch, ASwitch>
+  public class SwitchRenderer : ViewRenderer<Switch, ASwitch>, CompoundButton.IOnCheckedChangeListener
   {
     public SwitchRenderer(Context context) : base(context) { }
 
@@ -191,10 +194,17 @@ namespace Xamarin.Forms.Platform.Android
     {
       base.OnElementChanged(e);
       if (Control == null)
+      {
         SetNativeControl(CreateNativeControl());
+        Control.SetOnCheckedChangeListener(this);
+      }
       if (e.NewElement != null)
         Control.Checked = e.NewElement.IsToggled;
     }
+
+    // The native toggle goes back to the element, which raises its Toggled.
+    void CompoundButton.IOnCheckedChangeListener.OnCheckedChanged(CompoundButton buttonView, bool isChecked) =>
+      ((IElementController)Element).SetValueFromRenderer(Switch.IsToggledProperty, isChecked);
 
     protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
@@ -202,6 +212,40 @@ namespace Xamarin.Forms.Platform.Android
       if (e.PropertyName == Switch.IsToggledProperty.PropertyName)
         Control.Checked = Element.IsToggled;
     }
+  }
+
+  // Exported for every Picker, as the platform does: the field shows the selected item; a tap opens the items in a
+  // dialog, and the one chosen becomes the SelectedIndex.
+  public class PickerRenderer : ViewRenderer<Picker, EditText>, AView.IOnClickListener
+  {
+    public PickerRenderer(Context context) : base(context) { }
+
+    protected override EditText CreateNativeControl() => new EditText(Context) { Focusable = false };
+
+    protected override void OnElementChanged(ElementChangedEventArgs<Picker> e)
+    {
+      base.OnElementChanged(e);
+      if (Control == null)
+      {
+        SetNativeControl(CreateNativeControl());
+        Control.SetOnClickListener(this);
+      }
+      if (e.NewElement != null)
+        UpdateText();
+    }
+
+    protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+    {
+      base.OnElementPropertyChanged(sender, e);
+      if (e.PropertyName == Picker.SelectedIndexProperty.PropertyName || e.PropertyName == Picker.ItemsSourceProperty.PropertyName)
+        UpdateText();
+    }
+
+    void UpdateText() => Control.Text = Element.SelectedIndex >= 0 && Element.SelectedIndex < Element.Items.Count ? Element.Items[Element.SelectedIndex] : "";
+
+    void AView.IOnClickListener.OnClick(AView v) => new global::Android.App.AlertDialog.Builder(Context).SetTitle(Element.Title)
+      .SetItems(Element.Items.ToArray(), (sender, e) => ((IElementController)Element).SetValueFromRenderer(Picker.SelectedIndexProperty, e.Which))
+      .SetNegativeButton("Cancel", null).Show();
   }
 
   public class SliderRenderer : ViewRenderer<Slider, SeekBar>
@@ -294,6 +338,14 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     protected virtual void OnElementChanged(VisualElementChangedEventArgs e) => ElementChanged?.Invoke(this, e);
+
+    // The native scroll position goes back to the element, in Forms units.
+    protected override void OnScrollChanged(int l, int t, int oldl, int oldt)
+    {
+      base.OnScrollChanged(l, t, oldl, oldt);
+      float density = Resources.DisplayMetrics.Density;
+      ((IScrollViewController)Element)?.SetScrolledPosition(l / density, t / density);
+    }
 
     protected override void Dispose(bool disposing)
     {
