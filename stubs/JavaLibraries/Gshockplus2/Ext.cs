@@ -1,11 +1,8 @@
 // Stand-in for classes of the G-SHOCK extension Java libraries (com.dordario.gshockplus2.ext.*) that 010's bindings
 // name but whose bindings are missing: model and presenter classes, the Gravitymaster WatchIFReceptor.MissionStamp,
 // MDWDateFormat, ListBaseFragment and Fish's commom.MakeGPXfileOutput callback. Only their types are used.
-// Also the Java side of the Mudmaster WatchIFReceptor's consent and country-code entries (at the end of the file).
 using System;
-using System.Runtime.CompilerServices;
 using Android.Runtime;
-using Java.Interop;
 
 namespace Com.Dordario.Gshockplus2.Ext.Fish.Domain.Model
 {
@@ -119,30 +116,6 @@ namespace Com.Dordario.Gshockplus2.Ext.Gravitymaster.Xamarin
     public class MissionStamp : Java.Lang.Object
     {
       protected MissionStamp(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-  }
-}
-
-namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
-{
-  // The Java side of WatchIFReceptor.sendGdprConsent and setRequestCountryCodeObserver. The consent goes to the
-  // maker's consent server, which is not rebuilt: the send is reported done (onSendGdprConsentResults(true)) to the
-  // observer sent with it, after the call has returned. The app's country-code observer is kept, as the library keeps
-  // it to ask the app for the country code.
-  static class WatchIFReceptorJavaSide
-  {
-    static IJavaObject sRequestCountryCodeObserver;
-
-    [ModuleInitializer]
-    internal static void Register()
-    {
-      JavaSide.Answer("setRequestCountryCodeObserver", call => sRequestCountryCodeObserver = call.Arguments[0]);
-      JavaSide.Answer("sendGdprConsent", call =>
-      {
-        var observer = call.Arguments[4];
-        if (observer != null)
-          new Android.OS.Handler().Post(() => observer.GetType().GetMethod("OnSendGdprConsentResults")?.Invoke(observer, new object[] { true }));
-      });
     }
   }
 }

@@ -5,8 +5,11 @@
 // after the call returns, as the library does on its own thread: that day's steps and calories (the hours' exercise)
 // summed, the seven days up to it, and the date of the watch's last append; zeros and no date where nothing was
 // appended, as for the demo watch. It keeps no profile, so the goal is 0. Dates go as the library writes them
-// ("yyyyMMddHHmmss", UTC). Its other calls, and the screens it opens (lists, calendar, settings, walk-through, the
-// location point with the point it is shown), are the record of the call that JavaSide keeps.
+// ("yyyyMMddHHmmss", UTC). The consent goes to the maker's consent server, which is not rebuilt: a send is reported
+// done (onSendGdprConsentResults(true)) to the observer sent with it, after the call has returned. The app's
+// country-code observer is kept, as the library keeps it to ask the app for the country code. Its other calls, and
+// the screens it opens (lists, calendar, settings, walk-through, the location point with the point it is shown), are
+// the record of the call that JavaSide keeps.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,6 +30,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
 		// Steps and exercise of each hour of a watch's day; the app date of each watch's last append.
 		static readonly Dictionary<(string, DateTime), long[][]> sHours = new Dictionary<(string, DateTime), long[][]>();
 		static readonly Dictionary<string, DateTime> sLastUpdate = new Dictionary<string, DateTime>();
+		static Android.Runtime.IJavaObject sRequestCountryCodeObserver;
 
 		[ModuleInitializer]
 		internal static void Register()
@@ -66,6 +70,15 @@ namespace Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin
 				if (observer != null)
 				{
 					new Android.OS.Handler().Post(() => AnswerStepTrackerLog(observer, watch, day));
+				}
+			});
+			JavaSide.Answer("setRequestCountryCodeObserver", call => sRequestCountryCodeObserver = call.Arguments[0]);
+			JavaSide.Answer("sendGdprConsent", call =>
+			{
+				object observer = call.Arguments[4];
+				if (observer != null)
+				{
+					new Android.OS.Handler().Post(() => observer.GetType().GetMethod("OnSendGdprConsentResults").Invoke(observer, new object[] { true }));
 				}
 			});
 		}
