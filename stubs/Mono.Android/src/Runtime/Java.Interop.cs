@@ -225,6 +225,9 @@ namespace Java.Interop
     static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IJavaPeerable, System.Collections.Generic.Dictionary<string, object>> sFields =
       new System.Runtime.CompilerServices.ConditionalWeakTable<IJavaPeerable, System.Collections.Generic.Dictionary<string, object>>();
 
+    // The Java method's name in an encoded member ("name.(signature)").
+    static string MethodName(string encodedMember) => encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.')));
+
     // The property a bean accessor ("setX", "getX", "isX") stands for, else null.
     static string Property(string name, string prefix) =>
       name.StartsWith(prefix, StringComparison.Ordinal) && name.Length > prefix.Length && char.IsUpper(name[prefix.Length]) ? name.Substring(prefix.Length) : null;
@@ -232,7 +235,7 @@ namespace Java.Interop
     // What a getter without parameters reads: the value its setter last stored on that object, else the default.
     internal static T Get<T>(string encodedMember, IJavaPeerable self)
     {
-      string name = encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.')));
+      string name = MethodName(encodedMember);
       string property = Property(name, "get") ?? Property(name, "is");
       object value = null;
       if (self == null || property == null || !encodedMember.Contains(".()"))
@@ -297,13 +300,13 @@ namespace Java.Interop
         if (sCalls.Count > 100)
           sCalls.RemoveAt(0);
       }
-      string setter = Property(encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.'))), "set");
+      string name = MethodName(encodedMember), setter = Property(name, "set");
       if (self != null && setter != null && values.Count == 1)
         lock (sFields)
           sFields.GetOrCreateValue(self)[setter] = values[0];
       Action<Call> answer;
       lock (sAnswers)
-        sAnswers.TryGetValue(encodedMember.Substring(0, Math.Max(0, encodedMember.IndexOf('.'))), out answer);
+        sAnswers.TryGetValue(name, out answer);
       answer?.Invoke(call);
     }
   }

@@ -548,7 +548,7 @@ namespace Android.Views
 
     public View Inflate(int resource, ViewGroup root, bool attachToRoot)
     {
-      FieldInfo layout = ResourceFields("Layout").FirstOrDefault(f => f.GetValue(null) is int v && v == resource);
+      FieldInfo layout = ResourceField("Layout", resource);
       string name = layout?.Name
         ?? throw new Android.Content.Res.Resources.NotFoundException("Resource ID #0x" + resource.ToString("x"));
       string file = LayoutFolders.Append(System.IO.Path.Combine(AppContext.BaseDirectory, "res", "layout"))
@@ -602,8 +602,10 @@ namespace Android.Views
     }
 
     // The name of the field of the app's Resource.<kind> class that has the value; and the reverse.
-    internal static string ResourceName(string kind, int value)
-      => ResourceFields(kind).FirstOrDefault(f => f.GetValue(null) is int v && v == value)?.Name;
+    internal static string ResourceName(string kind, int value) => ResourceField(kind, value)?.Name;
+
+    static FieldInfo ResourceField(string kind, int value)
+      => ResourceFields(kind).FirstOrDefault(f => f.GetValue(null) is int v && v == value);
 
     internal static int? ResourceValue(string kind, string name, Assembly owner = null)
       => ResourceFields(kind).Where(f => f.Name == name).OrderBy(f => f.DeclaringType.Assembly != owner).FirstOrDefault()?.GetValue(null) as int?;
