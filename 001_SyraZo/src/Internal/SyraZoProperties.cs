@@ -157,9 +157,9 @@ namespace SyraZo.Internal
                 }
                 else
                 {
-                    // Each entry is "number" or "number*"; uint.Parse throws on anything else,
-                    // including the single empty entry produced by an empty stored string.
-                    foreach (string str in obj.WTCityHistories.Split(new char[] { ',' }))
+                    // Each entry is "number" or "number*"; uint.Parse throws on anything else.
+                    // An empty stored string gives no entries and so an empty list.
+                    foreach (string str in obj.WTCityHistories.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         CityHistory item = new CityHistory {
                             CityNo = uint.Parse(str.Replace("*", "")),
