@@ -8,7 +8,7 @@ namespace SyraZo {
 
     private readonly ILocationAndHeightManager mLocationAndHeightManager;
 
-    private EventHandler<OnGetLocationCompletedEventArgs> OnGetLocationCompleted = delegate { };
+    public event EventHandler<OnGetLocationCompletedEventArgs> OnGetLocationCompleted = delegate { };
     public event EventHandler<OnCorrectAltimeterCompletedEventArgs> OnCorrectAltimeterCompleted = delegate { };
 
     /// <summary>
