@@ -65,9 +65,9 @@ namespace SyraZo
             var atmFlag = LibraryUtils.ToIntFromBCD(dump[startIndex + 7]);
 
             var atmList = new List<int>();
-            // This loop runs to the end of the whole dump, not the 32-byte record, so it also
-            // reads the bytes of later records.
-            for (var pressureInfoIndex = startIndex + 8; pressureInfoIndex + 2 <= dump.Length; pressureInfoIndex += 2)
+            // This loop stays within the 32-byte record, so it reads only this record's
+            // twelve pressure values.
+            for (var pressureInfoIndex = startIndex + 8; pressureInfoIndex + 2 <= startIndex + 32; pressureInfoIndex += 2)
             {
                 var pressure = GetInt(dump, pressureInfoIndex);
 
