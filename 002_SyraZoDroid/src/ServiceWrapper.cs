@@ -77,9 +77,9 @@ namespace SyraZo.Droid
                 // The field is replaced before the listeners are added, so callbacks raised during
                 // registration already see the new service.
                 mService = value;
-                // Setting the property to null from a non-null service makes this branch run with
-                // mService null, and the first Add call then throws.
-                if (newService)
+                // Setting the property to null from a non-null service skips this branch, so
+                // nothing is added.
+                if (newService && mService != null)
                 {
                     mLog.Debug("SyraZo", "new service initialize.");
                     mService.AddOnConnectionStateChangeListener(this);
