@@ -574,12 +574,26 @@ namespace BraroVex.Droid
                 // OnMapScreenShot reads this path under mSaveScreenShotLock. It has to be set
                 // before the request so the callback has a target file.
                 mScreenShotFilePath = absoluteFilepath;
-                this.mNativeMapView.Map.GetMapScreenShot(this);
+                try
+                {
+                    this.mNativeMapView.Map.GetMapScreenShot(this);
+                }
+                catch (Exception)
+                {
+                    lock (mSaveScreenShotLock)
+                    {
+                        if (mScreenShotFilePath != null)
+                        {
+                            mScreenShotFilePath = null;
+                            mScreenShotSemaphore.Release();
+                        }
+                    }
+                }
             });
 
             // The semaphore starts at count 0 with a maximum of 1, so this waits until
-            // OnMapScreenShot calls Release. Release is only reached when a bitmap arrives with
-            // status 1 and a path set.
+            // OnMapScreenShot calls Release. Release is reached once for each request with a
+            // path set, whether or not a bitmap was saved.
             mScreenShotSemaphore.Wait();
 
             return System.IO.File.Exists(absoluteFilepath);
@@ -953,19 +967,29 @@ namespace BraroVex.Droid
         {
             // Marker images must finish loading before markers are built, because
             // CreateCityNameImage draws them into each label.
-            if (mMarkerLoadTask != null)
+            while (mMarkerLoadTask != null)
             {
-                await Task.WhenAll(mMarkerLoadTask);
-                MarkerImage = mMarkerLoadTask.Result;
-                mMarkerLoadTask.Dispose();
+                var markerLoadTask = mMarkerLoadTask;
+                await Task.WhenAll(markerLoadTask);
+                if (markerLoadTask != mMarkerLoadTask)
+                {
+                    continue;
+                }
+                MarkerImage = markerLoadTask.Result;
+                markerLoadTask.Dispose();
                 mMarkerLoadTask = null;
             }
 
-            if (mSelectedMarkerLoadTask != null)
+            while (mSelectedMarkerLoadTask != null)
             {
-                await Task.WhenAll(mSelectedMarkerLoadTask);
-                SelectedMarkerImage = mSelectedMarkerLoadTask.Result;
-                mSelectedMarkerLoadTask.Dispose();
+                var selectedMarkerLoadTask = mSelectedMarkerLoadTask;
+                await Task.WhenAll(selectedMarkerLoadTask);
+                if (selectedMarkerLoadTask != mSelectedMarkerLoadTask)
+                {
+                    continue;
+                }
+                SelectedMarkerImage = selectedMarkerLoadTask.Result;
+                selectedMarkerLoadTask.Dispose();
                 mSelectedMarkerLoadTask = null;
             }
 
@@ -1550,13 +1574,19 @@ namespace BraroVex.Droid
         {
             if (mMarkerLoadTask != null)
             {
-                mMarkerLoadTask.Dispose();
+                if (mMarkerLoadTask.IsCompleted)
+                {
+                    mMarkerLoadTask.Dispose();
+                }
                 mMarkerLoadTask = null;
             }
 
             if (mSelectedMarkerLoadTask != null)
             {
-                mSelectedMarkerLoadTask.Dispose();
+                if (mSelectedMarkerLoadTask.IsCompleted)
+                {
+                    mSelectedMarkerLoadTask.Dispose();
+                }
                 mSelectedMarkerLoadTask = null;
             }
         }
@@ -1804,7 +1834,10 @@ namespace BraroVex.Droid
                             System.IO.File.Delete(mScreenShotFilePath);
                         }
                     }
+                }
 
+                if (mScreenShotFilePath != null)
+                {
                     // This wakes the thread waiting in SaveScreen. The maximum count of 1 matches
                     // the single waiter per screenshot.
                     mScreenShotSemaphore.Release();
