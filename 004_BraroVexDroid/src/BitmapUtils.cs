@@ -106,8 +106,8 @@ namespace BraroVex.Droid
         }
 
         /// <summary>
-        /// Blurs aBlurBitmap in place with RenderScript: the same allocation is both input and
-        /// output, and the result is copied back into the bitmap. On Android, ScriptIntrinsicBlur
+        /// Blurs aBlurBitmap in place with RenderScript: the blur is written to a second allocation
+        /// of the same type, and the result is copied back into the bitmap. On Android, ScriptIntrinsicBlur
         /// takes radii above 0 and up to 25.
         /// </summary>
         public static void BlurBitmap(Context aContext, Bitmap aBlurBitmap, float aBlurSize)
@@ -123,10 +123,13 @@ namespace BraroVex.Droid
                     {
                         blur.SetRadius(aBlurSize);
                         blur.SetInput(input);
-                        // ForEach writes into the allocation it also reads from, so no second
+                        // ForEach writes into a separate allocation of the same type, so no second
                         // bitmap is needed.
-                        blur.ForEach(input);
-                        input.CopyTo(aBlurBitmap);
+                        var output = Allocation.CreateTyped(script, input.Type);
+                        blur.ForEach(output);
+                        output.CopyTo(aBlurBitmap);
+                        output.Destroy();
+                        output.Dispose();
                         // The blur script, the allocation and the context are released in the
                         // reverse order of creation, each after the objects that depend on it.
                         blur.Destroy();

@@ -13,11 +13,15 @@ namespace Android.Renderscripts
     internal Element() { }
   }
 
+  public partial class Type : Java.Lang.Object { }
+
   public partial class Allocation : Java.Lang.Object
   {
     Allocation() { }
     public Element Element { get; } = new Element();
+    public Type Type { get; } = new Type();
     public static Allocation CreateFromBitmap(RenderScript rs, Android.Graphics.Bitmap b) => new Allocation();
+    public static Allocation CreateTyped(RenderScript rs, Type type) => new Allocation();
     public void CopyTo(Android.Graphics.Bitmap b) { }
     public void CopyFrom(Android.Graphics.Bitmap b) { }
     public void Destroy() { }
