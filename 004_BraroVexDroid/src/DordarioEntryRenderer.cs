@@ -48,13 +48,14 @@ namespace BraroVex.Droid
                 {
                     var top = nativeControl.PaddingTop;
                     // HeightRequest -1 means no height was set, so the current top padding is
-                    // kept; otherwise the whole requested height becomes the top padding.
+                    // kept; otherwise the top and bottom padding leave one line of text in the
+                    // middle of the requested height.
                     if (control.HeightRequest != -1)
                     {
-                        top = (int)control.HeightRequest;
+                        top = System.Math.Max(0, ((int)Context.ToPixels(control.HeightRequest) - nativeControl.LineHeight) / 2);
                     }
                     var left = nativeControl.PaddingLeft;
-                    var bottom = nativeControl.PaddingBottom;
+                    var bottom = control.HeightRequest != -1 ? top : nativeControl.PaddingBottom;
                     var right = nativeControl.PaddingRight;
                     nativeControl.SetPadding(left, top, right, bottom);
                 }
@@ -94,11 +95,11 @@ namespace BraroVex.Droid
                 }
                 else if (control.VerticalTextAlignment == DordarioEntry.Alignment.Center)
                 {
-                    // Unlike the setup in OnElementChanged, -1 is not checked here, so an unset
-                    // height gives a top padding of -1.
-                    var top = (int)control.HeightRequest;
+                    // As in OnElementChanged, the top and bottom padding leave one line of text in
+                    // the middle of the requested height; an unset height (-1) gives a top padding of 0.
+                    var top = System.Math.Max(0, ((int)Context.ToPixels(control.HeightRequest) - nativeControl.LineHeight) / 2);
                     var left = nativeControl.PaddingLeft;
-                    var bottom = nativeControl.PaddingBottom;
+                    var bottom = control.HeightRequest != -1 ? top : nativeControl.PaddingBottom;
                     var right = nativeControl.PaddingRight;
                     nativeControl.SetPadding(left, top, right, bottom);
                 }

@@ -455,6 +455,11 @@ namespace Xamarin.Forms.Platform.Android
     }
   }
 
+  public static class ContextExtensions
+  {
+    public static float ToPixels(this Context self, double dp) => (float)(dp * self.Resources.DisplayMetrics.Density);
+  }
+
   public static class ViewExtensions
   {
     public static void RemoveFromParent(this AView view) => (view.Parent as ViewGroup)?.RemoveView(view);

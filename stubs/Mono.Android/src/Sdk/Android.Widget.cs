@@ -38,6 +38,7 @@ namespace Android.Widget
     public virtual bool AllCaps { get; private set; }
     public TextPaint Paint { get; } = new TextPaint();
     public int LineCount => Layout.LineCount;
+    public int LineHeight => (int)Math.Round((Paint.Descent() - Paint.Ascent()) * LineSpacingMultiplier + LineSpacingExtra);
 
     // The text laid out in the view's width with the view's paint.
     public Layout Layout => new StaticLayout(Text ?? "", Paint, Math.Max(0, Width - PaddingLeft - PaddingRight), Layout.Alignment.AlignNormal,
