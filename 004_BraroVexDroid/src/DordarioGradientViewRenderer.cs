@@ -60,9 +60,7 @@ namespace BraroVex.Droid {
                 }
             }
             else if(e.PropertyName == DordarioGradientView.ImageResourceProperty.PropertyName) {
-                // Only the bitmap is replaced here; the shader is not rebuilt, so the new image
-                // shows after the next shader rebuild, such as a size change or gradient property
-                // change.
+                // The bitmap is replaced here and the shader is rebuilt with it.
                 UpdateImage();
             }
         }
@@ -112,13 +110,15 @@ namespace BraroVex.Droid {
             }
 
             public void SetImage(Bitmap image) {
-                // The previous bitmap is recycled before being replaced, so it must not be used
-                // elsewhere after this call.
-                if(mImage != null) {
-                    mImage.Recycle();
-                    mImage = null;
-                }
+                // The previous bitmap is recycled after the shader is rebuilt with the new one, so
+                // it must not be used elsewhere after this call.
+                var oldImage = mImage;
                 mImage = image;
+                UpdateShader();
+                Invalidate();
+                if(oldImage != null) {
+                    oldImage.Recycle();
+                }
             }
 
             public void UpdateShader() {
