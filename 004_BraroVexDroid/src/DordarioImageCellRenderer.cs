@@ -56,9 +56,15 @@ namespace BraroVex.Droid
 		private async void setImage(Android.Content.Context context, DordarioImageCell cell, ImageView view)
 		{
 			Android.Graphics.Drawables.Drawable drawable = null;
+			var loadToken = new Java.Lang.Object();
+			view.Tag = loadToken;
 			if (cell.ImageSource != null && context != null)
 			{
 				drawable = await BitmapUtils.CreateDrawableWithoutNinePatch(context, context.Resources, cell.ImageSource);
+				if (!ReferenceEquals(view.Tag, loadToken))
+				{
+					return;
+				}
 			}
 			// A null drawable is set on purpose so a reused row with no source clears the old
 			// image.
