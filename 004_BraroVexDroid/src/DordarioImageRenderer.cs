@@ -165,6 +165,12 @@ namespace BraroVex.Droid
 		    else if (e.PropertyName == DordarioImage.BlurProperty.PropertyName)
 		    {
 		      BlurImage(image.Blur);
+		      if (image.Blur <= 0f && Element.Source is Xamarin.Forms.FileImageSource bSource)
+		      {
+		        // ブラー解除時は元の画像に戻す
+		        SetImageDrawable(bSource.File, image.TileImage);
+		        MaskedImage(image);
+		      }
 		    }
 		    else if (e.PropertyName == DordarioImage.MaskedProperty.PropertyName)
 		    {
