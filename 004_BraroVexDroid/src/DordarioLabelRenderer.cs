@@ -141,6 +141,7 @@ namespace BraroVex.Droid
                 }
                 else if (string.Equals(e.PropertyName, DordarioLabel.LineSpacingExtraProperty.PropertyName))
                 {
+                    this.UpdateProperty();
                     this.UpdatePadding();
                     //サイズ合わせ、エリプシスを再計算
                     this.FitText(lWidth);
@@ -438,6 +439,11 @@ namespace BraroVex.Droid
                     if (lNativeTextView != null)
                     {
                         lNativeTextView.SetBackground(lCreateDrawable);
+                        DordarioLabel lDordarioLabel = this.Element as DordarioLabel;
+                        if (lDordarioLabel != null)
+                        {
+                            this.SetColorFilter(lDordarioLabel.ColorFilter);
+                        }
                     }
                 }
             }
@@ -604,9 +610,9 @@ namespace BraroVex.Droid
                             //現在のアライメントを維持しないと、描画領域が異なってしまいエリプシスが正常に動作しない
                             Android.Text.Layout.Alignment lAlignment = (lTextView.Layout != null ?
                                 lTextView.Layout.GetAlignment() : Android.Text.Layout.Alignment.AlignNormal);
-                            // The width includes the TextView's padding. A null Text is not
+                            // The width excludes the TextView's padding. A null Text is not
                             // guarded here.
-                            StaticLayout lStaticLayout = new StaticLayout(lDordarioLabel.Text, lTextPaint, (int)aWidth,
+                            StaticLayout lStaticLayout = new StaticLayout(lDordarioLabel.Text, lTextPaint, Math.Max((int)aWidth - lTextView.PaddingLeft - lTextView.PaddingRight, 0),
                                                                             lAlignment, lSpacingMult, lSpacingAdd, lIncludePad);
                             if (lStaticLayout.LineCount <= lMaxLines)
                             {
@@ -625,6 +631,20 @@ namespace BraroVex.Droid
                         lTextView.SetTextSize(ComplexUnitType.Dip, lNewSize);
                     }
                 }
+            }
+        }
+
+        //省略前の全文を表示し直す
+        private void RestoreFullText(DordarioLabel aDordarioLabel, AText aTextView)
+        {
+            DordarioFormattedString lFormattedString = aDordarioLabel.FormattedText;
+            if ((lFormattedString != null) && (lFormattedString.CustomSpans != null))
+            {
+                this.SetTextAttributes(lFormattedString);
+            }
+            else
+            {
+                aTextView.Text = aDordarioLabel.Text;
             }
         }
 
@@ -682,13 +702,14 @@ namespace BraroVex.Droid
                         //現在のアライメントを維持しないと、描画領域が異なってしまいエリプシスが正常に動作しない
                         Android.Text.Layout.Alignment lAlignment = (lTextView.Layout != null ?
                             lTextView.Layout.GetAlignment() : Android.Text.Layout.Alignment.AlignNormal);
-                        StaticLayout lStaticLayout = new StaticLayout(lDordarioLabel.Text, lTextPaint, (int)aWidth,
+                        StaticLayout lStaticLayout = new StaticLayout(lDordarioLabel.Text, lTextPaint, Math.Max((int)aWidth - lTextView.PaddingLeft - lTextView.PaddingRight, 0),
                                                                         lAlignment, lSpacingMult, lSpacingAdd, lIncludePad);
 
                         // Returning here leaves the ellipsis off, with the full text that fits.
                         if (lStaticLayout.LineCount <= lMaxLines)
                         {
                             //文字幅が、最大行数より小さければ、処理しない
+                            this.RestoreFullText(lDordarioLabel, lTextView);
                             return;
                         }
 
@@ -698,10 +719,19 @@ namespace BraroVex.Droid
                             lTextWidth += lStaticLayout.GetLineMax(i);
                         }
 
-                        string lEllipsizedText = TextUtils.Ellipsize(lDordarioLabel.Text, lTextView.Paint, lTextWidth, ellipsize);
-                        // This overwrites the displayed text, including any spans from
-                        // FormattedText, with a plain ellipsized string.
-                        lTextView.Text = lEllipsizedText;
+                        DordarioFormattedString lFormattedString = lDordarioLabel.FormattedText;
+                        if ((lFormattedString != null) && (lFormattedString.CustomSpans != null))
+                        {
+                            // The spans from FormattedText are rebuilt and kept in the ellipsized text.
+                            this.SetTextAttributes(lFormattedString);
+                            lTextView.TextFormatted = TextUtils.EllipsizeFormatted(lTextView.TextFormatted, lTextView.Paint, lTextWidth, ellipsize);
+                        }
+                        else
+                        {
+                            string lEllipsizedText = TextUtils.Ellipsize(lDordarioLabel.Text, lTextView.Paint, lTextWidth, ellipsize);
+                            // This overwrites the displayed text with a plain ellipsized string.
+                            lTextView.Text = lEllipsizedText;
+                        }
                         // Forces a relayout with the current bounds so the shortened text is laid
                         // out right away.
                         base.OnLayout(true, lTextView.Left, lTextView.Top, lTextView.Right, lTextView.Bottom);

@@ -318,8 +318,8 @@ namespace MELBEVAN.Droid
 
 		/// <summary>
 		/// Shrinks the text size 1 dp at a time, from the label's FontSize down to MinimumFontSize,
-		/// until the text wraps into at most MaxLines lines at aWidth pixels. A MaxLines of 0 or
-		/// less counts as 1. If no size fits, the minimum size is kept.
+		/// until the text wraps into at most MaxLines lines at aWidth pixels less the padding. A
+		/// MaxLines of 0 or less counts as 1. If no size fits, the minimum size is kept.
 		/// </summary>
 		private void FitText(DordarioLabel aLabel, TextView aTextView, double aWidth)
 		{
@@ -343,7 +343,7 @@ namespace MELBEVAN.Droid
 
 					// A throwaway StaticLayout built with the TextView's current paint and spacing
 					// predicts the line count without laying out the view itself.
-					var layoutFake = new StaticLayout(aLabel.Text, paint, (int)aWidth, align, spacingMult, spacingAdd, includePad);
+					var layoutFake = new StaticLayout(aLabel.Text, paint, Math.Max((int)aWidth - aTextView.PaddingLeft - aTextView.PaddingRight, 0), align, spacingMult, spacingAdd, includePad);
 					if (layoutFake.LineCount <= maxLines)
 					{
 						break;
@@ -390,7 +390,7 @@ namespace MELBEVAN.Droid
 				bool includePad = aTextView.IncludeFontPadding;
 				var layout = aTextView.Layout;
 				Layout.Alignment align = layout != null ? layout.GetAlignment() : Layout.Alignment.AlignNormal;
-				var layoutFake = new StaticLayout(aLabel.Text, paint, (int)aWidth, align, spacingMult, spacingAdd, includePad);
+				var layoutFake = new StaticLayout(aLabel.Text, paint, Math.Max((int)aWidth - aTextView.PaddingLeft - aTextView.PaddingRight, 0), align, spacingMult, spacingAdd, includePad);
 
 				// Text that already fits in the allowed lines is left unchanged.
 				if (layoutFake.LineCount <= lines)

@@ -95,6 +95,9 @@ namespace Android.Text
       return "";
     }
 
+    public static Java.Lang.ICharSequence EllipsizeFormatted(Java.Lang.ICharSequence text, TextPaint p, float avail, TruncateAt where)
+      => text == null ? null : new SpannableStringBuilder(Ellipsize(text.ToString(), p, avail, where));
+
     public sealed partial class TruncateAt : Java.Lang.Object
     {
       TruncateAt() { }

@@ -21,6 +21,7 @@ namespace Android.Widget
     protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
     public virtual string Text { get; set; } = "";
+    public Java.Lang.ICharSequence TextFormatted { get => new SpannableStringBuilder(Text); set => Text = value?.ToString(); }
     public virtual float TextSize { get; set; } = 14 * DisplayMetrics.Phone.ScaledDensity;
     public Color CurrentTextColor { get; private set; } = Color.Black;
     public ColorStateList TextColors { get; private set; }
