@@ -84,8 +84,12 @@ namespace BraroVex.Droid
 
             base.OnElementChanged(e);
 
-            // Non-DordarioListView elements leave lNetiveListView null, and every step below would
-            // then fail.
+            // Non-DordarioListView elements leave lNetiveListView null, so every step below is
+            // skipped.
+            if (lNetiveListView == null)
+            {
+                return;
+            }
             Android.Widget.IListAdapter lFormsListViewAdapter = lNetiveListView.Adapter;
 
             // 透過設定
@@ -201,6 +205,24 @@ namespace BraroVex.Droid
                 }
             }
 
+            public override void RegisterDataSetObserver(Android.Database.DataSetObserver observer)
+            {
+                base.RegisterDataSetObserver(observer);
+                if (mAdapter != null)
+                {
+                    mAdapter.RegisterDataSetObserver(observer);
+                }
+            }
+
+            public override void UnregisterDataSetObserver(Android.Database.DataSetObserver observer)
+            {
+                base.UnregisterDataSetObserver(observer);
+                if (mAdapter != null)
+                {
+                    mAdapter.UnregisterDataSetObserver(observer);
+                }
+            }
+
             public DordarioListAdapter(Android.Widget.HeaderViewListAdapter adapter)
             {
                 if (adapter != null)
@@ -248,9 +270,8 @@ namespace BraroVex.Droid
             /// </summary>
             public int GetSectionForPosition (int position)
             {
-                // This counts the starts that are at or below the position. For example, with
-                // starts 0 and 4, position 5 gives 2, which is one more than the zero-based
-                // section.
+                // This counts the starts that are at or below the position and returns the
+                // zero-based section. For example, with starts 0 and 4, position 5 gives 1.
                 int index = 0;
                 foreach (int num in mSectionIndex)
                 {
@@ -260,7 +281,7 @@ namespace BraroVex.Droid
                     }
                     index++;
                 }
-                return index;
+                return index > 0 ? index - 1 : 0;
             }
 
             public Java.Lang.Object[] GetSections()

@@ -262,6 +262,8 @@ namespace Android.Widget
     int GetItemViewType(int position);
     View GetView(int position, View convertView, ViewGroup parent);
     int ViewTypeCount { get; }
+    void RegisterDataSetObserver(Android.Database.DataSetObserver observer);
+    void UnregisterDataSetObserver(Android.Database.DataSetObserver observer);
   }
 
   public partial interface IListAdapter : IAdapter
@@ -290,8 +292,10 @@ namespace Android.Widget
     public virtual bool IsEnabled(int position) => true;
     public virtual bool HasStableIds => false;
 
-    public event EventHandler DataSetChanged;
-    public virtual void NotifyDataSetChanged() => DataSetChanged?.Invoke(this, EventArgs.Empty);
+    readonly List<Android.Database.DataSetObserver> mObservers = new List<Android.Database.DataSetObserver>();
+    public virtual void RegisterDataSetObserver(Android.Database.DataSetObserver observer) => mObservers.Add(observer);
+    public virtual void UnregisterDataSetObserver(Android.Database.DataSetObserver observer) => mObservers.Remove(observer);
+    public virtual void NotifyDataSetChanged() => new List<Android.Database.DataSetObserver>(mObservers).ForEach(observer => observer.OnChanged());
   }
 
   public partial class HeaderViewListAdapter : Java.Lang.Object, IListAdapter
@@ -306,6 +310,9 @@ namespace Android.Widget
     public View GetView(int position, View convertView, ViewGroup parent) => WrappedAdapter.GetView(position, convertView, parent);
     public int ViewTypeCount => WrappedAdapter.ViewTypeCount;
     public bool IsEnabled(int position) => WrappedAdapter.IsEnabled(position);
+    // A header view list adapter hands its observers on to the adapter it wraps.
+    public void RegisterDataSetObserver(Android.Database.DataSetObserver observer) => WrappedAdapter.RegisterDataSetObserver(observer);
+    public void UnregisterDataSetObserver(Android.Database.DataSetObserver observer) => WrappedAdapter.UnregisterDataSetObserver(observer);
   }
 
   public enum ScrollState { Idle = 0, TouchScroll = 1, Fling = 2 }
@@ -369,19 +376,23 @@ namespace Android.Widget
       get => mAdapter;
       set
       {
-        if (Observed is BaseAdapter old)
-          old.DataSetChanged -= OnDataSetChanged;
+        mRowsObserver ??= new RowsObserver(this);
+        mAdapter?.UnregisterDataSetObserver(mRowsObserver);
         mAdapter = value != null && mHeaders.Count > 0 ? new HeaderViewListAdapter(value) : value;
-        if (Observed is BaseAdapter now)
-          now.DataSetChanged += OnDataSetChanged;
+        mAdapter?.RegisterDataSetObserver(mRowsObserver);
         MakeRows();
       }
     }
 
-    // A header view list adapter hands its observers on to the adapter it wraps.
-    IListAdapter Observed => (mAdapter as HeaderViewListAdapter)?.WrappedAdapter ?? mAdapter;
+    RowsObserver mRowsObserver;
 
-    void OnDataSetChanged(object sender, EventArgs e) => MakeRows();
+    // The rows are made again when the adapter's data change.
+    class RowsObserver : Android.Database.DataSetObserver
+    {
+      readonly ListView mList;
+      public RowsObserver(ListView list) { mList = list; }
+      public override void OnChanged() => mList.MakeRows();
+    }
 
     void MakeRows()
     {
