@@ -23,9 +23,9 @@ namespace BraroVex.Droid
 
         public override void GetOutline(Android.Views.View view, Android.Graphics.Outline outline)
         {
-            // The width is captured once, on the first call with a positive value, so later
-            // changes in view size are not picked up.
-            if (mViewWidth <= 0.0)
+            // The width is refreshed on every call with a positive value, so later
+            // changes in view size are picked up.
+            if (view.Width > 0)
             {
                 mViewWidth = view.Width;
             }

@@ -24,8 +24,8 @@ namespace BraroVex.Droid
 
 		public override void GetOutline(Android.Views.View view, Outline outline)
 		{
-			// The width is captured once, on first use. A later resize isn't picked up.
-			if (this.mViewWidth <= 0.0) {
+			// The width is refreshed on every call with a positive value, so a later resize is picked up.
+			if (view.Width > 0) {
 				this.mViewWidth = (double)view.Width;
 				this.mWidthDelta = this.mViewWidth * 0.3;
 			}
