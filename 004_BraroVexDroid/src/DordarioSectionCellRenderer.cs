@@ -10,8 +10,8 @@ using System;
 namespace BraroVex.Droid
 {
 	/// <summary>
-	/// Builds a section row whose layout depends on the cell state; the state is read only when a
-	/// new view is inflated.
+	/// Builds a section row whose layout depends on the cell state; a recycled view inflated for
+	/// another state is replaced by a new one.
 	/// </summary>
 	public class DordarioSectionCellRenderer : ViewCellRenderer
 	{
@@ -20,8 +20,12 @@ namespace BraroVex.Droid
 			DordarioSectionCell cell = (DordarioSectionCell)item;
 
 			Android.Views.View view = convertView;
-			// A recycled view keeps the layout it was inflated with, so changing State on an
-			// existing row does not switch layouts.
+			// A recycled view inflated for a different State is discarded so the layout matches.
+			string stateTag = cell.State.ToString();
+			if (view != null && !stateTag.Equals(view.GetTag(Resource.Id.section_cell)?.ToString()))
+			{
+				view = null;
+			}
 			if (view == null)
 			{
 				// Only the two listed states inflate a view; any other state leaves view null and
@@ -39,6 +43,7 @@ namespace BraroVex.Droid
 							break;
 						}
 				}
+				view?.SetTag(Resource.Id.section_cell, new Java.Lang.String(stateTag));
 			}
 
 			var textView = view.FindViewById<TextView>(Resource.Id.title);
@@ -72,9 +77,22 @@ namespace BraroVex.Droid
 		private async void setImage(Android.Content.Context context, DordarioSectionCell cell, ImageView view)
 		{
 			Android.Graphics.Drawables.Drawable drawable = null;
+			var token = new Java.Lang.Object();
+			view.SetTag(Resource.Id.icon, token);
 			if (cell.ImageSource != null && context != null)
 			{
-				drawable = await BitmapUtils.CreateDrawableWithoutNinePatch(context, context.Resources, cell.ImageSource);
+				try
+				{
+					drawable = await BitmapUtils.CreateDrawableWithoutNinePatch(context, context.Resources, cell.ImageSource);
+				}
+				catch (Exception)
+				{
+					drawable = null;
+				}
+			}
+			if (!token.Equals(view.GetTag(Resource.Id.icon)))
+			{
+				return;
 			}
 			view.SetImageDrawable(drawable);
 		}

@@ -31,6 +31,9 @@ namespace Android.Views
 
     public virtual int Id { get; set; } = NoId;
     public virtual Java.Lang.Object Tag { get; set; }
+    readonly Dictionary<int, Java.Lang.Object> mKeyedTags = new Dictionary<int, Java.Lang.Object>();
+    public Java.Lang.Object GetTag(int key) => mKeyedTags.TryGetValue(key, out var tag) ? tag : null;
+    public void SetTag(int key, Java.Lang.Object tag) => mKeyedTags[key] = tag;
     public virtual ViewStates Visibility { get; set; }
     public virtual float Alpha { get; set; } = 1;
     public virtual bool Enabled { get; set; } = true;
