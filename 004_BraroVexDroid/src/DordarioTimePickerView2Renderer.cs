@@ -37,6 +37,12 @@ namespace BraroVex.Droid
 #region Overridable methods
         protected override void OnElementChanged( ElementChangedEventArgs<DordarioTimePickerView2> e )
         {
+            if ( Control != null && e.NewElement != null )
+            {
+                mDordarioTimePickerView2 = e.NewElement;
+                UpdateTime();
+                UpdateColor();
+            }
             if ( Control == null )
             {
                 mDordarioTimePickerView2 = e.NewElement;

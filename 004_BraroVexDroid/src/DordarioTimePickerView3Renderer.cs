@@ -44,6 +44,13 @@ namespace BraroVex.Droid
 
         protected override void OnElementChanged(ElementChangedEventArgs<DordarioTimePickerView3> e)
         {
+            if (Control != null && e.NewElement != null)
+            {
+                this.mDordarioTimePickerView3 = e.NewElement;
+                UpdateDateTime();
+                EnableDateTime();
+                UpdateColor();
+            }
             if (Control == null)
             {
                 // 自要素取得

@@ -30,6 +30,12 @@ namespace BraroVex.Droid
 
         protected override void OnElementChanged(ElementChangedEventArgs<DordarioTimePickerView> e)
         {
+            if (Control != null && e.NewElement != null)
+            {
+                mDordarioTimePickerView = e.NewElement;
+                UpdateTime();
+                UpdateColor();
+            }
             if (Control == null)
             {
                 mDordarioTimePickerView = e.NewElement;
@@ -47,8 +53,8 @@ namespace BraroVex.Droid
                 id = Resources.GetIdentifier("amPm", "id", "android");
                 mAmPm = (NumberPicker)FindViewById(id);
 
-                // Time and colour are applied only when the native control is first created; later
-                // changes arrive through OnElementPropertyChanged.
+                // Time and colour are applied when the native control is created or given a new
+                // element; later changes arrive through OnElementPropertyChanged.
                 UpdateTime();
                 UpdateColor();
             }
