@@ -46,6 +46,11 @@ namespace BraroVex.Droid
             base.Dispose(disposing);
             // Clearing the handler stops the VerifyPageFinished polling loop on its next tick.
             this.mHandler = null;
+            if (this.mElement != null)
+            {
+                this.mElement.Navigating -= this.MElement_Navigating;
+                this.mElement.Navigated -= this.MElement_Navigated;
+            }
             if (this.mScrollListener != null)
             {
                 this.mScrollListener.ScrollPositionChanged -= this.MScrollListener_ScrollPositionChanged;
@@ -65,6 +70,11 @@ namespace BraroVex.Droid
         protected override void OnElementChanged(Xamarin.Forms.Platform.Android.ElementChangedEventArgs<Xamarin.Forms.WebView> e)
         {
             base.OnElementChanged(e);
+            if (this.mElement != null)
+            {
+                this.mElement.Navigating -= this.MElement_Navigating;
+                this.mElement.Navigated -= this.MElement_Navigated;
+            }
             if (this.Element != null)
             {
                 this.mElement = this.Element as DordarioWebView;
