@@ -104,12 +104,16 @@ namespace BraroVex.Droid
 		private void DisposeTasks()
 		{
 			if (mMarkerLoadTask != null) {
-				mMarkerLoadTask.Dispose();
+				if (mMarkerLoadTask.IsCompleted) {
+					mMarkerLoadTask.Dispose();
+				}
 				mMarkerLoadTask = null;
 			}
 
 			if (mSelectedMarkerLoadTask != null) {
-				mSelectedMarkerLoadTask.Dispose();
+				if (mSelectedMarkerLoadTask.IsCompleted) {
+					mSelectedMarkerLoadTask.Dispose();
+				}
 				mSelectedMarkerLoadTask = null;
 			}
 		}
@@ -158,7 +162,7 @@ namespace BraroVex.Droid
 
 			var element = Element;
 
-			if (element != null) {
+			if (element != null && mNativeMapView != null) {
 				if (e.PropertyName == DordarioWorldtimeMapView.ViewParamsProperty.PropertyName) {
 					// ビューのパラメータが変更
 					UpdateViewParams(element.MapViewParams);
@@ -199,18 +203,30 @@ namespace BraroVex.Droid
 
 			// The marker bitmaps must finish loading before StartMapView, so each pending load is
 			// awaited here. UpdateViewParams starts these loads and clears any earlier ones first.
-			if (mMarkerLoadTask != null) {
-				await Task.WhenAll(mMarkerLoadTask);
-				MarkerImage = mMarkerLoadTask.Result;
-				mMarkerLoadTask.Dispose();
+			while (mMarkerLoadTask != null) {
+				var markerLoadTask = mMarkerLoadTask;
+				await Task.WhenAll(markerLoadTask);
+				if (markerLoadTask != mMarkerLoadTask) {
+					continue;
+				}
+				MarkerImage = markerLoadTask.Result;
+				markerLoadTask.Dispose();
 				mMarkerLoadTask = null;
 			}
 
-			if (mSelectedMarkerLoadTask != null) {
-				await Task.WhenAll(mSelectedMarkerLoadTask);
-				SelectedMarkerImage = mSelectedMarkerLoadTask.Result;
-				mSelectedMarkerLoadTask.Dispose();
+			while (mSelectedMarkerLoadTask != null) {
+				var selectedMarkerLoadTask = mSelectedMarkerLoadTask;
+				await Task.WhenAll(selectedMarkerLoadTask);
+				if (selectedMarkerLoadTask != mSelectedMarkerLoadTask) {
+					continue;
+				}
+				SelectedMarkerImage = selectedMarkerLoadTask.Result;
+				selectedMarkerLoadTask.Dispose();
 				mSelectedMarkerLoadTask = null;
+			}
+
+			if (mNativeMapView == null) {
+				return;
 			}
 
 			mNativeMapView.SetMarker(MarkerImage, mMarkerImageSize);
