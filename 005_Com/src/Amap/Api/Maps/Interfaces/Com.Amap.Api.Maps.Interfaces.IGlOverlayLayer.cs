@@ -112,7 +112,7 @@ namespace Com.Amap.Api.Maps.Interfaces {
 			// means it has not been resolved yet. The name and signature must match the Java
 			// method exactly, or GetMethodID fails.
 			if (id_IsCircleContainPoint_Lcom_amap_api_maps_model_CircleOptions_Lcom_amap_api_maps_model_LatLng_ == IntPtr.Zero)
-				id_IsCircleContainPoint_Lcom_amap_api_maps_model_CircleOptions_Lcom_amap_api_maps_model_LatLng_ = JNIEnv.GetMethodID (class_ref, "IsCircleContainPoint", "(Lcom/amap/api/maps/model/CircleOptions;Lcom/amap/api/maps/model/LatLng;)Z");
+				id_IsCircleContainPoint_Lcom_amap_api_maps_model_CircleOptions_Lcom_amap_api_maps_model_LatLng_ = JNIEnv.GetMethodID (class_ref, "isCircleContainPoint", "(Lcom/amap/api/maps/model/CircleOptions;Lcom/amap/api/maps/model/LatLng;)Z");
 			// The argument array lives on the stack and lasts only for this call. Its length must
 			// equal the number of parameters in the JNI signature.
 			JValue* __args = stackalloc JValue [2];
@@ -151,7 +151,7 @@ namespace Com.Amap.Api.Maps.Interfaces {
 		public unsafe bool IsPolygonContainsPoint (global::Com.Amap.Api.Maps.Model.PolygonOptions p0, global::Com.Amap.Api.Maps.Model.LatLng p1)
 		{
 			if (id_IsPolygonContainsPoint_Lcom_amap_api_maps_model_PolygonOptions_Lcom_amap_api_maps_model_LatLng_ == IntPtr.Zero)
-				id_IsPolygonContainsPoint_Lcom_amap_api_maps_model_PolygonOptions_Lcom_amap_api_maps_model_LatLng_ = JNIEnv.GetMethodID (class_ref, "IsPolygonContainsPoint", "(Lcom/amap/api/maps/model/PolygonOptions;Lcom/amap/api/maps/model/LatLng;)Z");
+				id_IsPolygonContainsPoint_Lcom_amap_api_maps_model_PolygonOptions_Lcom_amap_api_maps_model_LatLng_ = JNIEnv.GetMethodID (class_ref, "isPolygonContainsPoint", "(Lcom/amap/api/maps/model/PolygonOptions;Lcom/amap/api/maps/model/LatLng;)Z");
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);

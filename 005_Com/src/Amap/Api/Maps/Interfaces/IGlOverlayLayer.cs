@@ -7,11 +7,11 @@ namespace Com.Amap.Api.Maps.Interfaces
 	[Register ("com/amap/api/maps/interfaces/IGlOverlayLayer", "", "Com.Amap.Api.Maps.Interfaces.IGlOverlayLayerInvoker")]
 	public interface IGlOverlayLayer : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.amap.api.maps.interfaces']/interface[@name='IGlOverlayLayer']/method[@name='isCircleContainPoint' and count(parameter)=2 and parameter[1][@type='com.amap.api.maps.model.CircleOptions'] and parameter[2][@type='com.amap.api.maps.model.LatLng']]"
-		[Register ("IsCircleContainPoint", "(Lcom/amap/api/maps/model/CircleOptions;Lcom/amap/api/maps/model/LatLng;)Z", "GetIsCircleContainPoint_Lcom_amap_api_maps_model_CircleOptions_Lcom_amap_api_maps_model_LatLng_Handler:Com.Amap.Api.Maps.Interfaces.IGlOverlayLayerInvoker, ObtaRel.Droid")]
+		[Register ("isCircleContainPoint", "(Lcom/amap/api/maps/model/CircleOptions;Lcom/amap/api/maps/model/LatLng;)Z", "GetIsCircleContainPoint_Lcom_amap_api_maps_model_CircleOptions_Lcom_amap_api_maps_model_LatLng_Handler:Com.Amap.Api.Maps.Interfaces.IGlOverlayLayerInvoker, ObtaRel.Droid")]
 		bool IsCircleContainPoint (global::Com.Amap.Api.Maps.Model.CircleOptions p0, global::Com.Amap.Api.Maps.Model.LatLng p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.amap.api.maps.interfaces']/interface[@name='IGlOverlayLayer']/method[@name='isPolygonContainsPoint' and count(parameter)=2 and parameter[1][@type='com.amap.api.maps.model.PolygonOptions'] and parameter[2][@type='com.amap.api.maps.model.LatLng']]"
-		[Register ("IsPolygonContainsPoint", "(Lcom/amap/api/maps/model/PolygonOptions;Lcom/amap/api/maps/model/LatLng;)Z", "GetIsPolygonContainsPoint_Lcom_amap_api_maps_model_PolygonOptions_Lcom_amap_api_maps_model_LatLng_Handler:Com.Amap.Api.Maps.Interfaces.IGlOverlayLayerInvoker, ObtaRel.Droid")]
+		[Register ("isPolygonContainsPoint", "(Lcom/amap/api/maps/model/PolygonOptions;Lcom/amap/api/maps/model/LatLng;)Z", "GetIsPolygonContainsPoint_Lcom_amap_api_maps_model_PolygonOptions_Lcom_amap_api_maps_model_LatLng_Handler:Com.Amap.Api.Maps.Interfaces.IGlOverlayLayerInvoker, ObtaRel.Droid")]
 		bool IsPolygonContainsPoint (global::Com.Amap.Api.Maps.Model.PolygonOptions p0, global::Com.Amap.Api.Maps.Model.LatLng p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.amap.api.maps.interfaces']/interface[@name='IGlOverlayLayer']/method[@name='getCurrentParticleNum' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
