@@ -340,6 +340,7 @@ namespace BraroVex
 					{
 						page.Navigation = this;
 						mPageStack.Add(page);
+						mBackgrounds.Last().RefCount += 1;
 						mAppPageLayout.Children.Add(page.PageContent);
 						mAppPageLayout.Children.Add(page.NavigationBar.Content);
 					}
@@ -610,6 +611,16 @@ namespace BraroVex
 						PushImpl(prevPage, page, bgViewAdded);
 					});
 				}
+				else
+				{
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						if (IsDisposed) {
+							return;
+						}
+						mTransitionTaskQueue.TaskFinished();
+					});
+				}
 			});
 		}
 
@@ -620,6 +631,7 @@ namespace BraroVex
 			}
 			if (prevPage.State == DordarioContentPage.PageState.Disposed || nextPage.State == DordarioContentPage.PageState.Disposed)
 			{
+				mTransitionTaskQueue.TaskFinished();
 				return;
 			}
 
@@ -891,6 +903,7 @@ namespace BraroVex
 			var prevPage = mPageStack.Last();
 			if(prevPage.State == DordarioContentPage.PageState.Disposed || toPage.State == DordarioContentPage.PageState.Disposed)
 			{
+				mTransitionTaskQueue.TaskFinished();
 				return;
 			}
 			
@@ -986,6 +999,15 @@ namespace BraroVex
 					{
 						Device.BeginInvokeOnMainThread(() => {
 							PopToImpl(prevPage, newPage, animated, animCreator, prevBg, newBg);
+						});
+					}
+					else
+					{
+						Device.BeginInvokeOnMainThread(() => {
+							if (IsDisposed) {
+								return;
+							}
+							mTransitionTaskQueue.TaskFinished();
 						});
 					}
 				});
