@@ -234,15 +234,6 @@ namespace BraroVex
             MapViewParams = new ViewParams();
         }
 
-        /// <summary>
-        /// Runs Dispose again on the finalizer thread, so OnFinalizeMap handlers can be raised
-        /// there as well as from an explicit Dispose.
-        /// </summary>
-        ~DordarioWorldtimeMapView()
-        {
-            Dispose();
-        }
-
         public ViewParams MapViewParams
         {
             get
