@@ -376,12 +376,13 @@ namespace MELBEVAN
             var note2 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note2);
             // Each note starts 15 below the end of the previous one.
             position.Y += height + 15;
+            height = dep.GetHeight2(note2, areaWidth);
             AbsoluteLayout.SetLayoutFlags(note2, AbsoluteLayoutFlags.WidthProportional);
             AbsoluteLayout.SetLayoutBounds(note2, new Rectangle(position.X, position.Y, 1, AbsoluteLayout.AutoSize));
 
             // Note3
             var note3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Note3);
-            // The step to Note3 reuses the height measured for Note1.
+            // The step to Note3 uses the height measured for Note2.
             position.Y += height + 15;
             var height3 = dep.GetHeight2(note3, areaWidth);
             AbsoluteLayout.SetLayoutFlags(note3, AbsoluteLayoutFlags.WidthProportional);
