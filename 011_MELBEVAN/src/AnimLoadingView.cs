@@ -34,7 +34,7 @@ namespace MELBEVAN
 			for (int i = 0; i < OBJECT_NUM; i++)
 			{
 				mImage[i] = new DordarioImage() {Source = aImageName, Rotation = -9 * i};
-                AbsoluteLayout.SetLayoutFlags(mImage[i], AbsoluteLayoutFlags.All);
+                AbsoluteLayout.SetLayoutFlags(mImage[i], AbsoluteLayoutFlags.PositionProportional);
 				AbsoluteLayout.SetLayoutBounds(mImage[i], new Rectangle(0.5, 0.5, mImageWidth, mImageHeight));
 				Children.Add(mImage[i]);
 			}
