@@ -258,7 +258,7 @@ namespace MELBEVAN
 				mLocationManager.OnLocationManagerStateUpdated -= OnLocationManagerStateUpdated;
 				mLocationManager.OnConvertGPSLatLngToChinaLatLng -= mLocationManager_OnConvertGPSLatLngToChinaLatLng;
 
-				mNativeAppInterface.AppEventHandler -= MNativeAppInterface_AppEventHandler;
+				if (mNativeAppInterface != null) mNativeAppInterface.AppEventHandler -= MNativeAppInterface_AppEventHandler;
 
 				mAppTheme = null;
 				mNativeAppInterface = null;
@@ -1375,9 +1375,9 @@ namespace MELBEVAN
 							break;
 						}
 					}
-					// If that index is 0 or no HomePage was found, nothing is popped and only the
-					// extra page is closed.
-					if (homePageIndex > 0) {
+					// If no page lies below the HomePage or no HomePage was found, nothing is popped
+					// and only the extra page is closed.
+					if (homePageIndex >= 0) {
 						bool isForeground = Navigation.IsForeground;
 						// The pop is animated only when the app is in the foreground.
 						Navigation.PopTo(Navigation.PageAt(homePageIndex), isForeground, null, () => { DependencyService.Get<IDependencyUtils>().CloseExtraPage(); }, true);
