@@ -81,6 +81,7 @@ namespace MELBEVAN
                     break;
             }
             StopAnimation();
+            Opacity = 1;
             // StopAnimation cleared the repeat flag. It is set again so that a later start will
             // loop.
             mRepeat = true;
@@ -98,7 +99,8 @@ namespace MELBEVAN
         /// </summary>
         public void StartAnimationIfNecessary(OnBatteryAnimationHandler aHandler)
         {
-            StopAnimationImpl();
+            StopAnimation();
+            mRepeat = true;
             if (BatteryLevel == BatteryLevel.Level5ChargeNow || BatteryLevel == BatteryLevel.Level5ChargeTry)
             {
                 Animation animation = new Animation();
