@@ -168,6 +168,8 @@ namespace MELBEVAN
             {
                 SetControlStateAnimationForAll(false);
 
+                mPageAnimation = null;
+
                 mPageAnimName = null;
                 mDelayPageAnim = false;
                 OnFinishPageAnimation(true);
@@ -202,6 +204,8 @@ namespace MELBEVAN
             else if (mPageAnimation != null)
             {
                 SetControlStateAnimationForAll(false);
+
+                mPageAnimation = null;
 
                 mPageAnimName = null;
                 mDelayPageAnim = false;
