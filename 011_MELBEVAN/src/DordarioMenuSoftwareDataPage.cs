@@ -264,6 +264,7 @@ namespace MELBEVAN
             // Pairs with the subscription at the end of OnAppearingStarted, so the manager stops
             // calling into this page once it leaves.
             if(mAirDataManager != null) mAirDataManager.OnDataUpdated -= OnCityDataUpdated;
+            if(mAirDataManager != null) mAirDataManager.OnDataUpdated -= Data_OnSoftwareUpdatedResponse;
 
             // An overlay still present means a manual download has not reported back yet. It is
             // removed so it does not outlive the page.
@@ -307,8 +308,9 @@ namespace MELBEVAN
                 resultString = AppResources.cannot_update_the_watch_software;
             }
             
-            // With no overlay, as after OnDisappearingStarted has cleared it, no message is shown
-            // and the handlers are not swapped back here.
+            // With no overlay, no message is shown and the handlers are not swapped back here.
+            // OnDisappearingStarted unsubscribes this handler, so it does not run once the page
+            // has left.
             if (mLoadingOverlay != null)
             {
                 // The handlers are swapped back only inside the hide callback, so
