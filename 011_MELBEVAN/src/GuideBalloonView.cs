@@ -762,12 +762,12 @@ namespace MELBEVAN
                     // is the 8 + 8 padding set on mBaseLayout.
                     if (vTitleWidth > balloon_width) mTitle.WidthRequest = balloon_width - GetMarginWidth(mTitle) - 16.0;
 
-                    // 説明文字列の幅「5 + 矢印 + 8」
-                    vDetailWidth = GetLabelWidth(mDetail) + GetMarginWidth(mDetail) + 5.0 + 6.0 + 8.0;
-                    // The detail budget here uses 8 for padding, while GetWidth adds 16. As a
-                    // result, the width measured by GetWidth and the width fitted here differ by 8
+                    // 説明文字列の幅「8 + 5 + 矢印 + 8」
+                    vDetailWidth = GetLabelWidth(mDetail) + GetMarginWidth(mDetail) + 5.0 + 6.0 + 16.0;
+                    // The detail budget here uses 16 for padding, the same as GetWidth, so the
+                    // width measured by GetWidth and the width fitted here agree
                     // for these types.
-                    if (vDetailWidth > balloon_width) mDetail.WidthRequest = balloon_width - GetMarginWidth(mDetail) - 5.0 - 6.0 - 8.0;
+                    if (vDetailWidth > balloon_width) mDetail.WidthRequest = balloon_width - GetMarginWidth(mDetail) - 5.0 - 6.0 - 16.0;
                     break;
 
                 case WinType.TitleAndLinkNone:
