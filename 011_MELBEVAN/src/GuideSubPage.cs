@@ -346,7 +346,7 @@ namespace MELBEVAN
 					Text = aTitle,
 				};
 				lStack.Children.Add(lTitle);
-				lHeight += lTitle.HeightRequest;
+				lHeight += mUtil.GetHeight2(lTitle, lContentsArea);
 			}
 			else
 			{
@@ -423,7 +423,7 @@ namespace MELBEVAN
 					Text = aTitle,
 				};
 				lStack.Children.Add(lTitle);
-				lHeight += lTitle.HeightRequest;
+				lHeight += mUtil.GetHeight2(lTitle, lContentsArea);
 			}
 			else
 			{
