@@ -92,6 +92,11 @@ namespace MELBEVAN
                 mLabel.DesignFont = fontDesign;
                 mLabel.TextColor = theme2.GetTextColor(AppTheme.COLOR_GUIDE_HOME_TEXT);
                 mIcon.Source = (ImageSource)theme2.GetImageString(AppTheme.IMAGE_BUTTON_CHEVRON);
+
+                heightoffset = mDecent / 2;
+                mIcon.HeightRequest = 15 + heightoffset;
+                mIcon.Margin = new Thickness(0, 0, 0, heightoffset);
+                WidthRequest = mUtil.GetMeasureText(mLabel) + 10 + 10 + 10;
             }
         }
 
