@@ -210,8 +210,8 @@ namespace MELBEVAN
             if (connectingWatch != null)
             {
                 // The watch currently over BLE replaces this page's watch only when it is the same
-                // device; another device leaves the page's watch untouched.
-                if(connectingWatch.Identifier == Watch.Identifier)
+                // device or the page has none; another device leaves the page's watch untouched.
+                if(Watch == null || connectingWatch.Identifier == Watch.Identifier)
                 {
                     this.Watch = connectingWatch;
                 }
@@ -225,7 +225,7 @@ namespace MELBEVAN
                 // With no live connection, the page falls back to the registered entry with the
                 // same identifier, then to the last connected watch, so Watch may change to a
                 // different device or become null.
-                IWatch candidate = BLEManager.Instance.RegisteredWatches.Find((RegisteredWatch obj) => obj.Identifier == this.Watch.Identifier);
+                IWatch candidate = BLEManager.Instance.RegisteredWatches.Find((RegisteredWatch obj) => this.Watch != null && obj.Identifier == this.Watch.Identifier);
 
                 if (candidate == null)
                 {
