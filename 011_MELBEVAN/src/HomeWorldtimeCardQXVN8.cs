@@ -754,8 +754,8 @@ namespace MELBEVAN
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    // A null uri means the capture failed. No animation runs then, and user
-                    // interaction stays disabled.
+                    // A null uri means the capture failed. No animation runs then, and the views
+                    // are restored at once.
                     var uri = task.Result;
                     if (uri != null)
                     {
@@ -872,6 +872,11 @@ namespace MELBEVAN
 
                                 CardNavigation.StartWatchMoveAnimationTimer();
                             }, 20);
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     }
                 });
             });

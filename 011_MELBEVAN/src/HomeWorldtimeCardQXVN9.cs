@@ -949,9 +949,11 @@ namespace MELBEVAN
 							// imageを受けて初期化
 							string name = task.Result;
 							// If the capture returns no image, the cancel animation is skipped and
-							// user interaction stays disabled.
+							// the views are restored at once.
 							if (name is null)
 							{
+								RevertViewsAfterSwapAnimation();
+								CardNavigation.Owner.IsUserInteractionEnable = true;
 								return;
 							}
 
