@@ -121,7 +121,10 @@ namespace MELBEVAN
             // Stops any running animation first so two loops never drive the same views.
             AbortAnimation();
 
-            // Resets opacities a previous closing animation may have changed.
+            // Resets opacities and scale a previous closing animation may have changed.
+            mLoadingLayout.Opacity = 1.0;
+            mLoadingLayout.Scale = 1.0;
+            mLabelWait.Opacity = 1.0;
             mLoadingB.Opacity = 0.0;
             mLoadingC.Opacity = 0.0;
 
