@@ -333,8 +333,8 @@ namespace MELBEVAN
 			PrivacySetting setting = AppModel.PrivacySetting;
 			setting.IsAnswered = true;
 			setting.Mandatory = true;
-			setting.OptionGoogleAnalytics = true;
-			setting.OptionAdobeAnalytics = true;
+			setting.OptionGoogleAnalytics = this.mOptionalCheckboxes[0].IsChecked;
+			setting.OptionAdobeAnalytics = this.mOptionalCheckboxes[1].IsChecked;
 			App.Model.WritePrivacySetting(setting, (bool success) => 
 			{
 				// This runs whatever value success has.
