@@ -135,7 +135,7 @@ namespace MELBEVAN
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
             };
 
-            AbsoluteLayout.SetLayoutFlags(mSendWatchButton, AbsoluteLayoutFlags.WidthProportional | AbsoluteLayoutFlags.HeightProportional);
+            AbsoluteLayout.SetLayoutFlags(mSendWatchButton, AbsoluteLayoutFlags.YProportional | AbsoluteLayoutFlags.WidthProportional | AbsoluteLayoutFlags.HeightProportional);
             AbsoluteLayout.SetLayoutBounds(mSendWatchButton, new Rectangle(0.0, 1.0, 1.0, AbsoluteLayout.AutoSize));
 
             mSendWatchButton.Clicked += (s, e) =>
