@@ -80,12 +80,13 @@ namespace MELBEVAN
 
             if (App.Model.IsConnected)
             {
-                // mWatch is set only here, so it stays null if the page first appears while
-                // disconnected; later handlers dereference it without a check.
+                // mWatch is set only here and cleared below, so it is null whenever the page
+                // appears while disconnected; later handlers dereference it without a check.
                 mWatch = BLEManager.Instance.ConnectingWatch;
             }
             else
             {
+                mWatch = null;
                 return;
             }
 
@@ -188,9 +189,9 @@ namespace MELBEVAN
 
             if (!App.Model.IsConnected)
             {
-                // A null watch means the page opened while disconnected, so it forces a return to
-                // the home page; if it was connected earlier, the page only stops here and keeps
-                // its last content.
+                // A null watch means this appearance started while disconnected, so it forces a
+                // return to the home page; if it was connected when it started, the page only
+                // stops here and keeps the content just built.
                 if (mWatch == null)
                 {
                     //前の画面に戻らずに設定を開いた場合などは前の画面に戻る(null引数強制遷移)

@@ -57,6 +57,7 @@ namespace MELBEVAN
 			}
 			else
 			{
+				mWatch = null;
 				return;
 			}
 

@@ -44,6 +44,7 @@ namespace MELBEVAN
 				mWatch = BLEManager.Instance.ConnectingWatch;
 			}
 			else {
+				mWatch = null;
 				return;
 			}
 			// 結果送信ボタン
@@ -150,9 +151,9 @@ namespace MELBEVAN
 
 			// 再度接続チェック
 			if (!App.Model.IsConnected) {
-				// Without a watch the content was never built, so there is nothing to show and the
-				// page returns home; with a watch from an earlier appearance the existing content
-				// is left as is.
+				// Without a watch the content was not built on this appearance, so there is
+				// nothing to show and the page returns home; with a watch taken as it started the
+				// content just built is left as is.
 				if( mWatch == null ) {
 					App.Model.BackToHomePage();
 				}

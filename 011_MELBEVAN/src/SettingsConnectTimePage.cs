@@ -40,7 +40,7 @@ namespace MELBEVAN
 		}
 					
 		/// <summary>
-		/// Builds the layout only when a watch is connected; otherwise mWatch stays null and
+		/// Builds the layout only when a watch is connected; otherwise mWatch is cleared and
 		/// OnAppearingFinished returns home.
 		/// </summary>
 		protected override void OnAppearingStarted ()
@@ -54,6 +54,7 @@ namespace MELBEVAN
 			if(App.Model.IsConnected) {
 				mWatch = BLEManager.Instance.ConnectingWatch;
 			} else {
+				mWatch = null;
 				return;
 			}
 
@@ -239,7 +240,7 @@ namespace MELBEVAN
 		{
 			base.OnAppearingFinished ();
 
-			// Returns home only when no watch was captured while appearing; with a watch captured
+			// Returns home when no watch was captured while appearing; with a watch captured
 			// but now disconnected the page just stops.
 			if(App.Model.IsConnected == false) {
 				if(mWatch == null) {

@@ -52,6 +52,7 @@ namespace MELBEVAN
 			}
 			else
 			{
+				mWatch = null;
 				return;
 			}
 

@@ -46,6 +46,7 @@ namespace MELBEVAN
 			if (App.Model.IsConnected) {
 				mWatch = BLEManager.Instance.ConnectingWatch;
 			} else {
+				mWatch = null;
 				return;
 			}
 
@@ -166,9 +167,9 @@ namespace MELBEVAN
 		{
 			base.OnAppearingFinished ();
 
-			// With no connection, OnAppearingStarted returned before building any content or
-			// setting mWatch. Going home only when mWatch is still null leaves a page that was
-			// already built in place.
+			// With no connection, OnAppearingStarted cleared mWatch and returned before building
+			// any content, so the page goes home. A page built as it started, whose connection
+			// dropped since, stays in place.
 			if (!App.Model.IsConnected) {
 				if (mWatch == null) {
 					App.Model.BackToHomePage ();
@@ -263,7 +264,7 @@ namespace MELBEVAN
 		/// </summary>
 		protected override void OnDisappearingStarted ()
 		{
-			// mWatch stays null when the page appeared without a connection.
+			// mWatch is null when the page appeared without a connection.
 			if (mWatch != null) {
 				mWatch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
 				mWatch.OnWriteResponse -= Watch_OnWriteResponse;

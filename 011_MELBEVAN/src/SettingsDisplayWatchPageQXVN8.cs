@@ -42,7 +42,7 @@ namespace MELBEVAN
         }
 
         /// <summary>
-        /// Without a connection no layout is built and mWatch stays as it was. OnAppearingFinished
+        /// Without a connection no layout is built and mWatch is cleared. OnAppearingFinished
         /// then decides whether to go home.
         /// </summary>
         protected override void OnAppearingStarted()
@@ -57,6 +57,7 @@ namespace MELBEVAN
             }
             else
             {
+                mWatch = null;
                 return;
             }
             InitLayout();
@@ -69,7 +70,7 @@ namespace MELBEVAN
         {
             base.OnAppearingFinished();
 
-            // If the connection is gone, the page goes home only when no watch was ever taken.
+            // If the connection is gone, the page goes home when no watch was taken as it started.
             // Otherwise it simply stops and starts no read.
             if (!App.Model.IsConnected)
             {

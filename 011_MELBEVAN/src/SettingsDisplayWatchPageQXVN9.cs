@@ -54,8 +54,10 @@ namespace MELBEVAN
         {
             base.OnAppearingStarted();
 
-            if (!App.Model.IsConnected)
+            if (!App.Model.IsConnected) {
+                mWatch = null;
                 return;
+            }
             mWatch = BLEManager.Instance.ConnectingWatch;
             InitLayout();
         }

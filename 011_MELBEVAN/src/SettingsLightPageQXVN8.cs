@@ -62,12 +62,13 @@ namespace MELBEVAN
 
 			CasioTheme tc = App.Model.AppTheme();
 
-			// Without a connection mWatch stays null and no content is built. OnAppearingFinished
+			// Without a connection mWatch is cleared and no content is built. OnAppearingFinished
 			// then returns to the home page.
 			if (App.Model.IsConnected == true) {
 				mWatch = BLEManager.Instance.ConnectingWatch;
 			}
 			else {
+				mWatch = null;
 				return;
 			}
 
@@ -218,8 +219,8 @@ namespace MELBEVAN
 			base.OnAppearingFinished();
 
 			if (App.Model.IsConnected == false) {
-				// Leaves only when no watch was ever captured. If the connection dropped after
-				// mWatch was set, the page stays as it is.
+				// Leaves when no watch was captured on this appearance. If the connection dropped
+				// after mWatch was set, the page stays as it is.
 				if (mWatch == null) {
 					App.Model.BackToHomePage();
 				}

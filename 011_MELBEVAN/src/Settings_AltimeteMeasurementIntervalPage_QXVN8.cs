@@ -56,11 +56,12 @@ namespace MELBEVAN
             base.OnAppearingStarted();
 
             var theme = App.Model.AppTheme();
-            // Without a connection the page keeps no content. OnAppearingFinished then goes home
-            // if no watch was ever captured.
+            // Without a connection the page keeps no content and mWatch is cleared.
+            // OnAppearingFinished then goes home.
             if (App.Model.IsConnected) {
                 mWatch = BLEManager.Instance.ConnectingWatch;
             } else {
+                mWatch = null;
                 return;
             }
 
@@ -143,7 +144,7 @@ namespace MELBEVAN
             base.OnAppearingFinished();
 
             if (!App.Model.IsConnected) {
-                // Goes home only when no watch was captured earlier; a page that lost its
+                // Goes home when no watch was captured on this appearance; a page that lost its
                 // connection after setup just stays as it is.
                 if (mWatch == null) { App.Model.BackToHomePage(null, null, false); }
                 return;

@@ -50,7 +50,7 @@ namespace MELBEVAN
 		}
 
 		/// <summary>
-		/// The UI is built only while connected; otherwise it is skipped and mWatch stays unset,
+		/// The UI is built only while connected; otherwise it is skipped and mWatch is cleared,
 		/// which OnAppearingFinished uses to return home.
 		/// </summary>
 		protected override void OnAppearingStarted()
@@ -62,6 +62,7 @@ namespace MELBEVAN
 			}
 			else
 			{
+				mWatch = null;
 				return;
 			}
 
@@ -250,7 +251,7 @@ namespace MELBEVAN
 			}
 			else
 			{
-				if (mWatch == null) // 接続先時計データが空のときのみ HomePageに戻る。最初の画面起動時を想定
+				if (mWatch == null) // 接続先時計データが空のときのみ HomePageに戻る。未接続で表示開始した場合
 				{
 					App.Model.BackToHomePage();
 				}

@@ -50,6 +50,7 @@ namespace MELBEVAN
             }
             else
             {
+                mWatch = null;
                 return;
             }
 
@@ -191,8 +192,8 @@ namespace MELBEVAN
         protected override void OnAppearingFinished()
         {
             base.OnAppearingFinished();
-            // If the page reappears while disconnected, it stays only if a watch was obtained on
-            // an earlier appearance. Otherwise it returns home, since every action here needs
+            // If the page appears while disconnected, it stays only if a watch was obtained as
+            // this appearance started. Otherwise it returns home, since every action here needs
             // mWatch.
             if (!App.Model.IsConnected)
             {
