@@ -97,6 +97,7 @@ namespace MELBEVAN
             else
             {
                 SetDataRetrievalState(DataRetrievalState.SensorRead);
+                AddClickedEvent();
             }
         }
 
@@ -133,6 +134,7 @@ namespace MELBEVAN
                         mBasicData = new WatchSettingForBasicData(e.Value);
                     }
                     mSelectIsSet24H   = mBasicData.IsSet24H;
+                    mChangeIsSet24H   = mSelectIsSet24H;
 
                     if (mWatch != null)
                     {
@@ -354,8 +356,11 @@ namespace MELBEVAN
                 mLoadingOverlay = null;
             }
 
-            mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
-            mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            if (mLineUseSecondHandIndicatorForAlti != null)
+            {
+                mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
+                mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            }
 
             base.OnDisappearingStarted();
         }
