@@ -89,6 +89,7 @@ namespace MELBEVAN
             else
             {
                 SetDataRetrievalState(DataRetrievalState.SensorRead);
+                AddClickedEvent();
             }
         }
 
@@ -125,6 +126,7 @@ namespace MELBEVAN
                         mBasicData = new WatchSettingForBasicData(e.Value);
                     }
                     mSelectIsSet24H = mBasicData.IsSet24H;
+                    mChangeIsSet24H = mSelectIsSet24H;
                     if (mWatch != null) {
                         // The next read is issued before the state changes, so the sensor-setting
                         // response is handled by the same subscription that is still attached.
@@ -286,8 +288,10 @@ namespace MELBEVAN
                 mLoadingOverlay = null;
             }
 
-            mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
-            mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            if (mLineUseSecondHandIndicatorForAlti != null) {
+                mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
+                mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            }
 
             base.OnDisappearingStarted();
         }
