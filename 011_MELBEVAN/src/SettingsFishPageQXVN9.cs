@@ -105,9 +105,12 @@ namespace MELBEVAN
             // the send button slides away again.
             mSwitchFishAlerm.Toggled += (s, a) =>
             {
-                // Dereferences mWatchData without a check, so this handler relies on no Toggled
-                // event firing before the first successful read.
-                mWatchData.EnabledFishALM = a.Value;
+                // mWatchData stays null until the first successful read, so it is only updated
+                // once that read has arrived.
+                if (mWatchData != null)
+                {
+                    mWatchData.EnabledFishALM = a.Value;
+                }
 
                 if (a.Value != watchDataFishAlarm)
                 {
@@ -167,7 +170,10 @@ namespace MELBEVAN
             // the value read from the watch.
             mSwitchFishInTime.Toggled += (s, a) =>
             {
-                mWatchData.EnabledFishTimeIndicator = a.Value;
+                if (mWatchData != null)
+                {
+                    mWatchData.EnabledFishTimeIndicator = a.Value;
+                }
 
                 if (a.Value != watchDataFishInTime)
                 {
@@ -447,11 +453,11 @@ namespace MELBEVAN
             if (mWatchData != null)
             {
                 // Setting IsToggled can raise Toggled; the flags it sets are cleared again below.
-                mSwitchFishAlerm.IsToggled = mWatchData.EnabledFishALM;
                 watchDataFishAlarm = mWatchData.EnabledFishALM;
+                mSwitchFishAlerm.IsToggled = mWatchData.EnabledFishALM;
 
-                mSwitchFishInTime.IsToggled = mWatchData.EnabledFishTimeIndicator;
                 watchDataFishInTime = mWatchData.EnabledFishTimeIndicator;
+                mSwitchFishInTime.IsToggled = mWatchData.EnabledFishTimeIndicator;
 
                 mSendButton.Opacity = 0;
                 fishInTime = false;
