@@ -282,7 +282,7 @@ namespace MELBEVAN
 			if (e.Target != WatchConstants.GattTarget.BasicSetting)
 				return;
 
-			if (mSettingButtonVisible) {
+			if (mSettingButtonVisible && e.Result == WatchConstants.GattResult.Success) {
 				HideSettingButtonAnimation(mSendWatchButton);
 				mSettingButtonVisible = false;
 			}
@@ -290,7 +290,7 @@ namespace MELBEVAN
 			bool result = false;
 			if (e.Result == WatchConstants.GattResult.Success) {
 				// The watch state is updated only on success. After a failure the pending choice
-				// still differs, but the button has already been hidden above.
+				// still differs and the button stays shown for a resend.
 				mSelectSwStatus = mBasicData.EnabledAutoLight;
 				mSelectLightTime = mBasicData.LightTimeSetting;
 				result = true;

@@ -73,8 +73,9 @@ namespace MELBEVAN
 			if (App.Model.IsConnected) {
 				mWatch = BLEManager.Instance.ConnectingWatch;
 			} else {
-				// With no connection the content is never built and mWatch stays null;
+				// With no connection the content is never built and mWatch is cleared;
 				// OnAppearingFinished uses that null to go back home.
+				mWatch = null;
 				return;
 			}
 
@@ -248,7 +249,7 @@ namespace MELBEVAN
 				// 接続解除済みの場合は切断時の処理へ
 				if (mWatch == null)
 				{
-					// mWatch is null only when the page was built while disconnected, so it
+					// mWatch is null when this appearance started without a connection, so it
 					// returns home; a page built before the connection dropped returns here
 					// without reading.
 					App.Model.BackToHomePage(null, null, false);
@@ -324,7 +325,7 @@ namespace MELBEVAN
 			}
 
 			// 「Send to Watch」ボタンをフェードアウトさせる
-			if (mSettingButtonVisible)
+			if (mSettingButtonVisible && e.Result == WatchConstants.GattResult.Success)
 			{
 				HideSettingButtonAnimation(mSendWatchButton);
 				mSettingButtonVisible = false;
