@@ -244,7 +244,7 @@ namespace MELBEVAN
                 FontSize = 14,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
-                Source = ImageOfSendWatch(theme, Watch.WatchModel),
+                Source = Watch != null ? ImageOfSendWatch(theme, Watch.WatchModel) : null,
             };
             mSendButton.Clicked += MSendButton_Clicked;
             root.Children.Add(mSendButton);
