@@ -342,7 +342,7 @@ namespace MELBEVAN
             Rectangle resetButtonBounds = new Rectangle((pageSize.Width - resetButtonWidth) / 2, resetButtonTop, resetButtonWidth, mResetButton.FontSize + 10);
             AbsoluteLayout.SetLayoutBounds(mResetButton, resetButtonBounds);
 
-            var fishSettingButtonBounds = new Rectangle(0, mResetButton.Bounds.Bottom + 30 - 5, pageSize.Width, 43);
+            var fishSettingButtonBounds = new Rectangle(0, resetButtonBounds.Bottom + 30 - 5, pageSize.Width, 43);
             AbsoluteLayout.SetLayoutBounds(mFishButton, fishSettingButtonBounds);
 
             Rectangle sendButtonBounds = new Rectangle(0, pageSize.Height - 65, pageSize.Width, 65);
