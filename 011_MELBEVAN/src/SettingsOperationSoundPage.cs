@@ -197,9 +197,9 @@ namespace MELBEVAN
 
             if (!App.Model.IsConnected)
             {
-                // mWatch is only set when a connection existed on an earlier appearance, so the
-                // home redirect applies only when it is still null.
-                if (mWatch == null)
+                // Nothing was built for this appearance (mWatch unset or content cleared on an
+                // earlier disappearance), so the page goes home.
+                if (mWatch == null || Content == null)
                 {
                     App.Model.BackToHomePage();
                 }
