@@ -203,7 +203,10 @@ namespace MELBEVAN
 				{
 					await Task.Delay(WaitTime);
 
-					TimeUpdate();
+					if (mIsRunning)
+					{
+						TimeUpdate();
+					}
 				}
 			}
 
@@ -899,6 +902,7 @@ namespace MELBEVAN
 					FindMeManager.AddMusicFindMeInfo(item);
 				}
 				UpdateMusicList();
+				MusicListUpdate();
 			}
 		}
 
