@@ -31,7 +31,7 @@ namespace MELBEVAN
 
         /// <summary>
         /// Builds the whole layout on each appearance. When not connected it returns before
-        /// building anything and leaves mWatch unset.
+        /// building anything and clears mWatch.
         /// </summary>
         protected override void OnAppearingStarted()
         {
@@ -44,6 +44,7 @@ namespace MELBEVAN
             }
             else
             {
+                 mWatch = null;
                  return;
             }
 
@@ -212,8 +213,8 @@ namespace MELBEVAN
         {
             base.OnAppearingFinished();
 
-            // When not connected, the page goes back to the home page only if no watch was ever
-            // stored; in both cases no read is started.
+            // When not connected, the page goes back to the home page only if no watch is
+            // stored for this appearance; in both cases no read is started.
             if (!App.Model.IsConnected)
             {
                 if (mWatch == null)
