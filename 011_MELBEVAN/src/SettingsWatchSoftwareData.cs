@@ -53,11 +53,13 @@ namespace MELBEVAN
                 Margin = new Thickness(0, 0, 15, 0),
                 Source = "cmn_cell_icon_reload",
             };
-            // Each tap opens a new overlay and subscribes once more; the handler is removed only
-            // after a response or when the page disappears, so a second tap before the reply
-            // leaves two subscriptions and replaces the overlay reference.
+            // A tap while an overlay is still open is ignored, so only one request and one
+            // subscription are active; the handler is removed after a response or when the page
+            // disappears.
             imgCreate.Clicked += delegate
             {
+                if (this.mLoadingOverlay != null)
+                    return;
                 this.mLoadingOverlay = new LoadingOverlay();
                 this.Navigation.ShowOverlay(this.mLoadingOverlay);
                 var watch_model_hash_set = new HashSet<AirData>();
