@@ -39,7 +39,7 @@ namespace MELBEVAN
 			mModeCustomizeButton.Clicked += ModeCustomizeButtonn_Clicked;
 			var height = 15.0;
 			var buttonHeight = 50.0;
-			AbsoluteLayout.SetLayoutFlags(mModeCustomizeButton, AbsoluteLayoutFlags.XProportional);
+			AbsoluteLayout.SetLayoutFlags(mModeCustomizeButton, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.WidthProportional);
 			// The button is placed at y = 15 with height 50, and the label goes 10 below it, at y
 			// = 75.
 			AbsoluteLayout.SetLayoutBounds(mModeCustomizeButton, new Rectangle(0, height, 1, buttonHeight));
