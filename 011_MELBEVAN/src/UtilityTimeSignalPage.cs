@@ -365,7 +365,7 @@ namespace MELBEVAN
         /// </summary>
         private void ShowButtonAnimation(DordarioButton aSendWatchButton)
         {
-            if (mSelectInfo.Signal != mChangeInfo.Signal)
+            if (mALMData != null ? mSelectInfo.Signal != mChangeInfo.Signal : mSelectCountDownAlarmSignal != mChangeCountDownAlarmSignal)
             {
                 ShowSettingButtonAnimation(aSendWatchButton);
             }
