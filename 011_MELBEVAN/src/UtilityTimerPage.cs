@@ -219,10 +219,10 @@ namespace MELBEVAN
 			base.OnAppearingFinished();
 
 			// OnAppearingStarted returned before building any content when disconnected, so
-			// without a watch there is nothing to show and the page returns home.
+			// without a watch or content there is nothing to show and the page returns home.
 			if (!App.Model.IsConnected)
 			{
-				if (mWatch == null)
+				if (mWatch == null || Content == null)
 				{
 					App.Model.BackToHomePage(null, null, false);
 				}
