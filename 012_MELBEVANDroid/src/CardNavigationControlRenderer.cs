@@ -49,8 +49,8 @@ namespace MELBEVAN.Droid
 				if (mGestureListener == null)
 				{
 					mGestureListener = new GestureListener(this, mDensity);
-					// The first threshold is copied without scaling by density, whereas property
-					// changes multiply it by mDensity. OnFling compares it against velocity
+					// The first threshold is copied without scaling by density, as are property
+					// changes. OnFling compares it against velocity
 					// already divided by density.
 					mGestureListener.FlickThreshold = control.FlickThreshold;
 					mGestureDetector = new GestureDetector (Context, mGestureListener);
@@ -70,7 +70,7 @@ namespace MELBEVAN.Droid
 
 				if (view != null)
 				{
-					mGestureListener.FlickThreshold = (view.FlickThreshold * mDensity);
+					mGestureListener.FlickThreshold = view.FlickThreshold;
 				}
 			}
 			else
