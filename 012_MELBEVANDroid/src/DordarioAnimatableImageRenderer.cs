@@ -51,7 +51,10 @@ namespace MELBEVAN.Droid
             {
                 // Releases this view's reference so the shared bitmap is recycled once no other
                 // view holds it.
-                mCacheManager.RemoveBitmap(mNativeView.BitmapName);
+                if (mNativeView.BitmapName != null)
+                {
+                    mCacheManager.RemoveBitmap(mNativeView.BitmapName);
+                }
                 mNativeView.Dispose();
                 mNativeView = null;
             }
@@ -85,6 +88,12 @@ namespace MELBEVAN.Droid
             // Resets clipping before the bitmap changes, since the circle mode rebuilds the bitmap
             // it holds when it is entered.
             mNativeView.SetClippingMode(DordarioAnimatableImageView.ClippingModes.None);
+            var oldName = mNativeView.BitmapName;
+            if (oldName != null)
+            {
+                mNativeView.SetBitmap(null, null);
+                mCacheManager.RemoveBitmap(oldName);
+            }
 
             var element = Element as CasioAnimatableImage;
             var name = element.Source;
@@ -111,7 +120,7 @@ namespace MELBEVAN.Droid
                         {
                             UpdateClippingRadius();
                         }
-                        if (!mNativeView.IsDisposed)
+                        if (mNativeView != null && !mNativeView.IsDisposed)
                         {
                             mNativeView.Invalidate();
                         }
@@ -122,6 +131,7 @@ namespace MELBEVAN.Droid
                 // return null and this line throws.
                 var resourceId = (int)typeof(Resource.Drawable).GetField(element.Source).GetValue(null);
                 var task = BitmapFactory.DecodeResourceAsync(Resources, resourceId);
+                var nativeView = mNativeView;
                 // Do the heavy-weight work in another thread to avoid the shaking.
                 Task.Run(async () =>
                 {
@@ -131,7 +141,7 @@ namespace MELBEVAN.Droid
                     {
 						// The view may have been disposed while decoding ran, in which case the
 						// decoded bitmap is released and nothing is cached.
-						if (mNativeView.IsDisposed)
+						if (nativeView.IsDisposed)
 						{
 							org_bitmap.Recycle();
 							return;
@@ -155,7 +165,7 @@ namespace MELBEVAN.Droid
                             bitmap.Recycle();
                             bitmap = mCacheManager.RequestBitmap(name);
                         }
-                        mNativeView.SetBitmap(name, bitmap);
+                        nativeView.SetBitmap(name, bitmap);
                         element.IsLoading = false;
                         Device.BeginInvokeOnMainThread(() => {
                             if (!element.ClippingRect.IsEmpty)
@@ -166,9 +176,9 @@ namespace MELBEVAN.Droid
                             {
                                 UpdateClippingRadius();
                             }
-                            if(!mNativeView.IsDisposed)
+                            if(!nativeView.IsDisposed)
                             {
-                                mNativeView.Invalidate();
+                                nativeView.Invalidate();
                             }
                         });
                     }
@@ -385,14 +395,14 @@ namespace MELBEVAN.Droid
                     return;
                 }
 
-                if (ClippingMode != mode)
+                if (ClippingMode != mode && (mode != ClippingModes.ClipRadius || mBitmap != null))
                 {
                     ClippingMode = mode;
 
                     if (ClippingMode == ClippingModes.ClipRadius)
                     {
                         // Entering circle mode replaces mBitmap with a black mask of its opaque
-                        // pixels; a null bitmap here would throw.
+                        // pixels; the mode is not entered while no bitmap is set.
                         Bitmap circleBitmap = Bitmap.CreateBitmap(mBitmap.Width, mBitmap.Height, Bitmap.Config.Argb4444);
                         Canvas circleCanvas = new Canvas(circleBitmap);
                         circleCanvas.DrawBitmap(mBitmap, null, new Rect(0, 0, circleBitmap.Width, circleBitmap.Height), null);
