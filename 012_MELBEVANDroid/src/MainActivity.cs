@@ -174,9 +174,12 @@ namespace MELBEVAN.Droid
         protected override void OnDestroy()
         {
             // Unsubscribes first, so no status bar change reaches a destroyed window.
-            // base.OnDestroy runs last.
-            App.Model.Navigation.OnStatusBarBackgroundChanged -= Navigation_OnStatusBarBackgroundChanged;
-            App.Model.EscapeDemoMode();
+            // base.OnDestroy runs last. Without App (OnCreate returned early) there is no model.
+            if (mApp != null)
+            {
+                App.Model.Navigation.OnStatusBarBackgroundChanged -= Navigation_OnStatusBarBackgroundChanged;
+                App.Model.EscapeDemoMode();
+            }
 
             if (mDordarioApplication != null)
             {
@@ -191,8 +194,12 @@ namespace MELBEVAN.Droid
                 mApp = null;
             }
 
-            mApkExpansionFileUtil.OnMountStateChanged -= MApkExpansionFileUtil_OnMountStateChanged;
-            mApkExpansionFileUtil.Dispose();
+            if (mApkExpansionFileUtil != null)
+            {
+                mApkExpansionFileUtil.OnMountStateChanged -= MApkExpansionFileUtil_OnMountStateChanged;
+                mApkExpansionFileUtil.Dispose();
+                mApkExpansionFileUtil = null;
+            }
 
             base.OnDestroy();
         }
