@@ -172,6 +172,10 @@ namespace MELBEVAN.Droid
         {
             var intent = new Intent(Application.Context, typeof(MainActivity));
             intent.AddFlags(ActivityFlags.NoAnimation);
+            if (mUrlActivatedIntent != null)
+            {
+                intent.SetData(mUrlActivatedIntent.Data);
+            }
 
             // The 900 ms delay lets the completion animations finish showing before the next
             // screen opens.
@@ -203,8 +207,8 @@ namespace MELBEVAN.Droid
 
 		public void OnDownloadProgress(DownloadProgressInfo progress)
 		{
-			// Becomes NaN or infinite if OverallTotal is 0.
-			this.DownloadProgress = (double)progress.OverallProgress / progress.OverallTotal;
+			// Stays at 0 while OverallTotal is still 0.
+			this.DownloadProgress = progress.OverallTotal > 0 ? (double)progress.OverallProgress / progress.OverallTotal : 0;
 
 			UpdateProgressView();
 		}
