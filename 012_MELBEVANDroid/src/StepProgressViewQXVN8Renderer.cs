@@ -15,7 +15,7 @@ namespace MELBEVAN.Droid
 {
 	/// <summary>
 	/// Renders StepProgressViewQXVN8 through a nested custom View. Property changes and animation
-	/// ticks invalidate the renderer, and its OnDraw in turn invalidates the nested view.
+	/// ticks invalidate the nested view directly.
 	/// </summary>
 	internal class StepProgressViewQXVN8Renderer : ViewRenderer
 	{
@@ -62,7 +62,7 @@ namespace MELBEVAN.Droid
 				    e.PropertyName.Equals(StepProgressViewQXVN8.DateProperty.PropertyName) ||
 				    e.PropertyName.Equals(StepProgressViewQXVN8.AnimationPositionProperty.PropertyName))
 				{
-					Invalidate();
+					mNativeView.Invalidate();
 				}
 			}
 		}
@@ -71,7 +71,7 @@ namespace MELBEVAN.Droid
 		{
 			if (mNativeView != null)
 			{
-				Invalidate();
+				mNativeView.Invalidate();
 			}
 		}
 
@@ -227,7 +227,8 @@ namespace MELBEVAN.Droid
 					animatedX = goalX;
 
 					// Past the goal, the remaining width is spread over MaxValue minus GoalValue.
-					// The overshoot is still measured in percent points, so the two units differ.
+					// The overshoot is in percent points, as are MaxValue and GoalValue: the card passes
+					// percent of the goal and leaves GoalValue at 100.
 					// If MaxValue is not above the goal, the bar stops at goalX.
 					int overMax = PclView.MaxValue - PclView.GoalValue;
 					if (overMax > 0)

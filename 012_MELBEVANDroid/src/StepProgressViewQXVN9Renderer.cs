@@ -81,7 +81,7 @@ namespace MELBEVAN.Droid
 					e.PropertyName.Equals(StepProgressViewQXVN9.DateProperty.PropertyName) ||
 					e.PropertyName.Equals(StepProgressViewQXVN9.AnimationPositionProperty.PropertyName))
 				{
-					Invalidate();
+					mNativeView.Invalidate();
 				}
 			}
 		}
@@ -94,7 +94,7 @@ namespace MELBEVAN.Droid
 		{
 			if (mNativeView != null)
 			{
-				Invalidate();
+				mNativeView.Invalidate();
 			}
 		}
 
