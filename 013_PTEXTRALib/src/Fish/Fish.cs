@@ -22,10 +22,10 @@ namespace PT_EXTRA_Lib.Fish
         public static Fish Instance { get; } = new Fish();
 
         /// <summary>
-        /// Unlike the other events this one has no empty default handler, so raising it with no
-        /// subscriber throws a NullReferenceException.
+        /// Like the other events this one has an empty default handler, so raising it with no
+        /// subscriber does nothing.
         /// </summary>
-        public event EventHandler<FishWatchStatusRequestEventArgs> GetWatchStatusRequest;
+        public event EventHandler<FishWatchStatusRequestEventArgs> GetWatchStatusRequest = (s, bd) => { };
         public event EventHandler<FishTideRequestEventArgs> SendTideDataRequest = (s, bd) => { };
         public event EventHandler<FishTideAppDateRequestEventArgs> GetTideAppDateRequest = (s, bd) => { };
         public event EventHandler<FishMemoResultEventArgs> OnFishMemoResult = (s, bd) => { };
