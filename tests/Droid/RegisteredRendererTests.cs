@@ -58,6 +58,35 @@ namespace MELBEVAN.Tests.Droid
 			Assert.Equal(new System.TimeSpan(1, 40, 50), element.Time);
 		}
 
+		class Section : System.Collections.ObjectModel.ObservableCollection<string>, IDordarioListViewSection
+		{
+			public string Title { get; set; }
+		}
+
+		// The city list: a city added to a letter's group gets its row, and fast scroll names the group of a row.
+		[Fact]
+		public async Task GroupedListViewRendererFollowsItsGroupsAndIndexesThem()
+		{
+			await BraroVex.MainThread.Run(() =>
+			{
+				Forms.Init(Android.App.Application.Context, null);
+				var a = new Section { Title = "A" };
+				a.Add("Athens");
+				a.Add("Auckland");
+				var b = new Section { Title = "B" };
+				b.Add("Bangkok");
+				var element = new DordarioListView { IsGroupingEnabled = true, ItemsSource = new[] { a, b } };
+				var renderer = new DordarioListViewRenderer();
+				renderer.SetElement(element);
+				b.Add("Berlin");
+				// The dummy header, then a header row and the rows of each group.
+				Assert.Equal(1 + 3 + 3, renderer.Control.ChildCount);
+				var index = (Android.Widget.ISectionIndexer)((Android.Widget.HeaderViewListAdapter)renderer.Control.Adapter).WrappedAdapter;
+				Assert.Equal(0, index.GetSectionForPosition(0));
+				Assert.Equal(1, index.GetSectionForPosition(4));
+			});
+		}
+
 		// The world-time map's read-only search bar opens the free-word search on a touch of its query text.
 		[Fact]
 		public async Task SearchBarRendererReportsATouchOnItsQueryText()
