@@ -58,6 +58,31 @@ namespace MELBEVAN.Tests.BraroVex
 			}, log);
 		}
 
+		class UnfinishedPage : DordarioContentPage
+		{
+			public override bool VerifyLayoutCompletion() => false;
+		}
+
+		// The navigation gives up on a page whose layout never completes after 10 s; the pushes behind it still run.
+		[Fact]
+		public async Task PushAfterAPageWhoseLayoutNeverCompletesStillShowsItsPage()
+		{
+			DordarioNavigationPage nav = null;
+			DordarioContentPage next = null;
+			await MainThread.Run(() =>
+			{
+				nav = new DordarioNavigationPage(new DordarioContentPage(), new BoxView());
+				nav.Layout(new Rectangle(0, 0, 360, 640));
+				((IPageController)nav).SendAppearing();
+				nav.Push(new UnfinishedPage());
+				next = new DordarioContentPage();
+				nav.Push(next);
+			});
+			await Task.Delay(10000);
+			await MainThread.WaitFor(() => next.State == DordarioContentPage.PageState.Loaded);
+			Assert.True(next.PageContent.IsVisible);
+		}
+
 		class AnimatedPage : DordarioContentPage
 		{
 			public string Aborted;
