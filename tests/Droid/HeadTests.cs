@@ -32,6 +32,31 @@ namespace MELBEVAN.Tests.Droid
 			Assert.True(intent.Flags.HasFlag(ActivityFlags.NewTask));
 		}
 
+		/// <summary>The download screen, as Android creates it (no deep link).</summary>
+		sealed class DownloadScreen : ObbDownloadActivity
+		{
+			public DownloadScreen() { Intent = new Intent(); AttachBaseContext(Android.App.Application.Context); }
+			public void Create() => OnCreate(null);
+		}
+
+		// The downloader's first report comes before it knows the total size: no segment is lit yet.
+		[Fact]
+		public async Task DownloadProgressBeforeTheTotalIsKnownLightsNoSegment()
+		{
+			DownloadScreen screen = null;
+			await BraroVex.MainThread.Run(() =>
+			{
+				Forms.Init(Android.App.Application.Context, null);
+				screen = new DownloadScreen();
+				screen.Create();
+				screen.OnDownloadProgress(new Google.Android.Vending.Expansion.Downloader.DownloadProgressInfo(0, 4096));
+			});
+			// The progress view is updated in a post to the main thread, which has run by now.
+			await BraroVex.MainThread.Run(() => { });
+			Assert.Equal(0.2f, screen.FindViewById(Resource.Id.background2_con_indicator01).Alpha);
+			Assert.Equal(0.2f, screen.FindViewById(Resource.Id.background2_con_indicator24).Alpha);
+		}
+
 		[Fact]
 		public async Task DependencyUtilsPicksThePrivacyNoticeOfTheCultureAndMeasuresTextInDp()
 		{
