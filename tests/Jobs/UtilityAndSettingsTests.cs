@@ -104,6 +104,19 @@ namespace MELBEVAN.Tests.Jobs
         }
 
         [Fact]
+        public void Qxvn9WatchDisplaySendOfASensorOptionKeepsThe24HourDisplay()
+        {
+            string output = StartTests.Host(Demo("PRT-B70", "tap:cmn_barbutton_setting", "tap:DORDARIO PRT-B70",
+                "tap:Watch display settings", "wait:2", "tap:12h", "tap:24h").Concat(Send).Concat(new[] { "back",
+                "tap:Watch display settings", "wait:2", "tap:Altitude mode", "tap:Altitude difference" }).Concat(Send)
+                .Concat(new[] { "back", "tap:Watch display settings", "wait:2.5" }).ToArray());
+
+            Assert.Contains(Done, After(output, Answer, 2));
+            // Only the altitude mode was changed, so the watch still shows 24-hour time.
+            Assert.Contains("   24h", After(output, "wait:2.5"));
+        }
+
+        [Fact]
         public void TappingTheTimeAdjustmentNotificationOpensTheWatchSettingsAndItsTimeAdjustmentCheck()
         {
             string output = StartTests.Host(Demo("PRT-B50", "broadcast:NotificationBroadcast", "back"));
