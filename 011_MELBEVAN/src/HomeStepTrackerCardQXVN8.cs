@@ -914,7 +914,7 @@ namespace MELBEVAN
 				if (wd != null)
 				{
 					progress.CurrentValue = (int)(((long)wd.Steps) * 100 / goal);
-					var d = (DateTime)wd.Date;
+					var d = wd.Date;
 					progress.Date = d.AddMinutes(tz);
 				}
 				ix++;
@@ -927,7 +927,7 @@ namespace MELBEVAN
 				mTotalStepView.Score = (int)mStepTrackerDisplayData.Steps;
 				mTotalStepView.UpdateScore();
 
-				mTotalKcalView.Score = (int)mStepTrackerDisplayData.KCal;
+				mTotalKcalView.Score = mStepTrackerDisplayData.KCal;
 				mTotalKcalView.UpdateScore();
 			}
 

@@ -521,7 +521,7 @@ namespace MELBEVAN
             {
                 mTotalStepView.Score = (int)mStepTrackerDisplayData.Steps;
                 mTotalStepView.UpdateScore();
-                mTotalKcalView.Score = (int)mStepTrackerDisplayData.KCal;
+                mTotalKcalView.Score = mStepTrackerDisplayData.KCal;
                 mTotalKcalView.UpdateScore();
             }
             // DateTime.MinValue means no sync time was received, and "---" is shown instead.
@@ -807,10 +807,10 @@ namespace MELBEVAN
             {
                 // mScore starts at -1 so that the first assignment, even 0, counts as a change and
                 // redraws.
-                get { return (int)mScore; }
+                get { return mScore; }
                 set
                 {
-                    int temp = (int)value;
+                    int temp = value;
                     // Negative scores are shown as 0, which also keeps GetDigit away from Log10 of
                     // a negative number.
                     if (temp <= 0)
@@ -953,7 +953,7 @@ namespace MELBEVAN
             private string[] CreateNumberList(int aScore, int aDigit)
             {
                 string[] list = new string[aDigit];
-                int scoreTemp = (int)aScore;
+                int scoreTemp = aScore;
                 int cnt = 0;
 
                 // Fills the array from the right; every fourth slot counted from the right is a

@@ -96,7 +96,7 @@ namespace MELBEVAN
 
 			var root = new AbsoluteLayout()
 			{
-				BackgroundColor = (Color)theme.GetBackgroundColor(AppTheme.COLOR_ENTRY_BACKGROUND),
+				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_ENTRY_BACKGROUND),
 				Children =
 				{
 					new StackLayout
@@ -542,7 +542,7 @@ namespace MELBEVAN
 			{
 				AutomationId = "ATButton_" + aAutoMationID,
 				Style = SettingsStyle.SettingCaptureLineButton(name, w),
-				BackgroundColor = (Color)(theme.GetBackgroundColor(AppTheme.COLOR_CELL)),
+				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
 				Children = {
 					labelIndicatorSection
 				}

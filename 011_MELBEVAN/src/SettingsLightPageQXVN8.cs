@@ -380,7 +380,7 @@ namespace MELBEVAN
 			container.Children.Add(new DordarioCheckboxContainer() {
 				AutomationId = "ATCheckbox_Radio1",
 				Style = SettingsStyle.SettingRadioContainerStyle(aTheme),
-				CheckedSource = (string)App.Model.AppTheme().GetImageString(MELBEVAN.AppTheme.IMAGE_CELL_CHECK),
+				CheckedSource = App.Model.AppTheme().GetImageString(MELBEVAN.AppTheme.IMAGE_CELL_CHECK),
 				UncheckedSource = string.Empty,
 
 				CheckboxImage = checkboxImageOn1,
@@ -394,7 +394,7 @@ namespace MELBEVAN
 			container.Children.Add(new DordarioCheckboxContainer() {
 				AutomationId = "ATCheckbox_Radio2",
 				Style = SettingsStyle.SettingRadioContainerStyle(aTheme),
-				CheckedSource = (string)App.Model.AppTheme().GetImageString(MELBEVAN.AppTheme.IMAGE_CELL_CHECK),
+				CheckedSource = App.Model.AppTheme().GetImageString(MELBEVAN.AppTheme.IMAGE_CELL_CHECK),
 				UncheckedSource = string.Empty,
 
 				CheckboxImage = checkboxImageOn2,

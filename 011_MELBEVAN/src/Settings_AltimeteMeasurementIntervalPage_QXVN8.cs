@@ -84,7 +84,7 @@ namespace MELBEVAN
                 // the initial InitRadioButton call cannot count as a user change or show the send
                 // button.
                 if (!mAnimFlag) return;
-                int index = (int)mRadioGroup.SelectRadioIndex;
+                int index = mRadioGroup.SelectRadioIndex;
                 // RADIOGROUP_INDEXES maps position 0 to the long interval and position 1 to the
                 // short one, so only the first radio index means "use long interval". An index not
                 // in the array gives -1 and is treated as the short interval.

@@ -62,7 +62,7 @@ namespace MELBEVAN.Droid
 
 					// The Tag carries the entry Id so the handler can find the entry again. It is
 					// set only when both views are found.
-					switchView.Tag = (string)cellData.Id;
+					switchView.Tag = cellData.Id;
 				}
 			}
 		}
