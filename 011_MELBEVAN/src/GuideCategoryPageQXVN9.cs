@@ -410,21 +410,21 @@ namespace MELBEVAN
             // The casts to View only select the dictionary's value type. The layout methods cast
             // back to the concrete type, so each key must keep the same kind of view it is
             // registered with here.
-            mDetailLabels.Add(LabelId.TimeMode_LblDisplaySwitching, (View)lbDisplaySwitching);
-            mDetailLabels.Add(LabelId.TimeMode_LblSetting, (View)lbSetting);
-            mDetailLabels.Add(LabelId.TimeMode_LblModeSwitching, (View)lbModeSwitching);
-            mDetailLabels.Add(LabelId.TimeMode_LblBasicWatch, (View)lbBasicWatch);
-            mDetailLabels.Add(LabelId.TimeMode_LblFishMemo, (View)lbFishMemo);
-            mDetailLabels.Add(LabelId.TimeMode_LblLight, (View)label1);
-            mDetailLabels.Add(LabelId.TimeMode_LblLocationIndicator, (View)lbLocationIndicator);
-            mDetailLabels.Add(LabelId.TimeMode_LblLocationMemory, (View)lbLocationMemory);
-            mDetailLabels.Add(LabelId.TimeMode_BtnAzimuthMeasurement, (View)lbAzimuthMeasurement);
-            mDetailLabels.Add(LabelId.TimeMode_BtnAzimuthMeasurementTapArea, (View)btnAzimuthMeasurementTapArea);
-            mDetailLabels.Add(LabelId.TimeMode_BtnAirPressureMeasurement, (View)lbAirPressureMeasurement);
-            mDetailLabels.Add(LabelId.TimeMode_BtnAirPressureMeasurementTapArea, (View)btnAirPressureMeasurementTapArea);
-            mDetailLabels.Add(LabelId.TimeMode_BtnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.TimeMode_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.TimeMode_BtnDetail, (View)btnDetail);
+            mDetailLabels.Add(LabelId.TimeMode_LblDisplaySwitching, lbDisplaySwitching);
+            mDetailLabels.Add(LabelId.TimeMode_LblSetting, lbSetting);
+            mDetailLabels.Add(LabelId.TimeMode_LblModeSwitching, lbModeSwitching);
+            mDetailLabels.Add(LabelId.TimeMode_LblBasicWatch, lbBasicWatch);
+            mDetailLabels.Add(LabelId.TimeMode_LblFishMemo, lbFishMemo);
+            mDetailLabels.Add(LabelId.TimeMode_LblLight, label1);
+            mDetailLabels.Add(LabelId.TimeMode_LblLocationIndicator, lbLocationIndicator);
+            mDetailLabels.Add(LabelId.TimeMode_LblLocationMemory, lbLocationMemory);
+            mDetailLabels.Add(LabelId.TimeMode_BtnAzimuthMeasurement, lbAzimuthMeasurement);
+            mDetailLabels.Add(LabelId.TimeMode_BtnAzimuthMeasurementTapArea, btnAzimuthMeasurementTapArea);
+            mDetailLabels.Add(LabelId.TimeMode_BtnAirPressureMeasurement, lbAirPressureMeasurement);
+            mDetailLabels.Add(LabelId.TimeMode_BtnAirPressureMeasurementTapArea, btnAirPressureMeasurementTapArea);
+            mDetailLabels.Add(LabelId.TimeMode_BtnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.TimeMode_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.TimeMode_BtnDetail, btnDetail);
         }
 
         void SetGuideLabels_WorldTime()
@@ -532,15 +532,15 @@ namespace MELBEVAN
             btnDetail.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.WorldTime].Children.Add(btnDetail);
 
-            mDetailLabels.Add(LabelId.WorldTime_LblSet, (View)lbSet);
-            mDetailLabels.Add(LabelId.WorldTime_LblMode, (View)lbMode);
-            mDetailLabels.Add(LabelId.WorldTime_LblLight, (View)lbLight);
-            mDetailLabels.Add(LabelId.WorldTime_LblSwapHTWT, (View)lbSwapHTWT);
-            mDetailLabels.Add(LabelId.WorldTime_LblCityMinus, (View)lbCityMinus);
-            mDetailLabels.Add(LabelId.WorldTime_LblCityPlus, (View)lbCityPlus);
-            mDetailLabels.Add(LabelId.WorldTime_BlnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.WorldTime_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.WorldTime_BtnDetail, (View)btnDetail);
+            mDetailLabels.Add(LabelId.WorldTime_LblSet, lbSet);
+            mDetailLabels.Add(LabelId.WorldTime_LblMode, lbMode);
+            mDetailLabels.Add(LabelId.WorldTime_LblLight, lbLight);
+            mDetailLabels.Add(LabelId.WorldTime_LblSwapHTWT, lbSwapHTWT);
+            mDetailLabels.Add(LabelId.WorldTime_LblCityMinus, lbCityMinus);
+            mDetailLabels.Add(LabelId.WorldTime_LblCityPlus, lbCityPlus);
+            mDetailLabels.Add(LabelId.WorldTime_BlnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.WorldTime_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.WorldTime_BtnDetail, btnDetail);
         }
 
         void SetGuideLabels_StopWatch()
@@ -611,12 +611,12 @@ namespace MELBEVAN
             btnDetail.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.StopWatch].Children.Add(btnDetail);
 
-            mDetailLabels.Add(LabelId.StopWatch_LblMode, (View)lbMode);
-            mDetailLabels.Add(LabelId.StopWatch_LblStopSplitReset, (View)lbStopSplitReset);
-            mDetailLabels.Add(LabelId.StopWatch_LblStartStop, (View)lbStartStop);
-            mDetailLabels.Add(LabelId.StopWatch_BlnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.StopWatch_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.StopWatch_BtnDetail, (View)btnDetail);
+            mDetailLabels.Add(LabelId.StopWatch_LblMode, lbMode);
+            mDetailLabels.Add(LabelId.StopWatch_LblStopSplitReset, lbStopSplitReset);
+            mDetailLabels.Add(LabelId.StopWatch_LblStartStop, lbStartStop);
+            mDetailLabels.Add(LabelId.StopWatch_BlnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.StopWatch_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.StopWatch_BtnDetail, btnDetail);
         }
 
         void SetGuideLabels_Timer()
@@ -700,13 +700,13 @@ namespace MELBEVAN
             mDetailLayouts[CateId.Timer].Children.Add(btnDetail);
 
 
-            mDetailLabels.Add(LabelId.Timer_LblSet, (View)lbSet);
-            mDetailLabels.Add(LabelId.Timer_LblMode, (View)lbMode);
-            mDetailLabels.Add(LabelId.Timer_LblReset, (View)lbReset);
-            mDetailLabels.Add(LabelId.Timer_LblStartStop, (View)lbStartStop);
-            mDetailLabels.Add(LabelId.Timer_BlnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.Timer_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.Timer_BtnDetail, (View)btnDetail);
+            mDetailLabels.Add(LabelId.Timer_LblSet, lbSet);
+            mDetailLabels.Add(LabelId.Timer_LblMode, lbMode);
+            mDetailLabels.Add(LabelId.Timer_LblReset, lbReset);
+            mDetailLabels.Add(LabelId.Timer_LblStartStop, lbStartStop);
+            mDetailLabels.Add(LabelId.Timer_BlnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.Timer_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.Timer_BtnDetail, btnDetail);
         }
 
         void SetGuideLabels_Alarm()
@@ -802,14 +802,14 @@ namespace MELBEVAN
             mDetailLayouts[CateId.Alarm].Children.Add(btnDetail);
 
 
-            mDetailLabels.Add(LabelId.Alarm_LblSwapOnOff, (View)lbSwapOnOff);
-            mDetailLabels.Add(LabelId.Alarm_LblSet, (View)lbSet);
-            mDetailLabels.Add(LabelId.Alarm_LblMode, (View)lbMode);
-            mDetailLabels.Add(LabelId.Alarm_LblSearchMinus, (View)lbSearchMinus);
-            mDetailLabels.Add(LabelId.Alarm_LblSearcPlus, (View)lbSearchPlus);
-            mDetailLabels.Add(LabelId.Alarm_BlnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.Alarm_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.Alarm_BtnDetail, (View)btnDetail);
+            mDetailLabels.Add(LabelId.Alarm_LblSwapOnOff, lbSwapOnOff);
+            mDetailLabels.Add(LabelId.Alarm_LblSet, lbSet);
+            mDetailLabels.Add(LabelId.Alarm_LblMode, lbMode);
+            mDetailLabels.Add(LabelId.Alarm_LblSearchMinus, lbSearchMinus);
+            mDetailLabels.Add(LabelId.Alarm_LblSearcPlus, lbSearchPlus);
+            mDetailLabels.Add(LabelId.Alarm_BlnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.Alarm_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.Alarm_BtnDetail, btnDetail);
         }
 
         void SetGuideLabels_AltitudeMeasurement()
@@ -893,13 +893,13 @@ namespace MELBEVAN
             mDetailLayouts[CateId.AltitudeMeasurement].Children.Add(btnDetail);
 
 
-            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblDisplaySwitching, (View)lbDisplaySwitching);
-            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblMode, (View)lbMode);
-            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblSet, (View)lbSet);
-            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblAirPressureMeasurement, (View)lbAirPressureMeasurement);
-            mDetailLabels.Add(LabelId.AltitudeMeasurement_BlnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.AltitudeMeasurement_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.AltitudeMeasurement_BtnDetail, (View)btnDetail);
+            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblDisplaySwitching, lbDisplaySwitching);
+            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblMode, lbMode);
+            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblSet, lbSet);
+            mDetailLabels.Add(LabelId.AltitudeMeasurement_LblAirPressureMeasurement, lbAirPressureMeasurement);
+            mDetailLabels.Add(LabelId.AltitudeMeasurement_BlnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.AltitudeMeasurement_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.AltitudeMeasurement_BtnDetail, btnDetail);
         }
 
         void SetGuideLabels_TemperatureMeasurement()
@@ -969,12 +969,12 @@ namespace MELBEVAN
             mDetailLayouts[CateId.TemperatureMeasurement].Children.Add(btnDetail);
 
 
-            mDetailLabels.Add(LabelId.TemperatureMeasurement_LblSet, (View)lbSet);
-            mDetailLabels.Add(LabelId.TemperatureMeasurement_LblMode, (View)lbMode);
-            mDetailLabels.Add(LabelId.TemperatureMeasurement_LblAirPressureMeasurement, (View)lbAirPressureMeasurement);
-            mDetailLabels.Add(LabelId.TemperatureMeasurement_BlnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.TemperatureMeasurement_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.TemperatureMeasurement_BtnDetail, (View)btnDetail);
+            mDetailLabels.Add(LabelId.TemperatureMeasurement_LblSet, lbSet);
+            mDetailLabels.Add(LabelId.TemperatureMeasurement_LblMode, lbMode);
+            mDetailLabels.Add(LabelId.TemperatureMeasurement_LblAirPressureMeasurement, lbAirPressureMeasurement);
+            mDetailLabels.Add(LabelId.TemperatureMeasurement_BlnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.TemperatureMeasurement_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.TemperatureMeasurement_BtnDetail, btnDetail);
         }
 
         /// <summary>
@@ -1212,27 +1212,27 @@ namespace MELBEVAN
             };
             mDetailLayouts[CateId.Fish].Children.Add(src1);
 
-            mDetailLabels.Add(LabelId.Fish_BlnFishModeSwitching, (View)lbFishModeSwitching);
-            mDetailLabels.Add(LabelId.Fish_BlnFishModeSwitchingTapArea, (View)btnFishModeSwitchTapArea);
-            mDetailLabels.Add(LabelId.Fish_LblSwitchFishInTime, (View)label1);
-            mDetailLabels.Add(LabelId.Fish_LblSwitchSun, (View)label11);
-            mDetailLabels.Add(LabelId.Fish_LblSwitchMoonAge, (View)label12);
-            mDetailLabels.Add(LabelId.Fish_LblSwitchTide, (View)label13);
-            mDetailLabels.Add(LabelId.Fish_LblFishInTime, (View)label2);
-            mDetailLabels.Add(LabelId.Fish_LblFishSetting, (View)labelFishSetting);
-            mDetailLabels.Add(LabelId.Fish_LblFishInTimeDisplaySwitching, (View)label3);
-            mDetailLabels.Add(LabelId.Fish_LblReturnToThatDay, (View)lbReturnToThatDay);
-            mDetailLabels.Add(LabelId.Fish_LblDateSearch, (View)lbDateSearch);
-            mDetailLabels.Add(LabelId.Fish_BlnTimeAdjustment, (View)lbTimeAdjustment);
-            mDetailLabels.Add(LabelId.Fish_BlnTimeAdjustmentTapArea, (View)btnTimeAdjustmentTapArea);
-            mDetailLabels.Add(LabelId.Fish_BtnDetail, (View)btnDetail);
-            mDetailLabels.Add(LabelId.Fish_LblSunshine, (View)label4);
-            mDetailLabels.Add(LabelId.Fish_LblSunset, (View)label5);
-            mDetailLabels.Add(LabelId.Fish_LblMoonAge, (View)label6);
-            mDetailLabels.Add(LabelId.Fish_LblTideGraph, (View)label7);
-            mDetailLabels.Add(LabelId.Fish_LblSearchDateDisplay, (View)lbSearchDateDisplay);
-            mDetailLabels.Add(LabelId.Fish_LblDateAndTimeSearch, (View)lbDateAndTimeSearch);
-            mDetailLabels.Add(LabelId.Fish_ImgArrow, (View)src1);
+            mDetailLabels.Add(LabelId.Fish_BlnFishModeSwitching, lbFishModeSwitching);
+            mDetailLabels.Add(LabelId.Fish_BlnFishModeSwitchingTapArea, btnFishModeSwitchTapArea);
+            mDetailLabels.Add(LabelId.Fish_LblSwitchFishInTime, label1);
+            mDetailLabels.Add(LabelId.Fish_LblSwitchSun, label11);
+            mDetailLabels.Add(LabelId.Fish_LblSwitchMoonAge, label12);
+            mDetailLabels.Add(LabelId.Fish_LblSwitchTide, label13);
+            mDetailLabels.Add(LabelId.Fish_LblFishInTime, label2);
+            mDetailLabels.Add(LabelId.Fish_LblFishSetting, labelFishSetting);
+            mDetailLabels.Add(LabelId.Fish_LblFishInTimeDisplaySwitching, label3);
+            mDetailLabels.Add(LabelId.Fish_LblReturnToThatDay, lbReturnToThatDay);
+            mDetailLabels.Add(LabelId.Fish_LblDateSearch, lbDateSearch);
+            mDetailLabels.Add(LabelId.Fish_BlnTimeAdjustment, lbTimeAdjustment);
+            mDetailLabels.Add(LabelId.Fish_BlnTimeAdjustmentTapArea, btnTimeAdjustmentTapArea);
+            mDetailLabels.Add(LabelId.Fish_BtnDetail, btnDetail);
+            mDetailLabels.Add(LabelId.Fish_LblSunshine, label4);
+            mDetailLabels.Add(LabelId.Fish_LblSunset, label5);
+            mDetailLabels.Add(LabelId.Fish_LblMoonAge, label6);
+            mDetailLabels.Add(LabelId.Fish_LblTideGraph, label7);
+            mDetailLabels.Add(LabelId.Fish_LblSearchDateDisplay, lbSearchDateDisplay);
+            mDetailLabels.Add(LabelId.Fish_LblDateAndTimeSearch, lbDateAndTimeSearch);
+            mDetailLabels.Add(LabelId.Fish_ImgArrow, src1);
         }
 
 
