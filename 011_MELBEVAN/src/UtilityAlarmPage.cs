@@ -321,8 +321,8 @@ namespace MELBEVAN
 				if(mIndex == 0)
 				{
 					mSelectAlarmInfo = mALMData.GetAlarmInfo(1);
-					// Both fields point to the same AlarmInfo, so edits to mChangeAlarmInfo also
-					// change mSelectAlarmInfo until the data is read again.
+					// AlarmInfo is a struct, so each field holds its own copy and edits to
+					// mChangeAlarmInfo leave mSelectAlarmInfo as read.
 					mChangeAlarmInfo = mSelectAlarmInfo;
 				}
 				else
