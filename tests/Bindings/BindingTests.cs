@@ -13,7 +13,7 @@ namespace MELBEVAN.Tests.Bindings
 {
   public class BindingTests
   {
-    // The stopwatch page's graph as 004's renderer builds it: the bound stopwatch-graph library gets the element's
+    // The stopwatch page's graph as BraroVex.Droid's renderer builds it: the bound stopwatch-graph library gets the element's
     // data, and the display type follows the target time (none shows Off, one shows TargetTime).
     [Fact]
     public async Task StopwatchGraphRendererHandsTheDataToTheBoundGraph()

@@ -18,14 +18,14 @@ using MudmasterReceptor = Com.Dordario.Gshockplus2.Ext.Mudmaster.Xamarin.WatchIF
 namespace MELBEVAN.Tests.DroidFish
 {
 	/// <summary>
-	/// 014's Android implementations of 013's interfaces, reached through 013 as the app reaches them. The test acts
+	/// PT_EXTRA_Lib.Droid.Fish's Android implementations of PT_EXTRA_Lib's interfaces, reached through PT_EXTRA_Lib as the app reaches them. The test acts
 	/// as the bound Java library: it takes the observers that were handed to it (JavaSide) and calls them back; or the
 	/// library's stand-in (stubs/JavaLibraries) answers, as on a device.
 	/// </summary>
 	[Collection("SyraZo library")]
 	public class DroidFishTests
 	{
-		// The implementations that 014 registers with [assembly: Dependency], as DependencyService finds them.
+		// The implementations that PT_EXTRA_Lib.Droid.Fish registers with [assembly: Dependency], as DependencyService finds them.
 		static DroidFishTests()
 		{
 			if (Forms.Context == null)

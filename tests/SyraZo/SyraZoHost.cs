@@ -12,8 +12,8 @@ using Xamarin.Forms.Internals;
 namespace MELBEVAN.Tests.SyraZoCore
 {
     /// <summary>
-    /// What the Android host and the native SyraZo library hand to 001 in the app: a main thread with timers, the log,
-    /// the library and the city table. The BLE manager is 001's own BLEManagerForAutoTest.
+    /// What the Android host and the native SyraZo library hand to SyraZo in the app: a main thread with timers, the log,
+    /// the library and the city table. The BLE manager is SyraZo's own BLEManagerForAutoTest.
     /// </summary>
     static class SyraZoHost
     {

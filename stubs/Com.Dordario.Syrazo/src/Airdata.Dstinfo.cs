@@ -1,5 +1,5 @@
 // Stand-in for com.dordario.syrazo.airdata.dstinfo of the bound SyraZo library: cities and DST data, the watch's
-// GATT constants and the remote watch-features service. Only the members 002_SyraZoDroid calls. The city list
+// GATT constants and the remote watch-features service. Only the members SyraZo.Droid calls. The city list
 // holds a small made-up preset (see DstInfo) and what is put in it; no DST, TZ-library or history data is
 // downloaded here, so those loads give nothing.
 using System;

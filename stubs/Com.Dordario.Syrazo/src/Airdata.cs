@@ -1,5 +1,5 @@
 // Stand-in for com.dordario.syrazo.airdata (and its firmware/map/soft/CEP/course sub-packages) of the bound
-// SyraZo library: the "air data" the app downloads and writes to a watch. Only the members 002_SyraZoDroid calls.
+// SyraZo library: the "air data" the app downloads and writes to a watch. Only the members SyraZo.Droid calls.
 // Nothing is downloaded here: version and setting loads find no file, uploads report failure, update checks
 // find nothing to update (no watch is connected).
 using System.Collections.Generic;

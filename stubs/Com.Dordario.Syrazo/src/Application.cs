@@ -1,6 +1,6 @@
 // Stand-in for com.dordario.syrazo.application of the bound SyraZo library: the library singleton, its config,
 // the registered watches (WatchInfo), privacy settings, find-me sound player and the watch-data readers/writers.
-// Only the members 002_SyraZoDroid calls. Settings are kept in SyraZoPrefs; no watch is reached, so readers and
+// Only the members SyraZo.Droid calls. Settings are kept in SyraZoPrefs; no watch is reached, so readers and
 // writers report failure at once.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in for com.dordario.syrazo.ble.client (and ble.common) of the bound SyraZo library: the Android service
 // that scans for and connects watches (GattClientService), the per-watch client and its servers. Only the members
-// 002_SyraZoDroid calls. Binding the service hands back one in-process service. No watch is found by scanning and
+// SyraZo.Droid calls. Binding the service hands back one in-process service. No watch is found by scanning and
 // connection attempts never succeed, so the client list stays empty; listeners are kept and removed as asked,
 // and the watches the app registers (SaveWatchInfo) are kept. The phone's time-zone changes reach the GTS listeners.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the smaller packages of the bound SyraZo library that 002_SyraZoDroid calls: gts (time
+// Stand-in for the smaller packages of the bound SyraZo library that SyraZo.Droid calls: gts (time
 // correction), location (+ server), calendar (schedule timer), timeadjustment, firebase, analytics and portdata.
 // Only the called members. No GPS, calendar provider, Firebase or analytics back end is reached: location requests
 // fail, account lists are empty, remote config gives defaults, tracking calls only log.

@@ -1,5 +1,5 @@
 // Stand-in for com.dordario.syrazo.util of the bound SyraZo library: its logger, preferences, device types,
-// DB helper and serial getter. Only the members 002_SyraZoDroid calls. Preferences and the DB helper's lists are
+// DB helper and serial getter. Only the members SyraZo.Droid calls. Preferences and the DB helper's lists are
 // kept in memory for the process: they give back what was written. The serial of a watch can't be read (no watch
 // connects), so a serial request answers with nothing read.
 using System;

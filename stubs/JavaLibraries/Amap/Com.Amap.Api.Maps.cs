@@ -1,4 +1,4 @@
-// Stand-in for the Com.Amap.Api.Maps Java library pieces that the bindings (005_Com, 004_BraroVexDroid) use but whose C# types are missing.
+// Stand-in for the Com.Amap.Api.Maps Java library pieces that the bindings (Com.Amap, BraroVex.Droid) use but whose C# types are missing.
 // Only the called members; no Java runs here.
 using System;
 using System.Collections.Generic;
@@ -43,7 +43,7 @@ namespace Com.Amap.Api.Maps
 		public virtual void ShowBuildings(bool enabled) { BuildingsShown = enabled; }
 		public virtual void ShowIndoorMap(bool enabled) { IndoorMapShown = enabled; }
 
-		// The options are the binding's MarkerOptions (005), whose values live on the Java side; the marker starts unplaced.
+		// The options are the binding's MarkerOptions (Com.Amap), whose values live on the Java side; the marker starts unplaced.
 		public virtual Com.Amap.Api.Maps.Model.Marker AddMarker(Java.Lang.Object options)
 		{
 			var marker = new Com.Amap.Api.Maps.Model.Marker(null);

@@ -1,4 +1,4 @@
-// Stand-in for the Com.Amap.Api.Services Java library pieces that the bindings (005_Com, 004_BraroVexDroid) use but whose C# types are missing.
+// Stand-in for the Com.Amap.Api.Services Java library pieces that the bindings (Com.Amap, BraroVex.Droid) use but whose C# types are missing.
 // Only the called members; no Java runs here.
 using System;
 using System.Collections.Generic;

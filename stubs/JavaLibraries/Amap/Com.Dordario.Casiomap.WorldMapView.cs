@@ -1,4 +1,4 @@
-// Stand-in for the Java side of com.dordario.casiomap.WorldMapView, the world map view that 005 binds: a started map
+// Stand-in for the Java side of com.dordario.casiomap.WorldMapView, the world map view that Com.Amap binds: a started map
 // tells its start listener (OnMapStartListener.onMapStart) once its surface is up, on the main thread. Nothing is drawn.
 using System.Runtime.CompilerServices;
 using Java.Interop;

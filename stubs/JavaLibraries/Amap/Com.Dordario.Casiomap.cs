@@ -1,5 +1,5 @@
 // Stand-in for com.dordario.casiomap.CityInfo (and CityInfo.LatLng), the city record of the world map library that
-// 005's WorldMapView binding passes to Java and that 004's renderer builds from the shared city list. It keeps its values.
+// Com.Amap's WorldMapView binding passes to Java and that BraroVex.Droid's renderer builds from the shared city list. It keeps its values.
 using System;
 using Android.Runtime;
 

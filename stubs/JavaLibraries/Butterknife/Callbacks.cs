@@ -1,5 +1,5 @@
 // Stand-in for the Butterknife Java library's nested Callback enums (OnItemSelected$Callback,
-// OnPageChange$Callback, OnTextChanged$Callback) that 010's annotation bindings return; their bindings are missing.
+// OnPageChange$Callback, OnTextChanged$Callback) that Com.Dordario.Ext's annotation bindings return; their bindings are missing.
 using System;
 using Android.Runtime;
 

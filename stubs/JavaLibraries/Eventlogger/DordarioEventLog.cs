@@ -1,5 +1,5 @@
 // Stand-in for the Java event-logger library's com.dordario.eventlogger.DordarioEventLog, whose binding is missing
-// from 006: the log entry that the bound TelmeTec listeners and addLogEvent pass around.
+// from Com.Dordario.Eventlogger: the log entry that the bound TelmeTec listeners and addLogEvent pass around.
 using System;
 using Android.Runtime;
 

@@ -1,4 +1,4 @@
-// Stand-in for classes of the G-SHOCK extension Java libraries (com.dordario.gshockplus2.ext.*) that 010's bindings
+// Stand-in for classes of the G-SHOCK extension Java libraries (com.dordario.gshockplus2.ext.*) that Com.Dordario.Ext's bindings
 // name but whose bindings are missing: model and presenter classes, the Gravitymaster WatchIFReceptor.MissionStamp,
 // MDWDateFormat, ListBaseFragment and Fish's commom.MakeGPXfileOutput callback. Only their types are used.
 using System;
@@ -21,7 +21,7 @@ namespace Com.Dordario.Gshockplus2.Ext.Fish.Domain.Model
 
 namespace Com.Dordario.Gshockplus2.Ext.Fish.Domain.Usecase.Commom
 {
-  // The Java package is spelled "commom"; 010 holds this interface's invoker and MakeGPXfile.
+  // The Java package is spelled "commom"; Com.Dordario.Ext holds this interface's invoker and MakeGPXfile.
   [Register("com/dordario/gshockplus2/ext/fish/domain/usecase/commom/MakeGPXfileOutput", "", "Com.Dordario.Gshockplus2.Ext.Fish.Domain.Usecase.Commom.IMakeGPXfileOutputInvoker")]
   public interface IMakeGPXfileOutput : IJavaObject
   {

@@ -1,5 +1,5 @@
 // Stand-in for the Java side of com.dordario.gshockplus2.ext.mudmaster.xamarin.WatchIFReceptor, the extension library
-// that 010 binds (step tracker, activity log, location point, unit and profile settings). It keeps the step-tracker
+// that Com.Dordario.Ext binds (step tracker, activity log, location point, unit and profile settings). It keeps the step-tracker
 // hour logs appended for each watch, under the home-time day of the app date last sent (sendAppDate gives the UTC
 // date and the zone's minutes), and answers findStepTrackerLogAtDate from them through the observer it is handed,
 // after the call returns, as the library does on its own thread: that day's steps and calories (the hours' exercise)

@@ -1,4 +1,4 @@
-// Stand-in for the MPAndroidChart Java library's classes that 010 names (Highlight, AxisBase, LineChartRenderer);
+// Stand-in for the MPAndroidChart Java library's classes that Com.Dordario.Ext names (Highlight, AxisBase, LineChartRenderer);
 // their bindings are missing. Nothing is drawn.
 using System;
 using Android.Runtime;

@@ -1,4 +1,4 @@
-// Stand-in for the okhttp3 Java library's value types that 010's okhttp3 interface bindings name (Request,
+// Stand-in for the okhttp3 Java library's value types that Com.Dordario.Ext's okhttp3 interface bindings name (Request,
 // Response, Cookie, HttpUrl, Handshake, Protocol, Route); their bindings are missing. Nothing here does HTTP.
 using System;
 using Android.Runtime;

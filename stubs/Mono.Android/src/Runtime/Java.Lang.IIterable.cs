@@ -1,4 +1,4 @@
-// Runtime members 005_Com (the Amap binding) needs beside the runtime stand-in: Java.Lang.IIterable.
+// Runtime members Com.Amap (the Amap binding) needs beside the runtime stand-in: Java.Lang.IIterable.
 using Android.Runtime;
 
 namespace Java.Lang

@@ -1,5 +1,5 @@
-// Stand-in for the Android Support libraries V4/V7 (Xamarin.Android.Support.*) that 004 names: ContextCompat,
-// ResourcesCompat, DrawableCompat and SwitchCompat, beside the AndroidX names that 012 uses.
+// Stand-in for the Android Support libraries V4/V7 (Xamarin.Android.Support.*) that BraroVex.Droid names: ContextCompat,
+// ResourcesCompat, DrawableCompat and SwitchCompat, beside the AndroidX names that MELBEVAN.Droid uses.
 using System;
 using Android.Content;
 using Android.Content.Res;

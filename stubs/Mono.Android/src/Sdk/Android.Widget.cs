@@ -187,7 +187,7 @@ namespace Android.Widget
   public enum Orientation { Horizontal = 0, Vertical = 1 }
 
   // The layouts place nothing (no drawing); their children and parameters are kept by ViewGroup.
-  // Used by layouts (012 res/layout/AbsoluteLayout.xml); children keep the positions the code sets.
+  // Used by layouts (MELBEVAN.Droid res/layout/AbsoluteLayout.xml); children keep the positions the code sets.
   public partial class AbsoluteLayout : ViewGroup
   {
     public AbsoluteLayout(Context context) : base(context) { }

@@ -1,4 +1,4 @@
-// Stand-in for Java.Net (Mono.Android): the types 010's okhttp3 bindings name. No networking happens here.
+// Stand-in for Java.Net (Mono.Android): the types Com.Dordario.Ext's okhttp3 bindings name. No networking happens here.
 using System;
 using Android.Runtime;
 

@@ -1,4 +1,4 @@
-// Stand-in for Java.Security.Cert (Mono.Android): the certificate type 010's okhttp3 TLS binding names.
+// Stand-in for Java.Security.Cert (Mono.Android): the certificate type Com.Dordario.Ext's okhttp3 TLS binding names.
 using System;
 using Android.Runtime;
 
