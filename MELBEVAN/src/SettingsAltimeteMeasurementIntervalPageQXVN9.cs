@@ -261,9 +261,9 @@ namespace MELBEVAN
             // 自身のターゲット以外は無視する
             if (e.Target != WatchConstants.GattTarget.SensorSetting) return;
 
-            // The button is hidden as soon as any write response arrives, whether or not the write
-            // succeeded.
-            if (mSettingButtonVisible)
+            // The button is hidden only once a write succeeds; after a failure the edit is still
+            // unsent, so it stays shown for a resend.
+            if (mSettingButtonVisible && e.Result == WatchConstants.GattResult.Success)
             {
                 HideSettingButtonAnimation(mSendWatchButton);
                 mSettingButtonVisible = false;

@@ -236,7 +236,7 @@ namespace MELBEVAN
 				return;
 			}
 
-			if (mSettingButtonVisible)
+			if (mSettingButtonVisible && e.Result == WatchConstants.GattResult.Success)
 			{
 				HideSettingButtonAnimation(mSendWatchButton);
 				mSettingButtonVisible = false;

@@ -212,9 +212,9 @@ namespace MELBEVAN
 				return;
 			}
 			// ボタン非表示
-			if (mSettingButtonVisible) {
-				// After any write reply the button is hidden, whether or not it succeeded; after a
-				// failure it reappears only when the switch is toggled again.
+			if (mSettingButtonVisible && e.Result == SyraZo.WatchConstants.GattResult.Success) {
+				// The button is hidden only after a successful write; after a failure the edit is
+				// still unsent, so it stays shown for a resend.
 				HideSettingButtonAnimation(mSendWatchButton);
 				mSettingButtonVisible = false;
 			}

@@ -218,9 +218,9 @@ namespace MELBEVAN
 				return;
 			}
 
-			// The button hides whether or not the write succeeded; the switch keeps the chosen
-			// value.
-			if (mSettingButtonVisible)
+			// The button hides only after a successful write; after a failure the switch keeps the
+			// chosen value and the button stays shown for a resend.
+			if (mSettingButtonVisible && e.Result == GattResult.Success)
 			{
 				HideSettingButtonAnimation(mSendWatchButton);
 				mSettingButtonVisible = false;

@@ -231,10 +231,10 @@ namespace MELBEVAN
 				return;
 			}
 
-			// The button is hidden whatever the write result. After a failure mSelectSwStatus
-			// keeps the old value, so toggling again compares against the state last confirmed by
-			// the watch.
-			if (mSettingButtonVisible) {
+			// The button is hidden only after a successful write. After a failure it stays shown
+			// for a resend, and mSelectSwStatus keeps the old value, so toggling again compares
+			// against the state last confirmed by the watch.
+			if (mSettingButtonVisible && e.Result == WatchConstants.GattResult.Success) {
 				HideSettingButtonAnimation (mSendWatchButton);
 				mSettingButtonVisible = false;
 			}

@@ -266,8 +266,12 @@ namespace MELBEVAN
         {
             if (e.Target != WatchConstants.GattTarget.BasicSetting) { return; }
 
-            // The button is hidden whether or not the write succeeded.
-            HideSettingButtonAnimation(mSendWatchButton);
+            // The button is hidden only after a successful write; after a failure the edit is
+            // still unsent, so it stays shown for a resend.
+            if (e.Result == WatchConstants.GattResult.Success)
+            {
+                HideSettingButtonAnimation(mSendWatchButton);
+            }
 
             bool result = false;
             if (e.Result == WatchConstants.GattResult.Success)

@@ -322,9 +322,12 @@ namespace MELBEVAN
                 return;
             }
 
-            // The button is hidden on every write result, so after a failure it stays hidden until
-            // the switch is changed again.
-            HideSettingButtonAnimation(mSendWatchButton);
+            // The button is hidden only after a successful write; after a failure the edit is
+            // still unsent, so it stays shown for a resend.
+            if (e.Result == WatchConstants.GattResult.Success)
+            {
+                HideSettingButtonAnimation(mSendWatchButton);
+            }
 
             bool isOK = false;
             if (e.Result == WatchConstants.GattResult.Success)

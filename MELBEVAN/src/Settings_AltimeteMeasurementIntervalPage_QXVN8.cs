@@ -189,7 +189,7 @@ namespace MELBEVAN
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             if (e.Target != WatchConstants.GattTarget.SensorSetting) { return; }
-            if (mSettingButtonVisible) {
+            if (mSettingButtonVisible && e.Result == WatchConstants.GattResult.Success) {
                 HideSettingButtonAnimation(mSendWatchButton);
                 mSettingButtonVisible = false;
             }
@@ -197,7 +197,7 @@ namespace MELBEVAN
             bool AckResult = false;
             if (e.Result == WatchConstants.GattResult.Success) {
                 // Takes the value that was just written as the new baseline. After a failed write
-                // the baseline stays as before, while the button has already been hidden above.
+                // the baseline stays as before and the button stays shown for a resend.
                 mSelectUseLongIntervalForAlti = mSensorData.UseLongIntervalForAlti;
                 AckResult = true;
             }

@@ -360,8 +360,11 @@ namespace MELBEVAN
 				return;
 			}
 
-			HideSettingButtonAnimation(mSendWatchButton);
-			mAnimState = false;
+			if (e.Result == WatchConstants.GattResult.Success)
+			{
+				HideSettingButtonAnimation(mSendWatchButton);
+				mAnimState = false;
+			}
 			mWatch.OnWriteResponse -= Watch_OnWriteResponse;
 
 			//結果通知

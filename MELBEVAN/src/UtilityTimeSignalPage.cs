@@ -319,7 +319,10 @@ namespace MELBEVAN
             {
                 return;
             }
-            HideSettingButtonAnimation(mSendWatchButton);
+            if (e.Result == WatchConstants.GattResult.Success)
+            {
+                HideSettingButtonAnimation(mSendWatchButton);
+            }
             // This is a one-shot subscription. Each send click subscribes again before writing.
             mWatch.OnWriteResponse -= Watch_OnWriteResponse;
             var isSuccess = false;

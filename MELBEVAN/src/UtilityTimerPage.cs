@@ -351,8 +351,11 @@ namespace MELBEVAN
 				return;
 			}
 
-			HideSettingButtonAnimation(mSendWatchButton);
-			mAnimState = false;
+			if (e.Result == GattResult.Success)
+			{
+				HideSettingButtonAnimation(mSendWatchButton);
+				mAnimState = false;
+			}
 
 			mWatch.OnWriteResponse -= Watch_OnWriteResponse;
 
