@@ -78,7 +78,7 @@ namespace BraroVex.Droid
 		{
 			Android.Graphics.Drawables.Drawable drawable = null;
 			var token = new Java.Lang.Object();
-			view.SetTag(Resource.Id.icon, token);
+			view.Tag = token;
 			if (cell.ImageSource != null && context != null)
 			{
 				try
@@ -90,7 +90,7 @@ namespace BraroVex.Droid
 					drawable = null;
 				}
 			}
-			if (!token.Equals(view.GetTag(Resource.Id.icon)))
+			if (!ReferenceEquals(view.Tag, token))
 			{
 				return;
 			}

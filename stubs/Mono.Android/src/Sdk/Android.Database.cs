@@ -16,6 +16,5 @@ namespace Android.Database
   public abstract partial class DataSetObserver : Java.Lang.Object
   {
     public virtual void OnChanged() { }
-    public virtual void OnInvalidated() { }
   }
 }
