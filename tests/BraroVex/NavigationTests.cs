@@ -109,7 +109,8 @@ namespace MELBEVAN.Tests.BraroVex
 		[Fact]
 		public async Task AlertAnswerComesBackFromTheActivity()
 		{
-			var page = new DordarioContentPage();
+			DordarioContentPage page = null;
+			await MainThread.Run(() => page = new DordarioContentPage());
 			var subscriber = new object();
 			MessagingCenter.Subscribe<DordarioContentPage, DordarioAlertArguments>(subscriber, "Dordario.SendAlert",
 				(sender, args) => { if (!args.Dismiss) args.SetResult(args.Accept == "OK"); });
