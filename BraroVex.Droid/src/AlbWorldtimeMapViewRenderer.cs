@@ -580,14 +580,9 @@ namespace BraroVex.Droid
                 }
                 catch (Exception)
                 {
-                    lock (mSaveScreenShotLock)
-                    {
-                        if (mScreenShotFilePath != null)
-                        {
-                            mScreenShotFilePath = null;
-                            mScreenShotSemaphore.Release();
-                        }
-                    }
+                    // A failed request ends as a callback without a bitmap does: nothing is saved
+                    // and the waiting thread is released.
+                    OnMapScreenShot(null, 0);
                 }
             });
 

@@ -90,11 +90,7 @@ namespace MELBEVAN
 			mResetButton.GestureRecognizers.Add(tapGestureRecognizer);
 			content.Children.Add(mResetButton);
 
-			mSendButton = new DordarioButton() { AutomationId = "ATButton_Send", Text = MELBEVAN.Resx.AppResources.send_setting_to_watch, FontSize = 14, TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH), BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH) };
-			if (Watch != null)
-			{
-				mSendButton.Source = ImageOfSendWatch(theme, Watch.WatchModel);
-			}
+			mSendButton = new DordarioButton() { AutomationId = "ATButton_Send", Text = MELBEVAN.Resx.AppResources.send_setting_to_watch, FontSize = 14, TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH), BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH), Source = Watch != null ? ImageOfSendWatch(theme, Watch.WatchModel) : null };
 			mSendButton.Clicked += MSendButton_Clicked;
 			content.Children.Add(mSendButton);
 
