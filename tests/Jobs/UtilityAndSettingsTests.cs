@@ -25,12 +25,15 @@ namespace MELBEVAN.Tests.Jobs
 
         const string Done = "[dialog] Setting completed hands";
 
+        // Home's utility card reads the alarms, then the timer, from the watch each time it appears.
+        const string HomeRead = "wait:1";
+
         [Fact]
         public void Qxvn8AlarmTimerAndSignalAreReadEditedAndWrittenBack()
         {
             string output = StartTests.Host(Demo("PRT-B50", ToUtility.Concat(new[] { "tap:ALARM 1", "wait:3", "tap:switch off" })
                 .Concat(Send).Concat(new[] { "back", "tap:Timer 2", "wait:3", "type:1:25" }).Concat(Send)
-                .Concat(new[] { "back", "tap:Signal", "wait:3", "tap:switch off" }).Concat(Send).Concat(new[] { "back" }).ToArray()));
+                .Concat(new[] { "back", "tap:Signal", "wait:3", "tap:switch off" }).Concat(Send).Concat(new[] { "back", HomeRead }).ToArray()));
 
             Assert.Contains("MELBEVAN.UtilityAlarmPageQXVN8", After(output, "tap:ALARM 1"));
             Assert.Contains("Daily", After(output, "tap:switch off"));
@@ -40,7 +43,7 @@ namespace MELBEVAN.Tests.Jobs
             Assert.Contains("MELBEVAN.UtilityTimeSignalPage", After(output, "tap:Signal"));
             Assert.Contains(Done, After(output, Answer, 3));
             // Home's utility card shows what was written: alarm 1 set, the timer, the signal on.
-            string home = After(output, "back", 3);
+            string home = After(output, HomeRead);
             Assert.Contains("MELBEVAN.HomePageQXVN8", home);
             Assert.Contains("0:00", home);
             Assert.Contains("1:25", home);
@@ -51,12 +54,12 @@ namespace MELBEVAN.Tests.Jobs
         public void Qxvn9AlarmFollowsTheModeCustomiseSettingAndFishSettingsAreWritten()
         {
             string output = StartTests.Host(Demo("PRT-B70", ToUtility.Concat(new[] { "tap:ALARM 2", "wait:3", "tap:switch off",
-                "type:6:30" }).Concat(Send).Concat(new[] { "back", "tap:FISH ALARM", "wait:3", "tap:switch on" }).Concat(Send).ToArray()));
+                "type:6:30" }).Concat(Send).Concat(new[] { "back", HomeRead, "tap:FISH ALARM", "wait:3", "tap:switch on" }).Concat(Send).ToArray()));
 
             // The virtual watch's mode list holds the alarm mode, so the alarm switch works.
             Assert.Contains("switch on", After(output, "tap:switch off"));
             Assert.Contains(Done, After(output, Answer, 1));
-            Assert.Contains("6:30", After(output, "back"));
+            Assert.Contains("6:30", After(output, HomeRead));
             Assert.Contains("MELBEVAN.SettingsFishPageQXVN9", After(output, "tap:FISH ALARM"));
             Assert.Contains(Done, After(output, Answer, 2));
         }
