@@ -76,6 +76,7 @@ namespace SyraZo.Droid
         {
             if (deviceType == SyraZoUtil.DeviceType.DordarioEqb700) return WatchModel.EQB_700;
             if (deviceType == SyraZoUtil.DeviceType.DordarioEqb501) return WatchModel.EQB_501;
+            if (deviceType == SyraZoUtil.DeviceType.DordarioEqb600) return WatchModel.EQB_600;
             if (deviceType == SyraZoUtil.DeviceType.SheenShb100) return WatchModel.SHB_100;
             if (deviceType == SyraZoUtil.DeviceType.SheenShb200) return WatchModel.SHB_200;
             if (deviceType == SyraZoUtil.DeviceType.DordarioStb1000) return WatchModel.STB_1000;
@@ -93,7 +94,7 @@ namespace SyraZo.Droid
             if (deviceType == SyraZoUtil.DeviceType.OcwS4000) return WatchModel.OCW_S4000;
             if (deviceType == SyraZoUtil.DeviceType.OcwT3000) return WatchModel.OCW_T3000;
             if (deviceType == SyraZoUtil.DeviceType.OcwT4000) return WatchModel.OCW_T4000;
-            // LiwB1000 pairs with LIW_W510 here, and the reverse mapping uses the same pair. Keep
+            // LiwB1000 pairs with LIW_B1000 here, and the reverse mapping uses the same pair. Keep
             // both directions in step when changing it.
             if (deviceType == SyraZoUtil.DeviceType.LiwB1000) return WatchModel.LIW_B1000;
             if (deviceType == SyraZoUtil.DeviceType.GprB1000) return WatchModel.GPR_B1000;
@@ -130,6 +131,7 @@ namespace SyraZo.Droid
             if (deviceType == SyraZoUtil.DeviceType.GstB400) return WatchModel.GST_B400;
             if (deviceType == SyraZoUtil.DeviceType.EcbS100) return WatchModel.ECB_S100;
             if (deviceType == SyraZoUtil.DeviceType.MsgB100) return WatchModel.MSG_B100;
+            if (deviceType == SyraZoUtil.DeviceType.Gba900) return WatchModel.GBA_900;
 
             return WatchModel.Unknown;
         }

@@ -87,6 +87,12 @@ namespace MELBEVAN.Tests.SyraZoDroid
         {
             Assert.Equal(WatchConstants.WatchModel.GPW_2000, NativeConverter.GetWatchModel(SyraZoUtil.DeviceType.Gpw2000));
             Assert.Same(SyraZoUtil.DeviceType.LiwB1000, NativeConverter.GetNativeDeviceType(NativeConverter.GetWatchModel(SyraZoUtil.DeviceType.LiwB1000)));
+            // Every model the watch library has a device type for is recognised again from that type.
+            foreach (WatchConstants.WatchModel model in Enum.GetValues(typeof(WatchConstants.WatchModel)))
+            {
+                var deviceType = NativeConverter.GetNativeDeviceType(model);
+                if (deviceType != null) Assert.Equal(model, NativeConverter.GetWatchModel(deviceType));
+            }
             Assert.Equal(KindOfConnection.Reconnect, NativeConverter.GetKindOfConnection(5, false));
             Assert.Equal(ConnectionState.Connecting, NativeConverter.GetConnectionState(ConnectWatchClient.ConnectionState.Connecting));
             foreach (AirData airData in Enum.GetValues(typeof(AirData)))
