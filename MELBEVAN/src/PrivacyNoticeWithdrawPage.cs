@@ -159,6 +159,13 @@ namespace MELBEVAN
             // page's handling again.
             privacy.OnSendGdprConsentResults -= OnSendGdprConsentResults;
 
+            // A refused or failed send keeps the local settings and ends as a failure.
+            if (!args.Results)
+            {
+                Device.BeginInvokeOnMainThread(() => OnWithdrawFinished(false));
+                return;
+            }
+
             PrivacySetting privacySetting = AppModel.PrivacySetting;
             privacySetting.Mandatory = false;
             privacySetting.OptionAdobeAnalytics = false;
