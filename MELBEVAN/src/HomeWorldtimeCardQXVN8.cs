@@ -579,15 +579,17 @@ namespace MELBEVAN
 
                 if (mOverlay != null)
                 {
-                    // The overlay is told whether the write succeeded, but the finish animation
-                    // runs in both cases, after the overlay has hidden.
+                    // The overlay is told whether the write succeeded. The finish animation runs
+                    // only on success, after the overlay has hidden; after a failure the preview
+                    // stays, with Send and Cancel.
                     bool isSuccess = e.Result == WatchConstants.GattResult.Success;
                     mOverlay.RequestHide(new Action(() =>
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
 
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (isSuccess)
+                            ExecuteSwapHtWtFinishAnimation();
                     }), isSuccess);
                 }
             }
@@ -724,6 +726,11 @@ namespace MELBEVAN
 
                         homePage.IsUserInteractionEnable = true;
                         CardNavigation.IsFlickEnable = true;
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        homePage.IsUserInteractionEnable = true;
                     }
 
                     // This runs whether or not the watch is still connected, so the watch-move

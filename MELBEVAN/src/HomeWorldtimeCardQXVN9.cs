@@ -723,7 +723,8 @@ namespace MELBEVAN
 						CardNavigation.Owner.Navigation.HideOverlay(this.mOverlay);
 						this.mOverlay = null;
 
-						ExecuteSwapHtWtFinishAnimation();
+						if (isSuccess)
+							ExecuteSwapHtWtFinishAnimation();
 					},
 					isSuccess
 				);
@@ -912,6 +913,11 @@ namespace MELBEVAN
 						// タブのフリックを解禁
 						//============================
 						CardNavigation.IsFlickEnable = true;
+					}
+					else
+					{
+						RevertViewsAfterSwapAnimation();
+						homePage.IsUserInteractionEnable = true;
 					}
 
 					CardNavigation.StartWatchMoveAnimationTimer();
